@@ -1,6 +1,5 @@
 namespace Alpha.Contable.Complementos
 {
-    using DevExpress.Xpo;
     using System;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;

@@ -6,7 +6,6 @@ namespace Alpha.Contable.Complementos.BO
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
     using Alpha.CommonFunctions;
-    using System.Data.SqlClient;
     using Alpha.CommonFunctions.Herramientas;
 
     public static class ValidacionesFrm

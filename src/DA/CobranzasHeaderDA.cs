@@ -2,10 +2,8 @@ using System;
 using Alpha.Util;
 using System.Data;
 using System.Windows.Forms;
-using Alpha.Contable.Util;
 using System.Data.SqlClient;
 using System.Collections.Generic;
-using Alpha.Contable.Util.Reportes.FacturaPDF;
 using Alpha.Contable.Complementos.ViewModels;
 using Alpha.Contable.Complementos.Entities;
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using Alpha.Util;
 using Alpha.Contable.Complementos.Entities;
-using Alpha.Complementos;
 using Alpha.Util.Log;
 
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Data;
 using System.Windows.Forms;
-using Alpha.Persistence;
 using Alpha.Contable.Complementos.Entities;
 
 namespace Alpha.Contable.Complementos.DA

@@ -2,9 +2,6 @@ using System.Collections.Generic;
 using Alpha.Contable.Complementos.Entities;
 using System.Data.SqlClient;
 using System;
-using DevExpress.Xpo;
-using Alpha.PersistenceLayer;
-using DevExpress.XtraEditors;
 
 namespace Alpha.Contable.Complementos.DA
 {

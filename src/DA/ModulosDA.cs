@@ -3,7 +3,6 @@ namespace Alpha.Contable.Complementos.DA {
     using System;
     using System.Collections.Generic;
     using System.Data;
-    using System.Data.SqlClient;
     using System.Windows.Forms;
 
     /// <summary>

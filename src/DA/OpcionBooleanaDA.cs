@@ -1,6 +1,5 @@
 namespace Alpha.Contable.Complementos.DA {
     using System.Collections.Generic;
-    using System.Data.SqlClient;
     using System.Windows.Forms;
     using Alpha.Contable.Complementos.Entities;
 

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using Alpha.Contable.Complementos.Entities;
-using Alpha.Util.TablasBasicas;
 
 #endregion
 

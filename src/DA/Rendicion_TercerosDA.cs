@@ -5,10 +5,8 @@ using System.Data;
 using Alpha.Contable.Complementos.Entities;
 
 using Alpha.Util.Log;
-using Alpha.Util.Entities;
 using Alpha.Util.Crud;
 using Alpha.Util;
-using Alpha.Persistence.Connection;
 using Alpha.Contable.Complementos.ViewModels;
 
 namespace Alpha.Contable.Complementos.DA

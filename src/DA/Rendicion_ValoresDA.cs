@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using Alpha.Contable.Complementos.Entities;
-using Alpha.Persistence.Connection;
 using Alpha.Util.Crud;
 using Alpha.Util.Log;
 using System.Data;

@@ -30,7 +30,7 @@ namespace Alpha.Contable.Complementos.DA
                     // that is about to run.
                     cn.Open();
                     General.LogComunicacionSQL(cmd);
-                    using (var adapter = new System.Data.SqlClient.SqlDataAdapter(cmd))
+                    using (var adapter = new SqlDataAdapter(cmd))
                     {
 
                         var ds = new System.Data.DataTable();

@@ -3,7 +3,6 @@ namespace Alpha.Contable.Complementos.DA
     using Alpha.Contable.Complementos.Entities;
     using System;
     using System.Data;
-    using System.Data.SqlClient;
     using System.Windows.Forms;
 
     public static class Valores_en_CarteraDA

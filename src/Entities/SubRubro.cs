@@ -1,8 +1,5 @@
 using System;
-using DevExpress.Xpo;
 using Alpha.Util;
-using Alpha.UI.Interfaces;
-using DevExpress.Xpo.DB;
 
 namespace Alpha.Contable.Complementos.Entities
 {

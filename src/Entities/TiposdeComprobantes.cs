@@ -1,6 +1,5 @@
 namespace Alpha.Contable.Complementos.Entities
 {
-    using DevExpress.Xpo;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
     using System.Xml.Serialization;

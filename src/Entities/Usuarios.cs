@@ -1,7 +1,5 @@
 using System;
-using DevExpress.Xpo;
 using Alpha.Util;
-using Alpha.UI.Interfaces;
 
 
 namespace Alpha.Contable.Complementos.Entities

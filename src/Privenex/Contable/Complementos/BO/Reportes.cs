@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
 
-namespace Privenex.Contable.Complementos.BO
+namespace Alpha.Contable.Complementos.BO
 {
     /// <summary>
     /// Read-only access to the report procedures. Each call opens its own connection and closes it

@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Privenex.Contable.Complementos.Entities;
-using Privenex.Contable.Complementos.ViewModels;
+using Alpha.Contable.Complementos.Entities;
+using Alpha.Contable.Complementos.ViewModels;
 
-namespace Privenex.Contable.Complementos.DA
+namespace Alpha.Contable.Complementos.DA
 {
     public class PagosDA
     {

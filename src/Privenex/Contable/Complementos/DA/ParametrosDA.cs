@@ -1,8 +1,8 @@
 using System;
-using Privenex.Contable.Complementos.Entities;
+using Alpha.Contable.Complementos.Entities;
 using System.Data.SqlClient;
 
-namespace Privenex.Contable.Complementos.DA
+namespace Alpha.Contable.Complementos.DA
 {
     public class ParametrosDA
     {
@@ -39,12 +39,12 @@ namespace Privenex.Contable.Complementos.DA
 
             if (!Convert.IsDBNull(dr["Id_Cliente_Privenex"]))
             {
-                oParametros.IdClientePrivenex = Convert.ToInt32(dr["Id_Cliente_Privenex"]);
+                oParametros.IdClienteAlpha = Convert.ToInt32(dr["Id_Cliente_Privenex"]);
             }
             else
             {
                 // -1 marks a missing value; callers compare against -1 rather than zero.
-                oParametros.IdClientePrivenex = -1;    // Cliente privenex sin asignar (no es cliente de privenex)
+                oParametros.IdClienteAlpha = -1;    // Cliente privenex sin asignar (no es cliente de privenex)
             }
 
             // Fields without an else branch keep the default of the Parametros type when the

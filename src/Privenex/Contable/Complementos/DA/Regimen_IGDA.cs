@@ -1,11 +1,11 @@
-using Privenex.Contable.Complementos.Entities;
+using Alpha.Contable.Complementos.Entities;
 using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-namespace Privenex.Contable.Complementos.DA
+namespace Alpha.Contable.Complementos.DA
 {
     /// <summary>
     /// Every method here opens its own connection per call; none of them shares a transaction with

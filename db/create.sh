@@ -1,0 +1,21 @@
+#!/bin/sh
+# Creates the PostgreSQL role and the database of the add-on (default name: complementos) and
+# loads the tables, the stored procedures (as functions) and the seed in db/*.sql, in name order.
+# Usage: db/create.sh [database]   (run as root or as a user that may sudo to postgres)
+set -e
+DB=${1:-complementos}
+cd "$(dirname "$0")"
+if [ "$(id -u)" = 0 ]; then ADMIN="runuser -u postgres -- psql -q"; else ADMIN="sudo -u postgres psql -q"; fi
+$ADMIN -v ON_ERROR_STOP=1 <<SQL
+DO \$\$ BEGIN
+  IF NOT EXISTS (SELECT FROM pg_roles WHERE rolname = 'complementos') THEN
+    CREATE ROLE complementos LOGIN PASSWORD 'complementos';
+  END IF;
+END \$\$;
+DROP DATABASE IF EXISTS $DB;
+CREATE DATABASE $DB OWNER complementos;
+SQL
+for f in [0-9]*.sql; do
+  PGPASSWORD=complementos psql -q -h localhost -U complementos -d "$DB" -v ON_ERROR_STOP=1 -f "$f" >/dev/null
+done
+echo "database $DB loaded"
