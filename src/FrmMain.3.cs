@@ -5,7 +5,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraReports.UI;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -13,18 +12,11 @@ using System.Windows.Forms;
 using Alpha.Contable.Complementos.DA;
 using Alpha.Contable.Complementos.BO;
 using Alpha.Contable.Complementos.Entities;
-using Alpha.Contable.Complementos.Agenda;
-using Alpha.Contable.Complementos.Formularios.ReportesPresupuesto;
 using Alpha.Contable.Complementos.Formularios;
-using DevExpress.XtraEditors.Popup;
-using Alpha.Contable.Complementos.Reporting;
-using Alpha.Contable.Complementos.Reporting.Cuentas;
-using Alpha.Contable.Complementos.AFIP;
-using Alpha.Contable.Complementos.Configurations;
 
 namespace Alpha.Contable.Complementos
 {
-    public partial class frmMain : DevExpress.XtraEditors.XtraForm
+    public partial class frmMain : Form
     {
         void propertiesCarpeta_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
@@ -43,7 +35,7 @@ namespace Alpha.Contable.Complementos
         private void CargarGrillaListadoProveedores(string boton)
         {
             DataTable dt = new DataTable();
-            dt = Reportes.getDatosListadoProveedores(Program.IdEmpresa);
+            dt = BO.Reportes.getDatosListadoProveedores(Program.IdEmpresa);
             // A null table is taken as a failed query; the grid keeps its previous contents and
             // only a generic message is shown.
             if (dt == null)
@@ -73,7 +65,7 @@ namespace Alpha.Contable.Complementos
         void CargarGrillaListadoAgentes(string boton)
         {
             DataTable dt = new DataTable();
-            dt = Reportes.getDatosListadoAgentes(Program.IdEmpresa);
+            dt = BO.Reportes.getDatosListadoAgentes(Program.IdEmpresa);
             if (dt == null)
             {
                 MessageBox.Show("Error");
@@ -101,7 +93,7 @@ namespace Alpha.Contable.Complementos
         void CargarGrillaListadoClientes(string boton)
         {
             DataTable dt = new DataTable();
-            dt = Reportes.getDatosListadoClientes(Program.IdEmpresa);
+            dt = BO.Reportes.getDatosListadoClientes(Program.IdEmpresa);
             if (dt == null)
             {
                 MessageBox.Show("Error");

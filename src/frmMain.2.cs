@@ -8,7 +8,6 @@ using DevExpress.XtraNavBar;
 using DevExpress.XtraPrinting;
 using System.Data.SqlClient;
 using Alpha.Util;
-using Alpha.Persistence;
 using Alpha.Contable.Complementos.Entities;
 using Alpha.Contable.Complementos.DA;
 using Alpha.Contable.Complementos.BO;
@@ -17,28 +16,18 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraBars;
-using DevExpress.XtraGrid.Localization;
 using log4net.Repository.Hierarchy;
 using log4net.Config;
 using DevExpress.XtraGrid.Views.Grid;
-using Alpha.Contable.Complementos.Formularios.Resources.ReportesCollection;
-using Alpha.Contable.Complementos.Formularios.Resources.Reportes;
-using Alpha.Contable.Complementos.Formularios.Log4Net;
-using SistemaControlGestion;
-using ScannerChequesLib;
 using Alpha.Contable.Complementos.Formularios;
 using System.Security.Cryptography;
 using System.Security.Principal;
-using AlphaFacturaElectronicaV1;
-using Alpha.Contable.Complementos.Formularios.frmSolicitudFondos;
 using DevExpress.XtraGrid;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
 using CrystalDecisions.CrystalReports.Engine;
-using Alpha.Util.Resources.ReportesCollection;
 
 
 namespace Alpha.Contable.Complementos
@@ -260,7 +249,7 @@ namespace Alpha.Contable.Complementos
                 }
 
                 DataTable conceptosDT = new DataTable();
-                conceptosDT = Reportes.getDatosConceptosEstadoCarpeta(Program.IdEmpresa,intTipo);
+                conceptosDT = BO.Reportes.getDatosConceptosEstadoCarpeta(Program.IdEmpresa,intTipo);
 
                 if (conceptosDT == null)
                 {
@@ -335,7 +324,7 @@ namespace Alpha.Contable.Complementos
                 DateTime xhastaCompraIVA = Convert.ToDateTime(bedFechaHasta.EditValue);
 
                 DataTable ivaCompras = new DataTable();
-                ivaCompras = Reportes.getConsultaReporteGenericoDT(Program.IdEmpresa, xdesdeCompraIVA, xhastaCompraIVA, "sp_Rep_Iva_Compras_NU_PLS");
+                ivaCompras = BO.Reportes.getConsultaReporteGenericoDT(Program.IdEmpresa, xdesdeCompraIVA, xhastaCompraIVA, "sp_Rep_Iva_Compras_NU_PLS");
 
                 if (ivaCompras == null)
                 {
@@ -507,7 +496,7 @@ namespace Alpha.Contable.Complementos
                 DateTime xhastaOrdenesPagos1 = Convert.ToDateTime(bedFechaHasta.EditValue);
 
                 DataTable ordenesPagosProveedores = new DataTable();
-                ordenesPagosProveedores = Reportes.getConsultaReportesDT(Program.IdEmpresa, xdesdeOrdenesPagos1, xhastaOrdenesPagos1, "sp_Rep_OrdenesPagoProveedoresCancelaciones");
+                ordenesPagosProveedores = BO.Reportes.getConsultaReportesDT(Program.IdEmpresa, xdesdeOrdenesPagos1, xhastaOrdenesPagos1, "sp_Rep_OrdenesPagoProveedoresCancelaciones");
 
                 if (ordenesPagosProveedores == null)
                 {
@@ -1050,7 +1039,7 @@ namespace Alpha.Contable.Complementos
                 int intIdCliente = Convert.ToInt32(_cliente.generadorid);
 
                 DataTable xinformeProformas = new DataTable();
-                xinformeProformas = Reportes.getConsultaReporteDetalleConceptosenProforma(Program.IdEmpresa, desdeInformeProformas, hastaInformeProformas, intIdCliente);
+                xinformeProformas = BO.Reportes.getConsultaReporteDetalleConceptosenProforma(Program.IdEmpresa, desdeInformeProformas, hastaInformeProformas, intIdCliente);
 
                 if (xinformeProformas == null)
                 {
@@ -1102,7 +1091,7 @@ namespace Alpha.Contable.Complementos
                 this.bedSeleccionarTexto.Visibility = BarItemVisibility.Never;
 
                 DataTable xestadoproductos = new DataTable();
-                xestadoproductos = Reportes.getEstadoProductos(Program.IdEmpresa);
+                xestadoproductos = BO.Reportes.getEstadoProductos(Program.IdEmpresa);
 
                 if (xestadoproductos == null)
                 {
@@ -1179,7 +1168,7 @@ namespace Alpha.Contable.Complementos
                 }
                 
                 DataTable xinformeFacturasDetalle = new DataTable();
-                xinformeFacturasDetalle = Reportes.getConsultaReporteDetalleFacturasClienteCarpetaC(Program.IdEmpresa, desdeInformeFacturasDetalle, hastaInformeFacturasDetalle,20);
+                xinformeFacturasDetalle = BO.Reportes.getConsultaReporteDetalleFacturasClienteCarpetaC(Program.IdEmpresa, desdeInformeFacturasDetalle, hastaInformeFacturasDetalle,20);
                 if (xinformeFacturasDetalle == null)
                 {
                     MessageBox.Show("Error"); //opcional
@@ -1252,7 +1241,7 @@ namespace Alpha.Contable.Complementos
                 
                 DataTable xinformeFacturasO = new DataTable();
                 int opcion = 0;
-                xinformeFacturasO = Reportes.getConsultaReporteDetalleOperaciones( desdeInformeFacturas, hastaInformeFacturas, opcion, "I");
+                xinformeFacturasO = BO.Reportes.getConsultaReporteDetalleOperaciones( desdeInformeFacturas, hastaInformeFacturas, opcion, "I");
                 if (xinformeFacturasO == null)
                 {
                     MessageBox.Show("Error"); //opcional
@@ -1322,7 +1311,7 @@ namespace Alpha.Contable.Complementos
                 }
 
                 DataTable xinformeFacturas1 = new DataTable();
-                xinformeFacturas1 = Reportes.getConsultaReporteCuadernoOperaciones(Program.IdEmpresa);
+                xinformeFacturas1 = BO.Reportes.getConsultaReporteCuadernoOperaciones(Program.IdEmpresa);
                 if (xinformeFacturas1 == null)
                 {
                     MessageBox.Show("Error"); //opcional
@@ -1368,7 +1357,7 @@ namespace Alpha.Contable.Complementos
                 }
                
                 DataTable xinformeFacturasDetalleDespacho = new DataTable();
-                xinformeFacturasDetalleDespacho = Reportes.getConsultaReporteDetalleFacturasClienteCarpeta(Program.IdEmpresa, desdeInformeFacturasDetalleDespacho, hastaInformeFacturasDetalleDespacho, 20);
+                xinformeFacturasDetalleDespacho = BO.Reportes.getConsultaReporteDetalleFacturasClienteCarpeta(Program.IdEmpresa, desdeInformeFacturasDetalleDespacho, hastaInformeFacturasDetalleDespacho, 20);
                 if (xinformeFacturasDetalleDespacho == null)
                 {
                     MessageBox.Show("Error"); //opcional
@@ -1479,7 +1468,7 @@ namespace Alpha.Contable.Complementos
                 // matching that text. An empty value gives an empty string.
                 xdescrip = Convert.ToString(beIMercaderia.EditValue);
                 DataTable xitemscarpetasComp = new DataTable();
-                xitemscarpetasComp = Reportes.getConsultaCarpetasyComprobantes(Program.IdEmpresa, desdeArticulos,
+                xitemscarpetasComp = BO.Reportes.getConsultaCarpetasyComprobantes(Program.IdEmpresa, desdeArticulos,
                     hastaArticulos, xdescrip);
                 if (xitemscarpetasComp == null)
                 {
@@ -1509,7 +1498,7 @@ namespace Alpha.Contable.Complementos
 
 
                 DataTable xMovSistema = new DataTable();
-                xMovSistema = Reportes.getConsultaReportesDT(Program.IdEmpresa, xdesdemovimientos, xhastamovimientos, "sp_Rep_Movimientos_del_Sistema");
+                xMovSistema = BO.Reportes.getConsultaReportesDT(Program.IdEmpresa, xdesdemovimientos, xhastamovimientos, "sp_Rep_Movimientos_del_Sistema");
 
                 if (xMovSistema == null)
                 {
@@ -1538,7 +1527,7 @@ namespace Alpha.Contable.Complementos
 
 
                 DataTable xTran = new DataTable();
-                xTran = Reportes.getConsultaReportesDT(Program.IdEmpresa, xdesdetran, xhastatran, "sp_Rep_Transacciones");
+                xTran = BO.Reportes.getConsultaReportesDT(Program.IdEmpresa, xdesdetran, xhastatran, "sp_Rep_Transacciones");
 
                 if (xTran == null)
                 {
@@ -2032,7 +2021,7 @@ namespace Alpha.Contable.Complementos
 
 
                 DataTable x = new DataTable();
-                x = Reportes.getConsultaReportesDT(Program.IdEmpresa, xdesdeRecibos, xhastaRecibos, "sp_Rep_Recibos_List");
+                x = BO.Reportes.getConsultaReportesDT(Program.IdEmpresa, xdesdeRecibos, xhastaRecibos, "sp_Rep_Recibos_List");
 
                 if (x == null)
                 {
@@ -2159,7 +2148,7 @@ namespace Alpha.Contable.Complementos
 
 
                 DataTable xDetallePagos = new DataTable();
-                xDetallePagos = Reportes.getConsultaReportesDT(Program.IdEmpresa, xdesdedetalleoordenespago, xhastadetalleordenespago, "sp_rep_Pagos_Detalle_Ingresos");
+                xDetallePagos = BO.Reportes.getConsultaReportesDT(Program.IdEmpresa, xdesdedetalleoordenespago, xhastadetalleordenespago, "sp_rep_Pagos_Detalle_Ingresos");
 
                 if (xDetallePagos == null)
                 {
@@ -2190,7 +2179,7 @@ namespace Alpha.Contable.Complementos
 
 
                 DataTable xRecibosContables = new DataTable();
-                xRecibosContables = Reportes.getConsultaReportesDT(Program.IdEmpresa, xdesdeRecibosContables, xhastaRecibosContables, "sp_rep_Recibos_Detalle_Ingresos");
+                xRecibosContables = BO.Reportes.getConsultaReportesDT(Program.IdEmpresa, xdesdeRecibosContables, xhastaRecibosContables, "sp_rep_Recibos_Detalle_Ingresos");
 
                 if (xRecibosContables == null)
                 {

@@ -1,16 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Alpha.Persistence;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraBars.Ribbon.ViewInfo;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraNavBar;
-using DevExpress.XtraNavBar.ViewInfo;
 using DevExpress.XtraPrinting;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;

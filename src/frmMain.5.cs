@@ -11,8 +11,6 @@ using DevExpress.XtraGrid.Views.Base;
 using Alpha.Contable.Complementos.DA;
 using Alpha.Contable.Complementos.Entities;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraVerticalGrid.Editors;
-using Alpha.Util.Modelo;
 using DevExpress.XtraPrinting;
 using CrystalDecisions.CrystalReports.Engine;
 

@@ -1,12 +1,9 @@
-using AlphaFacturaElectronicaV1;
 using Alpha.Contable.Complementos.BO;
 using Alpha.Contable.Complementos.DA;
 using Alpha.Contable.Complementos.Entities;
 using Alpha.Contable.Complementos.Formularios;
-using Alpha.Contable.Complementos.FormulariosCarga;
 using Alpha.Contable.Complementos.Reportes;
 using Alpha.Util;
-using Crpt_SERVER_Prod;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;

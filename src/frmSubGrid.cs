@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Entities = Alpha.Contable.Complementos.Entities;
 using DA = Alpha.Contable.Complementos.DA; 
 using BO = Alpha.Contable.Complementos.BO;

@@ -1,12 +1,8 @@
 namespace Alpha.Contable.Complementos.BO
 {
-    using Alpha.Persistence.Pojos;
-    using Alpha.Persistence.PojoBO;
     using System.Windows.Forms;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
-    using Alpha.CommonFunctions;
-    using Alpha.CommonFunctions.Herramientas;
 
     public static class ValidacionesFrm
     {

@@ -1,6 +1,5 @@
 using Alpha.Contable.Complementos.DA;
 using Alpha.Contable.Complementos.ViewModels;
-using Alpha.Contable.DA;
 using DevExpress.XtraGrid.Views.Grid;
 using System;
 using System.Data;

@@ -1,5 +1,4 @@
 using Alpha.Contable.Complementos.DA;
-using Alpha.Persistence;
 using DevExpress.XtraGrid.Columns;
 using System;
 using System.Collections.Generic;

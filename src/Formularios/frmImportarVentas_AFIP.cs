@@ -9,8 +9,6 @@ using System.IO;
 using System.Data.OleDb;
 using Alpha.Contable.Complementos.ViewModels;
 using Alpha.Contable.Complementos.Entities;
-using DevExpress.Xpo;
-using DevExpress.Xpo.Helpers;
 using DevExpress.XtraEditors;
 
 namespace Alpha.Contable.Complementos.Formularios

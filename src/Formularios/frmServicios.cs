@@ -8,7 +8,6 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout.Utils;
 using System.Data.OleDb;
-using DevExpress.XtraReports.UI;
 using DevExpress.XtraGrid;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.Shared;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
+using Alpha.Util;
 
 namespace Alpha.Contable.Complementos.Reportes {
     /// <summary>

@@ -1,15 +1,15 @@
-using Privenex.Contable.Complementos.Entities;
-using Privenex.Contable.Complementos.ViewModels;
+using Alpha.Contable.Complementos.Entities;
+using Alpha.Contable.Complementos.ViewModels;
 using DevExpress.XtraEditors;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Privenex.Contable.Complementos.DA;
+using Alpha.Contable.Complementos.DA;
 using System.Data;
 
-namespace Privenex.Contable.Complementos
+namespace Alpha.Contable.Complementos
 {
     public partial class frmCobranzas : Form
     {

@@ -1,5 +1,4 @@
 using DevExpress.Utils;
-using DevExpress.Xpo;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -14,7 +13,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 
-namespace Privenex.Contable.Complementos
+namespace Alpha.Contable.Complementos
 {
     public partial class frmMain : Form
     {

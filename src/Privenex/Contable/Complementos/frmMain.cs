@@ -6,31 +6,18 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraReports.UI;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Menu;
-using DevExpress.XtraGrid.Localization;
 using DevExpress.XtraBars;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
-using DamNet;
-using Privenex.Contable.Complementos.Entities;
-using Privenex.Contable.Complementos.UserControls;
-using Privenex.Contable.Complementos.Classes;
-using Privenex.Contable.Complementos.Correo;
-using Privenex.Util;
-using Privenex.Contable.Complementos.Consultafex;
-using Privenex.Contable.Complementos.Reportes;
+using Alpha.Contable.Complementos.Entities;
 using System.Net.Mail;
-using Privenex.Contable.Complementos.Aatatales;
 using DevExpress.LookAndFeel;
-using AFIPService;
-using PrivenexFacturaElectronicaV1;
 using DevExpress.XtraVerticalGrid.Rows;
 
-namespace Privenex.Contable.Complementos
+namespace Alpha.Contable.Complementos
 {
     public partial class frmMain : Form
     {

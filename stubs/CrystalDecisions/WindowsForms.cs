@@ -1,0 +1,132 @@
+// Stand-in for Crystal Reports' CrystalDecisions.Windows.Forms namespace (CrystalReportViewer).
+// A plain stand-in (no rendering): the viewer shows the template's file name, the parameters with
+// their values and the data source's rows in a read-only grid; the .rpt template is not drawn.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Shared;
+
+namespace CrystalDecisions.Windows.Forms
+{
+    public enum ToolPanelViewType
+    {
+        None
+    }
+
+    public class CrystalReportViewer : UserControl
+    {
+        private readonly Label titulo = new Label();
+        private readonly ListView parametros = new ListView();
+        private readonly Label datos = new Label();
+        private readonly DataGridView grilla = new DataGridView();
+        private object reportSource;
+        private ReportDocument documento;
+        private ParameterFields parameterFieldInfo;
+
+        public CrystalReportViewer()
+        {
+            titulo.Dock = DockStyle.Top;
+            titulo.Height = 40;
+            titulo.Font = new Font(Font, FontStyle.Bold);
+            parametros.Dock = DockStyle.Top;
+            parametros.Height = 120;
+            parametros.View = View.Details;
+            parametros.FullRowSelect = true;
+            parametros.HeaderStyle = ColumnHeaderStyle.Nonclickable;
+            parametros.Columns.Add("Parámetro", 160);
+            parametros.Columns.Add("Valor", 240);
+            datos.Dock = DockStyle.Top;
+            datos.Height = 20;
+            grilla.Dock = DockStyle.Fill;
+            grilla.ReadOnly = true;
+            grilla.AllowUserToAddRows = false;
+            grilla.AllowUserToDeleteRows = false;
+            // Docking goes from the last control added to the first: title on top, grid filling the rest.
+            Controls.Add(grilla);
+            Controls.Add(datos);
+            Controls.Add(parametros);
+            Controls.Add(titulo);
+            Mostrar();
+        }
+
+        /// <summary>A ReportDocument, or a template path (loaded into a document of its own).</summary>
+        public object ReportSource
+        {
+            get { return reportSource; }
+            set
+            {
+                reportSource = value;
+                documento = value as ReportDocument;
+                if (documento == null && value is string)
+                {
+                    documento = new ReportDocument();
+                    documento.Load((string)value);
+                }
+                Mostrar();
+            }
+        }
+
+        /// <summary>The parameters shown; when not given, the document's own.</summary>
+        public ParameterFields ParameterFieldInfo
+        {
+            get { return parameterFieldInfo; }
+            set { parameterFieldInfo = value; Mostrar(); }
+        }
+
+        public int ActiveViewIndex { get; set; }
+        public string SelectionFormula { get; set; }
+        public string ViewTimeSelectionFormula { get; set; }
+        public bool ShowGroupTreeButton { get; set; }
+        public bool ShowParameterPanelButton { get; set; }
+        public ToolPanelViewType ToolPanelView { get; set; }
+
+        public override void Refresh()
+        {
+            Mostrar();
+            base.Refresh();
+        }
+
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            if (Visible)
+                Mostrar();
+            base.OnVisibleChanged(e);
+        }
+
+        /// <summary>Fills the title, parameter list and grid from the current source.</summary>
+        private void Mostrar()
+        {
+            parametros.Items.Clear();
+            grilla.DataSource = null;
+            if (documento == null)
+            {
+                titulo.Text = "Sin reporte";
+                datos.Text = "";
+                return;
+            }
+            titulo.Text = "Reporte: " + ReportDocument.TemplateName(documento.FileName, true)
+                          + Environment.NewLine + "(vista simple: la plantilla no se dibuja)";
+            AgregarParametros("", parameterFieldInfo ?? documento.ParameterFields);
+            foreach (ReportDocument sub in documento.Subreports.All.Where(r => r.ParameterFields.Count > 0))
+                AgregarParametros(sub.Name + ": ", sub.ParameterFields);
+            List<DataTable> tablas = ReportDocument.Tables(documento.DataSource);
+            if (tablas.Count == 0)
+            {
+                datos.Text = "Datos: ninguno";
+                return;
+            }
+            datos.Text = "Datos: " + string.Join(", ", tablas.Select(t => t.TableName + " (" + t.Rows.Count + " filas)"));
+            grilla.DataSource = tablas[0];
+        }
+
+        private void AgregarParametros(string prefijo, ParameterFields campos)
+        {
+            foreach (ParameterField campo in campos)
+                parametros.Items.Add(new ListViewItem(new[] { prefijo + campo.Name, campo.CurrentValues.ToString() }));
+        }
+    }
+}
