@@ -1,4 +1,5 @@
--- The company, its settings row and the users: what the start reads before any window opens.
+-- The company, its settings row and its points of sale: what the start reads before any window
+-- opens.
 
 CREATE TABLE empresas (
     generadorid      integer PRIMARY KEY,
@@ -14,19 +15,6 @@ CREATE TABLE parametros (
     calculo_automatico_imp_cheque integer
 );
 
-CREATE TABLE usuarios (
-    generadorid         serial PRIMARY KEY,
-    creadopor           numeric DEFAULT 0,
-    creadoel            timestamp DEFAULT now(),
-    modificadopor       numeric DEFAULT 0,
-    modificadoel        timestamp DEFAULT now(),
-    usuarioid           numeric,
-    grupoid             numeric,
-    usuarionombre       varchar(50) NOT NULL,
-    usuariosmartid      varchar(50),
-    usuariopassord      varchar(50),
-    vencimientopassword timestamp
-);
 
 CREATE FUNCTION sp_Empresas_Buscar(generadorid integer)
 RETURNS SETOF empresas LANGUAGE sql STABLE AS $$
@@ -44,4 +32,21 @@ RETURNS TABLE ("Id_Cliente_Privenex" integer, "TipServicioHabitualProveedor" int
 LANGUAGE sql STABLE AS $$
     SELECT p.id_cliente_privenex, p.tipserviciohabitualproveedor, p.calculo_automatico_imp_cheque
     FROM parametros p WHERE p.id_empresa = sp_Parametros_Sel.id_empresa
+$$;
+
+-- Points of sale (branches) of the company, numbered as on its vouchers.
+CREATE TABLE puntos_venta (
+    sucursal varchar(4) PRIMARY KEY,
+    nombre   varchar(50) NOT NULL
+);
+
+CREATE FUNCTION sp_PuntosVenta_Sel()
+RETURNS TABLE ("Sucursal" varchar, "Nombre" varchar) LANGUAGE sql STABLE AS $$
+    SELECT sucursal, nombre FROM puntos_venta ORDER BY sucursal
+$$;
+
+-- 1 when a database of that name exists on the server.
+CREATE FUNCTION sp_ExisteBase(databasename varchar)
+RETURNS TABLE ("Existe" integer) LANGUAGE sql STABLE AS $$
+    SELECT CASE WHEN EXISTS (SELECT 1 FROM pg_database WHERE lower(datname) = lower(databasename)) THEN 1 ELSE 0 END
 $$;

@@ -179,6 +179,9 @@ namespace DevExpress.XtraBars.Ribbon
             Controls.Add(itemStrip);
             Controls.Add(pageStrip);
             Height = 56;
+            // The groups wrap onto more rows when they don't fit, and the ribbon grows to show them.
+            itemStrip.LayoutStyle = ToolStripLayoutStyle.Flow;
+            itemStrip.AutoSize = false;
         }
 
         public RibbonPageCollection Pages { get; }
@@ -249,6 +252,27 @@ namespace DevExpress.XtraBars.Ribbon
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Rebuild(); }
 
         /// <summary>Shows the tabs and the selected page's groups again.</summary>
+        /// <summary>Sizes the items row for the rows its items take at the ribbon's width.</summary>
+        void AjustarAlto()
+        {
+            int ancho = Math.Max(Width, 200), x = 0, filas = 1, alto = 25;
+            foreach (ToolStripItem t in itemStrip.Items)
+            {
+                Size tam = t.GetPreferredSize(Size.Empty);
+                alto = Math.Max(alto, tam.Height + t.Margin.Vertical + 2);
+                if (x > 0 && x + tam.Width + t.Margin.Horizontal > ancho - 8) { filas++; x = 0; }
+                x += tam.Width + t.Margin.Horizontal;
+            }
+            itemStrip.Height = filas * alto + 2;
+            Height = pageStrip.PreferredSize.Height + itemStrip.Height + 2;
+        }
+
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            if (itemStrip != null) AjustarAlto();
+        }
+
         internal void Rebuild()
         {
             if (MergeOwner != null)
@@ -288,7 +312,11 @@ namespace DevExpress.XtraBars.Ribbon
                 }
             }
             itemStrip.ResumeLayout();
-            Height = pageStrip.PreferredSize.Height + Math.Max(itemStrip.PreferredSize.Height, 25) + 2;
+            AjustarAlto();
+            pageStrip.PerformLayout();
+            itemStrip.PerformLayout();
+            pageStrip.Invalidate();
+            itemStrip.Invalidate();
             HookMdi();
         }
 

@@ -255,6 +255,9 @@ namespace DevExpress.XtraEditors.Repository
         public string Caption { get; set; }
         public Image Image { get; set; }
         public bool SingleClick { get; set; }
+        /// <summary>Raised when the link in a cell is clicked.</summary>
+        public event EventHandler Click;
+        internal void RaiseClick(object sender) => Click?.Invoke(sender, EventArgs.Empty);
         internal override string DisplayText(object value) => string.IsNullOrEmpty(Caption) ? base.DisplayText(value) : Caption;
     }
 

@@ -309,6 +309,12 @@ namespace DevExpress.XtraGrid
         {
             base.OnCellClick(e);
             var view = View; var col = ColumnAt(e.ColumnIndex);
+            if (view != null && col?.ColumnEdit is RepositoryItemHyperLinkEdit link && e.RowIndex >= 0 && e.RowIndex < view.RowCount)
+            {
+                view.FocusedRowHandle = e.RowIndex;
+                link.RaiseClick(this);
+                return;
+            }
             if (view == null || col == null || e.RowIndex < 0 || e.RowIndex >= view.RowCount || !view.CanEdit(col)) return;
             if (col.IsCheckColumn)
             {
@@ -499,12 +505,12 @@ namespace DevExpress.XtraGrid.Columns
         internal int PendingIndex => pendingIndex;
         internal bool PendingVisible => visible;
 
-        public int Width { get => width; set { width = value; Changed(); } }
+        public int Width { get => width; set { if (width == value) return; width = value; Changed(); } }
         internal void SetWidthFromGrid(int w) { width = w; }
-        public int MinWidth { get => minWidth; set { minWidth = value; Changed(); } }
-        public int MaxWidth { get => maxWidth; set { maxWidth = value; Changed(); } }
-        public RepositoryItem ColumnEdit { get => columnEdit; set { columnEdit = value; Changed(); } }
-        public UnboundColumnType UnboundType { get => unboundType; set { unboundType = value; Changed(); } }
+        public int MinWidth { get => minWidth; set { if (minWidth == value) return; minWidth = value; Changed(); } }
+        public int MaxWidth { get => maxWidth; set { if (maxWidth == value) return; maxWidth = value; Changed(); } }
+        public RepositoryItem ColumnEdit { get => columnEdit; set { if (columnEdit == value) return; columnEdit = value; Changed(); } }
+        public UnboundColumnType UnboundType { get => unboundType; set { if (unboundType == value) return; unboundType = value; Changed(); } }
         public ColumnSortOrder SortOrder { get => sortOrder; set { sortOrder = value; View?.OnSortChanged(this); } }
         public int SortIndex => sortOrder == ColumnSortOrder.None || View == null ? -1 : View.SortIndexOf(this);
 
