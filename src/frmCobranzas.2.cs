@@ -2,16 +2,8 @@ using System;
 using System.Windows.Forms;
 using Alpha.Contable.Complementos.ViewModels;
 using Alpha.Contable.Complementos.Entities;
-using Alpha.Contable.Complementos.DAO;
-using Alpha.Facturacion.Reportes;
-using Alpha.Persistence;
 using Alpha.Util;
 using DevExpress.XtraEditors;
-using Alpha.Contable.Mensajes;
-using Alpha.Contable.Mensajes.FE;
-using FacturaElectronicaV1;
-using Alpha.Facturacion.Entities;
-using Alpha.Contable.Reportes;
 
 namespace Alpha.Contable.Complementos
 {

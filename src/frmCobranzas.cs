@@ -1,11 +1,8 @@
 namespace Alpha.Contable.Complementos
 {
-    using Alpha.Contable.Data.DA;
     using Alpha.Contable.Complementos.DA;
     using Alpha.Contable.Complementos.Entities;
-    using Alpha.Contable.Complementos.EntitiesDevolver;
     using Alpha.Contable.Complementos.ViewModels;
-    using Alpha.Persistence;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraEditors.DXErrorProvider;

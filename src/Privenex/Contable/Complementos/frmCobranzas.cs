@@ -3,6 +3,7 @@ using Alpha.Contable.Complementos.ViewModels;
 using DevExpress.XtraEditors;
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -24,9 +25,9 @@ namespace Alpha.Contable.Complementos
                 _listCobrosImpagos = new BindingList<DetalleCobranzaViewModel>(CobranzasDetailDA.cobrosImpagosSel(Convert.ToDecimal(lookUpEditCliente.EditValue)));
                 foreach (var cobro in _listCobrosImpagos)
                 {
-                    // An unpaid invoice is hidden when a receipt value already points at it
-                    // through the same Id and Generadorid pair, so it cannot be applied twice.
-                    cobro.VisibleEnGrillaImpagos = !_listCobranzasValores.Any(c => c.Idagente_Original == cobro.Id && c.Idgeneradorid_Original == cobro.Generadorid);
+                    // An unpaid invoice is hidden when the receipt already imputes it (same
+                    // voucher header), so it cannot be applied twice.
+                    cobro.VisibleEnGrillaImpagos = !_listCobranzasDetalle.Any(c => c.IdComprobanteHeader == cobro.IdComprobanteHeader);
                 }
                 this.gridControlCompImpagos.DataSource = _listCobrosImpagos;
                 // The client is locked once chosen, so the unpaid invoices, folders and number all
@@ -77,8 +78,8 @@ namespace Alpha.Contable.Complementos
                 idDetalleAEliminar.Add(cobranzaAImputar.Generadorid);
 
             }
-            // SingleOrDefault throws if two unpaid invoices share this Id and Generadorid.
-            var cobroImpago = this._listCobrosImpagos.Where(c => c.Id == cobranzaAImputar.Id && c.Generadorid == cobranzaAImputar.Generadorid).SingleOrDefault();
+            // SingleOrDefault throws if two unpaid invoices share this voucher header.
+            var cobroImpago = this._listCobrosImpagos.Where(c => c.IdComprobanteHeader == cobranzaAImputar.IdComprobanteHeader).SingleOrDefault();
             if (cobroImpago != null)
             {
                 // The invoice is shown again in the unpaid grid so it can be reapplied.
