@@ -864,8 +864,10 @@ namespace Alpha.Contable.Complementos {
 
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e) {
             // Closing the main window ends the whole application, including any open non-MDI
-            // windows.
-            Application.Exit();
+            // windows. Application.Exit raises this event again on its way out; that call is let
+            // through instead of exiting once more.
+            if (e.CloseReason != CloseReason.ApplicationExitCall)
+                Application.Exit();
         }
 
         private void simpleButton8_Click(object sender, EventArgs e) {

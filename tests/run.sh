@@ -7,4 +7,4 @@ dotnet build Complementos.slnx -nologo -v quiet
 bash db/create.sh complementos_test
 PAQUETES=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
 MONO_IOMAP=all mono "$PAQUETES/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
-    tests/Complementos.Tests/bin/Debug/net48/Complementos.Tests.dll -noshadow "$@"
+    tests/Complementos.Tests/bin/Debug/net48/Complementos.Tests.dll -noshadow -noappdomain "$@"
