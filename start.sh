@@ -3,12 +3,14 @@
 # ending in ';', the company id, the user id and the user name (optionally the branch after them).
 # It points at the local PostgreSQL database, made from db/ when it doesn't exist yet. Needs an X
 # display (DISPLAY), e.g. Xvfb. Extra arguments replace the defaults after the connection string.
+# The database is complementos, or the one COMPLEMENTOS_BD names.
 set -e
 cd "$(dirname "$0")"
-if ! PGPASSWORD=complementos psql -h localhost -U complementos -d complementos -c "" 2>/dev/null; then
-    bash db/create.sh complementos
+BD=${COMPLEMENTOS_BD:-complementos}
+if ! PGPASSWORD=complementos psql -h localhost -U complementos -d "$BD" -c "" 2>/dev/null; then
+    bash db/create.sh "$BD"
 fi
 dotnet build src/Complementos.csproj -nologo -v quiet
 if [ $# -eq 0 ]; then set -- 1 1 admin; fi
-MONO_IOMAP=all exec mono src/bin/Debug/net48/Complementos.exe \
-    "Data Source=localhost;Initial Catalog=complementos;User ID=complementos;Password=complementos;" "$@"
+LANG=es_AR.UTF-8 MONO_IOMAP=all exec mono src/bin/Debug/net48/Complementos.exe \
+    "Data Source=localhost;Initial Catalog=$BD;User ID=complementos;Password=complementos;" "$@"

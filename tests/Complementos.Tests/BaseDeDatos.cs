@@ -8,7 +8,9 @@ namespace Complementos.Tests
     /// </summary>
     public static class BaseDeDatos
     {
-        public const string Cadena = "Data Source=localhost;Initial Catalog=complementos_test;User ID=complementos;Password=complementos;";
+        public static readonly string Cadena = "Data Source=localhost;Initial Catalog="
+            + (System.Environment.GetEnvironmentVariable("COMPLEMENTOS_BD") ?? "complementos_test")
+            + ";User ID=complementos;Password=complementos;";
 
         public static void Conectar()
         {
