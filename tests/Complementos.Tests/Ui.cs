@@ -48,19 +48,7 @@ namespace Complementos.Tests
         public static T Run<T>(Func<T> funcion)
         {
             Iniciar();
-            Exception error = null;
-            T resultado = default(T);
-            invocador.Invoke((MethodInvoker)(() =>
-            {
-                try
-                {
-                    resultado = funcion();
-                    for (int i = 0; i < 5; i++) Application.DoEvents();
-                }
-                catch (Exception e) { error = e; }
-            }));
-            if (error != null) throw new Exception(error.Message, error);
-            return resultado;
+            return En(invocador, funcion);
         }
 
         /// <summary>Runs the action on the thread of that window.</summary>
