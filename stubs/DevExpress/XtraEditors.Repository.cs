@@ -74,7 +74,8 @@ namespace DevExpress.XtraEditors.Repository
         internal override string DisplayText(object value)
         {
             if (value == null || value is DBNull) return NullText ?? "";
-            return Values.Format(value, DisplayFormat.FormatString, DisplayFormat.Format);
+            string texto = Values.Format(value, DisplayFormat.FormatString, DisplayFormat.Format);
+            return passwordChar ? new string('*', texto.Length) : texto;
         }
         internal override Control CreateEditor() => new TextEdit(this);
     }

@@ -1096,7 +1096,8 @@ namespace DevExpress.XtraGrid.Views.Base
             int li = rows[rowHandle];
             object item = data.List[li];
             var pd = data.Find(column.FieldName);
-            if (column.IsUnbound || pd == null)
+            // A column marked unbound whose field is in the data source still edits that field.
+            if (pd == null)
             {
                 if (!unboundValues.TryGetValue(item, out var d)) unboundValues[item] = d = new Dictionary<GridColumn, object>();
                 d[column] = value;
