@@ -365,6 +365,8 @@ namespace DevExpress.XtraBars
             var label = new Label { AutoSize = true, Text = Caption, Location = new Point(2, 5) };
             panel.Controls.Add(label);
             var host = new ToolStripControlHost(panel) { AutoSize = false, Margin = new Padding(2, 1, 2, 1) };
+            // Under mono a host's finalizer disposes its control's X drawable and fails.
+            GC.SuppressFinalize(host);
             host.Tag = label;
             el.Editor = null;
             RecreateEditor(el, host);

@@ -1445,7 +1445,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Colors a cell: row appearance, then RowStyle, then RowCellStyle (the handlers may change Appearance).</summary>
         internal override void ApplyCellStyle(int rowHandle, GridColumn column, DataGridViewCellStyle style)
         {
-            var app = new AppearanceObject();
+            var app = new AppearanceObject { Font = style.Font };
             if (RowStyle != null) RowStyle(this, new RowStyleEventArgs(rowHandle, app));
             if (RowCellStyle != null) RowCellStyle(this, new RowCellStyleEventArgs(rowHandle, column, app) { CellValue = GetRowCellValue(rowHandle, column) });
             if (!app.BackColor.IsEmpty) { style.BackColor = app.BackColor; style.SelectionBackColor = ControlPaint.Dark(app.BackColor, 0.1f); }

@@ -1,0 +1,159 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Alpha.Contable.Complementos;
+using Alpha.Contable.Complementos.Entities;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraVerticalGrid;
+using Xunit;
+
+namespace Complementos.Tests
+{
+    public class UsuariosTests
+    {
+        [Fact]
+        public void UnUsuarioAgregadoEnLaGrillaSeGrabaConSuGrupoYSuClaveNoSeVe()
+        {
+            frmMain principal = Sesion.Arrancar();
+            try
+            {
+                GridView vista = Ui.Campo<GridView>(principal, "gridView1");
+                Sesion.Navegar(principal, "nvUsuarios");
+                Sesion.Clic(principal, "bbiAgregar", "rpgUsuariosAdministracion");
+                Ui.En(principal, () =>
+                {
+                    int fila = vista.RowCount - 1;
+                    vista.SetRowCellValue(fila, vista.Columns["UsuarioNombre"], "cajero");
+                    vista.SetRowCellValue(fila, vista.Columns["Grupoid"], 1m);
+                    vista.SetRowCellValue(fila, vista.Columns["UsuarioPassord"], "secreta");
+                });
+                Sesion.Clic(principal, "bbiSave", "rpgUsuariosAdministracion");
+
+                Assert.Equal(1, Convert.ToInt32(Sesion.Sql("SELECT count(*) FROM usuarios WHERE usuarionombre = 'cajero' AND grupoid = 1 AND usuariopassord = 'secreta'")));
+                int nueva = Ui.En(principal, () => Enumerable.Range(0, vista.RowCount).Single(i => (string)vista.GetRowCellValue(i, "UsuarioNombre") == "cajero"));
+                Assert.Equal("*******", Ui.En(principal, () => vista.GetRowCellDisplayText(nueva, vista.Columns["UsuarioPassord"])));
+                Assert.Equal("Administradores", Ui.En(principal, () => vista.GetRowCellDisplayText(nueva, vista.Columns["Grupoid"])));
+            }
+            finally
+            {
+                Sesion.Cerrar(principal);
+                Sesion.Sql("DELETE FROM usuarios WHERE usuarionombre = 'cajero'");
+            }
+        }
+
+        [Fact]
+        public void UnUsuarioSinNombreNoSeGrabaYSeMuestraElError()
+        {
+            frmMain principal = Sesion.Arrancar();
+            try
+            {
+                GridView vista = Ui.Campo<GridView>(principal, "gridView1");
+                Sesion.Navegar(principal, "nvUsuarios");
+                int antes = Convert.ToInt32(Sesion.Sql("SELECT count(*) FROM usuarios"));
+                Sesion.Clic(principal, "bbiAgregar", "rpgUsuariosAdministracion");
+                Ui.En(principal, () => vista.SetRowCellValue(vista.RowCount - 1, vista.Columns["Grupoid"], 1m));
+                Ui.Mensajes.Clear();
+                Sesion.Clic(principal, "bbiSave", "rpgUsuariosAdministracion");
+                for (int i = 0; i < 20 && Ui.Mensajes.Count == 0; i++) Thread.Sleep(100);
+
+                Assert.Contains(Ui.Mensajes, m => m.Contains("usuarionombre"));
+                Assert.Equal(antes, Convert.ToInt32(Sesion.Sql("SELECT count(*) FROM usuarios")));
+            }
+            finally
+            {
+                Sesion.Cerrar(principal);
+            }
+        }
+
+        [Fact]
+        public void UnGrupoSeAgregaYSeRenombraDesdeLaGrilla()
+        {
+            frmMain principal = Sesion.Arrancar();
+            try
+            {
+                GridView vista = Ui.Campo<GridView>(principal, "gridView1");
+                Sesion.Navegar(principal, "nvGruposdeUsuarios");
+                Sesion.Clic(principal, "bbiAgregar", "rpgGruposAdministracion");
+                Ui.En(principal, () => vista.SetRowCellValue(vista.RowCount - 1, vista.Columns["GrupoNombre"], "Tesoreria"));
+                Sesion.Clic(principal, "bbiSave", "rpgGruposAdministracion");
+                Assert.Equal(1, Convert.ToInt32(Sesion.Sql("SELECT count(*) FROM grupos WHERE gruponombre = 'Tesoreria'")));
+
+                Sesion.Clic(principal, "bbiEditar", "rpgGruposAdministracion");
+                Ui.En(principal, () =>
+                {
+                    int fila = Enumerable.Range(0, vista.RowCount).Single(i => (string)vista.GetRowCellValue(i, "GrupoNombre") == "Tesoreria");
+                    vista.FocusedRowHandle = fila;
+                    vista.SetRowCellValue(fila, vista.Columns["GrupoNombre"], "Tesoreria y Caja");
+                });
+                Sesion.Clic(principal, "bbiSave", "rpgGruposAdministracion");
+
+                Assert.Equal(1, Convert.ToInt32(Sesion.Sql("SELECT count(*) FROM grupos WHERE gruponombre = 'Tesoreria y Caja' AND modificadopor = 1")));
+                Assert.Contains("Tesoreria y Caja", Ui.En(principal, () => Enumerable.Range(0, vista.RowCount).Select(i => (string)vista.GetRowCellValue(i, "GrupoNombre")).ToList()));
+            }
+            finally
+            {
+                Sesion.Cerrar(principal);
+                Sesion.Sql("DELETE FROM grupos WHERE gruponombre LIKE 'Tesoreria%'");
+            }
+        }
+
+        [Fact]
+        public void ElPermisoDeUnGrupoSeCambiaDesdeSuDetalle()
+        {
+            // Behind the access key: the form opens as the code opens it once the key is right.
+            Sesion.Sql("INSERT INTO modulos (id_modulo, modulo, modulo_reducido) VALUES (9701, 'Modulo de Permisos', 'MP')");
+            Sesion.Sql("INSERT INTO accesosperfiles (grupoid, moduloid, moduloacceso, alta, consulta) SELECT 1, generadorid, 'Si', 'Si', 'Si' FROM modulos WHERE id_modulo = 9701");
+            frmAccessosPerfiles permisos = null;
+            try
+            {
+                permisos = Ui.Run(() => { var f = new frmAccessosPerfiles(); f.Show(); return f; });
+                GridView vista = Ui.Campo<GridView>(permisos, "gridView1");
+                int fila = Ui.Run(() => Enumerable.Range(0, vista.RowCount).Single(i => vista.GetRowCellDisplayText(i, vista.Columns["Moduloid"]) == "Modulo de Permisos"));
+                Assert.Equal("Administradores", Ui.Run(() => vista.GetRowCellDisplayText(fila, vista.Columns["Grupoid"])));
+
+                Ui.Run(() =>
+                {
+                    vista.FocusedRowHandle = fila;
+                    typeof(frmAccessosPerfiles).GetMethod("gridView1_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(permisos, new object[] { vista, EventArgs.Empty });
+                    Ui.Campo<PropertyGridControl>(permisos, "pgAccesosPerfiles").GetRowByFieldName("ModuloAcceso").Properties.Value = "No";
+                    Ui.Campo<Button>(permisos, "sbGuardarEdicion").PerformClick();
+                });
+
+                Assert.Equal("No", Sesion.Sql("SELECT a.moduloacceso FROM accesosperfiles a JOIN modulos m ON m.generadorid = a.moduloid WHERE m.id_modulo = 9701"));
+                Assert.Equal("No", Ui.Run(() => ((AccesosPerfiles)vista.GetRow(fila)).ModuloAcceso));
+            }
+            finally
+            {
+                if (permisos != null) Ui.Run(permisos.Close);
+                Sesion.Sql("DELETE FROM accesosperfiles WHERE moduloid IN (SELECT generadorid FROM modulos WHERE id_modulo = 9701)");
+                Sesion.Sql("DELETE FROM modulos WHERE id_modulo = 9701");
+            }
+        }
+
+        [Fact]
+        public void UnaClaveEquivocadaNoAbreLosPermisos()
+        {
+            frmMain principal = Sesion.Arrancar();
+            try
+            {
+                principal.BeginInvoke((MethodInvoker)(() => Ui.Campo<DevExpress.XtraNavBar.NavBarItem>(principal, "nvPermisos").Links[0].PerformClick()));
+                Form clave = Sesion.Esperar(() => Ui.Run(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Clave de Acceso")));
+                Ui.En(clave, () =>
+                {
+                    clave.Controls.OfType<TextBox>().Single().Text = "equivocada";
+                    clave.Controls.OfType<Button>().Single(b => b.Name == "okButton").PerformClick();
+                });
+                for (int i = 0; i < 20 && Ui.Run(() => Application.OpenForms.Cast<Form>().Any(f => f.Text == "Clave de Acceso")); i++) Thread.Sleep(100);
+
+                Assert.Null(Ui.Ventana<frmAccessosPerfiles>());
+                Assert.Equal("Permisos por Grupo Listo", Ui.En(principal, () => Ui.Campo<ToolStripStatusLabel>(principal, "tssEstado").Text));
+            }
+            finally
+            {
+                Sesion.Cerrar(principal);
+            }
+        }
+    }
+}
