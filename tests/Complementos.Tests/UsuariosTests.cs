@@ -140,15 +140,15 @@ namespace Complementos.Tests
             {
                 principal.BeginInvoke((MethodInvoker)(() => Ui.Campo<DevExpress.XtraNavBar.NavBarItem>(principal, "nvPermisos").Links[0].PerformClick()));
                 Form clave = Sesion.Esperar(() => Ui.Run(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Clave de Acceso")));
-                Ui.En(clave, () =>
+                clave.BeginInvoke((MethodInvoker)(() =>
                 {
                     clave.Controls.OfType<TextBox>().Single().Text = "equivocada";
                     clave.Controls.OfType<Button>().Single(b => b.Name == "okButton").PerformClick();
-                });
-                for (int i = 0; i < 20 && Ui.Run(() => Application.OpenForms.Cast<Form>().Any(f => f.Text == "Clave de Acceso")); i++) Thread.Sleep(100);
+                }));
+                ToolStripStatusLabel estado = Ui.Campo<ToolStripStatusLabel>(principal, "tssEstado");
+                Sesion.Esperar(() => estado.Text == "Permisos por Grupo Listo" ? estado.Text : null);
 
                 Assert.Null(Ui.Ventana<frmAccessosPerfiles>());
-                Assert.Equal("Permisos por Grupo Listo", Ui.En(principal, () => Ui.Campo<ToolStripStatusLabel>(principal, "tssEstado").Text));
             }
             finally
             {
