@@ -12,7 +12,9 @@ DO \$\$ BEGIN
     CREATE ROLE complementos LOGIN PASSWORD 'complementos';
   END IF;
 END \$\$;
-DROP DATABASE IF EXISTS $DB;
+-- The backup procedure writes the tables' data into files on the server.
+GRANT pg_write_server_files TO complementos;
+DROP DATABASE IF EXISTS $DB WITH (FORCE);
 CREATE DATABASE $DB OWNER complementos;
 SQL
 for f in [0-9]*.sql; do

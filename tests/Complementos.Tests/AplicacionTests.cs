@@ -25,37 +25,14 @@ namespace Complementos.Tests
     /// </summary>
     internal static class Sesion
     {
-        private static Control hiloPrograma;
-
         public static frmMain Arrancar()
         {
-            Ui.Run(() => { });
-            for (int i = 0; i < 50 && MutexVivo(); i++) Thread.Sleep(100);
-            frmMain principal = Programa.Arrancar();
-            // A control on the program's thread, to end that thread's message loop if closing
-            // the window leaves it running.
-            Ui.En(principal, () => { hiloPrograma = new Control(); hiloPrograma.CreateControl(); return hiloPrograma.Handle; });
-            return principal;
+            return Programa.Abrir();
         }
 
-        /// <summary>Closes the program and waits until its single-instance mutex is gone, so the
-        /// next test can start it again.</summary>
         public static void Cerrar(frmMain principal)
         {
-            if (!principal.IsDisposed) principal.BeginInvoke((MethodInvoker)principal.Close);
-            for (int i = 0; i < 100 && MutexVivo(); i++)
-            {
-                if (i == 30 && hiloPrograma.IsHandleCreated) hiloPrograma.BeginInvoke((MethodInvoker)Application.ExitThread);
-                Thread.Sleep(100);
-            }
-        }
-
-        private static bool MutexVivo()
-        {
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
-            try { Mutex.OpenExisting("ContableComplementos").Dispose(); return true; }
-            catch (WaitHandleCannotBeOpenedException) { return false; }
+            Programa.Cerrar(principal);
         }
 
         public static void Navegar(frmMain principal, string item)

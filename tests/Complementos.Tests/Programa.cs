@@ -3,39 +3,99 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Alpha.Contable.Complementos;
+using Alpha.Contable.Complementos.DA;
 
 namespace Complementos.Tests
 {
     /// <summary>
     /// Starts the program through Program.Main with the arguments the main accounting program
-    /// passes, on a thread of its own, and gives back its main window.
+    /// passes, on the tests' UI thread, and gives back its main window.
     /// </summary>
     public static class Programa
     {
+        private static ManualResetEvent terminado = new ManualResetEvent(true);
+
         public static frmMain Arrancar()
         {
             BaseDeDatos.Conectar();
             string[] argumentos = { BaseDeDatos.Cadena, "1", "1", "admin" };
-            var hilo = new Thread(() => typeof(Program).Assembly.EntryPoint.Invoke(null, new object[] { argumentos }));
-            hilo.SetApartmentState(ApartmentState.STA);
-            hilo.IsBackground = true;
-            hilo.Start();
+            Ui.Run(() => { });
+            terminado = new ManualResetEvent(false);
+            ManualResetEvent fin = terminado;
+            Ui.Despachar(() =>
+            {
+                try { typeof(Program).Assembly.EntryPoint.Invoke(null, new object[] { argumentos }); }
+                finally { fin.Set(); }
+            });
             for (int i = 0; i < 600; i++)
             {
-                frmMain principal = Application.OpenForms.OfType<frmMain>().FirstOrDefault();
-                if (principal != null && principal.IsHandleCreated && principal.Visible)
-                {
-                    Ui.En(principal, () => { });
+                frmMain principal = Ui.Run(() => Application.OpenForms.OfType<frmMain>().FirstOrDefault());
+                if (principal != null && principal.Visible)
                     return principal;
-                }
                 Thread.Sleep(100);
             }
-            throw new TimeoutException("frmMain no se abrió");
+            throw new TimeoutException("frmMain no se abrió: " + string.Join(" | ", Ui.Mensajes));
         }
 
+        /// <summary>
+        /// Opens the main window as Program.Main does after its checks (the company and the
+        /// parameters read first), without Main's single-instance lock and message loop, so that
+        /// the tests that don't test the start itself don't wait for one another.
+        /// </summary>
+        public static frmMain Abrir()
+        {
+            BaseDeDatos.Conectar();
+            Program.NombreEmpresa = EmpresasDA.selectById(Program.IdEmpresa).Nombre;
+            Program.Parametros = ParametrosDA.Sel();
+            Program.NombreUsuario = "admin";
+            return Ui.Run(() =>
+            {
+                var principal = new frmMain(Program.CadenaConeccion);
+                principal.Show();
+                return principal;
+            });
+        }
+
+        /// <summary>
+        /// Closes the main window, which ends the program, and waits until its single-instance mutex
+        /// is gone so that the next test can start it again.
+        /// </summary>
         public static void Cerrar(frmMain principal)
         {
-            principal.Invoke((MethodInvoker)principal.Close);
+            if (!principal.IsDisposed)
+                principal.BeginInvoke((MethodInvoker)(() =>
+                {
+                    // The windows it opened go first, the last opened first, as a user would close them.
+                    foreach (Form ventana in Application.OpenForms.Cast<Form>().Reverse().Where(f => f != principal).ToList())
+                        ventana.Close();
+                    principal.Close();
+                }));
+            // Under mono the quit that closing the main window posts can be taken by a loop of a
+            // window it had opened; then its own loop is ended here.
+            for (int i = 0; i < 100 && !principal.IsDisposed; i++)
+                Thread.Sleep(50);
+            if (!terminado.WaitOne(5000))
+            {
+                Ui.Despachar(Application.ExitThread);
+                terminado.WaitOne(10000);
+            }
+            for (int i = 0; i < 100 && MutexVivo(); i++)
+                Thread.Sleep(100);
+        }
+
+        private static bool MutexVivo()
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            try
+            {
+                Mutex.OpenExisting("ContableComplementos").Dispose();
+                return true;
+            }
+            catch (WaitHandleCannotBeOpenedException)
+            {
+                return false;
+            }
         }
     }
 }

@@ -19,10 +19,15 @@ namespace Complementos.Tests
         public static readonly List<string> Mensajes = new List<string>();
         public static DialogResult Respuesta = DialogResult.Yes;
 
+        private static volatile bool enMarcha;
+
+        /// <summary>Starts the UI thread, or a new one when the program's exit ended the last one's loop.</summary>
         private static void Iniciar()
         {
-            if (hilo != null && hilo.IsAlive) return;
+            if (enMarcha) return;
+            if (hilo != null) hilo.Join();
             var listo = new ManualResetEvent(false);
+            enMarcha = true;
             hilo = new Thread(() =>
             {
                 invocador = new Control();
@@ -32,6 +37,7 @@ namespace Complementos.Tests
                 cerrador.Start();
                 listo.Set();
                 Application.Run();
+                enMarcha = false;
             });
             hilo.SetApartmentState(ApartmentState.STA);
             hilo.IsBackground = true;
@@ -39,7 +45,15 @@ namespace Complementos.Tests
             listo.WaitOne();
         }
 
-        /// <summary>Runs the action on the UI thread, then lets it handle what the action left pending.</summary>
+        /// <summary>Starts the action on the UI thread without waiting for it (for what runs a message
+        /// loop of its own, as Program.Main does).</summary>
+        public static void Despachar(Action accion)
+        {
+            Iniciar();
+            invocador.BeginInvoke(accion);
+        }
+
+        /// <summary>Runs the action on the UI thread, then lets it handle what the action posted.</summary>
         public static void Run(Action accion)
         {
             Run<object>(() => { accion(); return null; });
@@ -58,13 +72,13 @@ namespace Complementos.Tests
             T resultado = default(T);
             ventana.Invoke((MethodInvoker)(() =>
             {
-                try
-                {
-                    resultado = funcion();
-                    for (int i = 0; i < 5; i++) Application.DoEvents();
-                }
+                try { resultado = funcion(); }
                 catch (Exception e) { error = e; }
             }));
+            // What the action posted to the window's thread (the stand-ins refresh that way) runs
+            // before the test goes on.
+            for (int i = 0; i < 3 && ventana.IsHandleCreated && !ventana.IsDisposed; i++)
+                ventana.Invoke((MethodInvoker)(() => { }));
             if (error != null) throw new Exception(error.Message, error);
             return resultado;
         }
@@ -88,11 +102,22 @@ namespace Complementos.Tests
 
         private static void CerrarMensajes()
         {
-            foreach (Form caja in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+            List<Form> cajas;
+            try
+            {
+                cajas = Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList();
+            }
+            catch (InvalidOperationException)
+            {
+                return; // the program's thread opened or closed a window meanwhile: next tick
+            }
+            foreach (Form caja in cajas)
             {
                 var campo = caja.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 Mensajes.Add(campo == null ? caja.Text : (string)campo.GetValue(caja));
-                bool pregunta = caja.Controls.OfType<Button>().Any(b => b.DialogResult == DialogResult.Yes);
+                var botones = caja.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance);
+                var tipo = botones == null ? MessageBoxButtons.OK : (MessageBoxButtons)botones.GetValue(caja);
+                bool pregunta = tipo == MessageBoxButtons.YesNo || tipo == MessageBoxButtons.YesNoCancel;
                 Form cerrar = caja;
                 cerrar.BeginInvoke((MethodInvoker)(() =>
                 {
