@@ -877,11 +877,11 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public object StyleController { get; set; }
         public bool AutoWidthInLayoutControl { get; set; }
-        /// <summary>Images for ImageIndex (an ImageCollection, not an ImageList).</summary>
+        /// <summary>Images for ImageIndex (an ImageCollection, not an ImageList); one with no images shows none.</summary>
         public new ImageCollection ImageList
         {
             get => imageList;
-            set { imageList = value; base.ImageList = value?.ImageList; }
+            set { imageList = value; base.ImageList = value?.Images.Count > 0 ? value.ImageList : null; }
         }
         public ImageLocation ImageLocation
         {
