@@ -1,0 +1,400 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using Timer = System.Threading.Timer;
+using System.Windows.Forms;
+using Alpha.Contable.Complementos;
+using Alpha.Contable.Complementos.DA;
+using Alpha.Contable.Complementos.Entities;
+using Alpha.Contable.Complementos.Formularios;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.DXErrorProvider;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraNavBar;
+using SqlServer;
+using Xunit;
+
+namespace Complementos.Tests
+{
+    /// <summary>Starts and ends the program once per test, and waits for the windows it opens.</summary>
+    internal static class Inicio
+    {
+        private static Timer cerrador;
+
+        public static frmMain Arrancar()
+        {
+            EsperarFin();
+            lock (Ui.Mensajes) Ui.Mensajes.Clear();
+            // The message boxes are answered from a timer of no window thread unless the Ui thread
+            // that answers them is already running: two window threads under mono race on X.
+            Thread hilo = (Thread)typeof(Ui).GetField("hilo", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            if (hilo == null || !hilo.IsAlive)
+                cerrador = new Timer(_ => CerrarMensajes(), null, 50, 50);
+            return Programa.Arrancar();
+        }
+
+        /// <summary>Closes each message box with OK (Ui.Respuesta for a question) and keeps its text in Ui.Mensajes.</summary>
+        private static void CerrarMensajes()
+        {
+            foreach (Form caja in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible && f.Tag == null).ToList())
+            {
+                caja.Tag = "cerrada";
+                var texto = caja.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                lock (Ui.Mensajes) Ui.Mensajes.Add(texto == null ? caja.Text : (string)texto.GetValue(caja));
+                bool pregunta = caja.Controls.OfType<Button>().Any(b => b.DialogResult == DialogResult.Yes);
+                caja.BeginInvoke((MethodInvoker)(() => { caja.DialogResult = pregunta ? Ui.Respuesta : DialogResult.OK; caja.Close(); }));
+            }
+        }
+
+        /// <summary>
+        /// Waits until an earlier start in this process has ended: its single-instance mutex is
+        /// let go once Program.Main has returned and the mutex is collected.
+        /// </summary>
+        private static void EsperarFin()
+        {
+            for (int i = 0; i < 100; i++)
+            {
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                bool libre;
+                using (var mutex = new Mutex(true, "ContableComplementos", out libre))
+                    if (libre) { mutex.ReleaseMutex(); return; }
+                Thread.Sleep(100);
+            }
+        }
+
+        /// <summary>
+        /// Closes the modal windows a test left open and lets their loops unwind (a window closed
+        /// inside one would leave the program's own loop waiting), then the program.
+        /// </summary>
+        public static void Cerrar(frmMain principal)
+        {
+            foreach (Form modal in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                modal.BeginInvoke((MethodInvoker)(() => modal.DialogResult = DialogResult.Cancel));
+            for (int i = 0; i < 50 && Application.OpenForms.Cast<Form>().Any(f => f.Modal && f.Visible); i++) Thread.Sleep(100);
+            Thread.Sleep(300);
+            if (!principal.IsDisposed) Programa.Cerrar(principal);
+            EsperarFin();
+            cerrador?.Dispose();
+            cerrador = null;
+        }
+
+        public static T Esperar<T>() where T : Form
+        {
+            for (int i = 0; i < 100; i++)
+            {
+                T ventana = Application.OpenForms.OfType<T>().LastOrDefault();
+                // A call its thread takes from the message loop, not from inside its Load: the
+                // window is filled.
+                if (ventana != null && ventana.IsHandleCreated && ventana.Visible
+                    && !Ui.En(ventana, () => new System.Diagnostics.StackTrace().GetFrames().Any(f => f.GetMethod().Name == "OnLoad")))
+                    return ventana;
+                Thread.Sleep(100);
+            }
+            throw new TimeoutException(typeof(T).Name + " no se abrió");
+        }
+
+        /// <summary>A click whose handler opens a modal window: it is not waited for.</summary>
+        public static void Clic(Control ventana, Action accion)
+        {
+            ventana.BeginInvoke((MethodInvoker)(() => accion()));
+        }
+    }
+
+    /// <summary>
+    /// The services catalogue (frmListadoServicios), a service's screen (frmServicios) and the
+    /// names of the María fields (frmCamposMaria), reached from frmMain.
+    /// </summary>
+    public class ServiciosTests
+    {
+        public ServiciosTests()
+        {
+            BaseDeDatos.Conectar();
+        }
+
+        private static object Sql(string texto, params object[] valores)
+        {
+            using (var cn = new SqlConnection(Program.CadenaConeccion))
+            using (var cmd = new SqlCommand(texto, cn))
+            {
+                cn.Open();
+                for (int i = 0; i < valores.Length; i++) cmd.Parameters.AddWithValue("@p" + i, valores[i]);
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        private static string Unico(string nombre) => nombre + " " + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        private static decimal Cuenta(string nombre, int empresa = 1, string imputable = "Si")
+        {
+            return Convert.ToDecimal(Sql("INSERT INTO cuentas (id_empresa, cuentanombre, cuentanumero, imputable) " +
+                "VALUES (@p0, @p1, '4.1.02', @p2) RETURNING generadorid", empresa, nombre, imputable));
+        }
+
+        private static decimal Servicio(string nombre, decimal cuenta = 0)
+        {
+            var servicio = new Servicios
+            {
+                Servicio = nombre, Id_Seccion = 1, Id_MonedaBase = 2, PVenta_UC_Cli = 350, Servicio_Para = 1,
+                Rubro = "Logistica", Id_Cuenta_Compra = cuenta, Id_Cuenta_Venta = cuenta
+            };
+            string control;
+            Assert.True(ServiciosDA.InsUpd(0, servicio, out control), control);
+            return Convert.ToDecimal(Sql("SELECT generadorid FROM servicios WHERE servicio = @p0", nombre));
+        }
+
+        private static frmListadoServicios AbrirListado(frmMain principal)
+        {
+            Ui.En(principal, () => Ui.Campo<NavBarItem>(principal, "nvServicios").Links[0].PerformClick());
+            return Inicio.Esperar<frmListadoServicios>();
+        }
+
+        private static int Fila(GridView vista, string columna, object valor)
+        {
+            return Enumerable.Range(0, vista.RowCount).Single(i => Equals(Convert.ToString(vista.GetRowCellValue(i, columna)), Convert.ToString(valor)));
+        }
+
+        /// <summary>
+        /// What frmServicios' Guardar does once its access-key prompt has let the user through:
+        /// validation, the service read from the screen, InsUpd, and the dialog closed with OK.
+        /// Null when validation stops it; else the procedure's Control text.
+        /// </summary>
+        private static string GuardarTrasLaClave(frmServicios servicios)
+        {
+            return Ui.En(servicios, () =>
+            {
+                if (!Ui.Campo<DXValidationProvider>(servicios, "validador").Validate()) return null;
+                typeof(frmServicios).GetMethod("CargarDatosIngresados", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(servicios, null);
+                Servicios servicio = Ui.Campo<Servicios>(servicios, "servicio");
+                string control;
+                if (ServiciosDA.InsUpd(servicio.Generadorid, servicio, out control))
+                    servicios.DialogResult = DialogResult.OK;
+                return control;
+            });
+        }
+
+        /// <summary>Picks the row shown with that text, as a user does in the list.</summary>
+        private static void Elegir(LookUpEdit combo, string texto)
+        {
+            for (int i = 0; i < combo.Items.Count && combo.Text != texto; i++) combo.ItemIndex = i;
+            Assert.Equal(texto, combo.Text);
+        }
+
+        [Fact]
+        public void ElListadoDeServiciosMuestraCadaServicioConSuSeccionMonedaYCuentas()
+        {
+            string cuenta = Unico("Fletes cobrados");
+            string nombre = Unico("Flete internacional");
+            Servicio(nombre, Cuenta(cuenta));
+            frmMain principal = Inicio.Arrancar();
+            try
+            {
+                frmListadoServicios listado = AbrirListado(principal);
+                GridView vista = Ui.Campo<GridView>(listado, "gridView1");
+                object[] fila = Ui.En(listado, () =>
+                {
+                    int i = Fila(vista, "Servicio", nombre);
+                    return new[] { "Seccion", "Moneda", "Precio", "Para", "Rubro", "Cuenta_Venta" }.Select(c => vista.GetRowCellValue(i, c)).ToArray();
+                });
+
+                Assert.Equal(new object[] { "Importacion", "Dolares", 350m, "Ventas", "Logistica", cuenta }, fila);
+                Assert.False(Ui.En(listado, () => vista.Columns["Generadorid"].Visible));
+            }
+            finally
+            {
+                Inicio.Cerrar(principal);
+            }
+        }
+
+        [Fact]
+        public void UnServicioAbiertoDesdeElListadoSeGuardaConLoEditadoYElListadoSeRelee()
+        {
+            string nombre = Unico("Honorarios");
+            decimal id = Servicio(nombre, Cuenta(Unico("Honorarios cobrados")));
+            object codigo = Sql("SELECT codigo FROM servicios WHERE generadorid = @p0", id);
+            frmMain principal = Inicio.Arrancar();
+            try
+            {
+                frmListadoServicios listado = AbrirListado(principal);
+                GridView vista = Ui.Campo<GridView>(listado, "gridView1");
+                Ui.En(listado, () => vista.FocusedRowHandle = Fila(vista, "Servicio", nombre));
+                MethodInfo dobleClic = typeof(frmListadoServicios).GetMethod("gridView1_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                Inicio.Clic(listado, () => dobleClic.Invoke(listado, new object[] { vista, EventArgs.Empty }));
+                frmServicios servicios = Inicio.Esperar<frmServicios>();
+
+                object[] leidos = Ui.En(servicios, () => new object[] {
+                    servicios.Text, Ui.Campo<TextEdit>(servicios, "txtNombre").Text,
+                    Ui.Campo<LookUpEdit>(servicios, "comboSeccion").Text, Ui.Campo<LookUpEdit>(servicios, "comboMoneda").Text,
+                    Ui.Campo<ComboBoxEdit>(servicios, "comboRubro").EditValue, Ui.Campo<SimpleButton>(servicios, "cmdEliminar").Enabled });
+                Ui.En(servicios, () =>
+                {
+                    Ui.Campo<TextEdit>(servicios, "txtNombre").Text = nombre + " editado";
+                    Elegir(Ui.Campo<LookUpEdit>(servicios, "comboMoneda"), "Pesos");
+                });
+                string control = GuardarTrasLaClave(servicios);
+                for (int i = 0; i < 50 && servicios.Visible; i++) Thread.Sleep(100);
+                // Read on the program's thread through the main window, which keeps its handle.
+                bool releido = Ui.En(principal, () => Enumerable.Range(0, vista.RowCount).Any(i => (string)vista.GetRowCellValue(i, "Servicio") == nombre + " editado"));
+
+                Assert.Equal(new object[] { "Editar servicio", nombre, "Importacion", "Dolares", "Logistica", true }, leidos);
+                Assert.Equal("", control);
+                Assert.True(releido);
+                Assert.Equal(1m, Sql("SELECT id_monedabase FROM servicios WHERE generadorid = @p0", id));
+                Assert.Equal(codigo, Sql("SELECT codigo FROM servicios WHERE generadorid = @p0", id));
+            }
+            finally
+            {
+                Inicio.Cerrar(principal);
+            }
+        }
+
+        [Fact]
+        public void UnServicioNuevoSinNombreNoPasaYConTodoTomaElCodigoSiguienteYLosValoresDeUnAlta()
+        {
+            string cuenta = Unico("Gastos de despacho");
+            decimal idCuenta = Cuenta(cuenta);
+            string otraEmpresa = Unico("De otra empresa");
+            string noImputable = Unico("Rubro de cuentas");
+            Cuenta(otraEmpresa, empresa: 2);
+            Cuenta(noImputable, imputable: "No");
+            string nombre = Unico("Despacho de exportacion");
+            frmMain principal = Inicio.Arrancar();
+            try
+            {
+                frmListadoServicios listado = AbrirListado(principal);
+                Inicio.Clic(listado, () => Ui.Campo<SimpleButton>(listado, "cmdNuevo").PerformClick());
+                frmServicios servicios = Inicio.Esperar<frmServicios>();
+                var cuentas = Ui.En(servicios, () => ((List<Cuentas>)Ui.Campo<LookUpEdit>(servicios, "comboCuenta").Properties.DataSource).Select(c => c.CuentaNombre).ToList());
+
+                string sinNombre = GuardarTrasLaClave(servicios);
+                Ui.En(servicios, () =>
+                {
+                    Ui.Campo<TextEdit>(servicios, "txtNombre").Text = nombre;
+                    Elegir(Ui.Campo<LookUpEdit>(servicios, "comboSeccion"), "Despachos");
+                    Elegir(Ui.Campo<LookUpEdit>(servicios, "comboMoneda"), "Dolares");
+                    Elegir(Ui.Campo<LookUpEdit>(servicios, "comboCuenta"), cuenta);
+                    Elegir(Ui.Campo<LookUpEdit>(servicios, "comboCuentaVentas"), cuenta);
+                    Ui.Campo<RadioGroup>(servicios, "radioPara").SelectedIndex = 2;
+                    Ui.Campo<CheckEdit>(servicios, "checkEditNoFacturable").Checked = true;
+                    Ui.Campo<TextEdit>(servicios, "txtPVenta_UC_Cli").Text = "1234,5";
+                });
+                decimal siguiente = Convert.ToDecimal(Sql("SELECT max(codigo) FROM servicios")) + 1;
+                string control = GuardarTrasLaClave(servicios);
+
+                Assert.Contains(cuenta, cuentas);
+                Assert.DoesNotContain(otraEmpresa, cuentas);
+                Assert.DoesNotContain(noImputable, cuentas);
+                Assert.Null(sinNombre);
+                Assert.Equal("", control);
+                Servicios guardado = ServiciosDA.selectByCodigo((int)siguiente);
+                Assert.Equal(nombre, guardado.Servicio);
+                Assert.Equal(new[] { 2m, 2m, idCuenta, idCuenta, 2m, 1m, 1234.5m }, new[] { guardado.Id_Seccion, guardado.Id_MonedaBase,
+                    guardado.Id_Cuenta_Compra, guardado.Id_Cuenta_Venta, guardado.Servicio_Para, guardado.Edad_Desde, guardado.PVenta_UC_Cli });
+                Assert.Equal(new object[] { 2m, 14m, 6m, 100m, "Por Servicio" }, new object[] { guardado.Id_Unidad_Servicio,
+                    guardado.Id_Tipo_Servicio, guardado.Id_Programa, guardado.Edad_Hasta, guardado.Unidad_PVenta });
+            }
+            finally
+            {
+                Inicio.Cerrar(principal);
+            }
+        }
+
+        [Fact]
+        public void UnNombreQueYaTieneOtroServicioNoSeGuardaYControlDiceElMotivo()
+        {
+            string nombre = Unico("Seguro");
+            decimal id = Servicio(nombre);
+            Servicios mismo = ServiciosDA.selectById(id);
+            mismo.PVenta_UC_Cli = 99;
+            var repetido = new Servicios { Servicio = " " + nombre.ToUpper() + " ", Id_Seccion = 1, Id_MonedaBase = 1 };
+            string controlRepetido, controlMismo;
+
+            bool guardoRepetido = ServiciosDA.InsUpd(0, repetido, out controlRepetido);
+            bool guardoMismo = ServiciosDA.InsUpd(id, mismo, out controlMismo);
+
+            Assert.False(guardoRepetido);
+            Assert.Equal("Ya existe un servicio con el nombre " + nombre.ToUpper(), controlRepetido);
+            Assert.Equal(1L, Convert.ToInt64(Sql("SELECT count(*) FROM servicios WHERE lower(servicio) = lower(@p0)", nombre)));
+            Assert.True(guardoMismo, controlMismo);
+            Assert.Equal(99m, ServiciosDA.selectById(id).PVenta_UC_Cli);
+        }
+
+        [Fact]
+        public void UnServicioQueTieneUnAgenteNoSeEliminaYUnoLibreSi()
+        {
+            decimal usado = Servicio(Unico("Almacenaje"));
+            decimal libre = Servicio(Unico("Estadia"));
+            Sql("INSERT INTO agentes (nombre, id_servicio_fijo_b) VALUES ('Cliente con servicio fijo', @p0)", usado);
+
+            Assert.False(ServiciosDA.Eliminar(usado));
+            Assert.NotNull(ServiciosDA.selectById(usado));
+            Assert.True(ServiciosDA.Eliminar(libre));
+            Assert.Null(ServiciosDA.selectById(libre));
+        }
+
+        private static frmCamposMaria AbrirCamposMaria(frmMain principal)
+        {
+            Inicio.Clic(principal, () => Ui.Campo<NavBarItem>(principal, "navBarItem7").Links[0].PerformClick());
+            return Inicio.Esperar<frmCamposMaria>();
+        }
+
+        private static void Nombrar(frmCamposMaria campos, string campo, string nombre)
+        {
+            GridView vista = Ui.Campo<GridView>(campos, "gridView1");
+            Ui.En(campos, () => vista.SetRowCellValue(Fila(vista, "Campo", campo), "Nombre", nombre));
+        }
+
+        [Fact]
+        public void LosNombresDeLosCamposMariaSeCambianDesdeLaNavegacionYLasLeyendasLosVen()
+        {
+            string campo = Unico("FOB").Replace(" ", "_");
+            Sql("INSERT INTO campos_maria (campo, nombre) VALUES (@p0, 'FOB')", campo);
+            string nombre = Unico("FOB declarado");
+            frmMain principal = Inicio.Arrancar();
+            try
+            {
+                frmCamposMaria campos = AbrirCamposMaria(principal);
+                Nombrar(campos, campo, nombre + " ");
+                Ui.En(campos, () => Ui.Campo<SimpleButton>(campos, "cmdGuardar").PerformClick());
+                for (int i = 0; i < 50 && campos.Visible; i++) Thread.Sleep(100);
+
+                Assert.Equal(nombre, Sql("SELECT nombre FROM campos_maria WHERE campo = @p0", campo));
+                Assert.Contains("Se guardaron los nombres de los campos", Ui.Mensajes);
+                Assert.False(campos.Visible);
+                Assert.Contains(nombre, Ventas_LeyendaDA.BuscarCampos());
+            }
+            finally
+            {
+                Inicio.Cerrar(principal);
+            }
+        }
+
+        [Fact]
+        public void UnNombreEnBlancoNoGuardaNingunoYLaPantallaQuedaAbierta()
+        {
+            string fob = Unico("FOB").Replace(" ", "_");
+            string cif = Unico("CIF").Replace(" ", "_");
+            Sql("INSERT INTO campos_maria (campo, nombre) VALUES (@p0, 'FOB'), (@p1, 'CIF')", fob, cif);
+            frmMain principal = Inicio.Arrancar();
+            try
+            {
+                frmCamposMaria campos = AbrirCamposMaria(principal);
+                Nombrar(campos, fob, "FOB en divisa");
+                Nombrar(campos, cif, " ");
+                Ui.En(campos, () => Ui.Campo<SimpleButton>(campos, "cmdGuardar").PerformClick());
+
+                Assert.Contains("Debe ingresar el Nombre del Campo " + cif, Ui.Mensajes);
+                Assert.Equal("FOB", Sql("SELECT nombre FROM campos_maria WHERE campo = @p0", fob));
+                Assert.Equal("CIF", Sql("SELECT nombre FROM campos_maria WHERE campo = @p0", cif));
+                Assert.True(Ui.En(campos, () => campos.Visible));
+                Ui.En(campos, () => Ui.Campo<SimpleButton>(campos, "cmdCancelar").PerformClick());
+            }
+            finally
+            {
+                Inicio.Cerrar(principal);
+            }
+        }
+    }
+}
