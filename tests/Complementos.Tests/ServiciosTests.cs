@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using Timer = System.Threading.Timer;
 using System.Windows.Forms;
@@ -22,6 +23,17 @@ namespace Complementos.Tests
     internal static class Inicio
     {
         private static Timer cerrador;
+
+        [DllImport("libc")]
+        private static extern void _exit(int estado);
+
+        static Inicio()
+        {
+            // Once the runner has reported and set its exit code, the process ends without the
+            // finalizers mono runs at shutdown: those of windows left undisposed (a ribbon's edit
+            // items) crash when the X connection is gone, turning a passing run into a failed one.
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => _exit(Environment.ExitCode);
+        }
 
         public static frmMain Arrancar()
         {
