@@ -32,7 +32,7 @@ namespace Alpha.Contable.Complementos.Formularios
 
         private void gridView1_DoubleClick(object sender, EventArgs e)
         {
-            // A double-click outside the rows opens nothing.
+            // With no row (an empty list) a double-click opens nothing.
             if (gridView1.FocusedRowHandle < 0) return;
             EditarServicio(ServiciosDA.selectById(Convert.ToDecimal(gridView1.GetFocusedRowCellValue("Generadorid"))));
         }
