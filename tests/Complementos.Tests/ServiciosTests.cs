@@ -22,75 +22,19 @@ namespace Complementos.Tests
     /// <summary>Starts and ends the program once per test, and waits for the windows it opens.</summary>
     internal static class Inicio
     {
-        private static Timer cerrador;
-
-        [DllImport("libc")]
-        private static extern void _exit(int estado);
-
-        static Inicio()
-        {
-            // Once the runner has reported and set its exit code, the process ends without the
-            // finalizers mono runs at shutdown: those of windows left undisposed (a ribbon's edit
-            // items) crash when the X connection is gone, turning a passing run into a failed one.
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => _exit(Environment.ExitCode);
-        }
-
         public static frmMain Arrancar()
         {
-            EsperarFin();
             lock (Ui.Mensajes) Ui.Mensajes.Clear();
-            // The message boxes are answered from a timer of no window thread unless the Ui thread
-            // that answers them is already running: two window threads under mono race on X.
-            Thread hilo = (Thread)typeof(Ui).GetField("hilo", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            if (hilo == null || !hilo.IsAlive)
-                cerrador = new Timer(_ => CerrarMensajes(), null, 50, 50);
-            return Programa.Arrancar();
+            return Programa.Abrir();
         }
 
-        /// <summary>Closes each message box with OK (Ui.Respuesta for a question) and keeps its text in Ui.Mensajes.</summary>
-        private static void CerrarMensajes()
-        {
-            foreach (Form caja in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible && f.Tag == null).ToList())
-            {
-                caja.Tag = "cerrada";
-                var texto = caja.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                lock (Ui.Mensajes) Ui.Mensajes.Add(texto == null ? caja.Text : (string)texto.GetValue(caja));
-                bool pregunta = caja.Controls.OfType<Button>().Any(b => b.DialogResult == DialogResult.Yes);
-                caja.BeginInvoke((MethodInvoker)(() => { caja.DialogResult = pregunta ? Ui.Respuesta : DialogResult.OK; caja.Close(); }));
-            }
-        }
-
-        /// <summary>
-        /// Waits until an earlier start in this process has ended: its single-instance mutex is
-        /// let go once Program.Main has returned and the mutex is collected.
-        /// </summary>
-        private static void EsperarFin()
-        {
-            for (int i = 0; i < 100; i++)
-            {
-                GC.Collect();
-                GC.WaitForPendingFinalizers();
-                bool libre;
-                using (var mutex = new Mutex(true, "ContableComplementos", out libre))
-                    if (libre) { mutex.ReleaseMutex(); return; }
-                Thread.Sleep(100);
-            }
-        }
-
-        /// <summary>
-        /// Closes the modal windows a test left open and lets their loops unwind (a window closed
-        /// inside one would leave the program's own loop waiting), then the program.
-        /// </summary>
+        /// <summary>Closes the modal windows a test left open, then the program.</summary>
         public static void Cerrar(frmMain principal)
         {
             foreach (Form modal in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
                 modal.BeginInvoke((MethodInvoker)(() => modal.DialogResult = DialogResult.Cancel));
             for (int i = 0; i < 50 && Application.OpenForms.Cast<Form>().Any(f => f.Modal && f.Visible); i++) Thread.Sleep(100);
-            Thread.Sleep(300);
             if (!principal.IsDisposed) Programa.Cerrar(principal);
-            EsperarFin();
-            cerrador?.Dispose();
-            cerrador = null;
         }
 
         public static T Esperar<T>() where T : Form
