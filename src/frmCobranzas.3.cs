@@ -55,6 +55,8 @@ namespace Alpha.Contable.Complementos
         public frmCobranzas(int operacion)
         {
             InitializeComponent();
+            // Receipts are module 25: the closing checks and the voucher stamped on save read it.
+            Seguridad.Id_Modulo = 25;
             managerEstadoPopupValores = new EstadoPopupValoresManager(this);
             comboFormaPago.EditValueChanged += comboFormaPago_EditValueChanged;
             dateEditFechaComprobante.EditValue = DateTime.Now.Date;

@@ -304,7 +304,7 @@ namespace Alpha.Contable.Complementos
                         this.txtNumeroValor.Text = valores.Numero;
                         break;
 
-                    case 12:
+                    case 11:
                         this.comboEntidad.EditValue = valores.idCuenta_Otras;
                         break;
                 }

@@ -542,7 +542,8 @@ namespace Alpha.Contable.Complementos.Formularios
 				retencionIVA = header.RetencionIVA;
 				retencionIIBB = header.RetencionIIBB;
 				retencionGanancias = header.RetencionGanancias;
-				btnEliminar.Enabled = false;
+				// A saved order can only be annulled.
+				btnEliminar.Enabled = true;
 				btnGuardar.Enabled = false;
 				grillaImpagos.Visible = false;
 				ActualizarTotales(null, null);
