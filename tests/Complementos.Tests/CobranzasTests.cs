@@ -99,6 +99,39 @@ namespace Complementos.Tests
             return header;
         }
 
+        /// <summary>
+        /// Opens the main window as Program.Main does with the arguments Programa gives it, once
+        /// past Main's single-instance check: under mono the named mutex of that check outlives a
+        /// closed start until the collector happens to take it, so a second Main in one test run
+        /// may refuse to start. The thread that answers message boxes is started first.
+        /// </summary>
+        public static frmMain Arrancar()
+        {
+            Ui.Run(() => { });
+            BaseDeDatos.Conectar();
+            Program.NombreUsuario = "admin";
+            Program.NombreEmpresa = EmpresasDA.selectById(Program.IdEmpresa).Nombre;
+            Program.Parametros = ParametrosDA.Sel();
+            var hilo = new Thread(() => Application.Run(new frmMain(Program.CadenaConeccion)));
+            hilo.SetApartmentState(ApartmentState.STA);
+            hilo.IsBackground = true;
+            hilo.Start();
+            return Esperar<frmMain>();
+        }
+
+        /// <summary>
+        /// Closes the program, once the windows it showed as dialogs are disposed: a dialog is only
+        /// hidden when it closes, and a control left to the finalizer stops mono.
+        /// </summary>
+        public static void Cerrar(frmMain principal, params Form[] dialogos)
+        {
+            principal.Invoke((MethodInvoker)(() =>
+            {
+                foreach (Form dialogo in dialogos.Where(d => d != null && !d.IsDisposed)) dialogo.Dispose();
+            }));
+            Programa.Cerrar(principal);
+        }
+
         /// <summary>Raises a grid's double click, as a user's double click on its focused row.</summary>
         public static void DobleClick(Control control)
         {
@@ -120,7 +153,6 @@ namespace Complementos.Tests
         /// <summary>Runs the program's click on its own thread, for a click that opens a modal window.</summary>
         public static void ClickSinEsperar(Form principal, BarItem item)
         {
-            Ui.Run(() => { });
             principal.BeginInvoke((MethodInvoker)item.PerformClick);
         }
     }
@@ -139,11 +171,12 @@ namespace Complementos.Tests
         {
             decimal cliente = DatosValores.Agente("Cliente Recibo " + Guid.NewGuid().ToString("N").Substring(0, 6), 2);
             decimal factura = DatosValores.Comprobante(24, cliente, "A 0002-00000101", 1000, 210, DateTime.Today.AddDays(-3), "C-1");
-            frmMain principal = Programa.Arrancar();
+            frmMain principal = DatosValores.Arrancar();
+            frmCobranzas recibo = null;
             try
             {
                 DatosValores.ClickSinEsperar(principal, Ui.Campo<BarButtonItem>(principal, "barButtonItem6"));
-                frmCobranzas recibo = DatosValores.Esperar<frmCobranzas>();
+                recibo = DatosValores.Esperar<frmCobranzas>();
                 string[] vista = Ui.En(recibo, () =>
                 {
                     Ui.Campo<LookUpEdit>(recibo, "lookUpEditCliente").EditValue = Convert.ToInt32(cliente);
@@ -171,8 +204,243 @@ namespace Complementos.Tests
             }
             finally
             {
-                Programa.Cerrar(principal);
+                DatosValores.Cerrar(principal, recibo);
             }
+        }
+
+        [Fact]
+        public void ElListadoDeRecibosMuestraElReciboYSuMenuLoImprimeEnElVisor()
+        {
+            string nombre = "Cliente Listado " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            decimal cliente = DatosValores.Agente(nombre, 2);
+            decimal factura = DatosValores.Comprobante(24, cliente, "A 0002-00000102", 500, 105, DateTime.Today.AddDays(-2));
+            CobranzasHeader recibo = DatosValores.Recibo(cliente, factura, 605, DateTime.Today.AddDays(-1), ("Efectivo", 605m));
+            frmMain principal = DatosValores.Arrancar();
+            try
+            {
+                Ui.En(principal, () => Ui.Campo<NavBarItem>(principal, "nvRecibos").Links[0].PerformClick());
+                GridView vista = Ui.Campo<GridView>(principal, "gridView1");
+                int fila = Ui.En(principal, () => Enumerable.Range(0, vista.RowCount)
+                    .First(i => Convert.ToDecimal(vista.GetRowCellValue(i, "Generadorid")) == recibo.Generadorid));
+                object[] celdas = Ui.En(principal, () => new[] { vista.GetRowCellValue(fila, "Recibo"), vista.GetRowCellValue(fila, "Cliente"),
+                    vista.GetRowCellValue(fila, "Total"), vista.Columns["Generadorid"].Visible, vista.Columns["Id_Agente_Asiento"].Visible });
+                Assert.Equal(new object[] { "X 0002-" + recibo.N_Comprobante.ToString("00000000"), nombre, 605m, false, false }, celdas);
+
+                Ui.En(principal, () =>
+                {
+                    vista.FocusedRowHandle = fila;
+                    DatosValores.DobleClick(Ui.Campo<GridControl>(principal, "gridControl1"));
+                    Ui.Campo<BarButtonItem>(principal, "bbiImprimirComprobante").PerformClick();
+                });
+                var visor = DatosValores.Esperar<Alpha.Contable.Complementos.Reportes.frmCrystalReporte>();
+                var parametros = Ui.En(visor, () => Ui.Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(visor, "crystalReportViewer1").ParameterFieldInfo
+                    .ToDictionary(p => p.Name, p => p.CurrentValues[0].Value));
+                string plantilla = Ui.En(visor, () => ((CrystalDecisions.CrystalReports.Engine.ReportDocument)
+                    Ui.Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(visor, "crystalReportViewer1").ReportSource).FileName);
+                Ui.En(visor, () => visor.Close());
+
+                Assert.EndsWith("Ver_RC_A_1.rpt", plantilla);
+                Assert.Equal(cliente, Convert.ToDecimal(parametros["@Id_Cliente"]));
+                Assert.Equal(recibo.N_Comprobante, Convert.ToDecimal(parametros["@Numero_Desde"]));
+                Assert.Equal(recibo.N_Comprobante, Convert.ToDecimal(parametros["@Numero_Hasta"]));
+                Assert.Equal("X", parametros["@Comp"]);
+            }
+            finally
+            {
+                DatosValores.Cerrar(principal);
+            }
+        }
+
+        [Fact]
+        public void UnReciboAbiertoSeModificaSoloConControlEnCeroYRehaceSuAsiento()
+        {
+            decimal cliente = DatosValores.Agente("Cliente Edicion " + Guid.NewGuid().ToString("N").Substring(0, 6), 2);
+            decimal factura = DatosValores.Comprobante(24, cliente, "A 0002-00000103", 1000, 210, DateTime.Today.AddDays(-2));
+            CobranzasHeader guardado = DatosValores.Recibo(cliente, factura, 1210, DateTime.Today, ("Efectivo", 210m), ("Cheque", 1000m));
+            decimal otraCuenta = DatosValores.Cuenta("Documento");
+            frmMain principal = DatosValores.Arrancar();
+            frmCobranzas recibo = null, otra = null;
+            try
+            {
+                // As the receipts list's popup menu opens it once its access check has passed.
+                principal.BeginInvoke((MethodInvoker)(() => new frmCobranzas((int)guardado.Generadorid) { Width = 800 }.ShowDialog()));
+                recibo = DatosValores.Esperar<frmCobranzas>();
+                GridView valores = Ui.Campo<GridView>(recibo, "gridView1");
+                string[] cargado = Ui.En(recibo, () => new[] { recibo.Text, Ui.Campo<LabelControl>(recibo, "lblTotalControl").Text,
+                    valores.RowCount.ToString(), ((GridView)Ui.Campo<GridControl>(recibo, "gridControlCompAImputar").MainView).RowCount.ToString() });
+                string sinEfectivo = Ui.En(recibo, () =>
+                {
+                    valores.FocusedRowHandle = 0;
+                    Ui.Campo<SimpleButton>(recibo, "btnEliminarValor").PerformClick();
+                    Ui.Campo<SimpleButton>(recibo, "cmdGuardar").PerformClick();
+                    return Ui.Campo<LabelControl>(recibo, "lblTotalControl").Text;
+                });
+                Assert.Contains("El Total Control Debe ser Cero", Ui.Mensajes);
+                Ui.En(recibo, () =>
+                {
+                    AgregarValor(recibo, 11, otraCuenta, null, 210m);
+                    Ui.Campo<SimpleButton>(recibo, "cmdGuardar").PerformClick();
+                });
+
+                Assert.Equal(new[] { "Recibo X2" + guardado.N_Comprobante, "S 0,00", "2", "1" }, cargado);
+                Assert.Equal("S -210,00", sinEfectivo);
+                Assert.Contains("Se modificó la cobranza exitosamente", Ui.Mensajes);
+                Assert.Equal(new[] { "Cheque", "Otra Forma" }, CobranzasValoresDA.selectByHeader((int)guardado.Generadorid).Select(v => v.Forma_Pago).OrderBy(f => f));
+                Assert.Equal(new[] { 0m, 3m }, DatosValores.Asiento(guardado.Generadorid));
+                Assert.Equal(210m, DatosValores.Numero("SELECT principal_orig FROM asientos WHERE id_comp_header = @p0 AND id_cuenta = @p1", guardado.Generadorid, otraCuenta));
+
+                // Opened again, the account of the "Otra Forma" value comes back into the popup.
+                principal.BeginInvoke((MethodInvoker)(() => new frmCobranzas((int)guardado.Generadorid).ShowDialog()));
+                otra = DatosValores.Esperar<frmCobranzas>();
+                object cuenta = Ui.En(otra, () =>
+                {
+                    GridView vista = Ui.Campo<GridView>(otra, "gridView1");
+                    vista.FocusedRowHandle = Enumerable.Range(0, vista.RowCount).First(i => (string)vista.GetRowCellValue(i, "Forma_Pago") == "Otra Forma");
+                    Ui.Campo<SimpleButton>(otra, "btnEditarValor").PerformClick();
+                    object elegida = Ui.Campo<GridLookUpEdit>(otra, "comboEntidad").EditValue;
+                    otra.Close();
+                    return elegida;
+                });
+                Assert.Equal(otraCuenta, Convert.ToDecimal(cuenta));
+            }
+            finally
+            {
+                DatosValores.Cerrar(principal, recibo, otra);
+            }
+        }
+
+        [Fact]
+        public void ElDetalleDeIngresosListaCadaValorDeLosRecibos()
+        {
+            string nombre = "Cliente Ingresos " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            decimal cliente = DatosValores.Agente(nombre, 2);
+            decimal factura = DatosValores.Comprobante(24, cliente, "A 0002-00000104", 300, 63, DateTime.Today);
+            DatosValores.Recibo(cliente, factura, 363, DateTime.Today, ("Efectivo", 63m), ("Cheque", 300m));
+            frmMain principal = DatosValores.Arrancar();
+            try
+            {
+                Ui.En(principal, () => Ui.Campo<NavBarItem>(principal, "nvRecibosDetalle").Links[0].PerformClick());
+                GridView vista = Ui.Campo<GridView>(principal, "gridView1");
+                string[] filas = Ui.En(principal, () => Enumerable.Range(0, vista.RowCount)
+                    .Where(i => (string)vista.GetRowCellValue(i, "Cliente") == nombre)
+                    .Select(i => vista.GetRowCellValue(i, "Forma de Pago") + " " + vista.GetRowCellDisplayText(i, "Banco") + " " + Convert.ToDecimal(vista.GetRowCellValue(i, "Importe")))
+                    .ToArray());
+
+                Assert.Equal(new[] { "Efectivo  63", "Cheque Banco de Prueba 300" }, filas);
+            }
+            finally
+            {
+                DatosValores.Cerrar(principal);
+            }
+        }
+
+        [Fact]
+        public void UnNumeroDeReciboYaUsadoNoSeGrabaNiConsumeNumeroNiAsiento()
+        {
+            decimal cliente = DatosValores.Agente("Cliente Duplicado " + Guid.NewGuid().ToString("N").Substring(0, 6), 2);
+            decimal factura = DatosValores.Comprobante(24, cliente, "A 0002-00000105", 100, 21, DateTime.Today);
+            CobranzasHeader primero = DatosValores.Recibo(cliente, factura, 50, DateTime.Today, ("Efectivo", 50m));
+            decimal talonario = DatosValores.Numero("SELECT numero FROM talonarios WHERE idcomprobante = 14 AND letra = 'X' AND sucursal = '2'");
+            decimal asientos = DatosValores.Numero("SELECT numero FROM numeros_asientos WHERE id_port = 0");
+            var segundo = new CobranzasHeader { Id_Agente_Asiento = cliente, N_Comprobante_Letra = "X", N_Comprobante_Sucursal = "2",
+                N_Comprobante = primero.N_Comprobante, FechaAsiento = DateTime.Today, F_Comprobante = DateTime.Today };
+            var valores = new[] { new CobranzasValores { Forma_Pago = "Efectivo", Importe = 10, Fecha = DateTime.Today } };
+
+            bool grabado = Ui.Run(() => CobranzasHeaderDA.InsertarCobranza(segundo, valores, new DetalleCobranzaViewModel[0], new CobranzasTerceros[0]));
+
+            Assert.False(grabado);
+            Assert.Contains("No se pudo grabar el recibo", Ui.Mensajes);
+            Assert.Equal(1m, DatosValores.Numero("SELECT count(*) FROM comprobantes_header WHERE idmodulo = 25 AND id_agente_asiento = @p0", cliente));
+            Assert.Equal(talonario, DatosValores.Numero("SELECT numero FROM talonarios WHERE idcomprobante = 14 AND letra = 'X' AND sucursal = '2'"));
+            Assert.Equal(asientos, DatosValores.Numero("SELECT numero FROM numeros_asientos WHERE id_port = 0"));
+        }
+
+        [Fact]
+        public void UnReciboDeUnMesCerradoParaVentasNoSeGraba()
+        {
+            decimal cliente = DatosValores.Agente("Cliente Cierre " + Guid.NewGuid().ToString("N").Substring(0, 6), 2);
+            var fecha = new DateTime(2003, 4, 15);
+            DatosValores.Valor("INSERT INTO cierresmensualesdefinidos (anio, mes, ventas) VALUES (2003, 4, true)");
+            Seguridad.Id_Modulo = 25;
+            var header = new CobranzasHeader { Id_Agente_Asiento = cliente, N_Comprobante_Letra = "X", N_Comprobante_Sucursal = "2",
+                N_Comprobante = 1, FechaAsiento = fecha, F_Comprobante = fecha };
+            var valores = new[] { new CobranzasValores { Forma_Pago = "Efectivo", Importe = 10, Fecha = fecha } };
+
+            bool grabado = Ui.Run(() => CobranzasHeaderDA.InsertarCobranza(header, valores, new DetalleCobranzaViewModel[0], new CobranzasTerceros[0]));
+
+            Assert.False(grabado);
+            Assert.Contains("El período 04/2003 está cerrado", Ui.Mensajes);
+            Assert.Equal(0m, DatosValores.Numero("SELECT count(*) FROM comprobantes_header WHERE id_agente_asiento = @p0", cliente));
+        }
+
+        [Fact]
+        public void UnValorSinCuentaContableDeshaceTodoElRecibo()
+        {
+            decimal cliente = DatosValores.Agente("Cliente Sin Cuenta " + Guid.NewGuid().ToString("N").Substring(0, 6), 2);
+            decimal factura = DatosValores.Comprobante(24, cliente, "A 0002-00000106", 100, 21, DateTime.Today);
+            Seguridad.Id_Modulo = 25;
+            var header = new CobranzasHeader { Id_Agente_Asiento = cliente, N_Comprobante_Letra = "X", N_Comprobante_Sucursal = "2",
+                FechaAsiento = DateTime.Today, F_Comprobante = DateTime.Today };
+            var detalle = CobranzasDetailDA.cobrosImpagosSel(cliente);
+            detalle.ForEach(d => d.Total = d.SubTotal);
+            var valores = new[] { new CobranzasValores { Forma_Pago = "Retención SUSS", Importe = 121, Fecha = DateTime.Today } };
+
+            bool grabado = Ui.Run(() => CobranzasHeaderDA.InsertarCobranza(header, valores, detalle, new CobranzasTerceros[0]));
+
+            Assert.False(grabado);
+            Assert.Contains(Ui.Mensajes, m => m.Contains("No hay cuenta contable asociada a Retención SUSS"));
+            Assert.Equal(0m, DatosValores.Numero("SELECT count(*) FROM comprobantes_header WHERE idmodulo = 25 AND id_agente_asiento = @p0", cliente));
+            Assert.Equal(121m, CobranzasDetailDA.cobrosImpagosSel(cliente).Single().SubTotal);
+        }
+
+        [Fact]
+        public void UnaCobranzaParcialDejaElSaldoDeLaFacturaEnProporcion()
+        {
+            decimal cliente = DatosValores.Agente("Cliente Parcial " + Guid.NewGuid().ToString("N").Substring(0, 6), 2);
+            decimal factura = DatosValores.Comprobante(24, cliente, "A 0002-00000107", 1000, 210, DateTime.Today, "C-7");
+            DatosValores.Recibo(cliente, factura, 605, DateTime.Today, ("Efectivo", 605m));
+
+            DetalleCobranzaViewModel impaga = CobranzasDetailDA.cobrosImpagosSel(cliente).Single();
+
+            Assert.Equal(new object[] { factura, 605m, 500m, 105m, "C-7", "A 0002-00000107" },
+                new object[] { impaga.IdComprobanteHeader, impaga.SubTotal, impaga.Principal, impaga.Iva, impaga.Carpeta, impaga.NumeroComprobante });
+        }
+
+        [Fact]
+        public void LosAnticiposVanASuCuentaConLaCarpetaYElRestoALaDelCliente()
+        {
+            decimal cliente = DatosValores.Agente("Cliente Anticipo " + Guid.NewGuid().ToString("N").Substring(0, 6), 2);
+            DatosValores.Comprobante(24, cliente, "A 0002-00000108", 100, 21, DateTime.Today.AddDays(-1), "C-88");
+            frmMain principal = DatosValores.Arrancar();
+            frmCobranzas recibo = null;
+            try
+            {
+                DatosValores.ClickSinEsperar(principal, Ui.Campo<BarButtonItem>(principal, "barButtonItem6"));
+                recibo = DatosValores.Esperar<frmCobranzas>();
+                Ui.En(recibo, () =>
+                {
+                    Ui.Campo<LookUpEdit>(recibo, "lookUpEditCliente").EditValue = Convert.ToInt32(cliente);
+                    var pestanas = Ui.Campo<DevExpress.XtraTab.XtraTabControl>(recibo, "xtraTabControl1");
+                    pestanas.SelectedTabPage = Ui.Campo<DevExpress.XtraTab.XtraTabPage>(recibo, "xtraTabPage3");
+                    Ui.Campo<SimpleButton>(recibo, "btnAgregarAnticipo").PerformClick();
+                    Ui.Campo<GridLookUpEdit>(recibo, "comboCarpeta").EditValue = "C-88";
+                    Ui.Campo<TextEdit>(recibo, "txtImporteAnticipo").EditValue = 400m;
+                    Ui.Campo<SimpleButton>(recibo, "btnIngresarAnticipo").PerformClick();
+                    pestanas.SelectedTabPage = Ui.Campo<DevExpress.XtraTab.XtraTabPage>(recibo, "xtraTabPage1");
+                    AgregarValor(recibo, 0, null, null, 500m);
+                    Ui.Campo<SimpleButton>(recibo, "cmdGuardar").PerformClick();
+                });
+            }
+            finally
+            {
+                DatosValores.Cerrar(principal, recibo);
+            }
+            decimal id = DatosValores.Numero("SELECT generadorid FROM comprobantes_header WHERE idmodulo = 25 AND id_agente_asiento = @p0", cliente);
+
+            Assert.Equal(-400m, DatosValores.Numero("SELECT sum(principal_orig) FROM asientos WHERE id_comp_header = @p0 AND carpeta = 'C-88' AND id_cuenta = @p1", id, DatosValores.Cuenta("Anticipos de Clientes")));
+            Assert.Equal(-100m, DatosValores.Numero("SELECT sum(principal_orig) FROM asientos WHERE id_comp_header = @p0 AND id_cuenta = (SELECT generadorid FROM cuentas WHERE id_rol = 2 ORDER BY generadorid LIMIT 1)", id));
+            Assert.Equal(new[] { 0m, 3m }, DatosValores.Asiento(id));
+            Assert.Equal(400m, DatosValores.Numero("SELECT \"t_Anticipos\" FROM sp_Movimientos_Estado_Carpeta(1, @p0, 0, 0, 0, 'C-88')", cliente));
         }
 
         /// <summary>Adds a value through the values popup: its form (the combo's position), entity, number and amount.</summary>
