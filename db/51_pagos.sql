@@ -407,8 +407,9 @@ LANGUAGE sql STABLE AS $$
     mes AS (
         SELECT h.generadorid, h.ig_retenc_orig FROM comprobantes_header h
         WHERE h.idmodulo = 39 AND h.id_empresa = sp_Pagos_Retenciones_IG_2010.id_empresa AND h.id_agente_asiento = id_cliente
-          AND date_trunc('month', h.fechaasiento) = date_trunc('month', fechaasiento)
-          AND (coalesce(n_asientoglobal, 0) = 0 OR h.n_asientoglobal <> n_asientoglobal)),
+          AND date_trunc('month', h.fechaasiento) = date_trunc('month', sp_Pagos_Retenciones_IG_2010.fechaasiento)
+          AND (coalesce(sp_Pagos_Retenciones_IG_2010.n_asientoglobal, 0) = 0
+               OR h.n_asientoglobal <> sp_Pagos_Retenciones_IG_2010.n_asientoglobal)),
     anterior AS (
         SELECT coalesce((SELECT sum(parte_pagada(d.total, d.principal_orig, d.iva_gral_orig,
                    d.iva_perc_orig + d.iibb_perc_orig + d.ig_perc_orig + d.iibb_perc_bsas_orig, d.principal_orig))

@@ -132,6 +132,34 @@ namespace Complementos.Tests
             Programa.Cerrar(principal);
         }
 
+        /// <summary>
+        /// Runs the action answering Yes to the questions it asks. Ui answers questions by the
+        /// buttons' DialogResult, which mono's message box leaves unset, so they would get OK; here
+        /// a question (a box of several buttons) gets Yes before Ui closes it.
+        /// </summary>
+        public static void ConSi(Form ventana, Action accion)
+        {
+            bool listo = false;
+            var vistas = new System.Collections.Generic.List<Form>();
+            var respondedor = new Thread(() =>
+            {
+                while (!listo)
+                {
+                    foreach (Form caja in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && !vistas.Contains(f)).ToList())
+                    {
+                        vistas.Add(caja);
+                        if (caja.Controls.OfType<Button>().Count() > 1)
+                            caja.BeginInvoke((MethodInvoker)(() => caja.DialogResult = DialogResult.Yes));
+                    }
+                    Thread.Sleep(1);
+                }
+            });
+            respondedor.IsBackground = true;
+            respondedor.Start();
+            try { Ui.En(ventana, accion); }
+            finally { listo = true; }
+        }
+
         /// <summary>Raises a grid's double click, as a user's double click on its focused row.</summary>
         public static void DobleClick(Control control)
         {
