@@ -320,6 +320,21 @@ namespace DevExpress.XtraBars.Ribbon
             HookMdi();
         }
 
+        /// <summary>
+        /// The items of the pages not shown are off the strip, so the ribbon disposes them itself:
+        /// a control left to the finalizer stops mono.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                var paginas = Pages.Concat(PageCategories.SelectMany(c => c.Pages));
+                foreach (var link in paginas.SelectMany(p => p.Groups).SelectMany(g => g.ItemLinks).Where(l => l.HasToolStripItem).ToList())
+                    if (!itemStrip.Items.Contains(link.ToolStripItem)) link.ToolStripItem.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         /// <summary>Raises ShowCustomizationMenu as a right click on the ribbon does.</summary>
         protected override void OnMouseUp(MouseEventArgs e)
         {

@@ -101,63 +101,65 @@ namespace Complementos.Tests
 
         /// <summary>
         /// Opens the main window as Program.Main does with the arguments Programa gives it, once
-        /// past Main's single-instance check: under mono the named mutex of that check outlives a
+        /// past Main's single-instance check (under mono the named mutex of that check outlives a
         /// closed start until the collector happens to take it, so a second Main in one test run
-        /// may refuse to start. The thread that answers message boxes is started first.
+        /// may refuse to start), on the thread that answers message boxes: one thread draws every
+        /// window, as in the program, for mono's X11 driver mixes up windows drawn by two.
         /// </summary>
         public static frmMain Arrancar()
         {
-            Ui.Run(() => { });
             BaseDeDatos.Conectar();
             Program.NombreUsuario = "admin";
             Program.NombreEmpresa = EmpresasDA.selectById(Program.IdEmpresa).Nombre;
             Program.Parametros = ParametrosDA.Sel();
-            var hilo = new Thread(() => Application.Run(new frmMain(Program.CadenaConeccion)));
-            hilo.SetApartmentState(ApartmentState.STA);
-            hilo.IsBackground = true;
-            hilo.Start();
-            return Esperar<frmMain>();
+            return Ui.Run(() =>
+            {
+                var principal = new frmMain(Program.CadenaConeccion);
+                principal.Show();
+                return principal;
+            });
         }
 
         /// <summary>
-        /// Closes the program, once the windows it showed as dialogs are disposed: a dialog is only
-        /// hidden when it closes, and a control left to the finalizer stops mono.
+        /// Takes the main window away with the windows it showed as dialogs (a dialog is only hidden
+        /// when it closes, and a control left to the finalizer stops mono). It is disposed rather
+        /// than closed: its closing ends the application's message loop, which here is the one
+        /// that answers message boxes for the tests that follow.
         /// </summary>
         public static void Cerrar(frmMain principal, params Form[] dialogos)
         {
             principal.Invoke((MethodInvoker)(() =>
             {
                 foreach (Form dialogo in dialogos.Where(d => d != null && !d.IsDisposed)) dialogo.Dispose();
+                principal.Dispose();
             }));
-            Programa.Cerrar(principal);
         }
 
         /// <summary>
-        /// Runs the action answering Yes to the questions it asks. Ui answers questions by the
-        /// buttons' DialogResult, which mono's message box leaves unset, so they would get OK; here
-        /// a question (a box of several buttons) gets Yes before Ui closes it.
+        /// Runs the action, which asks a question, until it is answered Yes (at most five times).
+        /// Ui answers questions by the buttons' DialogResult, which mono's message box leaves
+        /// unset, so they get OK; a filter of the window's thread answers Yes to a question (a
+        /// box of several buttons) as soon as a message goes by, unless Ui's timer closes it first.
         /// </summary>
-        public static void ConSi(Form ventana, Action accion)
+        public static void ConSi(Form ventana, Action accion, Func<bool> respondida)
         {
-            bool listo = false;
-            var vistas = new System.Collections.Generic.List<Form>();
-            var respondedor = new Thread(() =>
+            var filtro = new Afirmador();
+            Ui.Run(() => Application.AddMessageFilter(filtro));
+            try
             {
-                while (!listo)
-                {
-                    foreach (Form caja in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && !vistas.Contains(f)).ToList())
-                    {
-                        vistas.Add(caja);
-                        if (caja.Controls.OfType<Button>().Count() > 1)
-                            caja.BeginInvoke((MethodInvoker)(() => caja.DialogResult = DialogResult.Yes));
-                    }
-                    Thread.Sleep(1);
-                }
-            });
-            respondedor.IsBackground = true;
-            respondedor.Start();
-            try { Ui.En(ventana, accion); }
-            finally { listo = true; }
+                for (int i = 0; i < 5 && !respondida(); i++) Ui.En(ventana, accion);
+            }
+            finally { Ui.Run(() => Application.RemoveMessageFilter(filtro)); }
+        }
+
+        private class Afirmador : IMessageFilter
+        {
+            public bool PreFilterMessage(ref Message m)
+            {
+                foreach (Form caja in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    if (caja.Controls.OfType<Button>().Count() > 1 && caja.DialogResult != DialogResult.Yes) caja.DialogResult = DialogResult.Yes;
+                return false;
+            }
         }
 
         /// <summary>Raises a grid's double click, as a user's double click on its focused row.</summary>

@@ -133,6 +133,7 @@ namespace Complementos.Tests
                     return new object[] { listado.MdiParent == principal, elegida.Nombre, elegida.NroComprobante, elegida.Total, elegida.TipoIngreso,
                         lineas.RowCount, lineas.GetRowCellValue(0, "NombreServicio"), lineas.GetRowCellValue(0, "Importe"), lineas.GetRowCellValue(0, "Carpeta") };
                 });
+                Ui.En(listado, () => listado.Close());
 
                 Assert.Equal(new object[] { true, nombre, "A 0005-00000031", 968m, "Terceros", 1, "Almacenaje", 800m, "C-31" }, vista);
             }

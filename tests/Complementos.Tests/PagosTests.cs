@@ -115,7 +115,8 @@ namespace Complementos.Tests
                 principal.BeginInvoke((MethodInvoker)(() => { pagos = new frmPagos(PagosDA.HeaderSel(orden.Generadorid)); pagos.ShowDialog(); }));
                 DatosValores.Esperar<frmPagos>();
                 bool anulable = Ui.En(pagos, () => Ui.Campo<SimpleButton>(pagos, "btnEliminar").Enabled);
-                DatosValores.ConSi(pagos, () => Ui.Campo<SimpleButton>(pagos, "btnEliminar").PerformClick());
+                DatosValores.ConSi(pagos, () => Ui.Campo<SimpleButton>(pagos, "btnEliminar").PerformClick(),
+                    () => DatosValores.Numero("SELECT count(*) FROM comprobantes_header WHERE generadorid = @p0", orden.Generadorid) == 0);
 
                 Assert.True(anulable);
                 Assert.Contains("Se eliminó la orden de pago exitosamente", Ui.Mensajes);
