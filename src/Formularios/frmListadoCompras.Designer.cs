@@ -112,6 +112,8 @@ namespace Alpha.Contable.Complementos.Formularios
             // 
             // frmListadoCompras
             // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(900, 560);
             this.Controls.Add(this.gcCompras);
             this.Controls.Add(this.gcDetalle);
@@ -121,6 +123,7 @@ namespace Alpha.Contable.Complementos.Formularios
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.frmListadoCompras_Load);
             this.panelControl1.ResumeLayout(false);
+            this.panelControl1.PerformLayout();
             this.ResumeLayout(false);
         }
 

@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -180,7 +179,7 @@ namespace Complementos.Tests
             throw new TimeoutException(typeof(T).Name + " no se abrió");
         }
 
-        /// <summary>Runs the program's click on its own thread, for a click that opens a modal window.</summary>
+        /// <summary>Clicks without waiting for the click to end, for a click that opens a modal window.</summary>
         public static void ClickSinEsperar(Form principal, BarItem item)
         {
             principal.BeginInvoke((MethodInvoker)item.PerformClick);
