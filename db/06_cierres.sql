@@ -144,7 +144,7 @@ BEGIN
     IF FOUND THEN
         motivo := CASE
             WHEN idmodulo IN (24, 25) THEN CASE WHEN c.ventas = 1 THEN 'Ventas' END
-            WHEN idmodulo = 40 THEN CASE WHEN c.compras = 1 THEN 'Compras' END
+            WHEN idmodulo IN (38, 39, 40) THEN CASE WHEN c.compras = 1 THEN 'Compras' END
             WHEN idmodulo = 80 THEN CASE WHEN c.fondos = 1 THEN 'Fondos' END
             WHEN idmodulo = 47 THEN CASE WHEN c.asientosm = 1 THEN 'Asientos Manuales' END
             ELSE concat_ws(', ', CASE WHEN c.compras = 1 THEN 'Compras' END, CASE WHEN c.ventas = 1 THEN 'Ventas' END,

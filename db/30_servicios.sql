@@ -26,15 +26,6 @@ $$;
 -- one), so it is numeric here as in the other shared tables.
 ALTER TABLE monedas ALTER COLUMN generadorid TYPE numeric;
 
--- The company's accounts that take journal lines (imputable), for the account lookups.
-CREATE FUNCTION sp_Cuentas_Asientos_Sel(id_empresa integer)
-RETURNS TABLE ("Generadorid" numeric, "CuentaNombre" varchar, "CuentaNumero" varchar)
-LANGUAGE sql STABLE AS $$
-    SELECT c.generadorid, c.cuentanombre, c.cuentanumero FROM cuentas c
-    WHERE c.id_empresa = sp_Cuentas_Asientos_Sel.id_empresa AND c.imputable = 'Si'
-    ORDER BY c.cuentanombre
-$$;
-
 -- The services list; a zero id or unit and an empty text filter nothing. The accounts are named as
 -- in the chart of accounts of the company.
 CREATE FUNCTION sp_Servicios_Buscador_Sel(esta_empresa integer, id_servicio integer,

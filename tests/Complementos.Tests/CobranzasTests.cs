@@ -389,7 +389,7 @@ namespace Complementos.Tests
         {
             decimal cliente = DatosValores.Agente("Cliente Cierre " + Guid.NewGuid().ToString("N").Substring(0, 6), 2);
             var fecha = new DateTime(2003, 4, 15);
-            DatosValores.Valor("INSERT INTO cierresmensualesdefinidos (anio, mes, ventas) VALUES (2003, 4, true)");
+            DatosValores.Valor("INSERT INTO cierresmensualesdefinidos (anio, mes, ventas) VALUES (2003, 4, 1)");
             Seguridad.Id_Modulo = 25;
             var header = new CobranzasHeader { Id_Agente_Asiento = cliente, N_Comprobante_Letra = "X", N_Comprobante_Sucursal = "2",
                 N_Comprobante = 1, FechaAsiento = fecha, F_Comprobante = fecha };
@@ -398,7 +398,7 @@ namespace Complementos.Tests
             bool grabado = Ui.Run(() => CobranzasHeaderDA.InsertarCobranza(header, valores, new DetalleCobranzaViewModel[0], new CobranzasTerceros[0]));
 
             Assert.False(grabado);
-            Assert.Contains("El período 04/2003 está cerrado", Ui.Mensajes);
+            Assert.Contains("El periodo 04/2003 está cerrado (Ventas).", Ui.Mensajes);
             Assert.Equal(0m, DatosValores.Numero("SELECT count(*) FROM comprobantes_header WHERE id_agente_asiento = @p0", cliente));
         }
 
