@@ -20,4 +20,10 @@ SQL
 for f in [0-9]*.sql; do
   PGPASSWORD=complementos psql -q -h localhost -U complementos -d "$DB" -v ON_ERROR_STOP=1 -f "$f" >/dev/null
 done
+# The tracking database the add-on also reads (AlphaSeguimiento, lowercased by the SQL Server
+# stand-in) is one for the server: it is made with db/seguimiento.sql when it doesn't exist.
+if [ -z "$($ADMIN -tAc "SELECT 1 FROM pg_database WHERE datname = 'alphaseguimiento'")" ]; then
+  $ADMIN -c "CREATE DATABASE alphaseguimiento OWNER complementos"
+  PGPASSWORD=complementos psql -q -h localhost -U complementos -d alphaseguimiento -v ON_ERROR_STOP=1 -f seguimiento.sql >/dev/null
+fi
 echo "database $DB loaded"

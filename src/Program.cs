@@ -96,9 +96,7 @@ namespace Alpha.Contable.Complementos
                         j++;
                         if (parametro.ToLower() == "initial catalog")
                         {
-                            // Replace swaps every occurrence of the catalog name in the string,
-                            // not just the catalog value.
-                            CadenaConeccionSeguimiento = CadenaConeccion.Replace(cadenaSplit[j], "AlphaSeguimiento");
+                            CadenaConeccionSeguimiento = CadenaConeccion.Replace(cadenaSplit[j - 1] + "=" + cadenaSplit[j], cadenaSplit[j - 1] + "=AlphaSeguimiento");
                             break;
                         }
 

@@ -194,9 +194,10 @@ namespace Alpha.Contable.Complementos
 
                     //************   SEGUIMIENTO *****************
 
-                    string localAppData = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFilesX86);
                     // The path is resolved under Program Files (x86), not under local application
-                    // data. Process.Start throws if the executable is not there.
+                    // data: the folder %ProgramFiles(x86)% names. Process.Start throws if the
+                    // executable is not there.
+                    string localAppData = Environment.GetEnvironmentVariable("ProgramFiles(x86)") ?? Environment.GetFolderPath(Environment.SpecialFolder.ProgramFilesX86);
                     string exec_dir_full_path = Path.Combine(localAppData, "Alpha 2000\\SeguimientoAlpha\\Seguimiento.exe");
                     System.Diagnostics.Process.Start(exec_dir_full_path,  rendicionID.ToString());
                     break;

@@ -398,12 +398,9 @@ namespace Alpha.Contable.Complementos.DA {
                                 Rendicion_ValoresDA.InsUpd(transaction, cabecera, valor, valor.Id);
                             }
                         }
-                        // Here the header is identified by Rendicion_Numero, while
-                        // InsertarRendicion passes generadorid to the same procedures. Both
-                        // callers must keep that difference in mind.
                         using (SqlCommand command = new SqlCommand("sp_Rendicion_Asiento_Ins_Upd", connection, transaction)) {
                             command.CommandType = System.Data.CommandType.StoredProcedure;
-                            command.Parameters.AddWithValue("@Id_Rendicion_Cabecera", cabecera.Rendicion_Numero);
+                            command.Parameters.AddWithValue("@Id_Rendicion_Cabecera", cabecera.generadorid);
                             General.LogComunicacionSQL(command);
                             command.ExecuteNonQuery();
                         }
@@ -412,7 +409,7 @@ namespace Alpha.Contable.Complementos.DA {
                         // report stays exactly as it was before the edit.
                         using (SqlCommand command = new SqlCommand("sp_Control_Datos_Validos_Rendicion_Cabecera", connection, transaction)) {
                             command.CommandType = System.Data.CommandType.StoredProcedure;
-                            command.Parameters.AddWithValue("@Id_Rendicion_Cabecera", cabecera.Rendicion_Numero);
+                            command.Parameters.AddWithValue("@Id_Rendicion_Cabecera", cabecera.generadorid);
 
                             SqlParameter parametro = command.CreateParameter();
                             parametro.ParameterName = "@Control";

@@ -533,8 +533,7 @@ namespace Alpha.Contable.Complementos.DA
                 miSqlCommand.Parameters.AddWithValue("@Fecha", model.Fecha);
                 miSqlCommand.Parameters.AddWithValue("@Importe", model.Importe);
                 miSqlCommand.Parameters.AddWithValue("@Observaciones", model.Observaciones ?? "");
-                // This call always sends 0 for the other-account column, whatever the model holds.
-                miSqlCommand.Parameters.AddWithValue("@IdCuenta_Otras", 0);
+                miSqlCommand.Parameters.AddWithValue("@IdCuenta_Otras", model.IdCuenta);
                 
                 General.LogComunicacionSQL(miSqlCommand);
 
