@@ -127,7 +127,7 @@ DECLARE
     h comprobantes_header;
     v record;
     cuenta numeric;
-    total numeric := 0;
+    entregado numeric := 0;
 BEGIN
     SELECT * INTO h FROM comprobantes_header c WHERE c.generadorid = id_salida_cabecera AND c.idoperacion = 41;
     DELETE FROM asientos a WHERE a.id_comp_header = h.generadorid AND a.idmodulo = h.idmodulo;
@@ -143,7 +143,7 @@ BEGIN
             WHEN 'Cheque Terceros' THEN cuenta_asociada(h.id_empresa, 'Cheques de Terceros')
             ELSE cuenta_asociada(h.id_empresa, v.forma_pago) END;
         PERFORM asiento_linea(h, cuenta, -v.importe, h.id_agente, trim(v.forma_pago || ' ' || coalesce(v.numero, '')));
-        total := total + v.importe;
+        entregado := entregado + v.importe;
         IF v.forma_pago = 'Cheque Terceros' THEN
             UPDATE valores_en_cartera c SET id_entregado = h.id_agente, idmodulo_entregado = h.idmodulo,
                 id_comp_entregado = h.generadorid, estado = 1, modificadoel = now()
@@ -156,11 +156,11 @@ BEGIN
             END IF;
         END IF;
     END LOOP;
-    IF total <> 0 THEN
-        PERFORM asiento_linea(h, cuenta_asociada(h.id_empresa, 'Fondos a Rendir'), total, h.id_agente,
+    IF entregado <> 0 THEN
+        PERFORM asiento_linea(h, cuenta_asociada(h.id_empresa, 'Fondos a Rendir'), entregado, h.id_agente,
             'Fondo a rendir ' || h.n_comprobante, h.carpeta);
     END IF;
-    UPDATE comprobantes_header c SET total = sp_Salidas_Caja_Asiento_Ins_Upd.total WHERE c.generadorid = h.generadorid;
+    UPDATE comprobantes_header c SET total = entregado WHERE c.generadorid = h.generadorid;
 END $$;
 
 -- Deletes an advance with its values and entry, its third-party cheques back in the portfolio;

@@ -125,12 +125,12 @@ namespace Complementos.Tests
             string carpeta;
             decimal cliente = DatosRendiciones.Cliente("Cliente Rendicion", out carpeta);
             frmMain principal = Programa.Abrir();
-            frmRendicion rendicion = null;
+            frmRendicion rendicion = null, nueva = null;
             try
             {
                 Sesion.Navegar(principal, "nvOrdenPagoConfirmadas");
                 principal.BeginInvoke((MethodInvoker)(() => Sesion.Clic(principal, "bbiAgregar", "rbOrdenPagoSinImportesAdministracion")));
-                rendicion = DatosValores.Esperar<frmRendicion>();
+                nueva = rendicion = DatosValores.Esperar<frmRendicion>();
                 string numero = Ui.En(rendicion, () =>
                 {
                     Ui.Campo<LookUpEdit>(rendicion, "lookUpEditCliente").EditValue = Convert.ToInt32(cliente);
@@ -167,7 +167,7 @@ namespace Complementos.Tests
             }
             finally
             {
-                DatosValores.Cerrar(principal, rendicion);
+                DatosValores.Cerrar(principal, nueva, rendicion);
             }
         }
 
