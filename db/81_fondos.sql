@@ -118,7 +118,8 @@ LANGUAGE sql STABLE AS $$
 $$;
 
 -- Builds (again) the entry of an advance: what it hands over on the client's funds to account for
--- on the debit side, with its folder; each value on its account on the credit side (a blank cheque
+-- on the debit side (its folder named in the text only: an advance is no expense of the folder);
+-- each value on its account on the credit side (a blank cheque
 -- posts nothing until its amount is known). The third-party cheques it hands over leave the
 -- portfolio, delivered to the client by this advance. The header keeps the total.
 CREATE FUNCTION sp_Salidas_Caja_Asiento_Ins_Upd(id_salida_cabecera numeric)
@@ -158,7 +159,7 @@ BEGIN
     END LOOP;
     IF entregado <> 0 THEN
         PERFORM asiento_linea(h, cuenta_asociada(h.id_empresa, 'Fondos a Rendir'), entregado, h.id_agente,
-            'Fondo a rendir ' || h.n_comprobante, h.carpeta);
+            'Fondo a rendir ' || h.n_comprobante || coalesce(' carpeta ' || h.carpeta, ''));
     END IF;
     UPDATE comprobantes_header c SET total = entregado WHERE c.generadorid = h.generadorid;
 END $$;

@@ -64,10 +64,11 @@ namespace Complementos.Tests
                 Assert.Contains("Se guardó el fondo a rendir exitosamente", Ui.Mensajes);
                 Assert.Equal(1000m, fila[1]);
                 Assert.Equal(new[] { 0m, 2m }, DatosValores.Asiento(id));
-                Assert.Equal(carpeta, DatosValores.Valor("SELECT carpeta FROM asientos WHERE id_comp_header = @p0 AND id_cuenta = @p1", id, fondos));
+                Assert.Equal(1000m, DatosValores.Numero("SELECT principal_orig FROM asientos WHERE id_comp_header = @p0 AND id_cuenta = @p1", id, fondos));
                 Assert.True(rendida);
                 Assert.Equal(300m, DatosValores.Numero("SELECT sum(principal_orig) FROM asientos WHERE id_agente_asiento = @p0 AND id_cuenta = @p1", cliente, fondos));
                 Assert.Equal(700m, DatosRendiciones.Listada(cliente).Total_Salidas);
+                Assert.Equal(700m, CarpetasDA.select(1, (int)cliente, carpeta).Single().t_Rendiciones);
             }
             finally
             {
