@@ -278,6 +278,8 @@ namespace Alpha.Contable.Complementos
             // 
             // frmFondoARendir
             // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(664, 480);
             this.Controls.Add(this.popupAgregarValor);
             this.Controls.Add(this.panelControl7);

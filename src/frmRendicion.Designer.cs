@@ -391,6 +391,8 @@ namespace Alpha.Contable.Complementos
             // 
             // frmRendicion
             // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(781, 540);
             this.Controls.Add(this.popupAgregarGasto);
             this.Controls.Add(this.popupAgregarValor);

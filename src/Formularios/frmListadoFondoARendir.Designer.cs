@@ -108,6 +108,8 @@ namespace Alpha.Contable.Complementos.Formularios
             // 
             // frmListadoFondoARendir
             // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(900, 500);
             this.Controls.Add(this.gcFondos);
             this.Controls.Add(this.panelControl1);
