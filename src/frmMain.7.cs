@@ -437,10 +437,10 @@ namespace Alpha.Contable.Complementos {
                 idRegistro = gridView1.Columns.View.FocusedRowHandle;
             }
 
-            // The update call's result is compared with -1: only -1 counts as success and writes
-            // the new date into the grid and closes the popup; any other value, including 0 when
-            // N_AsientoPort is 0, shows the failure message.
-            if (nUpdateRegistro != -1)
+            // The update gives back the lines it moved: with none (0 when N_AsientoPort is 0), or
+            // -1 after an error the data access already showed, the failure message is shown;
+            // otherwise the new date goes into the grid and the popup closes.
+            if (nUpdateRegistro <= 0)
             {
                 MessageBox.Show("El Registro No Pudo Ser Actualizado");
             }

@@ -180,6 +180,14 @@ namespace Alpha.Contable.Complementos
             this.xtraTabControl2 = new DevExpress.XtraTab.XtraTabControl();
             this.xtraTabPage4 = new DevExpress.XtraTab.XtraTabPage();
             this.pgChequesTerceros = new DevExpress.XtraVerticalGrid.PropertyGridControl();
+            this.categoryRowCheque = new DevExpress.XtraVerticalGrid.Rows.CategoryRow();
+            this.edrChequeCliente = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
+            this.edrChequeBanco = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
+            this.edrChequeNumero = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
+            this.edrChequeFecha = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
+            this.edrChequeImporte = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
+            this.edrChequeEstado = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
+            this.edrChequeRecibo = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
             this.repositoryItemMemoEdit5 = new DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit();
             this.repositoryItemDateEdit7 = new DevExpress.XtraEditors.Repository.RepositoryItemDateEdit();
             this.repositoryItemDateEdit8 = new DevExpress.XtraEditors.Repository.RepositoryItemDateEdit();
@@ -3372,6 +3380,49 @@ namespace Alpha.Contable.Complementos
             this.pgChequesTerceros.Location = new System.Drawing.Point(4, 4);
             this.pgChequesTerceros.Name = "pgChequesTerceros";
             this.pgChequesTerceros.Size = new System.Drawing.Size(412, 316);
+            this.pgChequesTerceros.Rows.AddRange(new DevExpress.XtraVerticalGrid.Rows.BaseRow[] {
+            this.categoryRowCheque});
+            // 
+            // categoryRowCheque: only the date is edited; the receipt opens from its link
+            // 
+            this.categoryRowCheque.ChildRows.AddRange(new DevExpress.XtraVerticalGrid.Rows.BaseRow[] {
+            this.edrChequeCliente,
+            this.edrChequeBanco,
+            this.edrChequeNumero,
+            this.edrChequeFecha,
+            this.edrChequeImporte,
+            this.edrChequeEstado,
+            this.edrChequeRecibo});
+            this.categoryRowCheque.Name = "categoryRowCheque";
+            this.categoryRowCheque.Properties.Caption = "Cheque de Terceros";
+            this.edrChequeCliente.Name = "edrChequeCliente";
+            this.edrChequeCliente.Properties.Caption = "Cliente";
+            this.edrChequeCliente.Properties.FieldName = "Cliente";
+            this.edrChequeCliente.Properties.ReadOnly = true;
+            this.edrChequeBanco.Name = "edrChequeBanco";
+            this.edrChequeBanco.Properties.Caption = "Banco";
+            this.edrChequeBanco.Properties.FieldName = "Banco";
+            this.edrChequeBanco.Properties.ReadOnly = true;
+            this.edrChequeNumero.Name = "edrChequeNumero";
+            this.edrChequeNumero.Properties.Caption = "Número";
+            this.edrChequeNumero.Properties.FieldName = "Numero";
+            this.edrChequeNumero.Properties.ReadOnly = true;
+            this.edrChequeFecha.Name = "edrChequeFecha";
+            this.edrChequeFecha.Properties.Caption = "Fecha";
+            this.edrChequeFecha.Properties.FieldName = "Fecha";
+            this.edrChequeImporte.Name = "edrChequeImporte";
+            this.edrChequeImporte.Properties.Caption = "Importe";
+            this.edrChequeImporte.Properties.FieldName = "Importe";
+            this.edrChequeImporte.Properties.ReadOnly = true;
+            this.edrChequeEstado.Name = "edrChequeEstado";
+            this.edrChequeEstado.Properties.Caption = "Estado";
+            this.edrChequeEstado.Properties.FieldName = "Estado";
+            this.edrChequeEstado.Properties.ReadOnly = true;
+            this.edrChequeRecibo.Name = "edrChequeRecibo";
+            this.edrChequeRecibo.Properties.Caption = "Recibo";
+            this.edrChequeRecibo.Properties.FieldName = "IdentificacionComprobanteOrigen";
+            this.edrChequeRecibo.Properties.ReadOnly = true;
+            this.edrChequeRecibo.Properties.RowEdit = this.rIHLEChequesTercerosRecibo;
             // 
             // sbGuardarEdicionCheque
             // 
@@ -3782,6 +3833,14 @@ namespace Alpha.Contable.Complementos
         private DevExpress.XtraBars.BarButtonItem bBIBuscarFacturas;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup rpgConciliacionBancosAdministracion;
         private DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit rIHLEChequesTercerosRecibo;
+        private DevExpress.XtraVerticalGrid.Rows.CategoryRow categoryRowCheque;
+        private DevExpress.XtraVerticalGrid.Rows.EditorRow edrChequeCliente;
+        private DevExpress.XtraVerticalGrid.Rows.EditorRow edrChequeBanco;
+        private DevExpress.XtraVerticalGrid.Rows.EditorRow edrChequeNumero;
+        private DevExpress.XtraVerticalGrid.Rows.EditorRow edrChequeFecha;
+        private DevExpress.XtraVerticalGrid.Rows.EditorRow edrChequeImporte;
+        private DevExpress.XtraVerticalGrid.Rows.EditorRow edrChequeEstado;
+        private DevExpress.XtraVerticalGrid.Rows.EditorRow edrChequeRecibo;
         private System.Windows.Forms.Panel panelBotones;
     }
 }
