@@ -3,8 +3,8 @@
 -- its bank, number and ledger account; its movements are the journal lines (asientos) on that
 -- ledger account, and a line is reconciled with the bank by its own conciliado and f_conciliacion
 -- (the date the bank shows). Accounts: see db/52_cobranzas.sql.
--- Deposits and the entries of rejected cheques are entries of module 47 (bank and free entries):
--- operation 26 a deposit, 27 a rejected cheque.
+-- Deposits and the entries of rejected cheques are entries of module 47 (bank and free entries);
+-- a rejected cheque's is of operation 27.
 SET check_function_bodies = off;
 
 -- ============================================================================================
@@ -255,6 +255,17 @@ JOIN (SELECT 39 AS modulo, p.generadorid AS id_valor, p.id_pagos_header AS id_he
  AND a.observaciones = trim(v.forma || ' ' || coalesce(v.numero, '')) AND abs(a.principal_orig) = v.importe
 ORDER BY a.generadorid, v.id_valor;
 
+-- The name of the voucher a journal line belongs to.
+CREATE FUNCTION nombre_movimiento(idmodulo numeric, idoperacion numeric, n_asientoglobal numeric)
+RETURNS varchar LANGUAGE sql STABLE AS $$
+    SELECT (CASE $1 WHEN 24 THEN 'Factura' WHEN 25 THEN 'Recibo' WHEN 38 THEN 'Compra' WHEN 39 THEN 'Orden de Pago'
+                    WHEN 80 THEN 'Rendición'
+                    WHEN 47 THEN CASE WHEN $2 = 27 THEN 'Cheque Rechazado'
+                                      WHEN EXISTS (SELECT 1 FROM depositos_bancarios d WHERE d.n_asientoglobal = $3) THEN 'Depósito Bancario'
+                                      ELSE 'Asiento' END
+                    ELSE 'Asiento' END)::varchar
+$$;
+
 -- The journal lines of the company on one ledger account, between two dates and in a currency
 -- (amounts in it), after a first line with the balance before the range (Origen -1: it is no
 -- movement and can't be reconciled). Importe is the line's amount, Anterior that balance.
@@ -276,12 +287,10 @@ LANGUAGE sql STABLE AS $$
     FROM saldo s WHERE coalesce(solo_conciliados, 0) = 0
     UNION ALL
     SELECT l.fechaasiento, l.n_asientoport,
-           (CASE l.idmodulo WHEN 24 THEN 'Factura' WHEN 25 THEN 'Recibo' WHEN 38 THEN 'Compra' WHEN 39 THEN 'Orden de Pago'
-                            WHEN 80 THEN 'Rendición' WHEN 47 THEN CASE l.idoperacion WHEN 26 THEN 'Depósito Bancario'
-                                                                    WHEN 27 THEN 'Cheque Rechazado' ELSE 'Asiento' END
-                            ELSE 'Asiento' END)::varchar,
+           nombre_movimiento(l.idmodulo, l.idoperacion, l.n_asientoglobal),
            h.n_comprobantefiscal, coalesce(v.forma, h.observaciones), l.principal_orig, s.anterior, l.observaciones,
-           CASE WHEN l.idmodulo = 47 AND l.idoperacion = 26 AND h.n_comprobantefiscal ~ '^[0-9]+$' THEN h.n_comprobantefiscal::numeric ELSE 0 END,
+           CASE WHEN nombre_movimiento(l.idmodulo, l.idoperacion, l.n_asientoglobal) = 'Depósito Bancario'
+                 AND h.n_comprobantefiscal ~ '^[0-9]+$' THEN h.n_comprobantefiscal::numeric ELSE 0 END,
            b.nombre, v.numero, v.fecha, g.nombre, g.nombre, coalesce(l.conciliado, 0), l.generadorid, l.idmodulo, l.f_conciliacion
     FROM lineas l CROSS JOIN saldo s
     LEFT JOIN comprobantes_header h ON h.generadorid = l.id_comp_header
@@ -339,17 +348,15 @@ SELECT a.id_empresa, a.id_agente_asiento, a.idmodulo AS "Origen", a.generadorid:
        g.nombre AS "Persona", b.nombre AS "Banco", coalesce(v.numero, h.n_comprobantefiscal) AS "Numero",
        a.principal_orig AS "Importe", coalesce(v.forma, h.observaciones) AS "Tipo", h.n_comprobantefiscal AS "Salida_ref",
        coalesce(a.f_conciliacion, a.fechaasiento) AS "Salida_Fecha",
-       (CASE a.idmodulo WHEN 25 THEN 'Recibo' WHEN 39 THEN 'Orden de Pago' WHEN 47 THEN
-            CASE a.idoperacion WHEN 26 THEN 'Depósito Bancario' WHEN 27 THEN 'Cheque Rechazado' ELSE 'Asiento' END
-        ELSE 'Asiento' END)::varchar AS "Rendicion_Ref",
+       nombre_movimiento(a.idmodulo, a.idoperacion, a.n_asientoglobal) AS "Rendicion_Ref",
        a.fechaasiento AS "Rendicion_fecha", a.observaciones AS "Observaciones", coalesce(a.conciliado, 0) AS "Conciliado",
        coalesce(v.estimado, 0) AS "Estimado"
 FROM asientos a
 JOIN (SELECT DISTINCT ca.id_empresa, ca.id_cuenta, ca.id_banco FROM cuentasasociadas ca WHERE ca.tipo = 'Banco') k
   ON k.id_cuenta = a.id_cuenta AND k.id_empresa = a.id_empresa
 LEFT JOIN bancos b ON b.generadorid = k.id_banco
-LEFT JOIN agentes g ON g.generadorid = a.id_agente_asiento
 LEFT JOIN comprobantes_header h ON h.generadorid = a.id_comp_header
+LEFT JOIN agentes g ON g.generadorid = coalesce(nullif(a.id_agente_asiento, 0), h.id_agente_asiento)
 LEFT JOIN valores_de_asientos v ON v.id_asiento = a.generadorid;
 
 -- All the movements (Conciliado 0), or only those paid by an estimated amount (-1).

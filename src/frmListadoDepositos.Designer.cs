@@ -96,7 +96,7 @@ namespace Alpha.Contable.Complementos
             // 
             this.dateEditDesde.Location = new System.Drawing.Point(190, 10);
             this.dateEditDesde.Name = "dateEditDesde";
-            this.dateEditDesde.Size = new System.Drawing.Size(100, 20);
+            this.dateEditDesde.Size = new System.Drawing.Size(105, 20);
             // 
             // labelControl3
             // 

@@ -35,6 +35,8 @@ namespace Alpha.Contable.Complementos
             lookUpCuentaBancaria.Properties.ValueMember = "generadorid";
             lookUpCuentaBancaria.Properties.DisplayMember = "CuentaNombre";
             gcDetalle.DataSource = detalle;
+            foreach (DevExpress.XtraGrid.Columns.GridColumn columna in gvDetalle.Columns)
+                columna.Visible = new[] { "Tipo", "NombreBanco", "Numero", "Fecha", "Importe" }.Contains(columna.FieldName);
             detalle.ListChanged += (s, e) => lblTotal.Text = "Total " + detalle.Sum(d => d.Importe).ToString("N2");
             CargarDepositos();
             Editar(null);
@@ -75,6 +77,8 @@ namespace Alpha.Contable.Complementos
             lookUpCuentaBancaria.EditValue = lineaBanco == null ? null : (object)lineaBanco.IdCuenta;
             grupoDeposito.Text = deposito == null ? "Nuevo Depósito" : "Depósito " + deposito.NroComprobante;
             gcCartera.DataSource = IngresoValoresDA.selectChequesCarteraBanco(Program.IdEmpresa);
+            gvCartera.Columns["GeneradorId"].Visible = false;
+            gvCartera.Columns["IdBanco"].Visible = false;
         }
 
         private void btnNuevo_Click(object sender, EventArgs e)
