@@ -17,7 +17,6 @@ namespace Alpha.Contable.Complementos
     /// </summary>
     public partial class frmListadoDepositos : Form
     {
-        private readonly frmMain principal;
         private Deposito_Bancario_Header header;
         private BindingList<DetalleDepositoBancarioViewModel> detalle = new BindingList<DetalleDepositoBancarioViewModel>();
         /// <summary>The line of the account deposited in, while a saved deposit is modified.</summary>
@@ -26,7 +25,6 @@ namespace Alpha.Contable.Complementos
         public frmListadoDepositos(frmMain principal)
         {
             InitializeComponent();
-            this.principal = principal;
             // Deposits are entries of module 47, the bank and free entries.
             Seguridad.Id_Modulo = 47;
             dateEditDesde.EditValue = new DateTime(DateTime.Today.Year, 1, 1);

@@ -513,6 +513,26 @@ namespace Complementos.Tests
         }
 
         [Fact]
+        public void ConciliadoElMovimientoDeUnaOrdenDePagoLaOrdenYaNoSeAnula()
+        {
+            var cuenta = DatosBancos.CuentaBancaria(DatosBancos.Unico("Cuenta Orden"));
+            decimal proveedor = DatosValores.Agente(DatosBancos.Unico("Proveedor Conciliado"), 5);
+            string numero = DatosBancos.Unico("OP").Replace(" ", "");
+            decimal orden = DatosValores.Numero(@"INSERT INTO comprobantes_header (id_empresa, id_agente_asiento, idmodulo, n_comprobantefiscal, f_comprobante, fechaasiento, n_asientoglobal, n_asientoport)
+                VALUES (1, @p0, 39, @p1, @p2::timestamp, @p2::timestamp, 0, 0) RETURNING generadorid", proveedor, numero, DateTime.Today);
+            DatosValores.Valor("INSERT INTO pagos_valores (id_pagos_header, forma_pago, id_banco, numero, fecha, importe) VALUES (@p0, 'Transferencia', @p1, 'T-1', @p2::timestamp, 450)", orden, cuenta.Banco, DateTime.Today);
+            DatosValores.Valor("SELECT sp_Pagos_Asiento_Comprob_Ins_Upd(@p0, 0, 0, 0)", orden);
+            decimal asiento = DatosValores.Numero("SELECT generadorid FROM asientos WHERE id_comp_header = @p0 AND id_cuenta = @p1", orden, cuenta.Cuenta);
+            string control;
+
+            Assert.True(PagosDA.ControlAnulacionPagos(out control, proveedor, DateTime.Today, numero));
+            Assert.Equal(1, ConciliacionDA.update(new Conciliacion { Origen = 39, Generadorid = asiento, Conciliado = 1, Salida_Fecha = DateTime.Today }));
+            Assert.False(PagosDA.ControlAnulacionPagos(out control, proveedor, DateTime.Today, numero));
+            Assert.Equal("La orden de pago tiene valores conciliados", control);
+            Assert.Equal(0, ConciliacionDA.update(new Conciliacion { Origen = 25, Generadorid = asiento, Conciliado = 0, Salida_Fecha = DateTime.Today }));
+        }
+
+        [Fact]
         public void LasTransferenciasBancariasListanLasQuePaganLasOrdenesDePago()
         {
             string proveedor = DatosBancos.Unico("Proveedor Transferencia");
