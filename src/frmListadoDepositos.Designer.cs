@@ -72,7 +72,7 @@ namespace Alpha.Contable.Complementos
             this.panelFiltros.Controls.Add(this.btnCerrar);
             this.panelFiltros.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelFiltros.Name = "panelFiltros";
-            this.panelFiltros.Size = new System.Drawing.Size(980, 40);
+            this.panelFiltros.Size = new System.Drawing.Size(1000, 40);
             // 
             // labelControl1
             // 
@@ -96,35 +96,35 @@ namespace Alpha.Contable.Complementos
             // 
             this.dateEditDesde.Location = new System.Drawing.Point(190, 10);
             this.dateEditDesde.Name = "dateEditDesde";
-            this.dateEditDesde.Size = new System.Drawing.Size(105, 20);
+            this.dateEditDesde.Size = new System.Drawing.Size(120, 20);
             // 
             // labelControl3
             // 
-            this.labelControl3.Location = new System.Drawing.Point(300, 13);
+            this.labelControl3.Location = new System.Drawing.Point(320, 13);
             this.labelControl3.Name = "labelControl3";
             this.labelControl3.Text = "Hasta";
             // 
             // dateEditHasta
             // 
-            this.dateEditHasta.Location = new System.Drawing.Point(340, 10);
+            this.dateEditHasta.Location = new System.Drawing.Point(360, 10);
             this.dateEditHasta.Name = "dateEditHasta";
-            this.dateEditHasta.Size = new System.Drawing.Size(100, 20);
+            this.dateEditHasta.Size = new System.Drawing.Size(120, 20);
             // 
             // labelControl4
             // 
-            this.labelControl4.Location = new System.Drawing.Point(450, 13);
+            this.labelControl4.Location = new System.Drawing.Point(490, 13);
             this.labelControl4.Name = "labelControl4";
             this.labelControl4.Text = "Importe";
             // 
             // txtFiltroImporte
             // 
-            this.txtFiltroImporte.Location = new System.Drawing.Point(500, 10);
+            this.txtFiltroImporte.Location = new System.Drawing.Point(540, 10);
             this.txtFiltroImporte.Name = "txtFiltroImporte";
-            this.txtFiltroImporte.Size = new System.Drawing.Size(80, 20);
+            this.txtFiltroImporte.Size = new System.Drawing.Size(70, 20);
             // 
             // btnBuscar
             // 
-            this.btnBuscar.Location = new System.Drawing.Point(590, 8);
+            this.btnBuscar.Location = new System.Drawing.Point(620, 8);
             this.btnBuscar.Name = "btnBuscar";
             this.btnBuscar.Size = new System.Drawing.Size(70, 24);
             this.btnBuscar.Text = "Buscar";
@@ -132,7 +132,7 @@ namespace Alpha.Contable.Complementos
             // 
             // btnNuevo
             // 
-            this.btnNuevo.Location = new System.Drawing.Point(670, 8);
+            this.btnNuevo.Location = new System.Drawing.Point(695, 8);
             this.btnNuevo.Name = "btnNuevo";
             this.btnNuevo.Size = new System.Drawing.Size(70, 24);
             this.btnNuevo.Text = "Nuevo";
@@ -140,7 +140,7 @@ namespace Alpha.Contable.Complementos
             // 
             // btnModificar
             // 
-            this.btnModificar.Location = new System.Drawing.Point(745, 8);
+            this.btnModificar.Location = new System.Drawing.Point(770, 8);
             this.btnModificar.Name = "btnModificar";
             this.btnModificar.Size = new System.Drawing.Size(70, 24);
             this.btnModificar.Text = "Modificar";
@@ -148,7 +148,7 @@ namespace Alpha.Contable.Complementos
             // 
             // btnEliminar
             // 
-            this.btnEliminar.Location = new System.Drawing.Point(820, 8);
+            this.btnEliminar.Location = new System.Drawing.Point(845, 8);
             this.btnEliminar.Name = "btnEliminar";
             this.btnEliminar.Size = new System.Drawing.Size(70, 24);
             this.btnEliminar.Text = "Eliminar";
@@ -156,7 +156,7 @@ namespace Alpha.Contable.Complementos
             // 
             // btnCerrar
             // 
-            this.btnCerrar.Location = new System.Drawing.Point(900, 8);
+            this.btnCerrar.Location = new System.Drawing.Point(920, 8);
             this.btnCerrar.Name = "btnCerrar";
             this.btnCerrar.Size = new System.Drawing.Size(70, 24);
             this.btnCerrar.Text = "Cerrar";
@@ -196,7 +196,7 @@ namespace Alpha.Contable.Complementos
             this.grupoDeposito.Controls.Add(this.btnGuardar);
             this.grupoDeposito.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.grupoDeposito.Name = "grupoDeposito";
-            this.grupoDeposito.Size = new System.Drawing.Size(980, 330);
+            this.grupoDeposito.Size = new System.Drawing.Size(1000, 330);
             // 
             // labelControl5
             // 
@@ -208,49 +208,49 @@ namespace Alpha.Contable.Complementos
             // 
             this.dateEditFecha.Location = new System.Drawing.Point(60, 25);
             this.dateEditFecha.Name = "dateEditFecha";
-            this.dateEditFecha.Size = new System.Drawing.Size(100, 20);
+            this.dateEditFecha.Size = new System.Drawing.Size(120, 20);
             // 
             // labelControl6
             // 
-            this.labelControl6.Location = new System.Drawing.Point(175, 28);
+            this.labelControl6.Location = new System.Drawing.Point(195, 28);
             this.labelControl6.Name = "labelControl6";
             this.labelControl6.Text = "Boleta";
             // 
             // txtBoleta
             // 
-            this.txtBoleta.Location = new System.Drawing.Point(220, 25);
+            this.txtBoleta.Location = new System.Drawing.Point(240, 25);
             this.txtBoleta.Name = "txtBoleta";
             this.txtBoleta.Size = new System.Drawing.Size(100, 20);
             // 
             // labelControl7
             // 
-            this.labelControl7.Location = new System.Drawing.Point(335, 28);
+            this.labelControl7.Location = new System.Drawing.Point(355, 28);
             this.labelControl7.Name = "labelControl7";
             this.labelControl7.Text = "Cuenta bancaria";
             // 
             // lookUpCuentaBancaria
             // 
-            this.lookUpCuentaBancaria.Location = new System.Drawing.Point(430, 25);
+            this.lookUpCuentaBancaria.Location = new System.Drawing.Point(450, 25);
             this.lookUpCuentaBancaria.Name = "lookUpCuentaBancaria";
-            this.lookUpCuentaBancaria.Size = new System.Drawing.Size(250, 20);
+            this.lookUpCuentaBancaria.Size = new System.Drawing.Size(240, 20);
             // 
             // labelControl8
             // 
-            this.labelControl8.Location = new System.Drawing.Point(695, 28);
+            this.labelControl8.Location = new System.Drawing.Point(705, 28);
             this.labelControl8.Name = "labelControl8";
             this.labelControl8.Text = "Efectivo";
             // 
             // txtEfectivo
             // 
-            this.txtEfectivo.Location = new System.Drawing.Point(745, 25);
+            this.txtEfectivo.Location = new System.Drawing.Point(755, 25);
             this.txtEfectivo.Name = "txtEfectivo";
             this.txtEfectivo.Size = new System.Drawing.Size(90, 20);
             // 
             // btnAgregarEfectivo
             // 
-            this.btnAgregarEfectivo.Location = new System.Drawing.Point(845, 23);
+            this.btnAgregarEfectivo.Location = new System.Drawing.Point(855, 23);
             this.btnAgregarEfectivo.Name = "btnAgregarEfectivo";
-            this.btnAgregarEfectivo.Size = new System.Drawing.Size(125, 24);
+            this.btnAgregarEfectivo.Size = new System.Drawing.Size(115, 24);
             this.btnAgregarEfectivo.Text = "Agregar efectivo";
             this.btnAgregarEfectivo.Click += new System.EventHandler(this.btnAgregarEfectivo_Click);
             // 
@@ -320,7 +320,7 @@ namespace Alpha.Contable.Complementos
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(980, 640);
+            this.ClientSize = new System.Drawing.Size(1000, 640);
             this.Controls.Add(this.gcDepositos);
             this.Controls.Add(this.grupoDeposito);
             this.Controls.Add(this.panelFiltros);
