@@ -529,7 +529,8 @@ $$;
 
 -- The folders (operations) of the company, or of one client, with what was collected in advance,
 -- bought, spent through expense reports and invoiced on each. A folder is the client's when its
--- sales vouchers or its receipts' advances name it.
+-- sales vouchers, its receipts' advances, the expenses of its expense reports or a manual folder
+-- (db/70_carpetas.sql) name it. An empty @Carpeta lists them all.
 CREATE FUNCTION sp_Movimientos_Estado_Carpeta(id_empresa numeric, id_agente numeric,
     valorizadosunicamente integer DEFAULT 0, reporte integer DEFAULT 0, solocarpetas integer DEFAULT 0,
     carpeta varchar DEFAULT NULL)
@@ -543,20 +544,29 @@ LANGUAGE sql STABLE AS $$
         UNION
         SELECT DISTINCT t.carpeta, h.id_agente_asiento FROM cobranzas_terceros t
         JOIN comprobantes_header h ON h.generadorid = t.id_cobranzas_header
-        WHERE h.id_empresa = sp_Movimientos_Estado_Carpeta.id_empresa AND coalesce(t.carpeta, '') <> ''),
+        WHERE h.id_empresa = sp_Movimientos_Estado_Carpeta.id_empresa AND coalesce(t.carpeta, '') <> ''
+        UNION
+        SELECT DISTINCT t.carpeta_numero, coalesce(nullif(t.id_cliente, 0), h.id_agente) FROM rendicion_terceros t
+        JOIN comprobantes_header h ON h.generadorid = t.id_rendicion_cabecera
+        WHERE h.idmodulo = 80 AND h.idoperacion = 40 AND h.id_empresa = sp_Movimientos_Estado_Carpeta.id_empresa
+          AND coalesce(t.carpeta_numero, '') <> ''
+        UNION
+        SELECT DISTINCT m.carpeta, m.id_cliente FROM carpetas_manuales m
+        WHERE m.idempresa = sp_Movimientos_Estado_Carpeta.id_empresa AND coalesce(m.carpeta, '') <> ''),
     totales AS (
         SELECT c.carpeta, c.id_agente, a.documento_numero, a.nombre,
             (SELECT coalesce(sum(t.total), 0) FROM cobranzas_terceros t WHERE t.carpeta = c.carpeta) AS anticipos,
             (SELECT coalesce(sum(d.subtotal), 0) FROM compras_detail d WHERE d.carpeta = c.carpeta) AS compras,
             (SELECT coalesce(sum(x.principal_orig), 0) FROM asientos x
-             WHERE x.idmodulo = 80 AND x.carpeta = c.carpeta AND x.principal_orig > 0) AS rendiciones,
+             WHERE x.idmodulo = 80 AND x.idoperacion = 40 AND x.carpeta = c.carpeta AND x.principal_orig > 0) AS rendiciones,
             (SELECT coalesce(sum(h.total), 0) FROM comprobantes_header h
              WHERE h.idmodulo = 24 AND h.carpeta = c.carpeta) AS facturas
         FROM carpetas c LEFT JOIN agentes a ON a.generadorid = c.id_agente
         WHERE (coalesce(sp_Movimientos_Estado_Carpeta.id_agente, 0) = 0 OR c.id_agente = sp_Movimientos_Estado_Carpeta.id_agente)
-          AND (sp_Movimientos_Estado_Carpeta.carpeta IS NULL OR c.carpeta = sp_Movimientos_Estado_Carpeta.carpeta))
-    SELECT t.carpeta, t.documento_numero, t.id_agente, t.nombre, t.anticipos, t.compras, t.rendiciones, t.facturas, 0::numeric
-    FROM totales t
+          AND (coalesce(sp_Movimientos_Estado_Carpeta.carpeta, '') = '' OR c.carpeta = sp_Movimientos_Estado_Carpeta.carpeta))
+    SELECT t.carpeta, t.documento_numero, t.id_agente, t.nombre, t.anticipos, t.compras, t.rendiciones, t.facturas,
+        coalesce(f.facturacionmanual, 0)
+    FROM totales t LEFT JOIN carpetasmarcadasfacturada f ON f.carpeta = t.carpeta
     WHERE coalesce(valorizadosunicamente, 0) = 0 OR t.anticipos + t.compras + t.rendiciones + t.facturas <> 0
     ORDER BY t.carpeta
 $$;
