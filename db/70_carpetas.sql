@@ -293,3 +293,132 @@ LANGUAGE sql STABLE AS $$
     FROM prof_ventas_header p WHERE p.id_agente_asiento = sp_Prof_Ventas_Header_Buscar_Net.id_agente_asiento
     ORDER BY p.f_comprobante, p.generadorid
 $$;
+
+-- The number of a voucher as printed: letter, branch and number.
+CREATE FUNCTION numero_comprobante(letra varchar, sucursal varchar, numero numeric) RETURNS varchar LANGUAGE sql IMMUTABLE AS $$
+    SELECT trim(coalesce(letra, '') || ' ' || lpad(coalesce(sucursal, '0'), 4, '0') || '-' || lpad(coalesce(numero, 0)::text, 8, '0'))
+$$;
+
+-- What a sales or pro-forma line sells: the service's name, else its own text.
+CREATE FUNCTION concepto_venta(tipo varchar, id_prod_serv numeric, detalle varchar) RETURNS varchar LANGUAGE sql STABLE AS $$
+    SELECT coalesce(nullif(detalle, ''), (SELECT s.servicio FROM servicios s WHERE tipo = 'Servicio' AND s.generadorid = id_prod_serv))
+$$;
+
+-- The concepts the company's pro-formas of a period include (of one client, or of all with 0):
+-- their lines and the folder expenses they refund, with the invoice made from the pro-forma.
+CREATE FUNCTION sp_Rep_Informe_Proformas_SM(id_empresa integer, desdefecha timestamp, hastafecha timestamp, id_agente_asiento integer)
+RETURNS TABLE ("Cliente" varchar, "Carpeta" varchar, "Proforma" varchar, "FechaProforma" timestamp, "Concepto" varchar,
+    "Cantidad" numeric, "Importe" numeric, "TipoDeCambio" numeric, "Estado" varchar, "NroFactura" varchar, "FechaFactura" timestamp)
+LANGUAGE sql STABLE AS $$
+    SELECT a.nombre, coalesce(nullif(l.carpeta, ''), p.carpeta), numero_comprobante(p.n_comprobante_letra, p.n_comprobante_sucursal, p.n_comprobante),
+           p.f_comprobante, l.concepto, l.cantidad, l.importe, p.tipodecambio, p.estado, f.n_comprobantefiscal, f.f_comprobante
+    FROM prof_ventas_header p
+    JOIN (SELECT d.id_ventas_header, d.carpeta, concepto_venta(d.tipo, d.id_prod_serv, d.detalle) AS concepto, d.cantidad, d.subtotal AS importe, d.generadorid
+          FROM prof_ventas_detail d
+          UNION ALL
+          SELECT t.id_ventas_header, t.carpeta, t.concepto, 1, t.total, t.generadorid FROM prof_ventas_terceros t) l ON l.id_ventas_header = p.generadorid
+    LEFT JOIN agentes a ON a.generadorid = p.id_agente_asiento
+    LEFT JOIN comprobantes_header f ON f.generadorid = p.id_factura_de_proforma AND coalesce(p.id_factura_de_proforma, 0) <> 0
+    WHERE p.id_empresa = sp_Rep_Informe_Proformas_SM.id_empresa AND p.f_comprobante::date BETWEEN desdefecha::date AND hastafecha::date
+      AND (coalesce(sp_Rep_Informe_Proformas_SM.id_agente_asiento, 0) = 0 OR p.id_agente_asiento = sp_Rep_Informe_Proformas_SM.id_agente_asiento)
+    ORDER BY p.f_comprobante, p.generadorid, l.generadorid
+$$;
+
+-- The lines of a client's sales invoices of a period with their folder (the line's, else the
+-- invoice's): what each sells and the folder expenses each refunds.
+CREATE FUNCTION sp_Rep_DetalleFacturasVentasClienteCarpeta(id_empresa integer, id_cliente integer, desdefecha timestamp, hastafecha timestamp)
+RETURNS TABLE ("Cliente" varchar, "Carpeta" varchar, "NroFactura" varchar, "FechaFactura" timestamp, "TipoDeCambio" numeric,
+    "Concepto" varchar, "SubTotal" numeric, "IVA" numeric, "Total" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT a.nombre, coalesce(nullif(l.carpeta, ''), h.carpeta), h.n_comprobantefiscal, h.f_comprobante, h.tipodecambio,
+           l.concepto, l.subtotal, l.iva, l.subtotal + l.iva
+    FROM comprobantes_header h
+    JOIN (SELECT d.id_ventas_header, d.carpeta, concepto_venta(d.tipo, d.id_prod_serv, d.detalle) AS concepto, d.subtotal,
+                 coalesce(d.iva_gral_orig, 0) AS iva, d.generadorid FROM ventas_detail d
+          UNION ALL
+          SELECT t.id_ventas_header, t.carpeta, t.concepto, t.total, 0, t.generadorid FROM ventas_terceros t) l ON l.id_ventas_header = h.generadorid
+    LEFT JOIN agentes a ON a.generadorid = h.id_agente_asiento
+    WHERE h.idmodulo = 24 AND h.id_empresa = sp_Rep_DetalleFacturasVentasClienteCarpeta.id_empresa
+      AND h.id_agente_asiento = sp_Rep_DetalleFacturasVentasClienteCarpeta.id_cliente
+      AND h.f_comprobante::date BETWEEN desdefecha::date AND hastafecha::date
+    ORDER BY h.f_comprobante, h.generadorid, l.generadorid
+$$;
+
+-- The folders (operations) with invoices of a period: 'E' those exported (invoices of letter E),
+-- 'I' the others; @IdEstado 1 only the folders still open (not billed by hand), 2 only the billed
+-- ones, 0 all.
+CREATE FUNCTION sp_Rep_InformeGeneralCarpetas_XML(fechadesde timestamp, fechahasta timestamp, idestado integer, tipo_impo_expo varchar)
+RETURNS TABLE ("Carpeta" varchar, "Cliente" varchar, "Despacho" varchar, "NroFactura" varchar, "FechaFactura" timestamp,
+    "TipoDeCambio" numeric, "Total" numeric, "Compras" numeric, "Rendiciones" numeric, "Anticipos" numeric, "FacturacionManual" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT h.carpeta, a.nombre, d.despacho, h.n_comprobantefiscal, h.f_comprobante, h.tipodecambio, h.total,
+           e."t_Compras", e."t_Rendiciones", e."t_Anticipos", e."FacturacionManual"
+    FROM comprobantes_header h
+    LEFT JOIN ventas_header_datos d ON d.id_comprobante_header = h.generadorid
+    LEFT JOIN agentes a ON a.generadorid = h.id_agente_asiento
+    LEFT JOIN LATERAL (SELECT * FROM sp_Movimientos_Estado_Carpeta(h.id_empresa, 0, 0, 1, 0, h.carpeta) x LIMIT 1) e ON true
+    WHERE h.idmodulo = 24 AND coalesce(h.carpeta, '') <> '' AND h.f_comprobante::date BETWEEN fechadesde::date AND fechahasta::date
+      AND (upper(coalesce(h.n_comprobante_letra, '')) = 'E') = (upper(tipo_impo_expo) = 'E')
+      AND (coalesce(idestado, 0) = 0 OR (coalesce(e."FacturacionManual", 0) = 1) = (idestado = 2))
+    ORDER BY h.carpeta, h.f_comprobante
+$$;
+
+-- The operations notebook: every folder of the company with its client, the dates of its first
+-- and last vouchers and its totals.
+CREATE FUNCTION sp_Rep_CuadernoOperaciones(id_empresa integer)
+RETURNS TABLE ("Carpeta" varchar, "Cliente" varchar, "Cuit" varchar, "Apertura" timestamp, "UltimoMovimiento" timestamp,
+    "Anticipos" numeric, "Compras" numeric, "Rendiciones" numeric, "Facturas" numeric, "FacturacionManual" numeric)
+LANGUAGE sql STABLE AS $$
+    WITH fechas AS (
+        SELECT h.carpeta, h.fechaasiento FROM comprobantes_header h WHERE h.id_empresa = sp_Rep_CuadernoOperaciones.id_empresa AND coalesce(h.carpeta, '') <> ''
+        UNION ALL
+        SELECT d.carpeta, h.fechaasiento FROM compras_detail d JOIN comprobantes_header h ON h.generadorid = d.id_compras_header
+        WHERE h.id_empresa = sp_Rep_CuadernoOperaciones.id_empresa
+        UNION ALL
+        SELECT t.carpeta_numero, h.fechaasiento FROM rendicion_terceros t JOIN comprobantes_header h ON h.generadorid = t.id_rendicion_cabecera
+        WHERE h.id_empresa = sp_Rep_CuadernoOperaciones.id_empresa
+        UNION ALL
+        SELECT t.carpeta, h.fechaasiento FROM cobranzas_terceros t JOIN comprobantes_header h ON h.generadorid = t.id_cobranzas_header
+        WHERE h.id_empresa = sp_Rep_CuadernoOperaciones.id_empresa)
+    SELECT e."Carpeta", e."NombreAgente", e."Cuit", min(f.fechaasiento), max(f.fechaasiento),
+           e."t_Anticipos", e."t_Compras", e."t_Rendiciones", e."t_Facturas", e."FacturacionManual"
+    FROM sp_Movimientos_Estado_Carpeta(sp_Rep_CuadernoOperaciones.id_empresa, 0, 0, 1, 0, '') e
+    LEFT JOIN fechas f ON f.carpeta = e."Carpeta"
+    GROUP BY e."Carpeta", e."NombreAgente", e."Cuit", e."t_Anticipos", e."t_Compras", e."t_Rendiciones", e."t_Facturas", e."FacturacionManual"
+    ORDER BY e."Carpeta"
+$$;
+
+-- Expense control per dispatch: for each folder of a client invoiced in a period (its dispatch is
+-- the invoice's), what was spent on it (purchases and expense reports) against what its invoices
+-- refunded of those expenses.
+CREATE FUNCTION sp_Rep_ControlDeGastosPorDespacho(id_empresa integer, id_cliente integer, desdefecha timestamp, hastafecha timestamp)
+RETURNS TABLE ("Carpeta" varchar, "Despacho" varchar, "NroFactura" varchar, "FechaFactura" timestamp, "TipoDeCambio" numeric,
+    "Gastos" numeric, "Recuperado" numeric, "Diferencia" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT x.carpeta, x.despacho, x.n_comprobantefiscal, x.f_comprobante, x.tipodecambio, x.gastos, x.recuperado, x.gastos - x.recuperado
+    FROM (SELECT h.carpeta, d.despacho, h.n_comprobantefiscal, h.f_comprobante, h.tipodecambio,
+                 (SELECT coalesce(sum(c.total), 0) FROM conceptos_carpeta(h.id_empresa) c WHERE c.carpeta = h.carpeta) AS gastos,
+                 (SELECT coalesce(sum(t.total), 0) FROM ventas_terceros t JOIN comprobantes_header v ON v.generadorid = t.id_ventas_header
+                  WHERE v.idmodulo = 24 AND coalesce(nullif(t.carpeta, ''), v.carpeta) = h.carpeta) AS recuperado
+          FROM comprobantes_header h LEFT JOIN ventas_header_datos d ON d.id_comprobante_header = h.generadorid
+          WHERE h.idmodulo = 24 AND h.id_empresa = sp_Rep_ControlDeGastosPorDespacho.id_empresa
+            AND h.id_agente_asiento = sp_Rep_ControlDeGastosPorDespacho.id_cliente AND coalesce(h.carpeta, '') <> ''
+            AND h.f_comprobante::date BETWEEN desdefecha::date AND hastafecha::date) x
+    ORDER BY x.carpeta, x.f_comprobante
+$$;
+
+-- The articles of the folders: the lines of the invoices of a period that name a folder, whose
+-- concept holds the text given (all with an empty one), with the invoice of each.
+CREATE FUNCTION sp_Rep_Informacion_Carpetas_Comprobantes(idempresa integer, desde_fecha timestamp, hasta_fecha timestamp, codarticulo varchar)
+RETURNS TABLE ("Carpeta" varchar, "Cliente" varchar, "FacturaNumero" varchar, "FechaFactura" timestamp, "Articulo" varchar,
+    "Cantidad" numeric, "Importe" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce(nullif(d.carpeta, ''), h.carpeta), a.nombre, h.n_comprobantefiscal, h.f_comprobante,
+           concepto_venta(d.tipo, d.id_prod_serv, d.detalle), d.cantidad, d.subtotal
+    FROM ventas_detail d JOIN comprobantes_header h ON h.generadorid = d.id_ventas_header AND h.idmodulo = 24
+    LEFT JOIN agentes a ON a.generadorid = h.id_agente_asiento
+    WHERE h.id_empresa = idempresa AND coalesce(nullif(d.carpeta, ''), h.carpeta, '') <> ''
+      AND h.f_comprobante::date BETWEEN desde_fecha::date AND hasta_fecha::date
+      AND concepto_venta(d.tipo, d.id_prod_serv, d.detalle) ILIKE '%' || coalesce(codarticulo, '') || '%'
+    ORDER BY 1, h.f_comprobante
+$$;
