@@ -364,7 +364,7 @@ LANGUAGE sql STABLE AS $$
 $$;
 
 -- The operations notebook: every folder of the company with its client, the dates of its first
--- and last vouchers and its totals.
+-- and last vouchers (or of its entry, for a manual folder) and its totals.
 CREATE FUNCTION sp_Rep_CuadernoOperaciones(id_empresa integer)
 RETURNS TABLE ("Carpeta" varchar, "Cliente" varchar, "Cuit" varchar, "Apertura" timestamp, "UltimoMovimiento" timestamp,
     "Anticipos" numeric, "Compras" numeric, "Rendiciones" numeric, "Facturas" numeric, "FacturacionManual" numeric)
@@ -379,7 +379,9 @@ LANGUAGE sql STABLE AS $$
         WHERE h.id_empresa = sp_Rep_CuadernoOperaciones.id_empresa
         UNION ALL
         SELECT t.carpeta, h.fechaasiento FROM cobranzas_terceros t JOIN comprobantes_header h ON h.generadorid = t.id_cobranzas_header
-        WHERE h.id_empresa = sp_Rep_CuadernoOperaciones.id_empresa)
+        WHERE h.id_empresa = sp_Rep_CuadernoOperaciones.id_empresa
+        UNION ALL
+        SELECT m.carpeta, m.creadael FROM carpetas_manuales m WHERE m.idempresa = sp_Rep_CuadernoOperaciones.id_empresa)
     SELECT e."Carpeta", e."NombreAgente", e."Cuit", min(f.fechaasiento), max(f.fechaasiento),
            e."t_Anticipos", e."t_Compras", e."t_Rendiciones", e."t_Facturas", e."FacturacionManual"
     FROM sp_Movimientos_Estado_Carpeta(sp_Rep_CuadernoOperaciones.id_empresa, 0, 0, 1, 0, '') e

@@ -10,7 +10,12 @@ namespace Alpha.Contable.Complementos
             {
                 components.Dispose();
             }
-            base.Dispose(disposing);
+            // Under mono a closed dialog left to the finalizer would lay out its owner on the
+            // finalizer's thread and stop the program: only an explicit Dispose goes on.
+            if (disposing)
+            {
+                base.Dispose(disposing);
+            }
         }
 
         private void InitializeComponent()

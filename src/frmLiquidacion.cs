@@ -46,6 +46,7 @@ namespace Alpha.Contable.Complementos
             gridDetalle.DataSource = detalle;
             foreach (string campo in new[] { "Generadorid", "Creadopor", "Creadoel", "Modificadopor", "Modificadoel", "Id_Liquidaciones_Header" })
                 if (gridViewDetalle.Columns[campo] != null) gridViewDetalle.Columns[campo].Visible = false;
+            if (gridViewDetalle.Columns["Id_prof_ventas_Header"] != null) gridViewDetalle.Columns["Id_prof_ventas_Header"].Caption = "Proforma";
         }
 
         /// <summary>
