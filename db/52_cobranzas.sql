@@ -554,7 +554,7 @@ LANGUAGE sql STABLE AS $$
              WHERE h.idmodulo = 24 AND h.carpeta = c.carpeta) AS facturas
         FROM carpetas c LEFT JOIN agentes a ON a.generadorid = c.id_agente
         WHERE (coalesce(sp_Movimientos_Estado_Carpeta.id_agente, 0) = 0 OR c.id_agente = sp_Movimientos_Estado_Carpeta.id_agente)
-          AND (sp_Movimientos_Estado_Carpeta.carpeta IS NULL OR c.carpeta = sp_Movimientos_Estado_Carpeta.carpeta))
+          AND (coalesce(sp_Movimientos_Estado_Carpeta.carpeta, '') = '' OR c.carpeta = sp_Movimientos_Estado_Carpeta.carpeta))
     SELECT t.carpeta, t.documento_numero, t.id_agente, t.nombre, t.anticipos, t.compras, t.rendiciones, t.facturas, 0::numeric
     FROM totales t
     WHERE coalesce(valorizadosunicamente, 0) = 0 OR t.anticipos + t.compras + t.rendiciones + t.facturas <> 0
