@@ -371,7 +371,7 @@ namespace Alpha.Contable.Complementos {
         }
         private void nvInformeDetalleFacturasVentas_LinkClicked(object sender, NavBarLinkEventArgs e) {
             
-            navBarItem_LinkClicked(null, null);
+            navBarItem_LinkClicked(sender, e);
 
         }
         private void bbiAbrirReporte_ItemClick(object sender, ItemClickEventArgs e) {
