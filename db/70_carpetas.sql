@@ -424,3 +424,22 @@ LANGUAGE sql STABLE AS $$
       AND concepto_venta(d.tipo, d.id_prod_serv, d.detalle) ILIKE '%' || coalesce(codarticulo, '') || '%'
     ORDER BY 1, h.f_comprobante
 $$;
+
+-- The movements of a product: the purchase and sale lines that buy or sell it, with the voucher,
+-- its date and the supplier or client of each.
+CREATE FUNCTION sp_Rep_ComprasVenta_Productos(id_producto integer, id_empresa integer)
+RETURNS TABLE (generadorid numeric, "Fecha" timestamp, "Movimiento" varchar, "Comprobante" varchar, "Contraparte" varchar,
+    "Carpeta" varchar, "Cantidad" numeric, "Precio" numeric, "Importe" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT m.generadorid, h.f_comprobante, m.movimiento, h.n_comprobantefiscal, a.nombre, coalesce(nullif(m.carpeta, ''), h.carpeta),
+           m.cantidad, m.precio, m.subtotal
+    FROM (SELECT d.generadorid, 'Compra'::varchar AS movimiento, d.id_compras_header AS header, d.carpeta, d.cantidad, d.precio, d.subtotal, 38 AS modulo
+          FROM compras_detail d WHERE d.tipo = 'Producto' AND d.id_prod_serv = sp_Rep_ComprasVenta_Productos.id_producto
+          UNION ALL
+          SELECT d.generadorid, 'Venta', d.id_ventas_header, d.carpeta, d.cantidad, d.precio, d.subtotal, 24
+          FROM ventas_detail d WHERE d.tipo = 'Producto' AND d.id_prod_serv = sp_Rep_ComprasVenta_Productos.id_producto) m
+    JOIN comprobantes_header h ON h.generadorid = m.header AND h.idmodulo = m.modulo
+    LEFT JOIN agentes a ON a.generadorid = h.id_agente_asiento
+    WHERE h.id_empresa = sp_Rep_ComprasVenta_Productos.id_empresa
+    ORDER BY h.f_comprobante, m.generadorid
+$$;
