@@ -299,9 +299,10 @@ CREATE FUNCTION numero_comprobante(letra varchar, sucursal varchar, numero numer
     SELECT trim(coalesce(letra, '') || ' ' || lpad(coalesce(sucursal, '0'), 4, '0') || '-' || lpad(coalesce(numero, 0)::text, 8, '0'))
 $$;
 
--- What a sales or pro-forma line sells: the service's name, else its own text.
+-- What a sales or pro-forma line sells: its own text, else the service's name, else its kind and id.
 CREATE FUNCTION concepto_venta(tipo varchar, id_prod_serv numeric, detalle varchar) RETURNS varchar LANGUAGE sql STABLE AS $$
-    SELECT coalesce(nullif(detalle, ''), (SELECT s.servicio FROM servicios s WHERE tipo = 'Servicio' AND s.generadorid = id_prod_serv))
+    SELECT coalesce(nullif(detalle, ''), (SELECT s.servicio FROM servicios s WHERE tipo = 'Servicio' AND s.generadorid = id_prod_serv),
+                    tipo || ' ' || id_prod_serv)
 $$;
 
 -- The concepts the company's pro-formas of a period include (of one client, or of all with 0):
