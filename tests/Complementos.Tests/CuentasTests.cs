@@ -40,6 +40,63 @@ namespace Complementos.Tests
             });
         }
 
+        /// <summary>
+        /// A row added with Agregar on the grid of that navigation item and saved, then renamed in
+        /// place after Editar and saved again: what the table holds after each save.
+        /// </summary>
+        private static void AgregarYRenombrar(string item, string grupo, string tabla, string columna, params (string, object)[] otros)
+        {
+            string nombre = Unico(tabla), nuevo = nombre + " bis";
+            frmMain principal = Sesion.Arrancar();
+            try
+            {
+                GridView vista = Ui.Campo<GridView>(principal, "gridView1");
+                Sesion.Navegar(principal, item);
+                Sesion.Clic(principal, "bbiAgregar", grupo);
+                Ui.En(principal, () =>
+                {
+                    int fila = vista.RowCount - 1;
+                    vista.SetRowCellValue(fila, vista.Columns[columna], nombre);
+                    foreach (var (campo, valor) in otros) vista.SetRowCellValue(fila, vista.Columns[campo], valor);
+                });
+                Sesion.Clic(principal, "bbiSave", grupo);
+                Assert.Equal(1, Contar($"SELECT count(*) FROM {tabla} WHERE {columna} = @p0", nombre));
+
+                Sesion.Clic(principal, "bbiEditar", grupo);
+                Ui.En(principal, () =>
+                {
+                    vista.FocusedRowHandle = Fila(principal, vista, columna, nombre);
+                    vista.SetRowCellValue(vista.FocusedRowHandle, vista.Columns[columna], nuevo);
+                });
+                Sesion.Clic(principal, "bbiSave", grupo);
+                Assert.Equal(0, Contar($"SELECT count(*) FROM {tabla} WHERE {columna} = @p0", nombre));
+                Assert.Equal(1, Contar($"SELECT count(*) FROM {tabla} WHERE {columna} = @p0", nuevo));
+                Fila(principal, vista, columna, nuevo);
+            }
+            finally
+            {
+                Sesion.Cerrar(principal);
+            }
+        }
+
+        [Fact]
+        public void UnaDivisionSeAgregaYSeRenombra() => AgregarYRenombrar("nvDivision", "rpgDivisionAdministracion", "division", "division", ("DivisionPosicion", 3m));
+
+        [Fact]
+        public void UnaSubDivisionSeAgregaYSeRenombra() => AgregarYRenombrar("nvSubDivision", "rpgSubDivisionAdministracion", "subdivision", "subDivision");
+
+        [Fact]
+        public void UnRubroSeAgregaYSeRenombra() => AgregarYRenombrar("nvRubro", "rpgRubrosAdministracion", "rubro", "rubro", ("IdCapitulo", 2m));
+
+        [Fact]
+        public void UnSubRubroSeAgregaYSeRenombra() => AgregarYRenombrar("nvSubRubro", "rpgSubRubrosAdministracion", "subrubro", "subRubro");
+
+        [Fact]
+        public void UnCentroDeCostosSeAgregaYSeRenombra() => AgregarYRenombrar("nvCentrosdeCostos", "rpgCentrosdeCostosAdministracion", "centrodecostos", "Nombre", ("descripcion", "Sucursal Rosario"));
+
+        [Fact]
+        public void UnRegimenDeGananciasSeAgregaYSeRenombra() => AgregarYRenombrar("nvRegimen_IG", "rpgRegimen_IGAdministracion", "regimen_ig", "Descripcion", ("AlicuotaInsC", 2m), ("AlicuotaNoIns", 28m), ("ImporteNoSujetoRet", 67170m));
+
         [Fact]
         public void UnaCuentaSeAgregaSeEditaYSeBorraDesdeElPlanDeCuentas()
         {
