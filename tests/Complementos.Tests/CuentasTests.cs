@@ -3,6 +3,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Alpha.Contable.Complementos;
+using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraVerticalGrid;
 using Xunit;
@@ -15,6 +16,11 @@ namespace Complementos.Tests
     /// </summary>
     public class CuentasTests
     {
+        public CuentasTests()
+        {
+            BaseDeDatos.Conectar();
+        }
+
         private static string Unico(string nombre) => nombre + " " + Guid.NewGuid().ToString("N").Substring(0, 6);
 
         private static int Contar(string sql, params object[] valores) => Convert.ToInt32(Sesion.Sql(sql, valores));
@@ -124,6 +130,103 @@ namespace Complementos.Tests
             finally
             {
                 Sesion.Cerrar(principal);
+            }
+        }
+
+        /// <summary>Opens the manual entries from the ribbon button.</summary>
+        private static frmListadoAsientos AbrirAsientos(frmMain principal)
+        {
+            Sesion.Clic(principal, "bbiAsientosContable");
+            return Ui.Ventana<frmListadoAsientos>();
+        }
+
+        /// <summary>A line typed into the entry and put on its side (btnDebe or btnHaber).</summary>
+        private static void Linea(frmListadoAsientos asientos, string cuenta, decimal importe, string lado)
+        {
+            Ui.En(asientos, () =>
+            {
+                Ui.Campo<LookUpEdit>(asientos, "lookUpCuenta").EditValue = DatosValores.Cuenta(cuenta);
+                Ui.Campo<TextEdit>(asientos, "txtImporte").Text = importe.ToString();
+                Ui.Campo<SimpleButton>(asientos, lado).PerformClick();
+            });
+        }
+
+        private static void Clic(Form ventana, string boton) => Ui.En(ventana, () => Ui.Campo<SimpleButton>(ventana, boton).PerformClick());
+
+        [Fact]
+        public void UnAsientoManualSeGrabaNumeradoSeModificaYSeElimina()
+        {
+            DatosValores.Cuentas();
+            decimal antes = DatosValores.Numero("SELECT coalesce(max(n_asientoglobal), 0) FROM asientos");
+            frmMain principal = Sesion.Arrancar();
+            try
+            {
+                frmListadoAsientos asientos = AbrirAsientos(principal);
+                Ui.En(asientos, () => Ui.Campo<TextEdit>(asientos, "txtTitulo").Text = "Aporte de capital");
+                Linea(asientos, "Caja", 1500m, "btnDebe");
+                Linea(asientos, "Banco", 1500m, "btnHaber");
+                Clic(asientos, "btnGuardar");
+
+                decimal global = DatosValores.Numero("SELECT n_asientoglobal FROM comprobantes_header WHERE idmodulo = 47 AND observaciones = 'Aporte de capital'");
+                Assert.True(global > antes);
+                Assert.Equal(0m, DatosValores.Numero("SELECT sum(principal_orig) FROM asientos WHERE n_asientoglobal = @p0", global));
+                Assert.Equal(1500m, DatosValores.Numero("SELECT principal_orig FROM asientos WHERE n_asientoglobal = @p0 AND id_cuenta = @p1 AND tipo_op = '1 Libre'", global, DatosValores.Cuenta("Caja")));
+                GridView lista = Ui.Campo<GridView>(asientos, "gvAsientos");
+                Ui.En(asientos, () => lista.FocusedRowHandle = Fila(principal, lista, "N_AsientoGlobal", global));
+
+                // Modified: the bank's credit line goes, the credit goes to two accounts.
+                Clic(asientos, "btnModificar");
+                Ui.En(asientos, () => Ui.Campo<GridView>(asientos, "gvHaber").FocusedRowHandle = 0);
+                Clic(asientos, "btnQuitarHaber");
+                Linea(asientos, "Banco", 1000m, "btnHaber");
+                Linea(asientos, "Documento", 500m, "btnHaber");
+                Clic(asientos, "btnGuardar");
+                Assert.Equal(3, Contar("SELECT count(*) FROM asientos WHERE n_asientoglobal = @p0", global));
+                Assert.Equal(-500m, DatosValores.Numero("SELECT principal_orig FROM asientos WHERE n_asientoglobal = @p0 AND id_cuenta = @p1", global, DatosValores.Cuenta("Documento")));
+
+                Ui.En(asientos, () => lista.FocusedRowHandle = Fila(principal, lista, "N_AsientoGlobal", global));
+                DatosValores.ConSi(asientos, () => Ui.Campo<SimpleButton>(asientos, "btnEliminar").PerformClick(),
+                    () => Contar("SELECT count(*) FROM comprobantes_header WHERE n_asientoglobal = @p0", global) == 0);
+                Assert.Equal(0, Contar("SELECT count(*) FROM asientos WHERE n_asientoglobal = @p0", global));
+                Assert.Equal(0, Ui.En(asientos, () => lista.RowCount - Enumerable.Range(0, lista.RowCount).Count(i => Convert.ToDecimal(lista.GetRowCellValue(i, "N_AsientoGlobal")) != global)));
+            }
+            finally
+            {
+                Sesion.Cerrar(principal);
+            }
+        }
+
+        [Fact]
+        public void UnAsientoQueNoBalanceaOEnUnMesCerradoNoSeGraba()
+        {
+            DatosValores.Cuentas();
+            decimal numeros = DatosValores.Numero("SELECT coalesce(sum(numero), 0) FROM numeros_asientos");
+            Sesion.Sql("INSERT INTO cierresmensualesdefinidos (anio, mes, asientosm) VALUES (2011, 3, 1)");
+            frmMain principal = Sesion.Arrancar();
+            try
+            {
+                frmListadoAsientos asientos = AbrirAsientos(principal);
+                Linea(asientos, "Caja", 100m, "btnDebe");
+                Linea(asientos, "Banco", 90m, "btnHaber");
+                Assert.Equal("Debe 100,00   Haber 90,00   Diferencia 10,00", Ui.En(asientos, () => Ui.Campo<LabelControl>(asientos, "lblTotales").Text));
+                Ui.Mensajes.Clear();
+                Clic(asientos, "btnGuardar");
+                Esperar(() => Ui.Mensajes.Count > 0);
+                Assert.Contains(Ui.Mensajes, m => m.Contains("El asiento no balancea: Debe 100.00 - Haber 90.00"));
+
+                Linea(asientos, "Banco", 10m, "btnHaber");
+                Ui.En(asientos, () => Ui.Campo<DateEdit>(asientos, "dateEditFecha").EditValue = new DateTime(2011, 3, 15));
+                Ui.Mensajes.Clear();
+                Clic(asientos, "btnGuardar");
+                Esperar(() => Ui.Mensajes.Count > 0);
+                Assert.Contains(Ui.Mensajes, m => m.Contains("El periodo 03/2011 está cerrado (Asientos Manuales)"));
+                Assert.Equal(numeros, DatosValores.Numero("SELECT coalesce(sum(numero), 0) FROM numeros_asientos"));
+                Assert.Equal(0, Contar("SELECT count(*) FROM asientos_libres"));
+            }
+            finally
+            {
+                Sesion.Cerrar(principal);
+                Sesion.Sql("DELETE FROM cierresmensualesdefinidos WHERE anio = 2011");
             }
         }
     }
