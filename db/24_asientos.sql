@@ -167,3 +167,32 @@ LANGUAGE sql STABLE AS $$
     WHERE l.id_empresa = $1 AND l.n_asientoglobal = $2
     ORDER BY l.principal_orig < 0, l.generadorid
 $$;
+
+-- Journal-entry templates: each line of an automatic entry (of a module, a concept) and the
+-- company's account it posts to.
+CREATE TABLE plantilla_asientos (
+    generadorid    serial PRIMARY KEY,
+    creadopor      numeric DEFAULT 0,
+    creadoel       timestamp DEFAULT now(),
+    modificadopor  numeric DEFAULT 0,
+    modificadoel   timestamp,
+    id_empresa     numeric NOT NULL,
+    modulo         varchar,
+    concepto       varchar NOT NULL,
+    idcuenta       numeric DEFAULT 0
+);
+
+CREATE FUNCTION sp_Plantilla_Asientos_Buscador_Sel(idempresa numeric)
+RETURNS TABLE ("Generadorid" integer, "Modulo" varchar, "Concepto" varchar, "IdCuenta" numeric)
+LANGUAGE sql STABLE AS $$
+    SELECT p.generadorid, p.modulo, p.concepto, p.idcuenta FROM plantilla_asientos p
+    WHERE p.id_empresa = idempresa ORDER BY p.modulo, p.generadorid
+$$;
+
+-- The account a template line posts to.
+CREATE FUNCTION sp_Plantilla_Asientos_Upd(generadorid numeric, id_empresa numeric, modificadopor numeric,
+    modificadoel timestamp, idcuenta numeric)
+RETURNS void LANGUAGE sql AS $$
+    UPDATE plantilla_asientos p SET idcuenta = $5, modificadopor = $3, modificadoel = $4
+    WHERE p.generadorid = $1 AND p.id_empresa = $2
+$$;

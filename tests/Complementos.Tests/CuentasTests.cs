@@ -229,5 +229,34 @@ namespace Complementos.Tests
                 Sesion.Sql("DELETE FROM cierresmensualesdefinidos WHERE anio = 2011");
             }
         }
+
+        [Fact]
+        public void LaCuentaDeUnaLineaDePlantillaSeEligeEnLaGrilla()
+        {
+            DatosValores.Cuentas();
+            Sesion.Sql("INSERT INTO plantilla_asientos (id_empresa, modulo, concepto) VALUES (1, 'Ventas', 'Deudores por Ventas'), (1, 'Ventas', 'IVA Debito Fiscal'), (2, 'Ventas', 'Deudores por Ventas')");
+            frmMain principal = Sesion.Arrancar();
+            try
+            {
+                principal.BeginInvoke((MethodInvoker)(() => Ui.Campo<DevExpress.XtraNavBar.NavBarItem>(principal, "navBarItem1").Links[0].PerformClick()));
+                var plantillas = DatosValores.Esperar<Alpha.Contable.Complementos.Formularios.frmPlantillasAsientos>();
+                GridView vista = Ui.Campo<GridView>(plantillas, "gvPlantillas");
+                Assert.Equal(2, Ui.En(plantillas, () => vista.RowCount));
+                Ui.En(plantillas, () =>
+                {
+                    vista.SetRowCellValue(Fila(principal, vista, "Concepto", "Deudores por Ventas"), vista.Columns["IdCuenta"], DatosValores.Cuenta("Deudores por Ventas"));
+                    Ui.Campo<SimpleButton>(plantillas, "btnGuardar").PerformClick();
+                });
+
+                Assert.Equal(DatosValores.Cuenta("Deudores por Ventas"), DatosValores.Numero("SELECT idcuenta FROM plantilla_asientos WHERE id_empresa = 1 AND concepto = 'Deudores por Ventas' AND modificadopor = 1"));
+                Assert.Equal(0, Contar("SELECT count(*) FROM plantilla_asientos WHERE idcuenta <> 0 AND (id_empresa = 2 OR concepto = 'IVA Debito Fiscal')"));
+                Assert.Equal("Deudores por Ventas", Ui.En(plantillas, () => vista.GetRowCellDisplayText(Fila(principal, vista, "Concepto", "Deudores por Ventas"), vista.Columns["IdCuenta"])));
+            }
+            finally
+            {
+                Sesion.Cerrar(principal);
+                Sesion.Sql("DELETE FROM plantilla_asientos");
+            }
+        }
     }
 }

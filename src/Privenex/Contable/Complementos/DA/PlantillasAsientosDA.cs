@@ -2,9 +2,8 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Privenex.Contable.Complementos.Entities;
 
-namespace Privenex.Contable.Complementos.DA
+namespace Alpha.Contable.Complementos.DA
 {
     public class PlantillasAsientosDA
     {
