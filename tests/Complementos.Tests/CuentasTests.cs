@@ -258,5 +258,27 @@ namespace Complementos.Tests
                 Sesion.Sql("DELETE FROM plantilla_asientos");
             }
         }
+
+        [Fact]
+        public void ReportesMuestraElArbolDeReportesYMenuVuelveALaNavegacion()
+        {
+            frmMain principal = Sesion.Arrancar();
+            try
+            {
+                var arbol = Ui.Campo<DevExpress.XtraTreeList.TreeList>(principal, "treeList1");
+                var navegacion = Ui.Campo<Control>(principal, "Opciones");
+                Sesion.Clic(principal, "bbiReportes");
+                Assert.True(Ui.En(principal, () => arbol.Visible && !navegacion.Visible));
+                Assert.Equal("Reporte", Ui.En(principal, () => arbol.Columns[0].Caption));
+                Assert.Equal(new object[] { "Mayor de Cuentas" }, Ui.En(principal, () => arbol.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Select(n => n.GetValue(0)).ToArray()));
+
+                Sesion.Clic(principal, "bbiHome");
+                Assert.True(Ui.En(principal, () => !arbol.Visible && navegacion.Visible));
+            }
+            finally
+            {
+                Sesion.Cerrar(principal);
+            }
+        }
     }
 }
