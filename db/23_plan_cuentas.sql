@@ -280,3 +280,25 @@ BEGIN
         vigenciahasta = nullif($11, '0001-01-01'), importenosujetoret = $12
     WHERE r.generadorid = $1;
 END $$;
+
+-- What is bought for the folders (operations) in the dates given, the lines whose article or
+-- service contains the text (an empty text: all), each with the invoice it came in. The grid of
+-- "Articulos en Carpetas" shows it; its invoice number opens the cost centres of frmSubGrid.
+-- (compras_detail is made in 50_compras.sql, loaded later.)
+CREATE FUNCTION sp_Rep_Informacion_Carpetas_Comprobantes(idempresa numeric, desde_fecha timestamp,
+    hasta_fecha timestamp, codarticulo varchar)
+RETURNS TABLE ("Carpeta" varchar, "Fecha" timestamp, "FacturaNumero" varchar, "Proveedor" varchar,
+    "Articulo" varchar, "Cantidad" numeric, "Importe" numeric)
+LANGUAGE plpgsql STABLE AS $$
+BEGIN
+    RETURN QUERY SELECT d.carpeta, h.f_comprobante, h.n_comprobantefiscal, a.nombre,
+        coalesce(s.servicio, d.observaciones), d.cantidad, d.subtotal
+    FROM compras_detail d
+    JOIN comprobantes_header h ON h.generadorid = d.id_compras_header
+    LEFT JOIN agentes a ON a.generadorid = h.id_agente_asiento
+    LEFT JOIN servicios s ON s.generadorid = d.id_prod_serv
+    WHERE h.id_empresa = idempresa AND coalesce(d.carpeta, '') <> ''
+      AND h.f_comprobante::date BETWEEN desde_fecha::date AND hasta_fecha::date
+      AND (coalesce(codarticulo, '') = '' OR coalesce(s.servicio, d.observaciones, '') ILIKE '%' || codarticulo || '%')
+    ORDER BY d.carpeta, h.f_comprobante, d.generadorid;
+END $$;

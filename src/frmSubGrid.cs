@@ -39,8 +39,9 @@ namespace Alpha.Contable.Complementos
         }
 
         /// <summary>
-        /// Only the product-movements entity is set up here. Any other entity keeps the designer
-        /// title "-" and all three buttons visible.
+        /// Sets up the product-movements entity, or loads the cost centres of the account for
+        /// the cost-centre entity. Any other entity keeps the designer title "-" and all three
+        /// buttons visible.
         /// </summary>
         private void frmSubGrid_Load(object sender, EventArgs e)
         {
@@ -77,6 +78,13 @@ namespace Alpha.Contable.Complementos
 
                     gridView1.Tag = datosGrilla;
 
+                    break;
+                case "relacioncuentascentrodecostos":
+                    _listRelacionCuentasCentrodeCostos = DA.RelacionCuentasCentrodeCostosDA.selectByCuentaid(_generadorid);
+                    gridControl1.DataSource = _listRelacionCuentasCentrodeCostos;
+                    var rCentrodeCostos = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+                    configurarColumEditLU(rCentrodeCostos, "CentrodeCostos");
+                    gridView1.Columns["IdCentrodeCosto"].ColumnEdit = rCentrodeCostos;
                     break;
             }
         }

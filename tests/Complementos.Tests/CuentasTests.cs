@@ -280,5 +280,55 @@ namespace Complementos.Tests
                 Sesion.Cerrar(principal);
             }
         }
+
+        /// <summary>The cost centres of frmSubGrid, opened by a double click on the invoice's row of "Articulos en Carpetas".</summary>
+        private static frmSubGrid AbrirCentros(frmMain principal, string factura)
+        {
+            GridView vista = Ui.Campo<GridView>(principal, "gridView1");
+            Sesion.Navegar(principal, "nvCarpetasComprobantes");
+            Ui.En(principal, () => vista.FocusedRowHandle = Fila(principal, vista, "FacturaNumero", factura));
+            principal.BeginInvoke((MethodInvoker)(() => DatosValores.DobleClick(Ui.Campo<Control>(principal, "gridControl1"))));
+            return DatosValores.Esperar<frmSubGrid>();
+        }
+
+        [Fact]
+        public void LosCentrosDeCostosSeAsignanDesdeLosArticulosEnCarpetas()
+        {
+            Sesion.Sql("INSERT INTO centrodecostos (nombre, ingresoporcentual) VALUES ('Operaciones', 1), ('Administracion', 1)");
+            decimal proveedor = DatosValores.Agente(Unico("Proveedor Carpeta"), 5);
+            decimal compra = DatosValores.Comprobante(38, proveedor, "A 0001-00000055", 800, 168, DateTime.Today, "C-39");
+            Sesion.Sql("INSERT INTO compras_detail (id_compras_header, observaciones, cantidad, subtotal, carpeta) VALUES (@p0, 'Flete', 1, 800, 'C-39')", compra);
+            int operaciones = Contar("SELECT generadorid FROM centrodecostos WHERE nombre = 'Operaciones'");
+            frmMain principal = Sesion.Arrancar();
+            try
+            {
+                frmSubGrid centros = AbrirCentros(principal, "A 0001-00000055");
+                GridView vista = Ui.Campo<GridView>(centros, "gridView1");
+                Ui.En(centros, () =>
+                {
+                    Ui.Campo<Button>(centros, "cmdAgregar").PerformClick();
+                    vista.SetRowCellValue(vista.FocusedRowHandle, vista.Columns["IdCentrodeCosto"], operaciones);
+                    vista.SetRowCellValue(vista.FocusedRowHandle, vista.Columns["Porcentaje"], 60m);
+                    Ui.Campo<Button>(centros, "cmdAceptar").PerformClick();
+                });
+                Assert.Contains("Detalle de Factura Nro:A 0001-00000055", Ui.Mensajes);
+                Assert.Equal(1, Contar("SELECT count(*) FROM relacioncuentascentrodecostos WHERE cuentaid = 'A 0001-00000055' AND idcentrodecosto = @p0 AND porcentaje = 60 AND creadopor = 1", operaciones));
+
+                centros = AbrirCentros(principal, "A 0001-00000055");
+                vista = Ui.Campo<GridView>(centros, "gridView1");
+                Assert.Equal("Operaciones", Ui.En(centros, () => vista.GetRowCellDisplayText(0, vista.Columns["IdCentrodeCosto"])));
+                Ui.En(centros, () =>
+                {
+                    vista.SetRowCellValue(0, vista.Columns["Porcentaje"], 40m);
+                    Ui.Campo<Button>(centros, "cmdAceptar").PerformClick();
+                });
+                Assert.Equal(40m, DatosValores.Numero("SELECT porcentaje FROM relacioncuentascentrodecostos WHERE cuentaid = 'A 0001-00000055'"));
+            }
+            finally
+            {
+                Sesion.Cerrar(principal);
+                Sesion.Sql("DELETE FROM relacioncuentascentrodecostos; DELETE FROM centrodecostos");
+            }
+        }
     }
 }
