@@ -19,6 +19,7 @@ namespace Complementos.Tests
         public CuentasTests()
         {
             BaseDeDatos.Conectar();
+            Ui.Mensajes.Clear();
         }
 
         private static string Unico(string nombre) => nombre + " " + Guid.NewGuid().ToString("N").Substring(0, 6);
@@ -328,6 +329,40 @@ namespace Complementos.Tests
             {
                 Sesion.Cerrar(principal);
                 Sesion.Sql("DELETE FROM relacioncuentascentrodecostos; DELETE FROM centrodecostos");
+            }
+        }
+
+        [Fact]
+        public void UnaCuentaSinNombreConNumeroRepetidoOUsadaNoSeGrabaNiSeBorra()
+        {
+            DatosValores.Cuentas();
+            decimal caja = DatosValores.Cuenta("Caja");
+            string numero = Convert.ToString(Sesion.Sql("SELECT cuentanumero FROM cuentas WHERE generadorid = @p0", caja));
+            int cuentas = Contar("SELECT count(*) FROM cuentas");
+            frmMain principal = Sesion.Arrancar();
+            try
+            {
+                GridView vista = Ui.Campo<GridView>(principal, "gridView1");
+                Sesion.Navegar(principal, "nvCuentas");
+                Sesion.Clic(principal, "bbiAgregar", "rpgCuentasAdministracion");
+                Popup(principal, "sbCuentasContablesGrabar", ("CuentaNumero", "9.9.99"));
+                Popup(principal, "sbCuentasContablesGrabar", ("CuentaNombre", Unico("Otra Caja")), ("CuentaNumero", numero));
+                Esperar(() => Ui.Mensajes.Count >= 2);
+                Assert.Contains("Debe ingresar el nombre de la cuenta a guardar", Ui.Mensajes);
+                Assert.Contains("El número de cuenta ingresado ya existe", Ui.Mensajes);
+                Assert.Equal(cuentas, Contar("SELECT count(*) FROM cuentas"));
+
+                // Caja is the cash box's ledger account: it can't be deleted.
+                Ui.En(principal, () => vista.FocusedRowHandle = Fila(principal, vista, "Generadorid", caja));
+                Sesion.Clic(principal, "bbiEliminar", "rpgCuentasAdministracion");
+                Popup(principal, "sbCuentaContableEliminar");
+                Esperar(() => Ui.Mensajes.Any(m => m.StartsWith("Registro utilizado")));
+                Assert.Contains(Ui.Mensajes, m => m.StartsWith("Registro utilizado, no puede borrarse") && m.Contains("-Cuenta asociada: Caja"));
+                Assert.Equal(1, Contar("SELECT count(*) FROM cuentas WHERE generadorid = @p0", caja));
+            }
+            finally
+            {
+                Sesion.Cerrar(principal);
             }
         }
     }
