@@ -79,71 +79,71 @@ namespace Alpha.Contable.Complementos
             this.panelFiltros.Controls.Add(this.btnCerrar);
             this.panelFiltros.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelFiltros.Name = "panelFiltros";
-            this.panelFiltros.Size = new System.Drawing.Size(1130, 40);
+            this.panelFiltros.Size = new System.Drawing.Size(782, 70);
             // 
             // labelControl1
             // 
-            this.labelControl1.Location = new System.Drawing.Point(10, 13);
+            this.labelControl1.Location = new System.Drawing.Point(8, 13);
             this.labelControl1.Name = "labelControl1";
             this.labelControl1.Text = "Cuenta";
             // 
             // lookUpFiltroCuenta
             // 
-            this.lookUpFiltroCuenta.Location = new System.Drawing.Point(55, 10);
+            this.lookUpFiltroCuenta.Location = new System.Drawing.Point(47, 10);
             this.lookUpFiltroCuenta.Name = "lookUpFiltroCuenta";
-            this.lookUpFiltroCuenta.Size = new System.Drawing.Size(180, 20);
+            this.lookUpFiltroCuenta.Size = new System.Drawing.Size(128, 20);
             // 
             // labelControl2
             // 
-            this.labelControl2.Location = new System.Drawing.Point(245, 13);
+            this.labelControl2.Location = new System.Drawing.Point(180, 13);
             this.labelControl2.Name = "labelControl2";
             this.labelControl2.Text = "Número";
             // 
             // txtFiltroNumero
             // 
-            this.txtFiltroNumero.Location = new System.Drawing.Point(295, 10);
+            this.txtFiltroNumero.Location = new System.Drawing.Point(218, 10);
             this.txtFiltroNumero.Name = "txtFiltroNumero";
-            this.txtFiltroNumero.Size = new System.Drawing.Size(60, 20);
+            this.txtFiltroNumero.Size = new System.Drawing.Size(42, 20);
             // 
             // labelControl3
             // 
-            this.labelControl3.Location = new System.Drawing.Point(365, 13);
+            this.labelControl3.Location = new System.Drawing.Point(269, 13);
             this.labelControl3.Name = "labelControl3";
             this.labelControl3.Text = "Desde";
             // 
             // dateEditDesde
             // 
-            this.dateEditDesde.Location = new System.Drawing.Point(405, 10);
+            this.dateEditDesde.Location = new System.Drawing.Point(302, 10);
             this.dateEditDesde.Name = "dateEditDesde";
-            this.dateEditDesde.Size = new System.Drawing.Size(110, 20);
+            this.dateEditDesde.Size = new System.Drawing.Size(94, 20);
             // 
             // labelControl4
             // 
-            this.labelControl4.Location = new System.Drawing.Point(520, 13);
+            this.labelControl4.Location = new System.Drawing.Point(404, 13);
             this.labelControl4.Name = "labelControl4";
             this.labelControl4.Text = "Hasta";
             // 
             // dateEditHasta
             // 
-            this.dateEditHasta.Location = new System.Drawing.Point(558, 10);
+            this.dateEditHasta.Location = new System.Drawing.Point(434, 10);
             this.dateEditHasta.Name = "dateEditHasta";
-            this.dateEditHasta.Size = new System.Drawing.Size(110, 20);
+            this.dateEditHasta.Size = new System.Drawing.Size(94, 20);
             // 
             // labelControl5
             // 
-            this.labelControl5.Location = new System.Drawing.Point(675, 13);
+            this.labelControl5.Location = new System.Drawing.Point(536, 13);
             this.labelControl5.Name = "labelControl5";
             this.labelControl5.Text = "Importe";
             // 
             // txtFiltroImporte
             // 
-            this.txtFiltroImporte.Location = new System.Drawing.Point(722, 10);
+            this.txtFiltroImporte.Location = new System.Drawing.Point(575, 10);
             this.txtFiltroImporte.Name = "txtFiltroImporte";
-            this.txtFiltroImporte.Size = new System.Drawing.Size(70, 20);
+            this.txtFiltroImporte.Size = new System.Drawing.Size(60, 20);
             // 
             // btnBuscar
             // 
-            this.btnBuscar.Location = new System.Drawing.Point(800, 8);
+            this.btnBuscar.Location = new System.Drawing.Point(8, 38);
             this.btnBuscar.Name = "btnBuscar";
             this.btnBuscar.Size = new System.Drawing.Size(60, 24);
             this.btnBuscar.Text = "Buscar";
@@ -151,7 +151,7 @@ namespace Alpha.Contable.Complementos
             // 
             // btnNuevo
             // 
-            this.btnNuevo.Location = new System.Drawing.Point(865, 8);
+            this.btnNuevo.Location = new System.Drawing.Point(72, 38);
             this.btnNuevo.Name = "btnNuevo";
             this.btnNuevo.Size = new System.Drawing.Size(60, 24);
             this.btnNuevo.Text = "Nuevo";
@@ -159,15 +159,15 @@ namespace Alpha.Contable.Complementos
             // 
             // btnModificar
             // 
-            this.btnModificar.Location = new System.Drawing.Point(930, 8);
+            this.btnModificar.Location = new System.Drawing.Point(136, 38);
             this.btnModificar.Name = "btnModificar";
-            this.btnModificar.Size = new System.Drawing.Size(65, 24);
+            this.btnModificar.Size = new System.Drawing.Size(60, 24);
             this.btnModificar.Text = "Modificar";
             this.btnModificar.Click += new System.EventHandler(this.btnModificar_Click);
             // 
             // btnEliminar
             // 
-            this.btnEliminar.Location = new System.Drawing.Point(1000, 8);
+            this.btnEliminar.Location = new System.Drawing.Point(200, 38);
             this.btnEliminar.Name = "btnEliminar";
             this.btnEliminar.Size = new System.Drawing.Size(60, 24);
             this.btnEliminar.Text = "Eliminar";
@@ -175,7 +175,7 @@ namespace Alpha.Contable.Complementos
             // 
             // btnCerrar
             // 
-            this.btnCerrar.Location = new System.Drawing.Point(1065, 8);
+            this.btnCerrar.Location = new System.Drawing.Point(264, 38);
             this.btnCerrar.Name = "btnCerrar";
             this.btnCerrar.Size = new System.Drawing.Size(60, 24);
             this.btnCerrar.Text = "Cerrar";
@@ -218,90 +218,90 @@ namespace Alpha.Contable.Complementos
             this.grupoAsiento.Controls.Add(this.btnGuardar);
             this.grupoAsiento.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.grupoAsiento.Name = "grupoAsiento";
-            this.grupoAsiento.Size = new System.Drawing.Size(1130, 320);
+            this.grupoAsiento.Size = new System.Drawing.Size(782, 320);
             // 
             // labelControl6
             // 
-            this.labelControl6.Location = new System.Drawing.Point(10, 28);
+            this.labelControl6.Location = new System.Drawing.Point(8, 28);
             this.labelControl6.Name = "labelControl6";
             this.labelControl6.Text = "Fecha";
             // 
             // dateEditFecha
             // 
-            this.dateEditFecha.Location = new System.Drawing.Point(60, 25);
+            this.dateEditFecha.Location = new System.Drawing.Point(51, 25);
             this.dateEditFecha.Name = "dateEditFecha";
-            this.dateEditFecha.Size = new System.Drawing.Size(110, 20);
+            this.dateEditFecha.Size = new System.Drawing.Size(94, 20);
             // 
             // labelControl7
             // 
-            this.labelControl7.Location = new System.Drawing.Point(185, 28);
+            this.labelControl7.Location = new System.Drawing.Point(157, 28);
             this.labelControl7.Name = "labelControl7";
             this.labelControl7.Text = "Título";
             // 
             // txtTitulo
             // 
-            this.txtTitulo.Location = new System.Drawing.Point(230, 25);
+            this.txtTitulo.Location = new System.Drawing.Point(196, 25);
             this.txtTitulo.Name = "txtTitulo";
-            this.txtTitulo.Size = new System.Drawing.Size(400, 20);
+            this.txtTitulo.Size = new System.Drawing.Size(340, 20);
             // 
             // labelControl8
             // 
-            this.labelControl8.Location = new System.Drawing.Point(10, 58);
+            this.labelControl8.Location = new System.Drawing.Point(8, 58);
             this.labelControl8.Name = "labelControl8";
             this.labelControl8.Text = "Cuenta";
             // 
             // lookUpCuenta
             // 
-            this.lookUpCuenta.Location = new System.Drawing.Point(60, 55);
+            this.lookUpCuenta.Location = new System.Drawing.Point(51, 55);
             this.lookUpCuenta.Name = "lookUpCuenta";
-            this.lookUpCuenta.Size = new System.Drawing.Size(240, 20);
+            this.lookUpCuenta.Size = new System.Drawing.Size(170, 20);
             // 
             // labelControl9
             // 
-            this.labelControl9.Location = new System.Drawing.Point(310, 58);
+            this.labelControl9.Location = new System.Drawing.Point(230, 58);
             this.labelControl9.Name = "labelControl9";
             this.labelControl9.Text = "Importe";
             // 
             // txtImporte
             // 
-            this.txtImporte.Location = new System.Drawing.Point(360, 55);
+            this.txtImporte.Location = new System.Drawing.Point(270, 55);
             this.txtImporte.Name = "txtImporte";
-            this.txtImporte.Size = new System.Drawing.Size(90, 20);
+            this.txtImporte.Size = new System.Drawing.Size(68, 20);
             // 
             // labelControl10
             // 
-            this.labelControl10.Location = new System.Drawing.Point(460, 58);
+            this.labelControl10.Location = new System.Drawing.Point(347, 58);
             this.labelControl10.Name = "labelControl10";
             this.labelControl10.Text = "Observaciones";
             // 
             // txtObservaciones
             // 
-            this.txtObservaciones.Location = new System.Drawing.Point(545, 55);
+            this.txtObservaciones.Location = new System.Drawing.Point(416, 55);
             this.txtObservaciones.Name = "txtObservaciones";
-            this.txtObservaciones.Size = new System.Drawing.Size(280, 20);
+            this.txtObservaciones.Size = new System.Drawing.Size(170, 20);
             // 
             // btnDebe
             // 
-            this.btnDebe.Location = new System.Drawing.Point(835, 53);
+            this.btnDebe.Location = new System.Drawing.Point(595, 53);
             this.btnDebe.Name = "btnDebe";
-            this.btnDebe.Size = new System.Drawing.Size(90, 24);
+            this.btnDebe.Size = new System.Drawing.Size(76, 24);
             this.btnDebe.Text = "Al Debe";
             this.btnDebe.Click += new System.EventHandler(this.btnDebe_Click);
             // 
             // btnHaber
             // 
-            this.btnHaber.Location = new System.Drawing.Point(930, 53);
+            this.btnHaber.Location = new System.Drawing.Point(676, 53);
             this.btnHaber.Name = "btnHaber";
-            this.btnHaber.Size = new System.Drawing.Size(90, 24);
+            this.btnHaber.Size = new System.Drawing.Size(76, 24);
             this.btnHaber.Text = "Al Haber";
             this.btnHaber.Click += new System.EventHandler(this.btnHaber_Click);
             // 
             // gcDebe
             // 
-            this.gcDebe.Location = new System.Drawing.Point(10, 85);
+            this.gcDebe.Location = new System.Drawing.Point(8, 85);
             this.gcDebe.Name = "gcDebe";
             this.gcDebe.MainView = this.gvDebe;
-            this.gcDebe.Size = new System.Drawing.Size(550, 190);
+            this.gcDebe.Size = new System.Drawing.Size(374, 190);
             this.gcDebe.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.gvDebe});
             // 
@@ -314,10 +314,10 @@ namespace Alpha.Contable.Complementos
             // 
             // gcHaber
             // 
-            this.gcHaber.Location = new System.Drawing.Point(570, 85);
+            this.gcHaber.Location = new System.Drawing.Point(391, 85);
             this.gcHaber.Name = "gcHaber";
             this.gcHaber.MainView = this.gvHaber;
-            this.gcHaber.Size = new System.Drawing.Size(550, 190);
+            this.gcHaber.Size = new System.Drawing.Size(374, 190);
             this.gcHaber.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.gvHaber});
             // 
@@ -330,31 +330,32 @@ namespace Alpha.Contable.Complementos
             // 
             // btnQuitarDebe
             // 
-            this.btnQuitarDebe.Location = new System.Drawing.Point(10, 285);
+            this.btnQuitarDebe.Location = new System.Drawing.Point(8, 285);
             this.btnQuitarDebe.Name = "btnQuitarDebe";
-            this.btnQuitarDebe.Size = new System.Drawing.Size(90, 24);
+            this.btnQuitarDebe.Size = new System.Drawing.Size(76, 24);
             this.btnQuitarDebe.Text = "Quitar";
             this.btnQuitarDebe.Click += new System.EventHandler(this.btnQuitarDebe_Click);
             // 
             // btnQuitarHaber
             // 
-            this.btnQuitarHaber.Location = new System.Drawing.Point(570, 285);
+            this.btnQuitarHaber.Location = new System.Drawing.Point(391, 285);
             this.btnQuitarHaber.Name = "btnQuitarHaber";
-            this.btnQuitarHaber.Size = new System.Drawing.Size(90, 24);
+            this.btnQuitarHaber.Size = new System.Drawing.Size(76, 24);
             this.btnQuitarHaber.Text = "Quitar";
             this.btnQuitarHaber.Click += new System.EventHandler(this.btnQuitarHaber_Click);
             // 
             // lblTotales
             // 
-            this.lblTotales.Location = new System.Drawing.Point(110, 290);
+            this.lblTotales.AutoSize = true;
+            this.lblTotales.Location = new System.Drawing.Point(94, 290);
             this.lblTotales.Name = "lblTotales";
             this.lblTotales.Text = "Debe 0,00   Haber 0,00   Diferencia 0,00";
             // 
             // btnGuardar
             // 
-            this.btnGuardar.Location = new System.Drawing.Point(1030, 285);
+            this.btnGuardar.Location = new System.Drawing.Point(688, 285);
             this.btnGuardar.Name = "btnGuardar";
-            this.btnGuardar.Size = new System.Drawing.Size(90, 24);
+            this.btnGuardar.Size = new System.Drawing.Size(76, 24);
             this.btnGuardar.Text = "Guardar";
             this.btnGuardar.Click += new System.EventHandler(this.btnGuardar_Click);
             // 
@@ -362,12 +363,13 @@ namespace Alpha.Contable.Complementos
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1130, 640);
+            this.ClientSize = new System.Drawing.Size(782, 640);
             this.Controls.Add(this.gcAsientos);
             this.Controls.Add(this.grupoAsiento);
             this.Controls.Add(this.panelFiltros);
             this.Name = "frmListadoAsientos";
             this.Text = "Asientos Contables";
+            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.panelFiltros.ResumeLayout(false);
             this.grupoAsiento.ResumeLayout(false);
             this.ResumeLayout(false);
