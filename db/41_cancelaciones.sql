@@ -1,5 +1,6 @@
 -- Advances "por cuenta y orden" (money a client hands over so that payments of its kind María,
--- Global or ANMAT are made on its behalf) with what the sales invoices cancel of them.
+-- Global or ANMAT are made on its behalf); what the sales invoices cancel of them is in
+-- ventas_anticipos_cuenta_y_orden (40_ventas.sql).
 
 CREATE SEQUENCE anticipos_cuenta_y_orden_seq;
 CREATE TABLE anticipos_cuenta_y_orden (
@@ -15,15 +16,6 @@ CREATE TABLE anticipos_cuenta_y_orden (
     creadoel      timestamp,
     modificadopor integer,
     modificadoel  timestamp
-);
-
--- What a sales invoice (its comprobantes_header row) cancels of an advance.
-CREATE SEQUENCE ventas_anticipos_cuenta_y_orden_seq;
-CREATE TABLE ventas_anticipos_cuenta_y_orden (
-    generadorid      integer PRIMARY KEY DEFAULT nextval('ventas_anticipos_cuenta_y_orden_seq'),
-    id_ventas_header numeric NOT NULL,
-    id_anticipo      integer NOT NULL REFERENCES anticipos_cuenta_y_orden,
-    cancelar         numeric NOT NULL
 );
 
 CREATE FUNCTION sp_Anticipos_Cuenta_Orden_Ins(idagente integer, fecha timestamp, carpeta varchar,

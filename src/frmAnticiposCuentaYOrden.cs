@@ -86,6 +86,8 @@ namespace Alpha.Contable.Complementos
 
         private void cmdNuevo_Click(object sender, EventArgs e)
         {
+            // No row stays focused, so choosing any of them again shows it.
+            gridViewAnticipos.FocusedRowHandle = DevExpress.XtraGrid.GridControl.InvalidRowHandle;
             MostrarAnticipo(null);
             lookUpEditCliente.Focus();
         }

@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Alpha.Contable.Complementos;
+using Alpha.Contable.Complementos.DA;
+using Alpha.Contable.Complementos.Entities;
+using Alpha.Contable.Complementos.ViewModels;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace Complementos.Tests
+{
+    /// <summary>
+    /// Advances "por cuenta y orden" (frmAnticiposCuentaYOrden) from frmMain's ribbon.
+    /// </summary>
+    public class CancelacionesTests
+    {
+        private static string Unico(string nombre) => nombre + " " + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        /// <summary>An advance of the client saved as the screen does, and its id.</summary>
+        private static int Anticipo(decimal cliente, decimal importe, TipoAnticipoCuentaYOrden tipo, string carpeta)
+        {
+            AnticipoCuentaYOrdenDA.Insertar(new AnticipoCuentaYOrden { IdAgente = (int)cliente, Fecha = new DateTime(2026, 3, 2), Carpeta = carpeta, Importe = importe, Tipo = tipo });
+            return (int)DatosValores.Numero("SELECT max(generadorid) FROM anticipos_cuenta_y_orden");
+        }
+
+        private static frmAnticiposCuentaYOrden AbrirAnticipos(frmMain principal)
+        {
+            Ui.En(principal, () => Ui.Campo<BarButtonItem>(principal, "btnAnticipoCuentaYOrden").PerformClick());
+            return DatosValores.Esperar<frmAnticiposCuentaYOrden>();
+        }
+
+        /// <summary>Focuses the advance of that client in the list.</summary>
+        private static AnticipoCuentaYOrden Elegir(frmAnticiposCuentaYOrden anticipos, string cliente)
+        {
+            GridView vista = Ui.Campo<GridView>(anticipos, "gridViewAnticipos");
+            return Ui.En(anticipos, () =>
+            {
+                vista.FocusedRowHandle = Enumerable.Range(0, vista.RowCount).Single(i => (string)vista.GetRowCellValue(i, "NombreCliente") == cliente);
+                return (AnticipoCuentaYOrden)vista.GetFocusedRow();
+            });
+        }
+
+        private static void Escribir(frmAnticiposCuentaYOrden anticipos, decimal? cliente, string importe, string carpeta)
+        {
+            Ui.En(anticipos, () =>
+            {
+                Ui.Campo<SimpleButton>(anticipos, "cmdNuevo").PerformClick();
+                Ui.Campo<LookUpEdit>(anticipos, "lookUpEditCliente").EditValue = cliente == null ? null : (object)(int)cliente.Value;
+                Ui.Campo<TextEdit>(anticipos, "txtImporte").Text = importe;
+                Ui.Campo<TextEdit>(anticipos, "txtCarpeta").Text = carpeta;
+                Ui.Campo<SimpleButton>(anticipos, "cmdGuardar").PerformClick();
+            });
+        }
+
+        [Fact]
+        public void LosAnticiposSeListanConSuSaldoYFacturasYSeAgreganYEditanDesdeLaCinta()
+        {
+            BaseDeDatos.Conectar();
+            string nombre = Unico("Importadora"), otro = Unico("Laboratorio");
+            decimal cliente = DatosValores.Agente(nombre, 2), nuevo = DatosValores.Agente(otro, 2);
+            int id = Anticipo(cliente, 5000, TipoAnticipoCuentaYOrden.Maria, "C-1");
+            decimal factura = DatosValores.Comprobante(24, cliente, "A-0002-00000123", 1000, 210, new DateTime(2026, 3, 9));
+            DatosValores.Valor("UPDATE comprobantes_header SET n_comprobante_letra = 'A', n_comprobante_sucursal = '0002', n_comprobante = 123 WHERE generadorid = @p0", factura);
+            DatosValores.Valor("INSERT INTO ventas_anticipos_cuenta_y_orden (id_ventas_header, id_anticipo, cancelar) VALUES (@p0, @p1, 1800)", factura, id);
+            frmMain principal = DatosValores.Arrancar();
+            try
+            {
+                frmAnticiposCuentaYOrden anticipos = AbrirAnticipos(principal);
+                AnticipoCuentaYOrden leido = Elegir(anticipos, nombre);
+                var facturas = Ui.En(anticipos, () => (List<FacturaAnticipoCuentaYOrden>)Ui.Campo<GridControl>(anticipos, "gridFacturas").DataSource);
+                bool eliminable = Ui.En(anticipos, () => Ui.Campo<SimpleButton>(anticipos, "cmdEliminar").Enabled);
+                Ui.En(anticipos, () =>
+                {
+                    Ui.Campo<TextEdit>(anticipos, "txtCarpeta").Text = "C-2 ";
+                    Ui.Campo<SimpleButton>(anticipos, "cmdGuardar").PerformClick();
+                    Ui.Campo<RadioGroup>(anticipos, "radioTipo").SelectedIndex = 2;
+                });
+                Escribir(anticipos, nuevo, "1234,5", "C-9");
+
+                Assert.Equal(new object[] { 5000m, 3200m }, new object[] { leido.Importe, leido.Saldo });
+                Assert.Equal(new object[] { "A", "0002", "123", 1800m }, facturas.Select(f => new object[] { f.Letra, f.Sucursal, f.Numero, f.Cancelado }).Single());
+                Assert.False(eliminable);
+                Assert.Equal("C-2", DatosValores.Valor("SELECT carpeta FROM anticipos_cuenta_y_orden WHERE generadorid = @p0", id));
+                Assert.Equal(new object[] { 1234.5m, 2, "C-9" }, new object[] {
+                    DatosValores.Numero("SELECT importe FROM anticipos_cuenta_y_orden WHERE idagente = @p0", nuevo),
+                    DatosValores.Valor("SELECT tipo FROM anticipos_cuenta_y_orden WHERE idagente = @p0", nuevo),
+                    DatosValores.Valor("SELECT carpeta FROM anticipos_cuenta_y_orden WHERE idagente = @p0", nuevo) });
+                Assert.Equal(otro, Ui.En(anticipos, () => ((AnticipoCuentaYOrden)Ui.Campo<GridView>(anticipos, "gridViewAnticipos").GetFocusedRow()).NombreCliente));
+            }
+            finally
+            {
+                DatosValores.Cerrar(principal);
+            }
+        }
+
+        [Fact]
+        public void UnAnticipoSinClienteOSinImporteNoSeGuardaYUnoSinFacturasSeElimina()
+        {
+            BaseDeDatos.Conectar();
+            string nombre = Unico("Despachante");
+            decimal cliente = DatosValores.Agente(nombre, 2);
+            int libre = Anticipo(cliente, 700, TipoAnticipoCuentaYOrden.Maria, "C-5");
+            decimal antes = DatosValores.Numero("SELECT count(*) FROM anticipos_cuenta_y_orden");
+            frmMain principal = DatosValores.Arrancar();
+            try
+            {
+                frmAnticiposCuentaYOrden anticipos = AbrirAnticipos(principal);
+                Escribir(anticipos, null, "100", "C-6");
+                Escribir(anticipos, cliente, "cien", "C-6");
+                Escribir(anticipos, cliente, "0", "C-6");
+                Elegir(anticipos, nombre);
+                DatosValores.ConSi(anticipos, () => Ui.Campo<SimpleButton>(anticipos, "cmdEliminar").PerformClick(),
+                    () => DatosValores.Numero("SELECT count(*) FROM anticipos_cuenta_y_orden WHERE generadorid = @p0", libre) == 0);
+
+                Assert.Equal(new[] { "Debe seleccionar el Cliente", "Debe ingresar el Importe", "Debe ingresar el Importe" }, Ui.Mensajes.Take(3));
+                Assert.Equal(antes - 1, DatosValores.Numero("SELECT count(*) FROM anticipos_cuenta_y_orden"));
+            }
+            finally
+            {
+                DatosValores.Cerrar(principal);
+            }
+        }
+    }
+}
