@@ -64,3 +64,53 @@ LANGUAGE sql STABLE AS $$
     WHERE v.id_anticipo = anticipoid
     ORDER BY h.f_comprobante, h.generadorid
 $$;
+
+-- Cancellations of billed services ("Cancelaciones de Servicios"): a billed line of a sales invoice
+-- marked as cancelled. TipoDetailTerceros says where the line is: 1 a service line of the invoice
+-- (ventas_detail), 2 a third-party expense the invoice refunds (ventas_terceros); Id_Origen is the
+-- line's id.
+CREATE SEQUENCE cancelaciones_ventas_detail_terceros_seq;
+CREATE TABLE cancelaciones_ventas_detail_terceros (
+    generadorid        numeric PRIMARY KEY DEFAULT nextval('cancelaciones_ventas_detail_terceros_seq'),
+    tipodetailterceros integer NOT NULL,
+    id_origen          numeric NOT NULL,
+    creadoel           timestamp DEFAULT localtimestamp,
+    UNIQUE (tipodetailterceros, id_origen)
+);
+
+-- A line already cancelled stays so once.
+CREATE FUNCTION sp_Cancelaciones_Ventas_Detail_Terceros_Ins(tipodetailterceros integer, id_origen integer)
+RETURNS void LANGUAGE sql AS $$
+    INSERT INTO cancelaciones_ventas_detail_terceros (tipodetailterceros, id_origen)
+    VALUES (tipodetailterceros, id_origen) ON CONFLICT DO NOTHING
+$$;
+
+CREATE FUNCTION sp_Cancelaciones_Ventas_Detail_Terceros_Del(tipodetailterceros integer, id_origen integer)
+RETURNS void LANGUAGE sql AS $$
+    DELETE FROM cancelaciones_ventas_detail_terceros c
+    WHERE c.tipodetailterceros = sp_Cancelaciones_Ventas_Detail_Terceros_Del.tipodetailterceros
+      AND c.id_origen = sp_Cancelaciones_Ventas_Detail_Terceros_Del.id_origen
+$$;
+
+-- The billed services of the sales invoice of that id (of every invoice when it is 0): its service
+-- lines, but a refund line as the third-party expenses it refunds, each one with whether it is
+-- cancelled.
+CREATE FUNCTION sp_Cancelaciones_Ventas_Detail_Terceros_Sel(generadorid integer)
+RETURNS TABLE ("TipoDetailTerceros" integer, "Id_Origen" numeric, "Comprobante" text, "Fecha" timestamp,
+    "Cliente" varchar, "Carpeta" varchar, "Item" text, "Detalle" varchar, "Importe" numeric, "Cancelado" boolean)
+LANGUAGE sql STABLE AS $$
+    SELECT l.tipo, l.id, concat_ws('-', h.n_comprobante_letra, h.n_comprobante_sucursal, lpad(h.n_comprobante::text, 8, '0')),
+           h.f_comprobante, a.nombre, l.carpeta, CASE l.tipo WHEN 1 THEN 'Servicio' ELSE 'Gasto de terceros' END,
+           l.detalle, l.importe,
+           EXISTS (SELECT 1 FROM cancelaciones_ventas_detail_terceros c WHERE c.tipodetailterceros = l.tipo AND c.id_origen = l.id)
+    FROM (SELECT 1 AS tipo, d.generadorid AS id, d.id_ventas_header, d.carpeta, coalesce(d.detalle, s.servicio) AS detalle,
+                 d.subtotal AS importe
+          FROM ventas_detail d LEFT JOIN servicios s ON s.generadorid = d.id_prod_serv
+          WHERE d.tipo = 'Servicio' AND NOT EXISTS (SELECT 1 FROM ventas_terceros t WHERE t.id_ventas_detail = d.generadorid)
+          UNION ALL
+          SELECT 2, t.generadorid, t.id_ventas_header, t.carpeta, t.concepto, t.total FROM ventas_terceros t) l
+    JOIN comprobantes_header h ON h.generadorid = l.id_ventas_header AND h.idmodulo = 24
+    LEFT JOIN agentes a ON a.generadorid = h.id_agente_asiento
+    WHERE sp_Cancelaciones_Ventas_Detail_Terceros_Sel.generadorid = 0 OR h.generadorid = sp_Cancelaciones_Ventas_Detail_Terceros_Sel.generadorid
+    ORDER BY h.f_comprobante, h.generadorid, l.tipo, l.id
+$$;
