@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
+using System.Windows.Forms;
 using Alpha.Contable.Complementos;
 using Alpha.Contable.Complementos.DA;
 using Alpha.Contable.Complementos.Entities;
@@ -9,16 +11,110 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraNavBar;
 using Xunit;
 
 namespace Complementos.Tests
 {
     /// <summary>
-    /// Advances "por cuenta y orden" (frmAnticiposCuentaYOrden) from frmMain's ribbon.
+    /// Cancellations of billed services (frmCancelacionesItems), from frmMain's navigation or
+    /// started on one invoice, and advances "por cuenta y orden" (frmAnticiposCuentaYOrden) from
+    /// frmMain's ribbon.
     /// </summary>
     public class CancelacionesTests
     {
         private static string Unico(string nombre) => nombre + " " + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        /// <summary>
+        /// A sales invoice of a new client with a service line and a refund line of two
+        /// third-party expenses; the ids of the invoice, the service line and the expenses.
+        /// </summary>
+        private static decimal[] Factura()
+        {
+            decimal factura = DatosValores.Comprobante(24, DatosValores.Agente(Unico("Cliente"), 2), "A-0002-00000045", 20000, 0, new DateTime(2026, 3, 5));
+            decimal servicio = DatosValores.Numero("INSERT INTO ventas_detail (id_ventas_header, tipo, subtotal, detalle) VALUES (@p0, 'Servicio', 8000, 'Honorarios') RETURNING generadorid", factura);
+            decimal reintegro = DatosValores.Numero("INSERT INTO ventas_detail (id_ventas_header, tipo, subtotal, detalle) VALUES (@p0, 'Servicio', 12000, 'Reintegro') RETURNING generadorid", factura);
+            string gasto = "INSERT INTO ventas_terceros (id_ventas_header, id_ventas_detail, concepto, total) VALUES (@p0, @p1, @p2, @p3) RETURNING generadorid";
+            return new[] { factura, servicio, DatosValores.Numero(gasto, factura, reintegro, "Flete", 7000), DatosValores.Numero(gasto, factura, reintegro, "Almacenaje", 5000) };
+        }
+
+        /// <summary>Focuses the line (type, id) and clicks the button.</summary>
+        private static void Pulsar(frmCancelacionesItems items, int tipo, decimal id, string boton)
+        {
+            GridView vista = Ui.Campo<GridView>(items, "gridViewItems");
+            Ui.En(items, () =>
+            {
+                vista.FocusedRowHandle = Enumerable.Range(0, vista.RowCount).Single(i =>
+                    Convert.ToInt32(vista.GetRowCellValue(i, "TipoDetailTerceros")) == tipo && Convert.ToDecimal(vista.GetRowCellValue(i, "Id_Origen")) == id);
+                Ui.Campo<SimpleButton>(items, boton).PerformClick();
+            });
+        }
+
+        private static decimal Cancelaciones(int tipo, decimal id) =>
+            DatosValores.Numero("SELECT count(*) FROM cancelaciones_ventas_detail_terceros WHERE tipodetailterceros = @p0 AND id_origen = @p1", tipo, id);
+
+        /// <summary>The screen as Program.Main opens it when the user name is that number.</summary>
+        private static frmCancelacionesItems Iniciar(int numero)
+        {
+            BaseDeDatos.Conectar();
+            lock (Ui.Mensajes) Ui.Mensajes.Clear();
+            Ui.Run(() => new frmCancelacionesItems(numero).Show());
+            return DatosValores.Esperar<frmCancelacionesItems>();
+        }
+
+        [Fact]
+        public void UnGastoFacturadoSeCancelaYSeRestituyeDesdeLaNavegacion()
+        {
+            BaseDeDatos.Conectar();
+            decimal[] factura = Factura();
+            frmMain principal = DatosValores.Arrancar();
+            frmCancelacionesItems items = null;
+            try
+            {
+                principal.BeginInvoke((MethodInvoker)(() => Ui.Campo<NavBarItem>(principal, "navBarItem6").Links[0].PerformClick()));
+                items = DatosValores.Esperar<frmCancelacionesItems>();
+                Pulsar(items, 2, factura[2], "cmdCancelar");
+                decimal cancelada = Cancelaciones(2, factura[2]);
+                bool marcada = Ui.En(items, () => (bool)Ui.Campo<GridView>(items, "gridViewItems").GetFocusedRowCellValue("Cancelado"));
+                Pulsar(items, 2, factura[2], "cmdQuitarCancelacion");
+
+                Assert.Equal(1m, cancelada);
+                Assert.True(marcada);
+                Assert.Equal(0m, Cancelaciones(2, factura[2]));
+            }
+            finally
+            {
+                DatosValores.Cerrar(principal, items);
+            }
+        }
+
+        [Fact]
+        public void IniciadoEnUnaFacturaListaSusServiciosYGastosYAvisaLoQueYaEstaONoEstaCancelado()
+        {
+            decimal[] factura = Factura();
+            decimal sinServicios = DatosValores.Comprobante(24, DatosValores.Agente(Unico("Cliente"), 2), "B-1", 100, 0, new DateTime(2026, 3, 6));
+            frmCancelacionesItems items = Iniciar((int)factura[0]);
+            try
+            {
+                var lineas = Ui.En(items, () => ((DataTable)Ui.Campo<GridControl>(items, "gridItems").DataSource).Rows.Cast<DataRow>()
+                    .Select(r => r["Item"] + " " + r["Detalle"] + " " + r["Importe"]).ToList());
+                Pulsar(items, 1, factura[1], "cmdCancelar");
+                Pulsar(items, 1, factura[1], "cmdCancelar");
+                Pulsar(items, 2, factura[3], "cmdQuitarCancelacion");
+                var avisos = Ui.Mensajes.ToList();
+                Ui.En(items, () => items.Dispose());
+                items = Iniciar((int)sinServicios);
+
+                Assert.Equal(new[] { "Servicio Honorarios 8000", "Gasto de terceros Flete 7000", "Gasto de terceros Almacenaje 5000" }, lineas);
+                Assert.Equal(1m, Cancelaciones(1, factura[1]));
+                Assert.Equal(new[] { "El item ya está cancelado", "El item no está cancelado" }, avisos);
+                Assert.Equal(new[] { "La venta " + (int)sinServicios + " no tiene servicios facturados" }, Ui.Mensajes);
+            }
+            finally
+            {
+                Ui.En(items, () => items.Dispose());
+            }
+        }
 
         /// <summary>An advance of the client saved as the screen does, and its id.</summary>
         private static int Anticipo(decimal cliente, decimal importe, TipoAnticipoCuentaYOrden tipo, string carpeta)
@@ -105,6 +201,7 @@ namespace Complementos.Tests
             decimal cliente = DatosValores.Agente(nombre, 2);
             int libre = Anticipo(cliente, 700, TipoAnticipoCuentaYOrden.Maria, "C-5");
             decimal antes = DatosValores.Numero("SELECT count(*) FROM anticipos_cuenta_y_orden");
+            lock (Ui.Mensajes) Ui.Mensajes.Clear();
             frmMain principal = DatosValores.Arrancar();
             try
             {
