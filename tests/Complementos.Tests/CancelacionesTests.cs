@@ -38,6 +38,18 @@ namespace Complementos.Tests
             return new[] { factura, servicio, DatosValores.Numero(gasto, factura, reintegro, "Flete", 7000), DatosValores.Numero(gasto, factura, reintegro, "Almacenaje", 5000) };
         }
 
+        /// <summary>
+        /// The window once its Load filled the grid: under mono a window is visible before its
+        /// Load has run.
+        /// </summary>
+        private static T Cargada<T>(string grilla) where T : Form
+        {
+            T ventana = DatosValores.Esperar<T>();
+            for (int i = 0; i < 100 && Ui.En(ventana, () => Ui.Campo<GridControl>(ventana, grilla).DataSource == null); i++)
+                System.Threading.Thread.Sleep(100);
+            return ventana;
+        }
+
         /// <summary>Focuses the line (type, id) and clicks the button.</summary>
         private static void Pulsar(frmCancelacionesItems items, int tipo, decimal id, string boton)
         {
@@ -59,7 +71,7 @@ namespace Complementos.Tests
             BaseDeDatos.Conectar();
             lock (Ui.Mensajes) Ui.Mensajes.Clear();
             Ui.Run(() => new frmCancelacionesItems(numero).Show());
-            return DatosValores.Esperar<frmCancelacionesItems>();
+            return Cargada<frmCancelacionesItems>("gridItems");
         }
 
         [Fact]
@@ -72,7 +84,7 @@ namespace Complementos.Tests
             try
             {
                 principal.BeginInvoke((MethodInvoker)(() => Ui.Campo<NavBarItem>(principal, "navBarItem6").Links[0].PerformClick()));
-                items = DatosValores.Esperar<frmCancelacionesItems>();
+                items = Cargada<frmCancelacionesItems>("gridItems");
                 Pulsar(items, 2, factura[2], "cmdCancelar");
                 decimal cancelada = Cancelaciones(2, factura[2]);
                 bool marcada = Ui.En(items, () => (bool)Ui.Campo<GridView>(items, "gridViewItems").GetFocusedRowCellValue("Cancelado"));
@@ -126,7 +138,7 @@ namespace Complementos.Tests
         private static frmAnticiposCuentaYOrden AbrirAnticipos(frmMain principal)
         {
             Ui.En(principal, () => Ui.Campo<BarButtonItem>(principal, "btnAnticipoCuentaYOrden").PerformClick());
-            return DatosValores.Esperar<frmAnticiposCuentaYOrden>();
+            return Cargada<frmAnticiposCuentaYOrden>("gridAnticipos");
         }
 
         /// <summary>Focuses the advance of that client in the list.</summary>
