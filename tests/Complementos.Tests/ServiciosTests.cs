@@ -293,7 +293,10 @@ namespace Complementos.Tests
         private static frmCamposMaria AbrirCamposMaria(frmMain principal)
         {
             Inicio.Clic(principal, () => Ui.Campo<NavBarItem>(principal, "navBarItem7").Links[0].PerformClick());
-            return Inicio.Esperar<frmCamposMaria>();
+            frmCamposMaria campos = Inicio.Esperar<frmCamposMaria>();
+            // Under mono the window may show before its Load has filled the grid.
+            for (int i = 0; i < 100 && Ui.En(campos, () => Ui.Campo<GridView>(campos, "gridView1").RowCount) == 0; i++) Thread.Sleep(50);
+            return campos;
         }
 
         private static void Nombrar(frmCamposMaria campos, string campo, string nombre)
