@@ -258,15 +258,16 @@ BEGIN
     FROM regimen_ig r ORDER BY r.generadorid;
 END $$;
 
--- A date the grid leaves unset (DateTime's least value) is kept as no date.
+-- A new regime takes the number after the last one. A date the grid leaves unset (DateTime's
+-- least value) is kept as no date.
 CREATE FUNCTION sp_Regimen_IGInsert(generadorid numeric, creadopor varchar, creadoel timestamp,
     modificadopor varchar, modificadoel timestamp, codigo varchar, descripcion varchar, alicuotainsc numeric,
     alicuotanoins numeric, vigenciadesde timestamp, vigenciahasta timestamp, importenosujetoret numeric)
 RETURNS void LANGUAGE plpgsql AS $$
 BEGIN
-    INSERT INTO regimen_ig (creadopor, creadoel, modificadopor, modificadoel, codigo, descripcion, alicuotainsc,
+    INSERT INTO regimen_ig (generadorid, creadopor, creadoel, modificadopor, modificadoel, codigo, descripcion, alicuotainsc,
         alicuotanoins, vigenciadesde, vigenciahasta, importenosujetoret)
-    VALUES ($2, $3, $4, $5, $6, $7, coalesce($8, 0), coalesce($9, 0), nullif($10, '0001-01-01'),
+    VALUES ((SELECT coalesce(max(r.generadorid), 0) + 1 FROM regimen_ig r), $2, $3, $4, $5, $6, $7, coalesce($8, 0), coalesce($9, 0), nullif($10, '0001-01-01'),
         nullif($11, '0001-01-01'), coalesce($12, 0));
 END $$;
 
