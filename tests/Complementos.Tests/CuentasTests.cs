@@ -102,6 +102,29 @@ namespace Complementos.Tests
         public void UnCentroDeCostosSeAgregaYSeRenombra() => AgregarYRenombrar("nvCentrosdeCostos", "rpgCentrosdeCostosAdministracion", "centrodecostos", "Nombre", ("descripcion", "Sucursal Rosario"));
 
         [Fact]
+        public void UnCentroDeCostosSinNombreNoSeGrabaYSeMuestraElError()
+        {
+            int antes = Contar("SELECT count(*) FROM centrodecostos");
+            frmMain principal = Sesion.Arrancar();
+            try
+            {
+                GridView vista = Ui.Campo<GridView>(principal, "gridView1");
+                Sesion.Navegar(principal, "nvCentrosdeCostos");
+                Sesion.Clic(principal, "bbiAgregar", "rpgCentrosdeCostosAdministracion");
+                Ui.En(principal, () => vista.SetRowCellValue(vista.RowCount - 1, vista.Columns["descripcion"], "Sin nombre"));
+                Sesion.Clic(principal, "bbiSave", "rpgCentrosdeCostosAdministracion");
+                Esperar(() => Ui.Mensajes.Count > 0);
+
+                Assert.Contains(Ui.Mensajes, m => m.Contains("nombre"));
+                Assert.Equal(antes, Contar("SELECT count(*) FROM centrodecostos"));
+            }
+            finally
+            {
+                Sesion.Cerrar(principal);
+            }
+        }
+
+        [Fact]
         public void UnRegimenDeGananciasSeAgregaYSeRenombra() => AgregarYRenombrar("nvRegimen_IG", "rpgRegimen_IGAdministracion", "regimen_ig", "Descripcion", ("AlicuotaInsC", 2m), ("AlicuotaNoIns", 28m), ("ImporteNoSujetoRet", 67170m));
 
         [Fact]
