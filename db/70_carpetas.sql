@@ -410,22 +410,6 @@ LANGUAGE sql STABLE AS $$
     ORDER BY x.carpeta, x.f_comprobante
 $$;
 
--- The articles of the folders: the lines of the invoices of a period that name a folder, whose
--- concept holds the text given (all with an empty one), with the invoice of each.
-CREATE FUNCTION sp_Rep_Informacion_Carpetas_Comprobantes(idempresa integer, desde_fecha timestamp, hasta_fecha timestamp, codarticulo varchar)
-RETURNS TABLE ("Carpeta" varchar, "Cliente" varchar, "FacturaNumero" varchar, "FechaFactura" timestamp, "Articulo" varchar,
-    "Cantidad" numeric, "Importe" numeric)
-LANGUAGE sql STABLE AS $$
-    SELECT coalesce(nullif(d.carpeta, ''), h.carpeta), a.nombre, h.n_comprobantefiscal, h.f_comprobante,
-           concepto_venta(d.tipo, d.id_prod_serv, d.detalle), d.cantidad, d.subtotal
-    FROM ventas_detail d JOIN comprobantes_header h ON h.generadorid = d.id_ventas_header AND h.idmodulo = 24
-    LEFT JOIN agentes a ON a.generadorid = h.id_agente_asiento
-    WHERE h.id_empresa = idempresa AND coalesce(nullif(d.carpeta, ''), h.carpeta, '') <> ''
-      AND h.f_comprobante::date BETWEEN desde_fecha::date AND hasta_fecha::date
-      AND concepto_venta(d.tipo, d.id_prod_serv, d.detalle) ILIKE '%' || coalesce(codarticulo, '') || '%'
-    ORDER BY 1, h.f_comprobante
-$$;
-
 -- The movements of a product: the purchase and sale lines that buy or sell it, with the voucher,
 -- its date and the supplier or client of each.
 CREATE FUNCTION sp_Rep_ComprasVenta_Productos(id_producto integer, id_empresa integer)

@@ -269,7 +269,7 @@ namespace Complementos.Tests
                 Assert.Equal(new[] { new object[] { 121m, 400m, 300m, 250m } }, informe("navBarItem3", new[] { "Total", "Compras", "Rendiciones", "Anticipos" }));
                 Assert.Equal(new[] { new object[] { DateTime.Today, 121m } }, informe("navBarItem5", new[] { "Apertura", "Facturas" }));
                 Assert.Equal(new[] { new object[] { 700m, 400m, 300m } }, informe("nvInformeDetalleFacturasVentas", new[] { "Gastos", "Recuperado", "Diferencia" }));
-                Assert.Equal(new[] { new object[] { "Corindon fino", 2m } }, informe("nvCarpetasComprobantes", new[] { "Articulo", "Cantidad" }));
+                Assert.Equal(new[] { new object[] { 1m, 400m } }, informe("nvCarpetasComprobantes", new[] { "Cantidad", "Importe" }));
             }
             finally
             {
