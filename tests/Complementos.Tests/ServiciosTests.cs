@@ -292,6 +292,8 @@ namespace Complementos.Tests
 
         private static frmCamposMaria AbrirCamposMaria(frmMain principal)
         {
+            // The window of a test before may still be closing.
+            for (int i = 0; i < 100 && Application.OpenForms.OfType<frmCamposMaria>().Any(); i++) Thread.Sleep(50);
             Inicio.Clic(principal, () => Ui.Campo<NavBarItem>(principal, "navBarItem7").Links[0].PerformClick());
             frmCamposMaria campos = Inicio.Esperar<frmCamposMaria>();
             // Under mono the window may show before its Load has filled the grid.
