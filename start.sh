@@ -10,7 +10,8 @@ BD=${COMPLEMENTOS_BD:-complementos}
 if ! PGPASSWORD=complementos psql -h localhost -U complementos -d "$BD" -c "" 2>/dev/null; then
     bash db/create.sh "$BD"
 fi
-dotnet build src/Complementos.csproj -nologo -v quiet
+dotnet build Complementos.slnx -nologo -v quiet
 if [ $# -eq 0 ]; then set -- 1 1 admin; fi
-LANG=es_AR.UTF-8 MONO_IOMAP=all exec mono src/bin/Debug/net48/Complementos.exe \
+# The suite's tracking program is looked for under %ProgramFiles(x86)%: its stand-in's build.
+exec env "ProgramFiles(x86)=$PWD/stubs/Seguimiento/bin" LANG=es_AR.UTF-8 MONO_IOMAP=all mono src/bin/Debug/net48/Complementos.exe \
     "Data Source=localhost;Initial Catalog=$BD;User ID=complementos;Password=complementos;" "$@"
