@@ -14,6 +14,8 @@ DO \$\$ BEGIN
 END \$\$;
 -- The backup procedure writes the tables' data into files on the server.
 GRANT pg_write_server_files TO complementos;
+-- The registers (padrones) are read from files on the server.
+GRANT pg_read_server_files TO complementos;
 DROP DATABASE IF EXISTS $DB WITH (FORCE);
 CREATE DATABASE $DB OWNER complementos;
 SQL
