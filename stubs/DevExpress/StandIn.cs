@@ -251,7 +251,7 @@ namespace DevExpress.StandIn
             form.Controls.Add(grid);
             if (header != null && header.Count > 0)
                 form.Controls.Add(new Label { Dock = DockStyle.Top, Height = 18 * header.Count + 6, Text = string.Join(Environment.NewLine, header) });
-            if (modal) form.ShowDialog(); else form.Show();
+            if (modal) { using (form) form.ShowDialog(); } else form.Show();
         }
     }
 }
