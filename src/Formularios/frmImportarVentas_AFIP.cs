@@ -184,6 +184,10 @@ namespace Alpha.Contable.Complementos.Formularios
             {
                 MessageBox.Show("Existen comprobantes  ya ingresados anteriormente", "¡Atención!", MessageBoxButtons.OK, MessageBoxIcon.Hand );
             }
+            else
+            {
+                checkBox1.CheckState = CheckState.Checked;
+            }
 
         }
 
@@ -228,8 +232,8 @@ namespace Alpha.Contable.Complementos.Formularios
         private void btnImportarVentasAFIP_Click(object sender, EventArgs e)
         {
 
-            // The checkbox is disabled in the designer and is cleared on every load and every
-            // check. Only code can set it, and it must be checked before posting.
+            // The checkbox is disabled in the designer: it is cleared on every load and set by a
+            // check that finds no voucher entered before, and it must be checked before posting.
             if (checkBox1.CheckState != CheckState.Checked)
             {
                 MessageBox.Show("Los datos deberan ser validados previamente.", "¡Atención!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -258,7 +262,8 @@ namespace Alpha.Contable.Complementos.Formularios
                 // Consecutive rows with the same idAsiento form one journal entry. A new entry
                 // starts whenever the id changes. Its date and title come from the first row of
                 // the group.
-                foreach (DataRow row in firstTable.Rows)
+                DataTable lineas = LineasDeAsientos();
+                foreach (DataRow row in lineas.Rows)
                 {
                     if (((row.RowState == DataRowState.Deleted) == false))
                     {
@@ -316,9 +321,9 @@ namespace Alpha.Contable.Complementos.Formularios
                         // items has already been incremented for this row, so it is the index of
                         // the next row. Looking ahead decides whether the current group ends here.
                         // The last row gets -1, which always differs, so the final group is saved.
-                        if (firstTable.Rows.Count > items)
+                        if (lineas.Rows.Count > items)
                         {
-                            DataRow rowSiguiente = firstTable.Rows[items];
+                            DataRow rowSiguiente = lineas.Rows[items];
                             bool anda = int.TryParse((rowSiguiente["idAsiento"]).ToString(), out idSiguiente);
                         }
                         else
@@ -365,6 +370,40 @@ namespace Alpha.Contable.Complementos.Formularios
                 }
 
             }
+        }
+
+        /// <summary>
+        /// The lines of the vouchers' journal entries, laid out as the posting above reads them
+        /// (that of the journal-entry import): idAsiento, the date (F1), the title (F2), the debit
+        /// (fourth column), the credit (fifth) and the account. Each voucher is one entry: its
+        /// total to the clients' account, its net amounts to Ventas and its VAT to IVA Débito
+        /// Fiscal, the accounts a sales voucher posts to.
+        /// </summary>
+        private DataTable LineasDeAsientos()
+        {
+            DataTable lineas = new DataTable();
+            foreach (string columna in new[] { "idAsiento", "F1", "F2", "Debe", "Haber", "IdCuenta", "CuentaNombre" })
+                lineas.Columns.Add(columna);
+            var cuentas = DA.CuentasDA.selectById_Empresa(Program.IdEmpresa) ?? new System.Collections.Generic.List<Cuentas>();
+            Cuentas clientes = cuentas.FirstOrDefault(c => c.Id_Rol == 2);
+            Cuentas ventas = cuentas.FirstOrDefault(c => c.CuentaNombre == "Ventas");
+            Cuentas iva = cuentas.FirstOrDefault(c => c.CuentaNombre == "IVA Débito Fiscal");
+            int asiento = 0;
+            foreach (DataRow row in firstTable.Rows)
+            {
+                if (row.RowState == DataRowState.Deleted)
+                    continue;
+                asiento++;
+                string titulo = row["colTipo"] + " " + row["colPtoVta"] + "-" + row["colNroDesde"] + " " + row["colDenominacion"];
+                decimal neto = ExtraerDecimalDDXLS(row["colNeto21"]) + ExtraerDecimalDDXLS(row["colNeto10_5"])
+                               + ExtraerDecimalDDXLS(row["colNetoNoGravado"]) + ExtraerDecimalDDXLS(row["colExento"]);
+                decimal impuesto = ExtraerDecimalDDXLS(row["colIva21"]) + ExtraerDecimalDDXLS(row["colIva10_5"]);
+                lineas.Rows.Add(asiento, row["colFecha"], titulo, row["colTotal"], "", clientes?.Generadorid, clientes?.CuentaNombre);
+                lineas.Rows.Add(asiento, row["colFecha"], titulo, "", neto.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture).Replace('.', ','), ventas?.Generadorid, ventas?.CuentaNombre);
+                if (impuesto != 0)
+                    lineas.Rows.Add(asiento, row["colFecha"], titulo, "", impuesto.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture).Replace('.', ','), iva?.Generadorid, iva?.CuentaNombre);
+            }
+            return lineas;
         }
 
         private void gridView1_RowStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowStyleEventArgs e)
