@@ -308,5 +308,64 @@ namespace Complementos.Tests
                 Inicio.Cerrar(principal);
             }
         }
+
+        /// <summary>Picks the file in the open file dialog of the program, as a user types its name and presses Open.</summary>
+        private static void ElegirArchivo(string ruta)
+        {
+            Form dialogo = Sesion.Esperar(() => Ui.Run(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.AcceptButton != null && f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm")));
+            Ui.En(dialogo, () =>
+            {
+                IEnumerable<Control> Todos(Control c) => c.Controls.Cast<Control>().SelectMany(h => new[] { h }.Concat(Todos(h)));
+                Todos(dialogo).First(c => c.GetType() == typeof(System.Windows.Forms.ComboBox)
+                    && ((System.Windows.Forms.ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown).Text = ruta;
+                ((Button)dialogo.AcceptButton).PerformClick();
+            });
+        }
+
+        [Fact]
+        public void LosComprobantesDeMisComprobantesSeControlanYSeImportanComoUnAsientoCadaUno()
+        {
+            DatosValores.Cuentas();
+            foreach (string nombre in new[] { "Ventas", "IVA Débito Fiscal" })
+                DatosValores.Valor("INSERT INTO cuentas (id_empresa, cuentanombre, cuentanumero, imputable) SELECT 1, @p0::varchar, 'V-' || @p0::varchar, 'S' WHERE NOT EXISTS (SELECT 1 FROM cuentas WHERE cuentanombre = @p0::varchar)", nombre);
+            string archivo = Path.Combine(carpeta, "comprobantes.csv");
+            File.WriteAllText(archivo, "Mis Comprobantes Emitidos - CUIT 30712345671\r\n"
+                + "Fecha;Tipo;Punto de Venta;Número Desde;Número Hasta;Cód. Autorización;Tipo Doc. Receptor;Nro. Doc. Receptor;Denominación Receptor;Tipo Cambio;Moneda;"
+                + "Imp. Neto Gravado 21 %;Imp. Neto Gravado 10%;Imp. Neto No Gravado 10%;Imp. Op. Exentas;IVA 21 %;IVA 10 %;Imp. Total\r\n"
+                + "10/11/2026;1 - Factura A;2;120;120;71234567890123;80;30711111112;Importado Uno SA;1;$;1.000,00;0,00;0,00;0,00;210,00;0,00;1.210,00\r\n"
+                + "12/11/2026;6 - Factura B;2;121;121;71234567890124;96;20111222;Importado Dos;1;$;0,00;200,00;0,00;50,00;0,00;21,00;271,00\r\n");
+            frmMain principal = Inicio.Arrancar();
+            try
+            {
+                DatosBancos.Navegar(principal, "nvImportarVENTASAFIP");
+                var importacion = Inicio.Esperar<frmImportarVentas_AFIP>();
+                Ui.En(importacion, () => Ui.Campo<SimpleButton>(importacion, "btnImportarVentasAfip").PerformClick());
+                Inicio.Clic(importacion, () => Ui.Campo<SimpleButton>(importacion, "btnSeleccionarArchivo").PerformClick());
+                ElegirArchivo(archivo);
+                GridView vista = Ui.Campo<GridView>(importacion, "gridView1");
+                Sesion.Esperar(() => Ui.En(importacion, () => vista.RowCount == 2 ? "" : null));
+                bool controlado = Ui.En(importacion, () =>
+                {
+                    Ui.Campo<SimpleButton>(importacion, "btnControlarDatos").PerformClick();
+                    return Ui.Campo<CheckBox>(importacion, "checkBox1").Checked;
+                });
+                DatosValores.ConSi(importacion, () => Ui.Campo<SimpleButton>(importacion, "btnImportarVentasAfip").PerformClick(),
+                    () => Ui.Mensajes.Contains("Se importaron los asientos exitosamente"));
+                string[] asientos = Enumerable.Range(0, 6).Select(i => (string)DatosValores.Valor(@"SELECT fechaasiento::date || ' ' || c.cuentanombre || ' ' || principal_orig
+                    FROM asientos a JOIN cuentas c ON c.generadorid = a.id_cuenta WHERE a.idmodulo = 47 AND a.titulo LIKE '%Importado%' ORDER BY a.generadorid OFFSET @p0", i)).ToArray();
+
+                Assert.Equal("Los datos deberan ser validados previamente.", Ui.Mensajes[0]);
+                Assert.True(controlado);
+                Assert.Equal(new[] { "2026-11-10 Deudores por Ventas 1210.00", "2026-11-10 Ventas -1000.00", "2026-11-10 IVA Débito Fiscal -210.00",
+                                     "2026-11-12 Deudores por Ventas 271.00", "2026-11-12 Ventas -250.00", "2026-11-12 IVA Débito Fiscal -21.00" }, asientos);
+                Assert.Equal("1 - Factura A 2-120 Importado Uno SA", DatosValores.Valor("SELECT titulo FROM asientos WHERE titulo LIKE '%Importado Uno%' LIMIT 1"));
+                Ui.En(importacion, () => importacion.Close());
+            }
+            finally
+            {
+                Inicio.Cerrar(principal);
+                Directory.Delete(carpeta, true);
+            }
+        }
     }
 }
