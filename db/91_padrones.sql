@@ -1,14 +1,14 @@
 -- The provincial gross-income registers (padrones) the tax agencies publish each month, imported
--- for the company: ARBA's perception register into ibrutos_grupos and its withholding register
--- into ibrutos_grupos_retenciones (51_pagos.sql), AGIP's register (perceptions and withholdings in
--- one file) into padron_agip. The procedures read the register of the current month as the
--- agency names it (PadronRGSPer<MMYYYY>.txt, PadronRGSRet<MMYYYY>.txt, ARDJU008<MMYYYY>.txt)
--- from the server's registers folder, /var/lib/postgresql/padrones: a register imported again
--- replaces the rows of its month. Reading a server file needs the owner of these functions to
--- hold pg_read_server_files.
+-- for the company: ARBA's perception register into ibrutos_grupos_percepciones and its withholding
+-- register into ibrutos_grupos_retenciones (51_pagos.sql), AGIP's register (perceptions and
+-- withholdings in one file) into padron_agip. The procedures read the register of the current
+-- month as the agency names it (PadronRGSPer<MMYYYY>.txt, PadronRGSRet<MMYYYY>.txt,
+-- ARDJU008<MMYYYY>.txt) from the server's registers folder, /var/lib/postgresql/padrones: a
+-- register imported again replaces the rows of its month. Reading a server file needs the owner of
+-- these functions to hold pg_read_server_files.
 
 -- ARBA's perception register: the rate in percent of each CUIT while in force, and its group.
-CREATE TABLE ibrutos_grupos (
+CREATE TABLE ibrutos_grupos_percepciones (
     id_empresa    numeric NOT NULL,
     cuit          varchar NOT NULL,
     alicuota      numeric NOT NULL,
@@ -66,8 +66,8 @@ LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 BEGIN
     CREATE TEMP TABLE arba_per ON COMMIT DROP AS SELECT * FROM padron_arba('P');
-    DELETE FROM ibrutos_grupos g WHERE g.id_empresa = id_empresa AND g.vigenciadesde IN (SELECT DISTINCT desde FROM arba_per);
-    INSERT INTO ibrutos_grupos (id_empresa, cuit, alicuota, grupo, vigenciadesde, vigenciahasta)
+    DELETE FROM ibrutos_grupos_percepciones g WHERE g.id_empresa = id_empresa AND g.vigenciadesde IN (SELECT DISTINCT desde FROM arba_per);
+    INSERT INTO ibrutos_grupos_percepciones (id_empresa, cuit, alicuota, grupo, vigenciadesde, vigenciahasta)
     SELECT id_empresa, p.cuit, p.alicuota, p.grupo, p.desde, p.hasta FROM arba_per p;
     RETURN QUERY SELECT count(*)::integer FROM arba_per;
     DROP TABLE arba_per;

@@ -106,6 +106,7 @@ namespace Complementos.Tests
             finally
             {
                 Inicio.Cerrar(principal);
+                DatosValores.Valor("DELETE FROM asientos WHERE n_asientoglobal = @p0", asiento);
             }
         }
 
@@ -299,7 +300,7 @@ namespace Complementos.Tests
                 Assert.True(preguntado);
                 Assert.Contains("ARDJU008" + mes + ".txt", error);
                 Assert.Contains("Se realizó la importación de datos exitosamente. ", Ui.Mensajes);
-                Assert.Equal(1.5m, DatosValores.Numero("SELECT alicuota FROM ibrutos_grupos WHERE cuit = '20111111112' AND grupo = '03'"));
+                Assert.Equal(1.5m, DatosValores.Numero("SELECT alicuota FROM ibrutos_grupos_percepciones WHERE cuit = '20111111112' AND grupo = '03'"));
                 Assert.Equal(0.75m, DatosValores.Numero("SELECT alicuota FROM ibrutos_grupos_retenciones WHERE cuit = '20111111112'"));
                 Assert.Equal("PEÑA JUAN 1.00 0.50", DatosValores.Valor("SELECT razon_social || ' ' || alicuota_percepcion || ' ' || alicuota_retencion FROM padron_agip WHERE cuit = '20111111112'"));
             }
@@ -364,6 +365,7 @@ namespace Complementos.Tests
             finally
             {
                 Inicio.Cerrar(principal);
+                DatosValores.Valor("SELECT sp_Asientos_Libres_Header_Del(n) FROM (SELECT DISTINCT n_asientoglobal AS n FROM asientos WHERE idmodulo = 47 AND titulo LIKE '%Importado%') e");
                 Directory.Delete(carpeta, true);
             }
         }
