@@ -142,10 +142,8 @@ namespace Alpha.Contable.Complementos.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap _24button__18_ {
             get {
-                // The resources file with the images is not part of this program: without it the
-                // picture is left empty.
-                try { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("24button (18)", resourceCulture))); }
-                catch (global::System.Resources.MissingManifestResourceException) { return null; }
+                object obj = ResourceManager.GetObject("24button (18)", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
             }
         }
         
