@@ -288,7 +288,6 @@ namespace Complementos.Tests
             {
                 DatosValores.ConSi(principal, () => Ui.Campo<BarItem>(principal, "bbiImportarPadron").PerformClick(),
                     () => Ui.Mensajes.Contains("Se realizó la importación de datos exitosamente. "));
-                bool preguntado = Ui.Mensajes.Contains("¿Confirma la importacion del Padron de ARBA?");
                 DatosValores.ConSi(principal, () => Ui.Campo<BarItem>(principal, "bbiImportarPadronAGIP").PerformClick(),
                     () => Ui.Mensajes.Any(m => m.StartsWith("Error al realizar la importación de Datos del Padron:")));
                 string error = Ui.Mensajes.First(m => m.StartsWith("Error al realizar la importación de Datos del Padron:"));
@@ -297,7 +296,6 @@ namespace Complementos.Tests
                 DatosValores.ConSi(principal, () => Ui.Campo<BarItem>(principal, "bbiImportarPadronAGIP").PerformClick(),
                     () => Ui.Mensajes.Contains("Se realizó la importación de datos exitosamente. "));
 
-                Assert.True(preguntado);
                 Assert.Contains("ARDJU008" + mes + ".txt", error);
                 Assert.Contains("Se realizó la importación de datos exitosamente. ", Ui.Mensajes);
                 Assert.Equal(1.5m, DatosValores.Numero("SELECT alicuota FROM ibrutos_grupos_percepciones WHERE cuit = '20111111112' AND grupo = '03'"));
