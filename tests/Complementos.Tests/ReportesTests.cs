@@ -305,6 +305,7 @@ namespace Complementos.Tests
             finally
             {
                 Inicio.Cerrar(principal);
+                foreach (string nombre in new[] { "ARDJU008", "PadronRGSPer", "PadronRGSRet" }) File.Delete(Path.Combine(padrones, nombre + mes + ".txt"));
             }
         }
 
