@@ -402,8 +402,9 @@ namespace Alpha.Contable.Complementos.DA
                             // Inserto los servicios automaticos del agente
                             foreach (var servicio in serviciosAutomaticos)
                             {
-                                // Each service goes in with the Id_Agente it already carries. This
-                                // method does not copy the new agente.Generadorid into it.
+                                // The services of a new agent were made with agent 0: they take
+                                // the new agente.Generadorid.
+                                servicio.Id_Agente = agente.Generadorid;
                                 InsUpdServicioAutomatico(0, servicio, transaction);
                             }
                         }

@@ -47,7 +47,9 @@ namespace SqlServer
         public override void Cancel() { }
         public override void Prepare() { }
 
-        private bool EsProcedimiento { get { return CommandType == CommandType.StoredProcedure; } }
+        // A text that is only a procedure's name runs that procedure, as a SQL Server batch does.
+        private bool EsProcedimiento { get { return CommandType == CommandType.StoredProcedure
+            || System.Text.RegularExpressions.Regex.IsMatch(CommandText ?? "", @"^\s*(\[?dbo\]?\.)?\[?sp_\w+\]?\s*$", System.Text.RegularExpressions.RegexOptions.IgnoreCase); } }
 
         private static bool EsEntrada(SqlParameter p)
         {
