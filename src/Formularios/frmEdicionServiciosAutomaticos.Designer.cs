@@ -48,6 +48,7 @@ namespace Alpha.Contable.Complementos.Formularios
             // 
             this.label1.Location = new System.Drawing.Point(12, 15);
             this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(125, 13);
             this.label1.Text = "Servicio";
             this.lookUpServicio.Location = new System.Drawing.Point(140, 12);
             this.lookUpServicio.Name = "lookUpServicio";
@@ -63,6 +64,7 @@ namespace Alpha.Contable.Complementos.Formularios
             // 
             this.label2.Location = new System.Drawing.Point(12, 43);
             this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(125, 13);
             this.label2.Text = "Modelo de Operación";
             this.lookUpModelo.Location = new System.Drawing.Point(140, 40);
             this.lookUpModelo.Name = "lookUpModelo";
@@ -76,6 +78,7 @@ namespace Alpha.Contable.Complementos.Formularios
             // 
             this.label3.Location = new System.Drawing.Point(12, 71);
             this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(125, 13);
             this.label3.Text = "Base de Cálculo";
             this.comboBase.Location = new System.Drawing.Point(140, 68);
             this.comboBase.Name = "comboBase";
@@ -92,6 +95,7 @@ namespace Alpha.Contable.Complementos.Formularios
             // 
             this.label4.Location = new System.Drawing.Point(12, 99);
             this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(125, 13);
             this.label4.Text = "Rango Inferior";
             this.txtRangInferior.Location = new System.Drawing.Point(140, 96);
             this.txtRangInferior.Name = "txtRangInferior";
@@ -103,6 +107,7 @@ namespace Alpha.Contable.Complementos.Formularios
             // 
             this.label5.Location = new System.Drawing.Point(12, 127);
             this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(125, 13);
             this.label5.Text = "Rango Superior";
             this.txtRangSuperior.Location = new System.Drawing.Point(140, 124);
             this.txtRangSuperior.Name = "txtRangSuperior";
@@ -114,6 +119,7 @@ namespace Alpha.Contable.Complementos.Formularios
             // 
             this.label6.Location = new System.Drawing.Point(12, 155);
             this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(125, 13);
             this.label6.Text = "Porcentaje";
             this.txtPorcentaje.Location = new System.Drawing.Point(140, 152);
             this.txtPorcentaje.Name = "txtPorcentaje";
@@ -125,6 +131,7 @@ namespace Alpha.Contable.Complementos.Formularios
             // 
             this.label7.Location = new System.Drawing.Point(12, 183);
             this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(125, 13);
             this.label7.Text = "Precio Mínimo";
             this.txtPrecioMinimo.Location = new System.Drawing.Point(140, 180);
             this.txtPrecioMinimo.Name = "txtPrecioMinimo";
@@ -136,6 +143,7 @@ namespace Alpha.Contable.Complementos.Formularios
             // 
             this.label8.Location = new System.Drawing.Point(12, 211);
             this.label8.Name = "label8";
+            this.label8.Size = new System.Drawing.Size(125, 13);
             this.label8.Text = "Moneda";
             this.lookUpMoneda.Location = new System.Drawing.Point(140, 208);
             this.lookUpMoneda.Name = "lookUpMoneda";
@@ -149,6 +157,7 @@ namespace Alpha.Contable.Complementos.Formularios
             // 
             this.label9.Location = new System.Drawing.Point(12, 239);
             this.label9.Name = "label9";
+            this.label9.Size = new System.Drawing.Size(125, 13);
             this.label9.Text = "Tipo de Cambio";
             this.comboTipoCambio.Location = new System.Drawing.Point(140, 236);
             this.comboTipoCambio.Name = "comboTipoCambio";
@@ -163,6 +172,7 @@ namespace Alpha.Contable.Complementos.Formularios
             // 
             this.label10.Location = new System.Drawing.Point(12, 267);
             this.label10.Name = "label10";
+            this.label10.Size = new System.Drawing.Size(125, 13);
             this.label10.Text = "Orden";
             this.txtOrden.Location = new System.Drawing.Point(140, 264);
             this.txtOrden.Name = "txtOrden";
@@ -174,6 +184,7 @@ namespace Alpha.Contable.Complementos.Formularios
             // 
             this.label11.Location = new System.Drawing.Point(12, 295);
             this.label11.Name = "label11";
+            this.label11.Size = new System.Drawing.Size(125, 13);
             this.label11.Text = "Vigente Desde";
             this.dateDesde.Location = new System.Drawing.Point(140, 292);
             this.dateDesde.Name = "dateDesde";
@@ -184,6 +195,7 @@ namespace Alpha.Contable.Complementos.Formularios
             // 
             this.label12.Location = new System.Drawing.Point(12, 323);
             this.label12.Name = "label12";
+            this.label12.Size = new System.Drawing.Size(125, 13);
             this.label12.Text = "Vigente Hasta";
             this.dateHasta.Location = new System.Drawing.Point(140, 320);
             this.dateHasta.Name = "dateHasta";

@@ -28,7 +28,7 @@ namespace Alpha.Contable.Complementos.Formularios
 
         private void frmEdicionServiciosAutomaticos_Load(object sender, EventArgs e)
         {
-            lookUpServicio.Properties.DataSource = ServiciosDA.selectAll();
+            lookUpServicio.Properties.DataSource = ServiciosDA.SelectGrillaServicios();
             lookUpMoneda.Properties.DataSource = OtrosDA.GetMonedas();
             lookUpModelo.Properties.DataSource = OtrosDA.GetModelosOperacion();
             if (servicio == null)
