@@ -203,8 +203,9 @@ namespace Alpha.Contable.Complementos
 
             // POST
 
-            // Create a request using a URL that can receive a post. 
-            HttpWebRequest req = (HttpWebRequest)WebRequest.Create("http://ata.example/api/Agentes/GrabarAgentes");
+            // Create a request using a URL that can receive a post: the agents service's address
+            // is the setting UrlServicioAgentes of the program's .config.
+            HttpWebRequest req = (HttpWebRequest)WebRequest.Create(Properties.Settings.Default.UrlServicioAgentes);
             // Set the Method property of the request to POST.
             req.Method = "POST";
             

@@ -23,5 +23,14 @@ namespace Alpha.Contable.Complementos.Properties {
                 return ((string)(this["AlphaContableConnectionString"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://ata.example/api/Agentes/GrabarAgentes")]
+        public string UrlServicioAgentes {
+            get {
+                return ((string)(this["UrlServicioAgentes"]));
+            }
+        }
     }
 }
