@@ -397,7 +397,8 @@ LANGUAGE sql STABLE AS $$
     SELECT m.generadorid, m.idmodulo, m.idcomprobante, m.carpeta, m.fecha, m.nombre, m.numero, m.importe, m.pagado,
            m.importe - m.pagado, NULL::varchar
     FROM (SELECT h.generadorid, h.idmodulo, h.idcomprobante, h.carpeta, coalesce(h.f_comprobante, h.fechaasiento) AS fecha,
-                 nombre_comprobante(h.idcomprobante, (SELECT x.modulo FROM modulos x WHERE x.id_modulo = h.idmodulo LIMIT 1)) AS nombre,
+                 nombre_comprobante(h.idcomprobante, CASE h.idmodulo WHEN 24 THEN 'Factura' WHEN 25 THEN 'Recibo'
+                     WHEN 38 THEN 'Compra' WHEN 39 THEN 'Orden de Pago' ELSE 'Rendición de Gastos' END) AS nombre,
                  coalesce(h.n_comprobantefiscal, numero_fiscal(h.n_comprobante_letra, h.n_comprobante_sucursal, h.n_comprobante)) AS numero,
                  cuenta_corriente_importe(h) AS importe,
                  CASE h.idmodulo

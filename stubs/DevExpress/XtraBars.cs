@@ -385,7 +385,8 @@ namespace DevExpress.XtraBars
             if (editor is BaseEdit be)
             {
                 pushing = true;
-                try { be.EditValue = editValue; } finally { pushing = false; }
+                if (edit != null) edit.SinEventos = true;
+                try { be.EditValue = editValue; } finally { pushing = false; if (edit != null) edit.SinEventos = false; }
                 be.EditValueChanged += (s, e) => { if (!pushing) FromEditor(link, be.EditValue); };
             }
             editor.Click += (s, e) => OnClick(link);
@@ -421,12 +422,13 @@ namespace DevExpress.XtraBars
         void PushToEditors(BarEditItemLink except)
         {
             pushing = true;
+            if (edit != null) edit.SinEventos = true;
             try
             {
                 foreach (var l in Links.OfType<BarEditItemLink>())
                     if (l != except && l.Editor is BaseEdit be && !Equals(be.EditValue, editValue)) be.EditValue = editValue;
             }
-            finally { pushing = false; }
+            finally { pushing = false; if (edit != null) edit.SinEventos = false; }
         }
     }
 

@@ -51,7 +51,9 @@ namespace DevExpress.XtraEditors.Repository
             foreach (var o in owners.ToArray()) o.PropertiesChanged();
         }
 
-        internal void RaiseEditValueChanged(object sender) => EditValueChanged?.Invoke(sender, EventArgs.Empty);
+        // A bar item's value set by the code reaches its editor without the event, as in DevExpress.
+        internal bool SinEventos;
+        internal void RaiseEditValueChanged(object sender) { if (!SinEventos) EditValueChanged?.Invoke(sender, EventArgs.Empty); }
         internal void RaiseEditValueChanging(object sender, ChangingEventArgs e) => EditValueChanging?.Invoke(sender, e);
 
         /// <summary>Text a grid cell or row shows for a value.</summary>
