@@ -32,7 +32,7 @@ namespace Alpha.Contable.Complementos
             this.gridControl1.Location = new System.Drawing.Point(0, 0);
             this.gridControl1.MainView = this.gridView1;
             this.gridControl1.Name = "gridControl1";
-            this.gridControl1.Size = new System.Drawing.Size(874, 330);
+            this.gridControl1.Size = new System.Drawing.Size(780, 330);
             this.gridControl1.TabIndex = 0;
             this.gridControl1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.gridView1});
@@ -80,7 +80,7 @@ namespace Alpha.Contable.Complementos
             // cmdCerrar
             // 
             this.cmdCerrar.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.cmdCerrar.Location = new System.Drawing.Point(787, 338);
+            this.cmdCerrar.Location = new System.Drawing.Point(693, 338);
             this.cmdCerrar.Name = "cmdCerrar";
             this.cmdCerrar.Size = new System.Drawing.Size(75, 23);
             this.cmdCerrar.TabIndex = 4;
@@ -91,7 +91,7 @@ namespace Alpha.Contable.Complementos
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(874, 371);
+            this.ClientSize = new System.Drawing.Size(780, 371);
             this.Controls.Add(this.cmdCerrar);
             this.Controls.Add(this.cmdNuevo);
             this.Controls.Add(this.cmdOrdenPago);
