@@ -264,23 +264,6 @@ BEGIN
     RETURN QUERY SELECT cuantos;
 END $$;
 
--- What keeps a thing from being deleted: one row (id, description) per record that uses it.
--- Item 2: the role Gid of the agent Gid1 (the vouchers of the agent in the modules of that role:
--- sales and receipts for a client, purchases and payment orders for a supplier).
--- Item 12: the account Gid of the company Gid1 (the journal lines on it).
-CREATE FUNCTION sp_Integridad_Control(que_integridad_item numeric, gid numeric, gid1 numeric)
-RETURNS TABLE (generadorid numeric, "Descripcion" varchar) LANGUAGE sql STABLE AS $$
-    SELECT h.generadorid, ('Comprobante ' || coalesce(h.n_comprobantefiscal,
-               numero_fiscal(h.n_comprobante_letra, h.n_comprobante_sucursal, h.n_comprobante)))::varchar
-    FROM comprobantes_header h
-    WHERE que_integridad_item = 2 AND h.id_agente_asiento = gid1
-      AND h.idmodulo = ANY (CASE gid WHEN 2 THEN ARRAY[24, 25] WHEN 5 THEN ARRAY[38, 39] ELSE ARRAY[]::numeric[] END)
-    UNION ALL
-    SELECT a.generadorid, ('Asiento ' || a.n_asientoport)::varchar
-    FROM asientos a
-    WHERE que_integridad_item = 12 AND a.id_cuenta = gid AND a.id_empresa = gid1
-$$;
-
 -- ============================================================================================
 -- Automatic services
 -- ============================================================================================

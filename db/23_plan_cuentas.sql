@@ -229,7 +229,9 @@ $$;
 
 -- What refers to a record and keeps it from being deleted: one row per reference, with its
 -- description second. Item 12: an account (Gid) of the company (Gid1), used by journal lines,
--- bank and cash accounts, services, or by the accounts that summarise in it.
+-- bank and cash accounts, services, or by the accounts that summarise in it. Item 2: the role Gid
+-- of the agent Gid1, used by the agent's vouchers of that role's modules (sales and receipts for a
+-- client, purchases and payment orders for a supplier).
 CREATE FUNCTION sp_Integridad_Control(que_integridad_item integer, gid integer, gid1 integer)
 RETURNS TABLE (generadorid numeric, descripcion varchar) LANGUAGE sql STABLE AS $$
     SELECT min(a.n_asientoglobal), ('Asientos contables: ' || count(*))::varchar FROM asientos a
@@ -244,6 +246,12 @@ RETURNS TABLE (generadorid numeric, descripcion varchar) LANGUAGE sql STABLE AS 
     SELECT h.generadorid, ('Cuenta que sumariza en ella: ' || h.cuentanumero || ' ' || h.cuentanombre)::varchar
     FROM cuentas c JOIN cuentas h ON h.id_empresa = c.id_empresa AND h.sumarizaen = c.cuentanumero AND h.generadorid <> c.generadorid
     WHERE que_integridad_item = 12 AND c.generadorid = gid AND c.id_empresa = gid1
+    UNION ALL
+    SELECT h.generadorid, ('Comprobante ' || coalesce(h.n_comprobantefiscal,
+               numero_fiscal(h.n_comprobante_letra, h.n_comprobante_sucursal, h.n_comprobante)))::varchar
+    FROM comprobantes_header h
+    WHERE que_integridad_item = 2 AND h.id_agente_asiento = gid1
+      AND h.idmodulo = ANY (CASE gid WHEN 2 THEN ARRAY[24, 25] WHEN 5 THEN ARRAY[38, 39] ELSE ARRAY[]::numeric[] END)
 $$;
 
 -- Income-tax withholding regimes (the table is in 51_pagos.sql, loaded after this file).
