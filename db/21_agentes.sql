@@ -4,12 +4,14 @@
 -- current accounts (frmCuentaCorriente), computed from the vouchers in comprobantes_header.
 SET check_function_bodies = off;
 
+-- The provinces, numbered in alphabetical order (a new agent starts on 15).
 CREATE TABLE provincias (generadorid numeric PRIMARY KEY, provincia varchar NOT NULL);
-INSERT INTO provincias VALUES (0, 'Ciudad Autónoma de Buenos Aires'), (1, 'Buenos Aires'), (2, 'Catamarca'),
-    (3, 'Córdoba'), (4, 'Corrientes'), (5, 'Entre Ríos'), (6, 'Jujuy'), (7, 'Mendoza'), (8, 'La Rioja'),
-    (9, 'Salta'), (10, 'San Juan'), (11, 'San Luis'), (12, 'Santa Fe'), (13, 'Santiago del Estero'),
-    (14, 'Tucumán'), (16, 'Chaco'), (17, 'Chubut'), (18, 'Formosa'), (19, 'Misiones'), (20, 'Neuquén'),
-    (21, 'La Pampa'), (22, 'Río Negro'), (23, 'Santa Cruz'), (24, 'Tierra del Fuego');
+INSERT INTO provincias VALUES (1, 'Buenos Aires'), (2, 'Capital Federal'), (3, 'Catamarca'),
+    (4, 'Chaco'), (5, 'Chubut'), (6, 'Córdoba'), (7, 'Corrientes'), (8, 'Entre Ríos'), (9, 'Formosa'),
+    (10, 'Jujuy'), (11, 'La Pampa'), (12, 'La Rioja'), (13, 'Mendoza'), (14, 'Misiones'),
+    (15, 'Neuquén'), (16, 'Río Negro'), (17, 'Salta'), (18, 'San Juan'), (19, 'San Luis'),
+    (20, 'Santa Cruz'), (21, 'Santa Fe'), (22, 'Santiago del Estero'), (23, 'Tierra del Fuego'),
+    (24, 'Tucumán');
 
 CREATE TABLE paises (generadorid numeric PRIMARY KEY, pais varchar NOT NULL);
 INSERT INTO paises VALUES (1, 'Argentina'), (2, 'Uruguay'), (3, 'Brasil'), (4, 'Chile'), (5, 'Paraguay'),

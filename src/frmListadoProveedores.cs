@@ -63,6 +63,9 @@ namespace Alpha.Contable.Complementos
 
         private void cmdNuevo_Click(object sender, EventArgs e)
         {
+            // A new agent asks for the test modules' key, as the main window's Agregar does.
+            if (!General.ComprobarAccesoModulosDemo())
+                return;
             EditarProveedor(null);
         }
 

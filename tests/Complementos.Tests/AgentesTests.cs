@@ -33,11 +33,12 @@ namespace Complementos.Tests
             return Enumerable.Range(0, vista.RowCount).First(i => Equals(Convert.ToString(vista.GetRowCellValue(i, columna)), Convert.ToString(valor)));
         }
 
-        /// <summary>Starts the action on the window's thread and waits for the modal window it opens.</summary>
+        /// <summary>Starts the action on the window's thread and waits for the new modal window it opens.</summary>
         private static T Abrir<T>(Form ventana, Action accion) where T : Form
         {
+            var antes = Ui.Run(() => Application.OpenForms.OfType<T>().ToList());
             ventana.BeginInvoke(accion);
-            return Ui.Run(() => DatosValores.Esperar<T>());
+            return Sesion.Esperar(() => Ui.Run(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => !antes.Contains(f) && f.Visible)));
         }
 
         [Fact]
@@ -248,9 +249,9 @@ namespace Complementos.Tests
                 Alpha.Contable.Complementos.Properties.Settings.Default["UrlServicioAgentes"] = "http://localhost:" + puerto + "/api/Agentes/GrabarAgentes";
                 principal = DatosValores.Arrancar();
                 Sesion.Clic(principal, "bbiEnviarAATA");
-                for (int i = 0; i < 50 && !File.Exists(archivo); i++) Thread.Sleep(100);
+                JArray guardado = Sesion.Esperar(() => File.Exists(archivo) && File.ReadAllText(archivo).EndsWith("]") ? JArray.Parse(File.ReadAllText(archivo)) : null);
 
-                JObject empresa = (JObject)JArray.Parse(File.ReadAllText(archivo)).Single();
+                JObject empresa = (JObject)guardado.Single();
                 Assert.Equal(Program.Parametros.IdEmpresaOAuth, (int)empresa["IdEmpresa"]);
                 Assert.Contains(empresa["Agentes"], a => (string)a["Nombre"] == nombre && (string)a["Documento_Numero"] == documento);
             }
