@@ -77,6 +77,9 @@ namespace Complementos.Tests
                     Ui.Campo<TextEdit>(calculo, "txtPrecioMinimo").EditValue = 100m;
                     Ui.Campo<SimpleButton>(calculo, "cmdAceptar").PerformClick();
                 });
+                // The editor's dialog returns before the agent is saved: its row is in the grid.
+                var calculos = (GridView)Ui.Campo<GridControl>(agentes, "gridCalculosAutomaticos").MainView;
+                Sesion.Esperar(() => Ui.En(agentes, () => calculos.RowCount == 1 ? "" : null));
                 Ui.En(agentes, () =>
                 {
                     Ui.Campo<TextEdit>(agentes, "txtNumeroDocumento").Text = "20-12345678-6";
