@@ -91,7 +91,7 @@ namespace Complementos.Tests
                 string[] impresas = Ui.En(vistaPrevia, () => vistaPrevia.Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>()
                     .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToArray());
                 string encabezado = Ui.En(vistaPrevia, () => vistaPrevia.Text);
-                Ui.En(vistaPrevia, () => vistaPrevia.Close());
+                Ui.Run(() => { if (!vistaPrevia.IsDisposed) vistaPrevia.Close(); });
 
                 DatosBancos.Navegar(principal, "nvTransacciones");
                 string[] transacciones = Filas(principal, vista, "Asiento", "Debe", "Haber", "Observaciones", "Usuario");
