@@ -45,6 +45,7 @@ namespace Complementos.Tests
         public void UnClienteNuevoDelListadoSeGuardaConSuCalculoAutomaticoTrasCorregirElCuit()
         {
             string nombre = Nombre("Cliente Alta");
+            // The test begins behind the demo modules' gate, as the gate leaves the session once passed.
             Program.UsaModulosPrueba = true;
             frmMain principal = DatosValores.Arrancar();
             frmAgentes agentes = null;
@@ -97,6 +98,7 @@ namespace Complementos.Tests
             finally
             {
                 DatosValores.Cerrar(principal, agentes);
+                Program.UsaModulosPrueba = false;
             }
         }
 
