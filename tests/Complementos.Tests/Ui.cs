@@ -70,6 +70,8 @@ namespace Complementos.Tests
         {
             Exception error = null;
             T resultado = default(T);
+            // Under mono a window may be between two handles (a modal one made again as it shows).
+            for (int i = 0; i < 50 && !ventana.IsHandleCreated && !ventana.IsDisposed; i++) Thread.Sleep(100);
             ventana.Invoke((MethodInvoker)(() =>
             {
                 try { resultado = funcion(); }
