@@ -502,10 +502,10 @@ $$;
 -- The company's invoices (or pro-formas), newest first, with the client and the voucher's name.
 CREATE FUNCTION sp_Ventas_Header_Buscar(id_empresa numeric, esproforma integer)
 RETURNS TABLE ("Generadorid" numeric, "Fecha" timestamp, "Comprobante" varchar, "Numero" varchar, "Cliente" varchar,
-    "Carpeta" varchar, "Total" numeric, "Observaciones" varchar, "CAE" varchar, "Facturada" numeric)
+    "Carpeta" varchar, "Total" numeric, "Observaciones" varchar, "CAE" varchar, "Facturada" numeric, "Id_Agente_Asiento" numeric)
 LANGUAGE sql STABLE AS $$
     SELECT v.generadorid, v.f_comprobante, nombre_comprobante(v.idcomprobante, 'Factura'), v.n_comprobantefiscal,
-           a.nombre, v.carpeta, v.total, v.observaciones, v.nro_cae, v.id_factura_de_proforma
+           a.nombre, v.carpeta, v.total, v.observaciones, v.nro_cae, v.id_factura_de_proforma, v.id_agente_asiento
     FROM ventas_headers v LEFT JOIN agentes a ON a.generadorid = v.id_agente_asiento
     WHERE v.id_empresa = sp_Ventas_Header_Buscar.id_empresa AND v.esproforma = sp_Ventas_Header_Buscar.esproforma
     ORDER BY v.f_comprobante DESC, v.generadorid DESC

@@ -1,10 +1,7 @@
 using Alpha.Contable.Complementos.DA;
 using Alpha.Contable.Complementos.Entities;
-using Alpha.Contable.Complementos.Mappers;
 using Alpha.Contable.Complementos.Properties;
 using Alpha.Contable.Complementos.ViewModels;
-using AlphaFacturaElectronicaV1;
-using AlphaFacturaElectronicaV1.AFIP1;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;

@@ -5,20 +5,15 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraReports.UI;
 using Alpha.Contable.Complementos.Entities;
 using Alpha.Contable.Complementos.ViewModels;
 using Alpha.Util;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.DXErrorProvider;
 using Alpha.Contable.Complementos.DA;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
-using WSFEV1;
-using WSFEEXV1;
 using System.Data;
 using DevExpress.XtraBars;
 using DevExpress.XtraTab;
-using Alpha.Persistence;
 using DevExpress.Data;
 
 namespace Alpha.Contable.Complementos

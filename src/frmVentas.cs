@@ -2,28 +2,21 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Alpha.Contable.Complementos.ViewModels;
 using Alpha.Contable.Complementos.Entities;
 using Alpha.Contable.Complementos.DA;
-using Alpha.Framework;
 using Alpha.Util;
 using System.Xml.Serialization;
 using System.Data.SqlClient;
 using Alpha.Contable.Complementos.Reportes;
 using System.Security.Cryptography;
 using System.Drawing.Imaging;
-using Alpha.Contable.Complementos.WebServices.AFIP.Common;
-using Alpha.Contable.Complementos.WebServices.AFIP.Factura;
-using Alpha.Contable.Complementos.WebServices.AdministracionTributaria;
 using System.Linq.Expressions;
-using DevExpress.Xpo;
 using DevExpress.XtraPrinting;
-using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors.Controls;
-using Alpha.Forms;
-using DevExpress.XtraReports.UI;
 
 
 namespace Alpha.Contable.Complementos
@@ -341,6 +334,73 @@ namespace Alpha.Contable.Complementos
         decimal proformaFacturada = 0;
         string carpetaActual = "";
         private System.ComponentModel.IContainer components = null;
+
+        // The voucher shown (null until a new one is saved), whether it is a pro-forma and whether it
+        // is new; its lines and legends, the lists the combos offer, the refund service and the
+        // dispatch the advanced search answered.
+        Ventas_Header header;
+        bool esProforma;
+        bool crear;
+        BindingList<Ventas_Detail> listDetail;
+        BindingList<LeyendaMariaViewModel> listLeyendaMaria;
+        List<PlantillaLeyendaVentas> listPlantillas;
+        List<FormaPago> formasPago;
+        decimal idReintegroGastosTerceros;
+        string nombreReintegro;
+        string despacho;
+        List<AdelantoImpago> adelantosParaSeleccionar;
+        private delegate void del();
+
+        /// <summary>
+        /// Shows the saved voucher in the report viewer: the invoice by its journal entry, a
+        /// pro-forma (which has none) by its id.
+        /// </summary>
+        private void Imprimir()
+        {
+            var parametro = new ParametroFacturas
+            {
+                Id_Empresa = Program.IdEmpresa,
+                N_AsientoGlobal = (int)(checkProforma.Checked ? header.Generadorid : header.NumeroAsiento),
+                Flag_Terceros = listGastosIncluidos.Count > 0 ? 1 : 0,
+                Flag_Proforma = checkProforma.Checked ? 1 : 0,
+                Flag_Rendicion = 0,
+                LetraFactura = header.Letra
+            };
+            Reporte.CorrerCrystal(checkProforma.Checked ? "proformas" : "facturas", "", "Factura", parametro, true);
+        }
+
+        private void btnImprimir_Click(object sender, EventArgs e)
+        {
+            Guardar(true);
+        }
+
+        /// <summary>
+        /// The tax on bank debits and credits (service 174) the third-party expenses refunded bear:
+        /// one line of 1,2 % of them, made again on every change.
+        /// </summary>
+        private void CalcularImpuestoCheque()
+        {
+            Ventas_Detail impuesto = listDetail.Where(d => d.IdProdServ == 174).SingleOrDefault();
+            if (impuesto != null)
+            {
+                if (impuesto.Estado != Estado.Nuevo) idDetalleAEliminar.Add(impuesto.Generadorid);
+                listDetail.Remove(impuesto);
+            }
+            decimal gastos = listGastosIncluidos.Sum(g => g.Total);
+            if (gastos <= 0 || cboCliente.EditValue == null) return;
+            impuesto = new Ventas_Detail { Estado = Estado.Nuevo, Tipo = "Servicio", IdProdServ = 174, Detalle = "Impuesto al Cheque",
+                Cantidad = 1, Precio = Math.Round(gastos * 0.012m, 2), IdCliente = (int)cboCliente.EditValue,
+                Carpeta = (string)comboCarpeta.EditValue, IdSeccion = 1, Seccion = OtrosDA.NombreSeccion(1) };
+            Ventas_DetailDA.VentasCalculaImpuestosSel((int)cboCliente.EditValue, impuesto.IdProdServ, impuesto.Tipo, impuesto);
+            listDetail.Add(impuesto);
+        }
+
+        /// <summary>Puts the dispatch the advanced search chose in its box and gives the form back.</summary>
+        private void SetvalueTXT()
+        {
+            if (!string.IsNullOrEmpty(despacho)) txtDespachoABuscar.Text = despacho;
+            Enabled = true;
+        }
 
         public frmVentas(Ventas_Header header, bool esProforma)
         {
