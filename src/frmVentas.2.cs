@@ -172,9 +172,6 @@ namespace Alpha.Contable.Complementos
                     btnEliminar.Enabled = false;
                 }
 
-                btnGuardar.Visible = false;
-                btnEliminar.Visible = false;
-                btnImprimir.Visible = false;
 
 
             }
