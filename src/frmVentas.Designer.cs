@@ -223,6 +223,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl1
             // 
+            this.labelControl1.AutoSize = true;
             this.labelControl1.Text = "Cliente:";
             this.labelControl1.Location = new System.Drawing.Point(8, 8);
             this.labelControl1.Name = "labelControl1";
@@ -245,6 +246,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl2
             // 
+            this.labelControl2.AutoSize = true;
             this.labelControl2.Text = "Carpeta:";
             this.labelControl2.Location = new System.Drawing.Point(395, 8);
             this.labelControl2.Name = "labelControl2";
@@ -262,6 +264,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl3
             // 
+            this.labelControl3.AutoSize = true;
             this.labelControl3.Text = "Despacho:";
             this.labelControl3.Location = new System.Drawing.Point(610, 8);
             this.labelControl3.Name = "labelControl3";
@@ -276,6 +279,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl4
             // 
+            this.labelControl4.AutoSize = true;
             this.labelControl4.Text = "Comprobante:";
             this.labelControl4.Location = new System.Drawing.Point(8, 35);
             this.labelControl4.Name = "labelControl4";
@@ -289,6 +293,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl5
             // 
+            this.labelControl5.AutoSize = true;
             this.labelControl5.Text = "Tipo:";
             this.labelControl5.Location = new System.Drawing.Point(250, 35);
             this.labelControl5.Name = "labelControl5";
@@ -305,6 +310,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl6
             // 
+            this.labelControl6.AutoSize = true;
             this.labelControl6.Text = "Operación:";
             this.labelControl6.Location = new System.Drawing.Point(395, 35);
             this.labelControl6.Name = "labelControl6";
@@ -345,6 +351,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl7
             // 
+            this.labelControl7.AutoSize = true;
             this.labelControl7.Text = "Número:";
             this.labelControl7.Location = new System.Drawing.Point(8, 62);
             this.labelControl7.Name = "labelControl7";
@@ -376,6 +383,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl8
             // 
+            this.labelControl8.AutoSize = true;
             this.labelControl8.Text = "Fecha:";
             this.labelControl8.Location = new System.Drawing.Point(260, 62);
             this.labelControl8.Name = "labelControl8";
@@ -388,6 +396,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl9
             // 
+            this.labelControl9.AutoSize = true;
             this.labelControl9.Text = "Fecha asiento:";
             this.labelControl9.Location = new System.Drawing.Point(425, 62);
             this.labelControl9.Name = "labelControl9";
@@ -401,6 +410,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl10
             // 
+            this.labelControl10.AutoSize = true;
             this.labelControl10.Text = "Vencimiento:";
             this.labelControl10.Location = new System.Drawing.Point(630, 62);
             this.labelControl10.Name = "labelControl10";
@@ -413,12 +423,14 @@ namespace Alpha.Contable.Complementos
             // 
             // lblCAE
             // 
+            this.lblCAE.AutoSize = true;
             this.lblCAE.Text = "";
             this.lblCAE.Location = new System.Drawing.Point(825, 62);
             this.lblCAE.Name = "lblCAE";
             // 
             // lblProformaYaFacturada
             // 
+            this.lblProformaYaFacturada.AutoSize = true;
             this.lblProformaYaFacturada.Text = "Proforma ya facturada";
             this.lblProformaYaFacturada.Visible = false;
             this.lblProformaYaFacturada.Location = new System.Drawing.Point(825, 90);
@@ -426,6 +438,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl11
             // 
+            this.labelControl11.AutoSize = true;
             this.labelControl11.Text = "Moneda:";
             this.labelControl11.Location = new System.Drawing.Point(8, 89);
             this.labelControl11.Name = "labelControl11";
@@ -441,6 +454,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl12
             // 
+            this.labelControl12.AutoSize = true;
             this.labelControl12.Text = "Cotización:";
             this.labelControl12.Location = new System.Drawing.Point(180, 89);
             this.labelControl12.Name = "labelControl12";
@@ -457,6 +471,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl13
             // 
+            this.labelControl13.AutoSize = true;
             this.labelControl13.Text = "Remito:";
             this.labelControl13.Location = new System.Drawing.Point(335, 89);
             this.labelControl13.Name = "labelControl13";
@@ -469,6 +484,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl53
             // 
+            this.labelControl53.AutoSize = true;
             this.labelControl53.Text = "Sucursal a cancelar:";
             this.labelControl53.Location = new System.Drawing.Point(495, 89);
             this.labelControl53.Name = "labelControl53";
@@ -481,6 +497,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl54
             // 
+            this.labelControl54.AutoSize = true;
             this.labelControl54.Text = "Número a cancelar:";
             this.labelControl54.Location = new System.Drawing.Point(665, 89);
             this.labelControl54.Name = "labelControl54";
@@ -493,6 +510,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl14
             // 
+            this.labelControl14.AutoSize = true;
             this.labelControl14.Text = "Observaciones:";
             this.labelControl14.Location = new System.Drawing.Point(8, 116);
             this.labelControl14.Name = "labelControl14";
@@ -563,6 +581,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl15
             // 
+            this.labelControl15.AutoSize = true;
             this.labelControl15.Text = "Gastos disponibles de la carpeta (doble click para detallar):";
             this.labelControl15.Location = new System.Drawing.Point(5, 5);
             this.labelControl15.Name = "labelControl15";
@@ -593,6 +612,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl16
             // 
+            this.labelControl16.AutoSize = true;
             this.labelControl16.Text = "Gastos incluidos en la factura:";
             this.labelControl16.Location = new System.Drawing.Point(490, 5);
             this.labelControl16.Name = "labelControl16";
@@ -643,12 +663,14 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl17
             // 
+            this.labelControl17.AutoSize = true;
             this.labelControl17.Text = "Total imputado:";
             this.labelControl17.Location = new System.Drawing.Point(8, 340);
             this.labelControl17.Name = "labelControl17";
             // 
             // labelTotalImputado
             // 
+            this.labelTotalImputado.AutoSize = true;
             this.labelTotalImputado.Text = "$ 0.00";
             this.labelTotalImputado.Location = new System.Drawing.Point(100, 340);
             this.labelTotalImputado.Name = "labelTotalImputado";
@@ -684,42 +706,49 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl18
             // 
+            this.labelControl18.AutoSize = true;
             this.labelControl18.Text = "Importe";
             this.labelControl18.Location = new System.Drawing.Point(150, 8);
             this.labelControl18.Name = "labelControl18";
             // 
             // labelControl19
             // 
+            this.labelControl19.AutoSize = true;
             this.labelControl19.Text = "IVA %";
             this.labelControl19.Location = new System.Drawing.Point(250, 8);
             this.labelControl19.Name = "labelControl19";
             // 
             // labelControl20
             // 
+            this.labelControl20.AutoSize = true;
             this.labelControl20.Text = "Perc. IVA %";
             this.labelControl20.Location = new System.Drawing.Point(350, 8);
             this.labelControl20.Name = "labelControl20";
             // 
             // labelControl21
             // 
+            this.labelControl21.AutoSize = true;
             this.labelControl21.Text = "IIBB %";
             this.labelControl21.Location = new System.Drawing.Point(450, 8);
             this.labelControl21.Name = "labelControl21";
             // 
             // labelControl22
             // 
+            this.labelControl22.AutoSize = true;
             this.labelControl22.Text = "Ganancias %";
             this.labelControl22.Location = new System.Drawing.Point(550, 8);
             this.labelControl22.Name = "labelControl22";
             // 
             // labelControl23
             // 
+            this.labelControl23.AutoSize = true;
             this.labelControl23.Text = "Detalle";
             this.labelControl23.Location = new System.Drawing.Point(650, 8);
             this.labelControl23.Name = "labelControl23";
             // 
             // labelControl24
             // 
+            this.labelControl24.AutoSize = true;
             this.labelControl24.Text = "Cargo comercial:";
             this.labelControl24.Location = new System.Drawing.Point(8, 33);
             this.labelControl24.Name = "labelControl24";
@@ -782,6 +811,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl25
             // 
+            this.labelControl25.AutoSize = true;
             this.labelControl25.Text = "Cargo financiero:";
             this.labelControl25.Location = new System.Drawing.Point(8, 61);
             this.labelControl25.Name = "labelControl25";
@@ -844,6 +874,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl26
             // 
+            this.labelControl26.AutoSize = true;
             this.labelControl26.Text = "Descuento comercial:";
             this.labelControl26.Location = new System.Drawing.Point(8, 89);
             this.labelControl26.Name = "labelControl26";
@@ -906,6 +937,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl27
             // 
+            this.labelControl27.AutoSize = true;
             this.labelControl27.Text = "Descuento financiero:";
             this.labelControl27.Location = new System.Drawing.Point(8, 117);
             this.labelControl27.Name = "labelControl27";
@@ -968,6 +1000,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl28
             // 
+            this.labelControl28.AutoSize = true;
             this.labelControl28.Text = "País destino:";
             this.labelControl28.Location = new System.Drawing.Point(8, 11);
             this.labelControl28.Name = "labelControl28";
@@ -983,6 +1016,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl29
             // 
+            this.labelControl29.AutoSize = true;
             this.labelControl29.Text = "CUIT país cliente:";
             this.labelControl29.Location = new System.Drawing.Point(8, 39);
             this.labelControl29.Name = "labelControl29";
@@ -998,6 +1032,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl30
             // 
+            this.labelControl30.AutoSize = true;
             this.labelControl30.Text = "Id impositivo:";
             this.labelControl30.Location = new System.Drawing.Point(8, 67);
             this.labelControl30.Name = "labelControl30";
@@ -1010,6 +1045,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl31
             // 
+            this.labelControl31.AutoSize = true;
             this.labelControl31.Text = "Forma de pago:";
             this.labelControl31.Location = new System.Drawing.Point(8, 95);
             this.labelControl31.Name = "labelControl31";
@@ -1025,6 +1061,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl32
             // 
+            this.labelControl32.AutoSize = true;
             this.labelControl32.Text = "Incoterms:";
             this.labelControl32.Location = new System.Drawing.Point(8, 123);
             this.labelControl32.Name = "labelControl32";
@@ -1040,6 +1077,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl33
             // 
+            this.labelControl33.AutoSize = true;
             this.labelControl33.Text = "Idioma:";
             this.labelControl33.Location = new System.Drawing.Point(8, 151);
             this.labelControl33.Name = "labelControl33";
@@ -1055,6 +1093,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl34
             // 
+            this.labelControl34.AutoSize = true;
             this.labelControl34.Text = "FOB:";
             this.labelControl34.Location = new System.Drawing.Point(8, 179);
             this.labelControl34.Name = "labelControl34";
@@ -1070,6 +1109,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl35
             // 
+            this.labelControl35.AutoSize = true;
             this.labelControl35.Text = "Subtotal:";
             this.labelControl35.Location = new System.Drawing.Point(8, 553);
             this.labelControl35.Name = "labelControl35";
@@ -1084,6 +1124,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl36
             // 
+            this.labelControl36.AutoSize = true;
             this.labelControl36.Text = "Neto no gravado:";
             this.labelControl36.Location = new System.Drawing.Point(253, 553);
             this.labelControl36.Name = "labelControl36";
@@ -1098,6 +1139,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl37
             // 
+            this.labelControl37.AutoSize = true;
             this.labelControl37.Text = "Neto gravado:";
             this.labelControl37.Location = new System.Drawing.Point(498, 553);
             this.labelControl37.Name = "labelControl37";
@@ -1112,6 +1154,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl38
             // 
+            this.labelControl38.AutoSize = true;
             this.labelControl38.Text = "IVA:";
             this.labelControl38.Location = new System.Drawing.Point(743, 553);
             this.labelControl38.Name = "labelControl38";
@@ -1126,6 +1169,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl39
             // 
+            this.labelControl39.AutoSize = true;
             this.labelControl39.Text = "Perc. IVA:";
             this.labelControl39.Location = new System.Drawing.Point(8, 580);
             this.labelControl39.Name = "labelControl39";
@@ -1140,6 +1184,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl40
             // 
+            this.labelControl40.AutoSize = true;
             this.labelControl40.Text = "Perc. IIBB:";
             this.labelControl40.Location = new System.Drawing.Point(253, 580);
             this.labelControl40.Name = "labelControl40";
@@ -1154,6 +1199,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl41
             // 
+            this.labelControl41.AutoSize = true;
             this.labelControl41.Text = "Perc. Ganancias:";
             this.labelControl41.Location = new System.Drawing.Point(498, 580);
             this.labelControl41.Name = "labelControl41";
@@ -1168,6 +1214,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl42
             // 
+            this.labelControl42.AutoSize = true;
             this.labelControl42.Text = "Total:";
             this.labelControl42.Location = new System.Drawing.Point(743, 580);
             this.labelControl42.Name = "labelControl42";
@@ -1233,6 +1280,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl43
             // 
+            this.labelControl43.AutoSize = true;
             this.labelControl43.Text = "Tipo:";
             this.labelControl43.Location = new System.Drawing.Point(8, 11);
             this.labelControl43.Name = "labelControl43";
@@ -1248,6 +1296,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl44
             // 
+            this.labelControl44.AutoSize = true;
             this.labelControl44.Text = "Sección:";
             this.labelControl44.Location = new System.Drawing.Point(8, 37);
             this.labelControl44.Name = "labelControl44";
@@ -1264,6 +1313,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl45
             // 
+            this.labelControl45.AutoSize = true;
             this.labelControl45.Text = "Item:";
             this.labelControl45.Location = new System.Drawing.Point(8, 63);
             this.labelControl45.Name = "labelControl45";
@@ -1279,6 +1329,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl46
             // 
+            this.labelControl46.AutoSize = true;
             this.labelControl46.Text = "Cantidad:";
             this.labelControl46.Location = new System.Drawing.Point(8, 89);
             this.labelControl46.Name = "labelControl46";
@@ -1293,6 +1344,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl47
             // 
+            this.labelControl47.AutoSize = true;
             this.labelControl47.Text = "Importe U$S:";
             this.labelControl47.Location = new System.Drawing.Point(8, 115);
             this.labelControl47.Name = "labelControl47";
@@ -1307,6 +1359,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl48
             // 
+            this.labelControl48.AutoSize = true;
             this.labelControl48.Text = "Precio:";
             this.labelControl48.Location = new System.Drawing.Point(8, 141);
             this.labelControl48.Name = "labelControl48";
@@ -1321,6 +1374,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl49
             // 
+            this.labelControl49.AutoSize = true;
             this.labelControl49.Text = "Total:";
             this.labelControl49.Location = new System.Drawing.Point(8, 167);
             this.labelControl49.Name = "labelControl49";
@@ -1334,6 +1388,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl50
             // 
+            this.labelControl50.AutoSize = true;
             this.labelControl50.Text = "Observaciones:";
             this.labelControl50.Location = new System.Drawing.Point(8, 193);
             this.labelControl50.Name = "labelControl50";
@@ -1373,6 +1428,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl51
             // 
+            this.labelControl51.AutoSize = true;
             this.labelControl51.Text = "Adelanto:";
             this.labelControl51.Location = new System.Drawing.Point(8, 11);
             this.labelControl51.Name = "labelControl51";
@@ -1395,6 +1451,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl52
             // 
+            this.labelControl52.AutoSize = true;
             this.labelControl52.Text = "Total factura:";
             this.labelControl52.Location = new System.Drawing.Point(8, 37);
             this.labelControl52.Name = "labelControl52";
@@ -1408,6 +1465,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl55
             // 
+            this.labelControl55.AutoSize = true;
             this.labelControl55.Text = "Disponible:";
             this.labelControl55.Location = new System.Drawing.Point(8, 63);
             this.labelControl55.Name = "labelControl55";
@@ -1421,6 +1479,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl56
             // 
+            this.labelControl56.AutoSize = true;
             this.labelControl56.Text = "Importe:";
             this.labelControl56.Location = new System.Drawing.Point(8, 89);
             this.labelControl56.Name = "labelControl56";
@@ -1461,6 +1520,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl57
             // 
+            this.labelControl57.AutoSize = true;
             this.labelControl57.Text = "Dato:";
             this.labelControl57.Location = new System.Drawing.Point(8, 11);
             this.labelControl57.Name = "labelControl57";
@@ -1473,6 +1533,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl58
             // 
+            this.labelControl58.AutoSize = true;
             this.labelControl58.Text = "Valor:";
             this.labelControl58.Location = new System.Drawing.Point(8, 37);
             this.labelControl58.Name = "labelControl58";
@@ -1504,6 +1565,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl59
             // 
+            this.labelControl59.AutoSize = true;
             this.labelControl59.Text = "Plantilla:";
             this.labelControl59.Location = new System.Drawing.Point(8, 11);
             this.labelControl59.Name = "labelControl59";
@@ -1538,6 +1600,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl60
             // 
+            this.labelControl60.AutoSize = true;
             this.labelControl60.Text = "Nombre:";
             this.labelControl60.Location = new System.Drawing.Point(8, 11);
             this.labelControl60.Name = "labelControl60";
@@ -1775,6 +1838,8 @@ namespace Alpha.Contable.Complementos
             // 
             // frmVentas
             // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1000, 650);
             this.Controls.Add(this.popupIngresoNombrePlantilla);
             this.Controls.Add(this.popupElegirPlantilla);
