@@ -1,10 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Alpha.Contable.Complementos;
+using Alpha.Contable.Complementos.DA;
+using Alpha.Contable.Complementos.Entities;
 using Alpha.Contable.Complementos.Formularios;
 using Alpha.Contable.Complementos.Reportes;
+using Alpha.Contable.Complementos.ViewModels;
 using CrystalDecisions.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -66,8 +70,9 @@ namespace Complementos.Tests
                 DatosValores.DobleClick(grilla);
             }));
             frmVentas ventas = null;
-            for (int i = 0; i < 100 && Ui.Campo<object>(ventas = DatosValores.Esperar<frmVentas>(), "listDetail") == null; i++)
-                System.Threading.Thread.Sleep(100);
+            for (int i = 0; i < 100 && ventas == null; i++, System.Threading.Thread.Sleep(100))
+                ventas = Ui.Run(() => Application.OpenForms.OfType<frmVentas>().FirstOrDefault(f => f.Visible && Ui.Campo<object>(f, "listDetail") != null
+                    && Ui.Campo<Ventas_Header>(f, "header")?.Generadorid == id));
             return ventas;
         }
 
@@ -148,5 +153,135 @@ namespace Complementos.Tests
 
         [Fact]
         public void UnaProformaConDosItemsSeGuardaSeListaSeImprimeYSeElimina() => Ciclo(true);
+
+        /// <summary>A saved invoice (or pro-forma) of the client, of one line of 100 plus 21 of VAT.</summary>
+        private static decimal Factura(decimal cliente, bool proforma, DateTime fecha, string carpeta = null)
+        {
+            Seguridad.Id_Modulo = 24;
+            var header = new Ventas_Header
+            {
+                IdAgenteAsiento = (int)cliente, IdOperacion = 3, Letra = "B", Sucursal = "2", Fecha = fecha, FechaAsiento = fecha,
+                FechaVencimiento = fecha, IdMoneda = 1, Cotizacion = 1, Carpeta = carpeta, SubTotal = 100, IVA = 21, Total = 121,
+                IdComprobante = DatosValores.Numero("SELECT generadorid FROM tiposdecomprobantes WHERE codoperacion = 3")
+            };
+            var linea = new Ventas_Detail { Tipo = "Servicio", IdProdServ = Servicio("Flete"), Precio = 100, Cantidad = 1, IVA = 21, IdSeccion = 2, Seccion = "Despachos", Detalle = "Flete", IdCliente = (int)cliente };
+            Assert.True(Ui.Run(() => Ventas_HeaderDA.Insertar(0, header, new List<Ventas_Detail> { linea }, new List<GastosCarpetaViewModel>(), new List<AdelantoViewModel>(),
+                new List<LeyendaMariaViewModel>(), new List<VentasAnticipoCuentaYOrden>(), proforma, false, 0)));
+            return header.Generadorid;
+        }
+
+        private static decimal[] Listados(frmMain principal, frmListadoFacturas lista)
+        {
+            var vista = (GridView)Ui.Campo<GridControl>(lista, "gridControl1").MainView;
+            return Ui.En(lista, () => Enumerable.Range(0, vista.RowCount).Select(i => Convert.ToDecimal(vista.GetRowCellValue(i, "Generadorid"))).ToArray());
+        }
+
+        [Fact]
+        public void LosListadosDeFacturasExportacionYProformasMuestranLosComprobantes()
+        {
+            decimal cliente = DatosValores.Agente("Cliente Listados " + Guid.NewGuid().ToString("N").Substring(0, 6), 2);
+            decimal factura = Factura(cliente, false, DateTime.Today), proforma = Factura(cliente, true, DateTime.Today);
+            frmMain principal = DatosValores.Arrancar();
+            try
+            {
+                var vistos = new[] { "barButtonItem3", "barButtonItem5", "bBIBuscarProformas" }.Select(item =>
+                {
+                    Ui.En(principal, () => Ui.Campo<BarButtonItem>(principal, item).PerformClick());
+                    var lista = DatosValores.Esperar<frmListadoFacturas>();
+                    var ids = Listados(principal, lista);
+                    string titulo = Ui.En(lista, () => { string t = lista.Text; lista.Close(); return t; });
+                    return (titulo, ids);
+                }).ToList();
+
+                Assert.Equal(new[] { "Facturas de Ventas", "Facturas de Ventas", "Listado de Proformas" }, vistos.Select(v => v.titulo));
+                Assert.Contains(factura, vistos[0].ids);
+                Assert.Contains(factura, vistos[1].ids);
+                Assert.DoesNotContain(proforma, vistos[0].ids);
+                Assert.Contains(proforma, vistos[2].ids);
+                Assert.DoesNotContain(factura, vistos[2].ids);
+            }
+            finally
+            {
+                DatosValores.Cerrar(principal, Application.OpenForms.OfType<frmListadoFacturas>().ToArray());
+            }
+        }
+
+        [Fact]
+        public void FacturarCarpetasMuestraLasCarpetasYLuegoElListado()
+        {
+            decimal cliente = DatosValores.Agente("Cliente Carpeta " + Guid.NewGuid().ToString("N").Substring(0, 6), 2);
+            string carpeta = "C-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Factura(cliente, false, DateTime.Today, carpeta);
+            frmMain principal = DatosValores.Arrancar();
+            try
+            {
+                DatosValores.ClickSinEsperar(principal, Ui.Campo<BarButtonItem>(principal, "barButtonItem11"));
+                var seleccion = DatosValores.Esperar<frmSeleccionarCarpetas>();
+                var elegidas = Ui.En(seleccion, () =>
+                {
+                    var vista = (GridView)Ui.Campo<GridControl>(seleccion, "gridControl1").MainView;
+                    int fila = Enumerable.Range(0, vista.RowCount).Single(i => (string)vista.GetRowCellValue(i, "Carpeta") == carpeta);
+                    vista.SetRowCellValue(fila, "Seleccionado", true);
+                    var ticks = seleccion.CarpetasSeleccionadas;
+                    Ui.Campo<SimpleButton>(seleccion, "cmdAceptar").PerformClick();
+                    return ticks;
+                });
+                var lista = DatosValores.Esperar<frmListadoFacturas>();
+
+                Assert.Equal(new[] { carpeta }, elegidas.Select(c => c.Carpeta));
+                Assert.Equal(121m, elegidas[0].t_Facturas);
+                Assert.Equal(cliente, elegidas[0].Id_Agente);
+                Assert.Equal("Facturas de Ventas", Ui.En(lista, () => lista.Text));
+            }
+            finally
+            {
+                DatosValores.Cerrar(principal, Application.OpenForms.OfType<Form>().Where(f => f is frmListadoFacturas || f is frmSeleccionarCarpetas).ToArray());
+            }
+        }
+
+        /// <summary>
+        /// What frmVentas refuses: saving with no client nor lines (the error by the client and the
+        /// message), deleting an invoice of a closed month (the closing's reason), and deleting one
+        /// with a CAE (its button is off and the CAE shown).
+        /// </summary>
+        [Fact]
+        public void SinClienteNoSeGuardaYNoSeEliminaEnMesCerradoNiConCAE()
+        {
+            decimal cliente = DatosValores.Agente("Cliente Cerrado " + Guid.NewGuid().ToString("N").Substring(0, 6), 2);
+            DateTime marzo = new DateTime(2020, 3, 16);
+            decimal cerrada = Factura(cliente, false, marzo), conCae = Factura(cliente, false, DateTime.Today);
+            DatosValores.Valor("UPDATE ventas_header_datos SET nro_cae = '74123456789012' WHERE id_comprobante_header = @p0", conCae);
+            DatosValores.Valor("INSERT INTO cierresmensualesdefinidos (anio, mes, ventas) VALUES (2020, 3, 1)");
+            frmMain principal = DatosValores.Arrancar();
+            try
+            {
+                DatosValores.ClickSinEsperar(principal, Ui.Campo<BarButtonItem>(principal, "bBINuevaFactura"));
+                frmVentas ventas = DatosValores.Esperar<frmVentas>();
+                var lista = Ui.Ventana<frmListadoFacturas>();
+                Click(ventas, "btnGuardar");
+                for (int i = 0; i < 100 && !Ui.Mensajes.Contains("La factura debe tener al menos un item"); i++) System.Threading.Thread.Sleep(100);
+                string errorCliente = Ui.En(ventas, () => Ui.Campo<DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider>(ventas, "errorProvider").GetError(Ui.Campo<LookUpEdit>(ventas, "cboCliente")));
+                Ui.En(ventas, () => Ui.Campo<SimpleButton>(ventas, "btnCancelar").PerformClick());
+
+                ventas = Abrir(lista, cerrada);
+                Click(ventas, "btnEliminar");
+                for (int i = 0; i < 100 && !Ui.Mensajes.Any(m => m.StartsWith("El periodo")); i++) System.Threading.Thread.Sleep(100);
+                Ui.En(ventas, () => Ui.Campo<SimpleButton>(ventas, "btnCancelar").PerformClick());
+
+                ventas = Abrir(lista, conCae);
+                var cae = Ui.En(ventas, () => new object[] { Ui.Campo<SimpleButton>(ventas, "btnEliminar").Enabled, Ui.Campo<LabelControl>(ventas, "lblCAE").Text });
+                Ui.En(ventas, () => Ui.Campo<SimpleButton>(ventas, "btnCancelar").PerformClick());
+
+                Assert.Equal("Debe seleccionar el cliente", errorCliente);
+                Assert.Contains("El periodo 03/2020 está cerrado (Ventas).", Ui.Mensajes);
+                Assert.Equal(1m, DatosValores.Numero("SELECT count(*) FROM comprobantes_header WHERE generadorid = @p0", cerrada));
+                Assert.Equal(new object[] { false, "74123456789012" }, cae);
+            }
+            finally
+            {
+                DatosValores.Valor("DELETE FROM cierresmensualesdefinidos WHERE anio = 2020 AND mes = 3");
+                DatosValores.Cerrar(principal, Application.OpenForms.OfType<Form>().Where(f => f is frmVentas || f is frmListadoFacturas).ToArray());
+            }
+        }
     }
 }
