@@ -283,5 +283,37 @@ namespace Complementos.Tests
                 DatosValores.Cerrar(principal, Application.OpenForms.OfType<Form>().Where(f => f is frmVentas || f is frmListadoFacturas).ToArray());
             }
         }
+
+        [Fact]
+        public void CopiarDatosTraeLasLineasYLasObservacionesDeOtraFacturaDelCliente()
+        {
+            decimal cliente = DatosValores.Agente("Cliente Copia " + Guid.NewGuid().ToString("N").Substring(0, 6), 2);
+            decimal origen = Factura(cliente, false, DateTime.Today);
+            DatosValores.Valor("UPDATE comprobantes_header SET observaciones = 'Embarque 42' WHERE generadorid = @p0", origen);
+            frmMain principal = DatosValores.Arrancar();
+            try
+            {
+                DatosValores.ClickSinEsperar(principal, Ui.Campo<BarButtonItem>(principal, "bBINuevaFactura"));
+                frmVentas ventas = DatosValores.Esperar<frmVentas>();
+                Ui.En(ventas, () => ElegirCliente(ventas, cliente));
+                ventas.BeginInvoke((MethodInvoker)(() => Ui.Campo<SimpleButton>(ventas, "btnCopiarDatos").PerformClick()));
+                var copia = DatosValores.Esperar<frmCopiarDatosFactura>();
+                Ui.En(copia, () =>
+                {
+                    var vista = (GridView)Ui.Campo<GridControl>(copia, "gridControl1").MainView;
+                    vista.FocusedRowHandle = Enumerable.Range(0, vista.RowCount).Single(i => Convert.ToDecimal(vista.GetRowCellValue(i, "Generadorid")) == origen);
+                    Ui.Campo<SimpleButton>(copia, "cmdAceptar").PerformClick();
+                });
+                var copiado = Ui.En(ventas, () => new object[] { Ui.Campo<TextEdit>(ventas, "txtObservaciones").Text, Ui.Campo<TextEdit>(ventas, "txtTotalFactura").EditValue,
+                    Ui.Campo<System.ComponentModel.BindingList<Ventas_Detail>>(ventas, "listDetail").Single().Estado });
+                Ui.En(ventas, () => Ui.Campo<SimpleButton>(ventas, "btnCancelar").PerformClick());
+
+                Assert.Equal(new object[] { "Embarque 42", 121m, Estado.Nuevo }, copiado);
+            }
+            finally
+            {
+                DatosValores.Cerrar(principal, Application.OpenForms.OfType<Form>().Where(f => f is frmVentas || f is frmListadoFacturas).ToArray());
+            }
+        }
     }
 }
