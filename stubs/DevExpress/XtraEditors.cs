@@ -585,11 +585,10 @@ namespace DevExpress.XtraEditors
             remove { processNewValue -= value; Rebuild(); }
         }
 
-        /// <summary>EditValueChanged is raised only when the value changes, as DevExpress does.</summary>
         public object EditValue
         {
             get => editValue;
-            set { object v = value is DBNull ? null : value; bool cambia = !Equals(editValue, v); editValue = v; ShowValue(); if (cambia) OnEditValueChanged(); }
+            set { editValue = value is DBNull ? null : value; ShowValue(); OnEditValueChanged(); }
         }
 
         /// <summary>Position of the chosen row in the list (-1 when none).</summary>

@@ -217,10 +217,12 @@ namespace Complementos.Tests
             {
                 DatosValores.ClickSinEsperar(principal, Ui.Campo<BarButtonItem>(principal, "barButtonItem11"));
                 var seleccion = DatosValores.Esperar<frmSeleccionarCarpetas>();
+                var vista = (GridView)Ui.Campo<GridControl>(seleccion, "gridControl1").MainView;
+                int fila = -1;
+                for (int i = 0; i < 100 && fila < 0; i++, System.Threading.Thread.Sleep(100))
+                    fila = Ui.En(seleccion, () => Enumerable.Range(0, vista.RowCount).Where(r => (string)vista.GetRowCellValue(r, "Carpeta") == carpeta).DefaultIfEmpty(-1).Single());
                 var elegidas = Ui.En(seleccion, () =>
                 {
-                    var vista = (GridView)Ui.Campo<GridControl>(seleccion, "gridControl1").MainView;
-                    int fila = Enumerable.Range(0, vista.RowCount).Single(i => (string)vista.GetRowCellValue(i, "Carpeta") == carpeta);
                     vista.SetRowCellValue(fila, "Seleccionado", true);
                     var ticks = seleccion.CarpetasSeleccionadas;
                     Ui.Campo<SimpleButton>(seleccion, "cmdAceptar").PerformClick();
