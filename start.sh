@@ -12,5 +12,8 @@ if ! PGPASSWORD=complementos psql -h localhost -U complementos -d "$BD" -c "" 2>
 fi
 dotnet build src/Complementos.csproj -nologo -v quiet
 if [ $# -eq 0 ]; then set -- 1 1 admin; fi
-LANG=es_AR.UTF-8 MONO_IOMAP=all exec mono src/bin/Debug/net48/Complementos.exe \
+# It runs in its own folder, as on Windows, where the suite's programs it starts by name
+# (Busqueda_Avanzada.exe) are found.
+cd src/bin/Debug/net48
+LANG=es_AR.UTF-8 MONO_IOMAP=all exec mono Complementos.exe \
     "Data Source=localhost;Initial Catalog=$BD;User ID=complementos;Password=complementos;" "$@"
