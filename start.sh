@@ -10,10 +10,12 @@ BD=${COMPLEMENTOS_BD:-complementos}
 if ! PGPASSWORD=complementos psql -h localhost -U complementos -d "$BD" -c "" 2>/dev/null; then
     bash db/create.sh "$BD"
 fi
-dotnet build src/Complementos.csproj -nologo -v quiet
+dotnet build Complementos.slnx -nologo -v quiet
 if [ $# -eq 0 ]; then set -- 1 1 admin; fi
-# It runs in its own folder, as on Windows, where the suite's programs it starts by name
+# The suite's tracking program is looked for under %ProgramFiles(x86)%: its stand-in's build. The
+# program runs in its own folder, as on Windows, where the suite's programs it starts by name
 # (Busqueda_Avanzada.exe) are found.
+RAIZ=$PWD
 cd src/bin/Debug/net48
-LANG=es_AR.UTF-8 MONO_IOMAP=all exec mono Complementos.exe \
+exec env "ProgramFiles(x86)=$RAIZ/stubs/Seguimiento/bin" LANG=es_AR.UTF-8 MONO_IOMAP=all mono Complementos.exe \
     "Data Source=localhost;Initial Catalog=$BD;User ID=complementos;Password=complementos;" "$@"
