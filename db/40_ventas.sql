@@ -300,11 +300,12 @@ RETURNS TABLE ("CODIGO" numeric, "NOMBRE" varchar) LANGUAGE sql STABLE AS $$
     SELECT codigo::numeric, nombre FROM ventas_listas_exportacion WHERE lista = 'Idiomas' ORDER BY codigo::numeric
 $$;
 
--- The client's VAT condition as its short name (RI, CF, EX, MT...), and the letter of the vouchers
--- it is given; with no condition set, a final consumer's.
+-- The client's VAT condition as its short name by its AFIP code (RI, EX, CF, MT), and the letter of
+-- the vouchers it is given; with no condition set, a final consumer's.
 CREATE FUNCTION sp_Ventas_Condicion_Cliente(id_cliente numeric)
 RETURNS TABLE ("Condicion" varchar, "Letra" varchar) LANGUAGE sql STABLE AS $$
-    SELECT coalesce(nullif(c.condicion_print, ''), 'CF'), coalesce(nullif(c.comprobante_cli, ''), 'B')
+    SELECT (CASE c.codigoafip WHEN 1 THEN 'RI' WHEN 4 THEN 'EX' WHEN 6 THEN 'MT' ELSE 'CF' END)::varchar,
+           coalesce(nullif(c.comprobante_cli, ''), 'B')
     FROM (SELECT 1) x
     LEFT JOIN agentes a ON a.generadorid = id_cliente
     LEFT JOIN ivacondiciones c ON c.generadorid = a.id_condiva

@@ -34,12 +34,12 @@ namespace Complementos.Tests
             Ui.Mensajes.Clear();
         }
 
-        /// <summary>A service of the section Despachos (the first the item popup offers), with 21 % VAT to final consumers.</summary>
+        /// <summary>A service of the section Despachos (the first the item popup offers), with 21 % VAT to registered clients (as the test's are).</summary>
         private static decimal Servicio(string nombre)
         {
             decimal id = DatosValores.Numero("INSERT INTO servicios (servicio, id_seccion) VALUES (@p0, 2) RETURNING generadorid", nombre + " " + Guid.NewGuid().ToString("N").Substring(0, 6));
             DatosValores.Valor(@"INSERT INTO tablaimpuestosoperacion (impuestoid, impuestosujetos, idoperacion, tipo_concepto, idconcepto, alicuota)
-                VALUES (3, 'RI vs CF', 3, 'Servicio', @p0, 21)", id);
+                VALUES (3, 'RI vs RI', 3, 'Servicio', @p0, 21)", id);
             return id;
         }
 
