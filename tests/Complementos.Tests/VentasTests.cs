@@ -300,10 +300,13 @@ namespace Complementos.Tests
                 Ui.En(ventas, () => ElegirCliente(ventas, cliente));
                 ventas.BeginInvoke((MethodInvoker)(() => Ui.Campo<SimpleButton>(ventas, "btnCopiarDatos").PerformClick()));
                 var copia = DatosValores.Esperar<frmCopiarDatosFactura>();
+                var vista = (GridView)Ui.Campo<GridControl>(copia, "gridControl1").MainView;
+                int fila = -1;
+                for (int i = 0; i < 100 && fila < 0; i++, System.Threading.Thread.Sleep(100))
+                    fila = Ui.En(copia, () => Enumerable.Range(0, vista.RowCount).Where(r => Convert.ToDecimal(vista.GetRowCellValue(r, "Generadorid")) == origen).DefaultIfEmpty(-1).Single());
                 Ui.En(copia, () =>
                 {
-                    var vista = (GridView)Ui.Campo<GridControl>(copia, "gridControl1").MainView;
-                    vista.FocusedRowHandle = Enumerable.Range(0, vista.RowCount).Single(i => Convert.ToDecimal(vista.GetRowCellValue(i, "Generadorid")) == origen);
+                    vista.FocusedRowHandle = fila;
                     Ui.Campo<SimpleButton>(copia, "cmdAceptar").PerformClick();
                 });
                 var copiado = Ui.En(ventas, () => new object[] { Ui.Campo<TextEdit>(ventas, "txtObservaciones").Text, Ui.Campo<TextEdit>(ventas, "txtTotalFactura").EditValue,
@@ -314,7 +317,7 @@ namespace Complementos.Tests
             }
             finally
             {
-                DatosValores.Cerrar(principal, Application.OpenForms.OfType<Form>().Where(f => f is frmVentas || f is frmListadoFacturas).ToArray());
+                DatosValores.Cerrar(principal, Application.OpenForms.OfType<Form>().Where(f => f is frmVentas || f is frmListadoFacturas || f is frmCopiarDatosFactura).ToArray());
             }
         }
     }
