@@ -12,6 +12,10 @@ if ! PGPASSWORD=complementos psql -h localhost -U complementos -d "$BD" -c "" 2>
 fi
 dotnet build Complementos.slnx -nologo -v quiet
 if [ $# -eq 0 ]; then set -- 1 1 admin; fi
-# The suite's tracking program is looked for under %ProgramFiles(x86)%: its stand-in's build.
-exec env "ProgramFiles(x86)=$PWD/stubs/Seguimiento/bin" LANG=es_AR.UTF-8 MONO_IOMAP=all mono src/bin/Debug/net48/Complementos.exe \
+# The suite's tracking program is looked for under %ProgramFiles(x86)%: its stand-in's build. The
+# program runs in its own folder, as on Windows, where the suite's programs it starts by name
+# (Busqueda_Avanzada.exe) are found.
+RAIZ=$PWD
+cd src/bin/Debug/net48
+exec env "ProgramFiles(x86)=$RAIZ/stubs/Seguimiento/bin" LANG=es_AR.UTF-8 MONO_IOMAP=all mono Complementos.exe \
     "Data Source=localhost;Initial Catalog=$BD;User ID=complementos;Password=complementos;" "$@"

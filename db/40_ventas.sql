@@ -300,11 +300,12 @@ RETURNS TABLE ("CODIGO" numeric, "NOMBRE" varchar) LANGUAGE sql STABLE AS $$
     SELECT codigo::numeric, nombre FROM ventas_listas_exportacion WHERE lista = 'Idiomas' ORDER BY codigo::numeric
 $$;
 
--- The client's VAT condition as its short name (RI, CF, EX, MT...), and the letter of the vouchers
--- it is given; with no condition set, a final consumer's.
+-- The client's VAT condition as its short name by its AFIP code (RI, EX, CF, MT), and the letter of
+-- the vouchers it is given; with no condition set, a final consumer's.
 CREATE FUNCTION sp_Ventas_Condicion_Cliente(id_cliente numeric)
 RETURNS TABLE ("Condicion" varchar, "Letra" varchar) LANGUAGE sql STABLE AS $$
-    SELECT coalesce(nullif(c.condicion_print, ''), 'CF'), coalesce(nullif(c.comprobante_cli, ''), 'B')
+    SELECT (CASE c.codigoafip WHEN 1 THEN 'RI' WHEN 4 THEN 'EX' WHEN 6 THEN 'MT' ELSE 'CF' END)::varchar,
+           coalesce(nullif(c.comprobante_cli, ''), 'B')
     FROM (SELECT 1) x
     LEFT JOIN agentes a ON a.generadorid = id_cliente
     LEFT JOIN ivacondiciones c ON c.generadorid = a.id_condiva
@@ -502,10 +503,10 @@ $$;
 -- The company's invoices (or pro-formas), newest first, with the client and the voucher's name.
 CREATE FUNCTION sp_Ventas_Header_Buscar(id_empresa numeric, esproforma integer)
 RETURNS TABLE ("Generadorid" numeric, "Fecha" timestamp, "Comprobante" varchar, "Numero" varchar, "Cliente" varchar,
-    "Carpeta" varchar, "Total" numeric, "Observaciones" varchar, "CAE" varchar, "Facturada" numeric)
+    "Carpeta" varchar, "Total" numeric, "Observaciones" varchar, "CAE" varchar, "Facturada" numeric, "Id_Agente_Asiento" numeric)
 LANGUAGE sql STABLE AS $$
     SELECT v.generadorid, v.f_comprobante, nombre_comprobante(v.idcomprobante, 'Factura'), v.n_comprobantefiscal,
-           a.nombre, v.carpeta, v.total, v.observaciones, v.nro_cae, v.id_factura_de_proforma
+           a.nombre, v.carpeta, v.total, v.observaciones, v.nro_cae, v.id_factura_de_proforma, v.id_agente_asiento
     FROM ventas_headers v LEFT JOIN agentes a ON a.generadorid = v.id_agente_asiento
     WHERE v.id_empresa = sp_Ventas_Header_Buscar.id_empresa AND v.esproforma = sp_Ventas_Header_Buscar.esproforma
     ORDER BY v.f_comprobante DESC, v.generadorid DESC

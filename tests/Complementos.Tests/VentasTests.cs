@@ -1,0 +1,324 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Alpha.Contable.Complementos;
+using Alpha.Contable.Complementos.DA;
+using Alpha.Contable.Complementos.Entities;
+using Alpha.Contable.Complementos.Formularios;
+using Alpha.Contable.Complementos.Reportes;
+using Alpha.Contable.Complementos.ViewModels;
+using CrystalDecisions.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace Complementos.Tests
+{
+    public class VentasTests
+    {
+        public VentasTests()
+        {
+            BaseDeDatos.Conectar();
+            DatosValores.Cuentas();
+            foreach (string concepto in new[] { "Ventas", "IVA Débito Fiscal" })
+            {
+                DatosValores.Valor(@"INSERT INTO cuentas (id_empresa, cuentanombre, cuentanumero, imputable)
+                    SELECT 1, @p0::varchar, 'T-' || @p0::varchar, 'S' WHERE NOT EXISTS (SELECT 1 FROM cuentas WHERE cuentanombre = @p0::varchar)", concepto);
+                DatosValores.Valor(@"INSERT INTO cuentasasociadas (id_empresa, tipo, id_cuenta) SELECT 1, @p0::varchar, generadorid FROM cuentas
+                    WHERE cuentanombre = @p0::varchar AND NOT EXISTS (SELECT 1 FROM cuentasasociadas WHERE tipo = @p0::varchar)", concepto);
+            }
+            Ui.Mensajes.Clear();
+        }
+
+        /// <summary>A service of the section Despachos (the first the item popup offers), with 21 % VAT to registered clients (as the test's are).</summary>
+        private static decimal Servicio(string nombre)
+        {
+            decimal id = DatosValores.Numero("INSERT INTO servicios (servicio, id_seccion) VALUES (@p0, 2) RETURNING generadorid", nombre + " " + Guid.NewGuid().ToString("N").Substring(0, 6));
+            DatosValores.Valor(@"INSERT INTO tablaimpuestosoperacion (impuestoid, impuestosujetos, idoperacion, tipo_concepto, idconcepto, alicuota)
+                VALUES (3, 'RI vs RI', 3, 'Servicio', @p0, 21)", id);
+            return id;
+        }
+
+        private static void ElegirCliente(frmVentas ventas, decimal cliente)
+        {
+            var combo = Ui.Campo<LookUpEdit>(ventas, "cboCliente");
+            combo.EditValue = (int)cliente;
+            typeof(System.Windows.Forms.ComboBox).GetMethod("OnDropDownClosed", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(combo, new object[] { EventArgs.Empty });
+        }
+
+        private static void AgregarItem(frmVentas ventas, decimal servicio, decimal precio, decimal cantidad = 1)
+        {
+            Ui.Campo<BarButtonItem>(ventas, "btnAgregarItemDetalle").PerformClick();
+            Ui.Campo<LookUpEdit>(ventas, "comboItemDetalle").EditValue = servicio;
+            Ui.Campo<TextEdit>(ventas, "txtCantidadItem").EditValue = cantidad;
+            Ui.Campo<TextEdit>(ventas, "txtPrecioItem").EditValue = precio;
+            Ui.Campo<SimpleButton>(ventas, "btnIngresarItemDetalle").PerformClick();
+        }
+
+        /// <summary>Opens the voucher of that id from the list, as a double click on its row.</summary>
+        private static frmVentas Abrir(frmListadoFacturas lista, decimal id)
+        {
+            var grilla = Ui.Campo<GridControl>(lista, "gridControl1");
+            var vista = (GridView)grilla.MainView;
+            lista.BeginInvoke((MethodInvoker)(() =>
+            {
+                vista.FocusedRowHandle = Enumerable.Range(0, vista.RowCount).First(i => Convert.ToDecimal(vista.GetRowCellValue(i, "Generadorid")) == id);
+                DatosValores.DobleClick(grilla);
+            }));
+            frmVentas ventas = null;
+            for (int i = 0; i < 100 && ventas == null; i++, System.Threading.Thread.Sleep(100))
+                ventas = Ui.Run(() => Application.OpenForms.OfType<frmVentas>().FirstOrDefault(f => f.Visible && Ui.Campo<object>(f, "listDetail") != null
+                    && Ui.Campo<Ventas_Header>(f, "header")?.Generadorid == id));
+            return ventas;
+        }
+
+        /// <summary>Clicks a button that saves or deletes, giving the access key the first time it is asked.</summary>
+        private static void Click(Form ventana, string boton)
+        {
+            bool pedida = !Program.UsaModulosPrueba;
+            ventana.BeginInvoke((MethodInvoker)(() => Ui.Campo<SimpleButton>(ventana, boton).PerformClick()));
+            if (!pedida) return;
+            Form clave = null;
+            for (int i = 0; i < 100 && clave == null; i++, System.Threading.Thread.Sleep(100))
+                clave = Ui.Run(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Clave de Acceso" && f.Visible));
+            clave.BeginInvoke((MethodInvoker)(() =>
+            {
+                clave.Controls.OfType<TextBox>().Single().Text = "test";
+                clave.Controls.OfType<Button>().Single(b => b.Name == "okButton").PerformClick();
+            }));
+        }
+
+        /// <summary>
+        /// The whole life of a voucher made from the ribbon: two lines saved, listed, opened again
+        /// with its totals, printed to the viewer (saving it again) and deleted.
+        /// </summary>
+        private static void Ciclo(bool proforma)
+        {
+            decimal cliente = DatosValores.Agente("Cliente Ventas " + Guid.NewGuid().ToString("N").Substring(0, 6), 2);
+            decimal honorarios = Servicio("Honorarios"), gestion = Servicio("Gestion");
+            string tabla = proforma ? "prof_ventas_header" : "comprobantes_header";
+            frmMain principal = DatosValores.Arrancar();
+            try
+            {
+                DatosValores.ClickSinEsperar(principal, Ui.Campo<BarButtonItem>(principal, proforma ? "cBINuevaProforma" : "bBINuevaFactura"));
+                frmVentas ventas = DatosValores.Esperar<frmVentas>();
+                var lista = Ui.Ventana<frmListadoFacturas>();
+                Ui.En(ventas, () =>
+                {
+                    ElegirCliente(ventas, cliente);
+                    AgregarItem(ventas, honorarios, 1000);
+                    AgregarItem(ventas, gestion, 250, 2);
+                });
+                Click(ventas, "btnGuardar");
+                decimal id = 0;
+                for (int i = 0; i < 100 && id == 0; i++, System.Threading.Thread.Sleep(100))
+                    id = Convert.ToDecimal(DatosValores.Valor("SELECT coalesce(max(generadorid), 0) FROM " + tabla + " WHERE id_agente_asiento = @p0", cliente));
+                Ui.En(lista, () => { });
+
+                ventas = Abrir(lista, id);
+                object[] totales = Ui.En(ventas, () => new[] { "txtSubtotal", "txtTotalIVA", "txtTotalFactura" }.Select(t => Ui.Campo<TextEdit>(ventas, t).EditValue).ToArray());
+                Click(ventas, "btnImprimir");
+                var visor = DatosValores.Esperar<frmCrystalReporte>();
+                var parametros = Ui.En(visor, () => Ui.Campo<CrystalReportViewer>(visor, "crystalReportViewer1").ParameterFieldInfo
+                    .ToDictionary(p => p.Name, p => p.CurrentValues[0].Value));
+                Ui.En(visor, () => visor.Close());
+
+                decimal[] asiento = DatosValores.Asiento(id);
+                ventas = Abrir(lista, id);
+                Click(ventas, "btnEliminar");
+                for (int i = 0; i < 100 && DatosValores.Numero("SELECT count(*) FROM " + tabla + " WHERE generadorid = @p0", id) > 0; i++)
+                    System.Threading.Thread.Sleep(100);
+
+                string tipo = proforma ? "proforma" : "factura";
+                Assert.Contains("Se ha creado la " + tipo + " exitosamente", Ui.Mensajes);
+                Assert.Contains("Se ha modificado la " + tipo + " exitosamente", Ui.Mensajes);
+                Assert.Equal(new object[] { 1500m, 315m, 1815m }, totales.Select(Convert.ToDecimal).Cast<object>());
+                Assert.Equal(proforma ? 1 : 0, Convert.ToInt32(parametros["@Flag_Proforma"]));
+                Assert.Equal(proforma ? new[] { 0m, 0m } : new[] { 0m, 3m }, asiento);
+                Assert.Equal(0m, DatosValores.Numero("SELECT count(*) FROM " + tabla + " WHERE generadorid = @p0", id));
+                Assert.Equal(0m, DatosValores.Numero("SELECT count(*) FROM " + (proforma ? "prof_" : "") + "ventas_detail WHERE id_ventas_header = @p0", id));
+            }
+            finally
+            {
+                DatosValores.Cerrar(principal, Application.OpenForms.OfType<Form>().Where(f => f is frmVentas || f is frmListadoFacturas).ToArray());
+            }
+        }
+
+        [Fact]
+        public void UnaFacturaConDosItemsSeGuardaSeListaSeImprimeYSeElimina() => Ciclo(false);
+
+        [Fact]
+        public void UnaProformaConDosItemsSeGuardaSeListaSeImprimeYSeElimina() => Ciclo(true);
+
+        /// <summary>A saved invoice (or pro-forma) of the client, of one line of 100 plus 21 of VAT.</summary>
+        private static decimal Factura(decimal cliente, bool proforma, DateTime fecha, string carpeta = null)
+        {
+            Seguridad.Id_Modulo = 24;
+            var header = new Ventas_Header
+            {
+                IdAgenteAsiento = (int)cliente, IdOperacion = 3, Letra = "B", Sucursal = "2", Fecha = fecha, FechaAsiento = fecha,
+                FechaVencimiento = fecha, IdMoneda = 1, Cotizacion = 1, Carpeta = carpeta, SubTotal = 100, IVA = 21, Total = 121,
+                IdComprobante = DatosValores.Numero("SELECT generadorid FROM tiposdecomprobantes WHERE codoperacion = 3")
+            };
+            var linea = new Ventas_Detail { Tipo = "Servicio", IdProdServ = Servicio("Flete"), Precio = 100, Cantidad = 1, IVA = 21, IdSeccion = 2, Seccion = "Despachos", Detalle = "Flete", IdCliente = (int)cliente };
+            Assert.True(Ui.Run(() => Ventas_HeaderDA.Insertar(0, header, new List<Ventas_Detail> { linea }, new List<GastosCarpetaViewModel>(), new List<AdelantoViewModel>(),
+                new List<LeyendaMariaViewModel>(), new List<VentasAnticipoCuentaYOrden>(), proforma, false, 0)));
+            return header.Generadorid;
+        }
+
+        private static decimal[] Listados(frmMain principal, frmListadoFacturas lista)
+        {
+            var vista = (GridView)Ui.Campo<GridControl>(lista, "gridControl1").MainView;
+            return Ui.En(lista, () => Enumerable.Range(0, vista.RowCount).Select(i => Convert.ToDecimal(vista.GetRowCellValue(i, "Generadorid"))).ToArray());
+        }
+
+        [Fact]
+        public void LosListadosDeFacturasExportacionYProformasMuestranLosComprobantes()
+        {
+            decimal cliente = DatosValores.Agente("Cliente Listados " + Guid.NewGuid().ToString("N").Substring(0, 6), 2);
+            decimal factura = Factura(cliente, false, DateTime.Today), proforma = Factura(cliente, true, DateTime.Today);
+            frmMain principal = DatosValores.Arrancar();
+            try
+            {
+                var vistos = new[] { "barButtonItem3", "barButtonItem5", "bBIBuscarProformas" }.Select(item =>
+                {
+                    Ui.En(principal, () => Ui.Campo<BarButtonItem>(principal, item).PerformClick());
+                    var lista = DatosValores.Esperar<frmListadoFacturas>();
+                    var ids = Listados(principal, lista);
+                    string titulo = Ui.En(lista, () => { string t = lista.Text; lista.Close(); return t; });
+                    return (titulo, ids);
+                }).ToList();
+
+                Assert.Equal(new[] { "Facturas de Ventas", "Facturas de Ventas", "Listado de Proformas" }, vistos.Select(v => v.titulo));
+                Assert.Contains(factura, vistos[0].ids);
+                Assert.Contains(factura, vistos[1].ids);
+                Assert.DoesNotContain(proforma, vistos[0].ids);
+                Assert.Contains(proforma, vistos[2].ids);
+                Assert.DoesNotContain(factura, vistos[2].ids);
+            }
+            finally
+            {
+                DatosValores.Cerrar(principal, Application.OpenForms.OfType<frmListadoFacturas>().ToArray());
+            }
+        }
+
+        [Fact]
+        public void FacturarCarpetasMuestraLasCarpetasYLuegoElListado()
+        {
+            decimal cliente = DatosValores.Agente("Cliente Carpeta " + Guid.NewGuid().ToString("N").Substring(0, 6), 2);
+            string carpeta = "C-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Factura(cliente, false, DateTime.Today, carpeta);
+            frmMain principal = DatosValores.Arrancar();
+            try
+            {
+                DatosValores.ClickSinEsperar(principal, Ui.Campo<BarButtonItem>(principal, "barButtonItem11"));
+                var seleccion = DatosValores.Esperar<frmSeleccionarCarpetas>();
+                var vista = (GridView)Ui.Campo<GridControl>(seleccion, "gridControl1").MainView;
+                int fila = -1;
+                for (int i = 0; i < 100 && fila < 0; i++, System.Threading.Thread.Sleep(100))
+                    fila = Ui.En(seleccion, () => Enumerable.Range(0, vista.RowCount).Where(r => (string)vista.GetRowCellValue(r, "Carpeta") == carpeta).DefaultIfEmpty(-1).Single());
+                var elegidas = Ui.En(seleccion, () =>
+                {
+                    vista.SetRowCellValue(fila, "Seleccionado", true);
+                    var ticks = seleccion.CarpetasSeleccionadas;
+                    Ui.Campo<SimpleButton>(seleccion, "cmdAceptar").PerformClick();
+                    return ticks;
+                });
+                var lista = DatosValores.Esperar<frmListadoFacturas>();
+
+                Assert.Equal(new[] { carpeta }, elegidas.Select(c => c.Carpeta));
+                Assert.Equal(121m, elegidas[0].t_Facturas);
+                Assert.Equal(cliente, elegidas[0].Id_Agente);
+                Assert.Equal("Facturas de Ventas", Ui.En(lista, () => lista.Text));
+            }
+            finally
+            {
+                DatosValores.Cerrar(principal, Application.OpenForms.OfType<Form>().Where(f => f is frmListadoFacturas || f is frmSeleccionarCarpetas).ToArray());
+            }
+        }
+
+        /// <summary>
+        /// What frmVentas refuses: saving with no client nor lines (the error by the client and the
+        /// message), deleting an invoice of a closed month (the closing's reason), and deleting one
+        /// with a CAE (its button is off and the CAE shown).
+        /// </summary>
+        [Fact]
+        public void SinClienteNoSeGuardaYNoSeEliminaEnMesCerradoNiConCAE()
+        {
+            decimal cliente = DatosValores.Agente("Cliente Cerrado " + Guid.NewGuid().ToString("N").Substring(0, 6), 2);
+            DateTime marzo = new DateTime(2020, 3, 16);
+            decimal cerrada = Factura(cliente, false, marzo), conCae = Factura(cliente, false, DateTime.Today);
+            DatosValores.Valor("UPDATE ventas_header_datos SET nro_cae = '74123456789012' WHERE id_comprobante_header = @p0", conCae);
+            DatosValores.Valor("INSERT INTO cierresmensualesdefinidos (anio, mes, ventas) VALUES (2020, 3, 1)");
+            frmMain principal = DatosValores.Arrancar();
+            try
+            {
+                DatosValores.ClickSinEsperar(principal, Ui.Campo<BarButtonItem>(principal, "bBINuevaFactura"));
+                frmVentas ventas = DatosValores.Esperar<frmVentas>();
+                var lista = Ui.Ventana<frmListadoFacturas>();
+                Click(ventas, "btnGuardar");
+                for (int i = 0; i < 100 && !Ui.Mensajes.Contains("La factura debe tener al menos un item"); i++) System.Threading.Thread.Sleep(100);
+                string errorCliente = Ui.En(ventas, () => Ui.Campo<DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider>(ventas, "errorProvider").GetError(Ui.Campo<LookUpEdit>(ventas, "cboCliente")));
+                Ui.En(ventas, () => Ui.Campo<SimpleButton>(ventas, "btnCancelar").PerformClick());
+
+                ventas = Abrir(lista, cerrada);
+                Click(ventas, "btnEliminar");
+                for (int i = 0; i < 100 && !Ui.Mensajes.Any(m => m.StartsWith("El periodo")); i++) System.Threading.Thread.Sleep(100);
+                Ui.En(ventas, () => Ui.Campo<SimpleButton>(ventas, "btnCancelar").PerformClick());
+
+                ventas = Abrir(lista, conCae);
+                var cae = Ui.En(ventas, () => new object[] { Ui.Campo<SimpleButton>(ventas, "btnEliminar").Enabled, Ui.Campo<LabelControl>(ventas, "lblCAE").Text });
+                Ui.En(ventas, () => Ui.Campo<SimpleButton>(ventas, "btnCancelar").PerformClick());
+
+                Assert.Equal("Debe seleccionar el cliente", errorCliente);
+                Assert.Contains("El periodo 03/2020 está cerrado (Ventas).", Ui.Mensajes);
+                Assert.Equal(1m, DatosValores.Numero("SELECT count(*) FROM comprobantes_header WHERE generadorid = @p0", cerrada));
+                Assert.Equal(new object[] { false, "74123456789012" }, cae);
+            }
+            finally
+            {
+                DatosValores.Valor("DELETE FROM cierresmensualesdefinidos WHERE anio = 2020 AND mes = 3");
+                DatosValores.Cerrar(principal, Application.OpenForms.OfType<Form>().Where(f => f is frmVentas || f is frmListadoFacturas).ToArray());
+            }
+        }
+
+        [Fact]
+        public void CopiarDatosTraeLasLineasYLasObservacionesDeOtraFacturaDelCliente()
+        {
+            decimal cliente = DatosValores.Agente("Cliente Copia " + Guid.NewGuid().ToString("N").Substring(0, 6), 2);
+            decimal origen = Factura(cliente, false, DateTime.Today);
+            DatosValores.Valor("UPDATE comprobantes_header SET observaciones = 'Embarque 42' WHERE generadorid = @p0", origen);
+            frmMain principal = DatosValores.Arrancar();
+            try
+            {
+                DatosValores.ClickSinEsperar(principal, Ui.Campo<BarButtonItem>(principal, "bBINuevaFactura"));
+                frmVentas ventas = DatosValores.Esperar<frmVentas>();
+                Ui.En(ventas, () => ElegirCliente(ventas, cliente));
+                ventas.BeginInvoke((MethodInvoker)(() => Ui.Campo<SimpleButton>(ventas, "btnCopiarDatos").PerformClick()));
+                var copia = DatosValores.Esperar<frmCopiarDatosFactura>();
+                var vista = (GridView)Ui.Campo<GridControl>(copia, "gridControl1").MainView;
+                int fila = -1;
+                for (int i = 0; i < 100 && fila < 0; i++, System.Threading.Thread.Sleep(100))
+                    fila = Ui.En(copia, () => Enumerable.Range(0, vista.RowCount).Where(r => Convert.ToDecimal(vista.GetRowCellValue(r, "Generadorid")) == origen).DefaultIfEmpty(-1).Single());
+                Ui.En(copia, () =>
+                {
+                    vista.FocusedRowHandle = fila;
+                    Ui.Campo<SimpleButton>(copia, "cmdAceptar").PerformClick();
+                });
+                var copiado = Ui.En(ventas, () => new object[] { Ui.Campo<TextEdit>(ventas, "txtObservaciones").Text, Ui.Campo<TextEdit>(ventas, "txtTotalFactura").EditValue,
+                    Ui.Campo<System.ComponentModel.BindingList<Ventas_Detail>>(ventas, "listDetail").Single().Estado });
+                Ui.En(ventas, () => Ui.Campo<SimpleButton>(ventas, "btnCancelar").PerformClick());
+
+                Assert.Equal(new object[] { "Embarque 42", 121m, Estado.Nuevo }, copiado);
+            }
+            finally
+            {
+                DatosValores.Cerrar(principal, Application.OpenForms.OfType<Form>().Where(f => f is frmVentas || f is frmListadoFacturas || f is frmCopiarDatosFactura).ToArray());
+            }
+        }
+    }
+}
