@@ -400,14 +400,8 @@ LANGUAGE sql STABLE AS $$
       AND t.impuestosujetos = 'RI vs ' || (SELECT c."Condicion" FROM sp_Ventas_Condicion_Cliente(id_cliente) c)
 $$;
 
--- What can be billed: the services (of a section, or of all with 99); the add-on keeps no products.
-CREATE FUNCTION sp_Ventas_Conceptos_Sel(id_empresa numeric, tipo varchar, id_cond numeric,
-    id_ventas_header numeric, id_seccion numeric)
-RETURNS TABLE (generadorid numeric, "Nombre" varchar, "Id_Producto" numeric) LANGUAGE sql STABLE AS $$
-    SELECT s.generadorid, s.servicio, s.generadorid FROM servicios s
-    WHERE tipo = 'Servicio' AND (id_seccion = 99 OR coalesce(s.id_seccion, 0) = id_seccion)
-    ORDER BY s.servicio
-$$;
+-- sp_Ventas_Conceptos_Sel (the services and products that can be billed) is in 70_carpetas.sql,
+-- after the purchase lines it reads.
 
 -- The client's fixed services (A and B) at their price, in pesos at the exchange rate when priced
 -- in dollars, and its calculated service as its percentage of the FOB value in pesos; each with

@@ -428,3 +428,27 @@ LANGUAGE sql STABLE AS $$
     WHERE h.id_empresa = sp_Rep_ComprasVenta_Productos.id_empresa
     ORDER BY h.f_comprobante, m.generadorid
 $$;
+
+-- What can be billed: the services (of a section, or of all with 99); and, for 'Producto', the
+-- products the company's purchase and sale lines name, with what was bought and sold of each.
+CREATE FUNCTION sp_Ventas_Conceptos_Sel(id_empresa numeric, tipo varchar, id_cond numeric,
+    id_ventas_header numeric, id_seccion numeric)
+RETURNS TABLE (generadorid numeric, "Nombre" varchar, "Id_Producto" numeric, "Comprado" numeric, "Vendido" numeric,
+    "Stock" numeric, "UltimoMovimiento" timestamp, "Movimientos" varchar) LANGUAGE sql STABLE AS $$
+    SELECT s.generadorid, s.servicio, s.generadorid, NULL::numeric, NULL::numeric, NULL::numeric, NULL::timestamp, NULL::varchar
+    FROM servicios s
+    WHERE tipo = 'Servicio' AND (id_seccion = 99 OR coalesce(s.id_seccion, 0) = id_seccion)
+    UNION ALL
+    SELECT p.id, max(p.nombre), p.id, sum(p.comprado), sum(p.vendido), sum(p.comprado) - sum(p.vendido), max(p.fecha), 'Compras/Ventas'
+    FROM (SELECT d.id_prod_serv AS id, nullif(d.observaciones, '') AS nombre, d.cantidad AS comprado, 0 AS vendido, h.f_comprobante AS fecha
+          FROM compras_detail d JOIN comprobantes_header h ON h.generadorid = d.id_compras_header AND h.idmodulo = 38
+          WHERE d.tipo = 'Producto' AND h.id_empresa = sp_Ventas_Conceptos_Sel.id_empresa
+          UNION ALL
+          SELECT d.id_prod_serv, nullif(d.detalle, ''), 0, d.cantidad, h.f_comprobante
+          FROM ventas_detail d JOIN comprobantes_header h ON h.generadorid = d.id_ventas_header AND h.idmodulo = 24
+          WHERE d.tipo = 'Producto' AND h.id_empresa = sp_Ventas_Conceptos_Sel.id_empresa) p
+    WHERE tipo = 'Producto'
+    GROUP BY p.id
+    ORDER BY 2
+$$;
+

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Threading;
 using System.Reflection;
 using System.Windows.Forms;
 using Alpha.Contable.Complementos;
@@ -224,7 +225,12 @@ namespace Complementos.Tests
                 });
                 decimal id = DatosValores.Numero("SELECT generadorid FROM liquidaciones_header WHERE id_agente_asiento = @p0", cliente);
                 principal.BeginInvoke((MethodInvoker)(() => DatosCarpetas.DobleClick(principal, "Generadorid", (int)id, "Referencia")));
-                edicion = Sesion.Esperar(() => Ui.Run(() => Application.OpenForms.OfType<frmLiquidacion>().LastOrDefault(f => f != liquidacion && f.Visible && f.IsHandleCreated)));
+                // Under mono the dialog may make its window again just after it shows: it is looked for once more.
+                for (int i = 0; i < 2; i++)
+                {
+                    Thread.Sleep(300);
+                    edicion = Sesion.Esperar(() => Ui.Run(() => Application.OpenForms.OfType<frmLiquidacion>().LastOrDefault(f => f != liquidacion && f.Visible && f.IsHandleCreated)));
+                }
                 object[] lineas = Ui.En(edicion, () =>
                 {
                     var vista = Ui.Campo<GridView>(edicion, "gridViewDetalle");
@@ -243,6 +249,28 @@ namespace Complementos.Tests
             finally
             {
                 DatosValores.Cerrar(principal, liquidacion, edicion);
+            }
+        }
+
+        [Fact]
+        public void ElEstadoDeProductosSumaLoCompradoYLoVendidoDeCadaProducto()
+        {
+            string nombre = DatosCarpetas.Unica("Arena ");
+            int producto = new Random().Next(100000, 999999);
+            decimal compra = DatosValores.Comprobante(38, DatosValores.Agente(DatosCarpetas.Unica("Proveedor "), 5), DatosCarpetas.Unica("B 0001-"), 100, 0, DateTime.Today, null, 1);
+            DatosValores.Valor("INSERT INTO compras_detail (id_compras_header, tipo, id_prod_serv, cantidad, subtotal, observaciones) VALUES (@p0, 'Producto', @p1, 10, 100, @p2)", compra, producto, nombre);
+            decimal factura = DatosValores.Comprobante(24, DatosValores.Agente(DatosCarpetas.Unica("Cliente "), 2), DatosCarpetas.Unica("A 0002-"), 30, 0, DateTime.Today);
+            DatosValores.Valor("INSERT INTO ventas_detail (id_ventas_header, tipo, id_prod_serv, cantidad, subtotal, detalle) VALUES (@p0, 'Producto', @p1, 3, 30, @p2)", factura, producto, nombre);
+            frmMain principal = DatosValores.Arrancar();
+            try
+            {
+                object[][] filas = DatosCarpetas.Filas(principal, "nvEstadoProductos", "Nombre", "Comprado", "Vendido", "Stock");
+
+                Assert.Contains(new object[] { nombre, 10m, 3m, 7m }, filas);
+            }
+            finally
+            {
+                DatosValores.Cerrar(principal);
             }
         }
 
