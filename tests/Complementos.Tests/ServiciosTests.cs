@@ -179,6 +179,8 @@ namespace Complementos.Tests
                 MethodInfo dobleClic = typeof(frmListadoServicios).GetMethod("gridView1_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);
                 Inicio.Clic(listado, () => dobleClic.Invoke(listado, new object[] { vista, EventArgs.Empty }));
                 frmServicios servicios = Inicio.Esperar<frmServicios>();
+                // Under mono the window may show before its Load has read the service.
+                for (int i = 0; i < 100 && Ui.En(servicios, () => Ui.Campo<Servicios>(servicios, "servicio")) == null; i++) Thread.Sleep(50);
 
                 object[] leidos = Ui.En(servicios, () => new object[] {
                     servicios.Text, Ui.Campo<TextEdit>(servicios, "txtNombre").Text,
