@@ -335,14 +335,14 @@ LANGUAGE sql STABLE AS $$
            l.concepto, l.subtotal, l.iva, l.subtotal + l.iva
     FROM comprobantes_header h
     JOIN (SELECT d.id_ventas_header, d.carpeta, concepto_venta(d.tipo, d.id_prod_serv, d.detalle) AS concepto, d.subtotal,
-                 coalesce(d.iva_gral_orig, 0) AS iva, d.generadorid FROM ventas_detail d
+                 coalesce(d.iva_gral_orig, 0) AS iva, 0 AS orden, d.generadorid FROM ventas_detail d
           UNION ALL
-          SELECT t.id_ventas_header, t.carpeta, t.concepto, t.total, 0, t.generadorid FROM ventas_terceros t) l ON l.id_ventas_header = h.generadorid
+          SELECT t.id_ventas_header, t.carpeta, t.concepto, t.total, 0, 1, t.generadorid FROM ventas_terceros t) l ON l.id_ventas_header = h.generadorid
     LEFT JOIN agentes a ON a.generadorid = h.id_agente_asiento
     WHERE h.idmodulo = 24 AND h.id_empresa = sp_Rep_DetalleFacturasVentasClienteCarpeta.id_empresa
       AND h.id_agente_asiento = sp_Rep_DetalleFacturasVentasClienteCarpeta.id_cliente
       AND h.f_comprobante::date BETWEEN desdefecha::date AND hastafecha::date
-    ORDER BY h.f_comprobante, h.generadorid, l.generadorid
+    ORDER BY h.f_comprobante, h.generadorid, l.orden, l.generadorid
 $$;
 
 -- The folders (operations) with invoices of a period: 'E' those exported (invoices of letter E),

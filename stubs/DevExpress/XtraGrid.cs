@@ -1056,6 +1056,9 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (column == null || !IsValidRowHandle(rowHandle)) return null;
             int li = rows[rowHandle];
+            // The list shrank and its ListChanged has not reached the view yet (a handler before
+            // it runs a message loop that paints).
+            if (li >= data.List.Count) return null;
             object item = data.List[li];
             var pd = data.Find(column.FieldName);
             if (!column.IsUnbound) return pd?.GetValue(item);

@@ -290,7 +290,7 @@ namespace Complementos.Tests
             try
             {
                 Func<string, string[], object[][]> informe = (item, columnas) => DatosCarpetas.Filas(principal, item, new[] { "Carpeta" }.Concat(columnas).ToArray())
-                    .Where(f => (string)f[0] == carpeta).Select(f => f.Skip(1).ToArray()).ToArray();
+                    .Where(f => Equals(f[0], carpeta)).Select(f => f.Skip(1).ToArray()).ToArray();
 
                 Assert.Equal(new[] { new object[] { "Honorarios", 900m } }, informe("nvInformeDetalleProformas", new[] { "Concepto", "Importe" }));
                 Assert.Equal(new[] { new object[] { "Corindon fino", 121m }, new object[] { "Flete", 400m } }, informe("navBarItem4", new[] { "Concepto", "Total" }));

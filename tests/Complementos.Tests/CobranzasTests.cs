@@ -173,7 +173,11 @@ namespace Complementos.Tests
             for (int i = 0; i < 300; i++)
             {
                 T ventana = Application.OpenForms.OfType<T>().LastOrDefault();
-                if (ventana != null && ventana.IsHandleCreated && ventana.Visible) return ventana;
+                // A call its thread takes from the message loop, not from inside its Load: the
+                // window is filled.
+                if (ventana != null && ventana.IsHandleCreated && ventana.Visible
+                    && !Ui.En(ventana, () => new System.Diagnostics.StackTrace().GetFrames().Any(f => f.GetMethod().Name == "OnLoad")))
+                    return ventana;
                 Thread.Sleep(100);
             }
             throw new TimeoutException(typeof(T).Name + " no se abrió");

@@ -39,17 +39,7 @@ namespace Complementos.Tests
 
         public static T Esperar<T>() where T : Form
         {
-            for (int i = 0; i < 100; i++)
-            {
-                T ventana = Application.OpenForms.OfType<T>().LastOrDefault();
-                // A call its thread takes from the message loop, not from inside its Load: the
-                // window is filled.
-                if (ventana != null && ventana.IsHandleCreated && ventana.Visible
-                    && !Ui.En(ventana, () => new System.Diagnostics.StackTrace().GetFrames().Any(f => f.GetMethod().Name == "OnLoad")))
-                    return ventana;
-                Thread.Sleep(100);
-            }
-            throw new TimeoutException(typeof(T).Name + " no se abrió");
+            return DatosValores.Esperar<T>();
         }
 
         /// <summary>A click whose handler opens a modal window: it is not waited for.</summary>

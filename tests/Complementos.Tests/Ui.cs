@@ -35,6 +35,15 @@ namespace Complementos.Tests
                 var cerrador = new System.Windows.Forms.Timer { Interval = 50 };
                 cerrador.Tick += (s, e) => CerrarMensajes();
                 cerrador.Start();
+                // Mono's own text drawing may throw while it paints (LineTag.Width); its default
+                // answer to an exception of the message loop ends the program. Such a fault is
+                // shown and the loop goes on, as a user would go on past mono's error dialog;
+                // any other still ends it.
+                Application.ThreadException += (s, e) =>
+                {
+                    Console.WriteLine(e.Exception);
+                    if (e.Exception.TargetSite?.DeclaringType?.Assembly != typeof(Control).Assembly) Application.Exit();
+                };
                 listo.Set();
                 Application.Run();
                 enMarcha = false;
@@ -65,22 +74,24 @@ namespace Complementos.Tests
             return En(invocador, funcion);
         }
 
-        /// <summary>Runs the action on the thread of that window.</summary>
+        /// <summary>Runs the action on the thread of that window: the UI thread, where every window
+        /// of the program lives. The call goes through the thread's own control, which no action
+        /// closes: a call to a window that closes before it runs would never end under mono.</summary>
         public static T En<T>(Control ventana, Func<T> funcion)
         {
             Exception error = null;
             T resultado = default(T);
             // Under mono a window may be between two handles (a modal one made again as it shows).
             for (int i = 0; i < 50 && !ventana.IsHandleCreated && !ventana.IsDisposed; i++) Thread.Sleep(100);
-            ventana.Invoke((MethodInvoker)(() =>
+            Control hiloUi = invocador ?? ventana;
+            hiloUi.Invoke((MethodInvoker)(() =>
             {
                 try { resultado = funcion(); }
                 catch (Exception e) { error = e; }
             }));
             // What the action posted to the window's thread (the stand-ins refresh that way) runs
             // before the test goes on.
-            for (int i = 0; i < 3 && ventana.IsHandleCreated && !ventana.IsDisposed; i++)
-                ventana.Invoke((MethodInvoker)(() => { }));
+            for (int i = 0; i < 3; i++) hiloUi.Invoke((MethodInvoker)(() => { }));
             if (error != null) throw new Exception(error.Message, error);
             return resultado;
         }
