@@ -18,10 +18,13 @@ using Xunit;
 
 namespace Complementos.Tests
 {
-    public class VentasTests
+    public class VentasTests : IDisposable
     {
         public VentasTests()
         {
+            // Saving and deleting ask the demo modules' key: the tests begin behind that gate, as
+            // the gate leaves the session once passed.
+            Program.UsaModulosPrueba = true;
             BaseDeDatos.Conectar();
             DatosValores.Cuentas();
             foreach (string concepto in new[] { "Ventas", "IVA Débito Fiscal" })
@@ -76,20 +79,15 @@ namespace Complementos.Tests
             return ventas;
         }
 
-        /// <summary>Clicks a button that saves or deletes, giving the access key the first time it is asked.</summary>
+        /// <summary>Clicks a button that saves or deletes, without waiting for the click to end.</summary>
         private static void Click(Form ventana, string boton)
         {
-            bool pedida = !Program.UsaModulosPrueba;
             ventana.BeginInvoke((MethodInvoker)(() => Ui.Campo<SimpleButton>(ventana, boton).PerformClick()));
-            if (!pedida) return;
-            Form clave = null;
-            for (int i = 0; i < 100 && clave == null; i++, System.Threading.Thread.Sleep(100))
-                clave = Ui.Run(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Clave de Acceso" && f.Visible));
-            clave.BeginInvoke((MethodInvoker)(() =>
-            {
-                clave.Controls.OfType<TextBox>().Single().Text = "test";
-                clave.Controls.OfType<Button>().Single(b => b.Name == "okButton").PerformClick();
-            }));
+        }
+
+        public void Dispose()
+        {
+            Program.UsaModulosPrueba = false;
         }
 
         /// <summary>
