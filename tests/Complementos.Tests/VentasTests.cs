@@ -14,6 +14,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTab;
 using Xunit;
 
 namespace Complementos.Tests
@@ -280,6 +281,44 @@ namespace Complementos.Tests
             finally
             {
                 DatosValores.Valor("DELETE FROM cierresmensualesdefinidos WHERE anio = 2020 AND mes = 3");
+                DatosValores.Cerrar(principal, Application.OpenForms.OfType<Form>().Where(f => f is frmVentas || f is frmListadoFacturas).ToArray());
+            }
+        }
+
+        [Fact]
+        public void RecargarDatosSimTraeDelDespachoLosValoresDeLaLeyendaYLaCotizacion()
+        {
+            decimal cliente = DatosValores.Agente("Cliente SIM " + Guid.NewGuid().ToString("N").Substring(0, 6), 2);
+            string sufijo = Guid.NewGuid().ToString("N").Substring(0, 6), despacho = "D-" + sufijo;
+            // The company names its fields; the exchange rate is the field the code knows by its code.
+            DatosValores.Valor("INSERT INTO campos_maria VALUES ('F' || @p0, 'FOB ' || @p0), ('B' || @p0, 'Bultos ' || @p0), ('COTIZACION_PAGOS', 'COTIZACION_PAGOS') ON CONFLICT DO NOTHING", sufijo);
+            DatosValores.Valor("INSERT INTO despachos_maria VALUES (@p0, @p1, 'F' || @p2, '1500.50'), (@p0, @p1, 'COTIZACION_PAGOS', '350.25')", despacho, cliente, sufijo);
+            frmMain principal = DatosValores.Arrancar();
+            try
+            {
+                DatosValores.ClickSinEsperar(principal, Ui.Campo<BarButtonItem>(principal, "bBINuevaFactura"));
+                frmVentas ventas = DatosValores.Esperar<frmVentas>();
+                string[] vistos = Ui.En(ventas, () =>
+                {
+                    ElegirCliente(ventas, cliente);
+                    Ui.Campo<XtraTabControl>(ventas, "xtraTabControl1").SelectedTabPage = Ui.Campo<XtraTabPage>(ventas, "xtraTabPage4");
+                    foreach (string dato in new[] { "FOB " + sufijo, "COTIZACION_PAGOS", "Bultos " + sufijo })
+                    {
+                        Ui.Campo<BarButtonItem>(ventas, "btnAgregarValorMaria").PerformClick();
+                        Ui.Campo<ComboBoxEdit>(ventas, "comboDatoPopupMaria").Text = dato;
+                        Ui.Campo<SimpleButton>(ventas, "btnIngresarPopupMaria").PerformClick();
+                    }
+                    Ui.Campo<ButtonEdit>(ventas, "txtDespachoABuscar").Text = despacho;
+                    Ui.Campo<SimpleButton>(ventas, "btnRecargarDatosSIM").PerformClick();
+                    return Ui.Campo<IList<LeyendaMariaViewModel>>(ventas, "listLeyendaMaria").Select(l => l.Valor)
+                        .Concat(new[] { Ui.Campo<TextEdit>(ventas, "txtCotizacion").Text }).ToArray();
+                });
+
+                // A field the dispatch doesn't have keeps its value.
+                Assert.Equal(new[] { "1500.50", "350.25", "-", "350,25" }, vistos);
+            }
+            finally
+            {
                 DatosValores.Cerrar(principal, Application.OpenForms.OfType<Form>().Where(f => f is frmVentas || f is frmListadoFacturas).ToArray());
             }
         }
