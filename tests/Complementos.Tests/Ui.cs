@@ -83,7 +83,7 @@ namespace Complementos.Tests
             T resultado = default(T);
             // Under mono a window may be between two handles (a modal one made again as it shows).
             for (int i = 0; i < 50 && !ventana.IsHandleCreated && !ventana.IsDisposed; i++) Thread.Sleep(100);
-            Control hiloUi = invocador ?? ventana;
+            Control hiloUi = enMarcha && invocador != null ? invocador : ventana;
             hiloUi.Invoke((MethodInvoker)(() =>
             {
                 try { resultado = funcion(); }
@@ -91,7 +91,7 @@ namespace Complementos.Tests
             }));
             // What the action posted to the window's thread (the stand-ins refresh that way) runs
             // before the test goes on.
-            for (int i = 0; i < 3; i++) hiloUi.Invoke((MethodInvoker)(() => { }));
+            for (int i = 0; i < 3 && enMarcha; i++) hiloUi.Invoke((MethodInvoker)(() => { }));
             if (error != null) throw new Exception(error.Message, error);
             return resultado;
         }
