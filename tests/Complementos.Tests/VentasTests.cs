@@ -346,8 +346,11 @@ namespace Complementos.Tests
                     vista.FocusedRowHandle = fila;
                     Ui.Campo<SimpleButton>(copia, "cmdAceptar").PerformClick();
                 });
-                var copiado = Ui.En(ventas, () => new object[] { Ui.Campo<TextEdit>(ventas, "txtObservaciones").Text, Ui.Campo<TextEdit>(ventas, "txtTotalFactura").EditValue,
-                    Ui.Campo<System.ComponentModel.BindingList<Ventas_Detail>>(ventas, "listDetail").Single().Estado });
+                // The copy is made once the dialog's loop has ended.
+                object[] copiado = null;
+                for (int i = 0; i < 100 && copiado == null; i++, System.Threading.Thread.Sleep(100))
+                    copiado = Ui.En(ventas, () => Ui.Campo<System.ComponentModel.BindingList<Ventas_Detail>>(ventas, "listDetail").Select(d => new object[] {
+                        Ui.Campo<TextEdit>(ventas, "txtObservaciones").Text, Ui.Campo<TextEdit>(ventas, "txtTotalFactura").EditValue, d.Estado }).SingleOrDefault());
                 Ui.En(ventas, () => Ui.Campo<SimpleButton>(ventas, "btnCancelar").PerformClick());
 
                 Assert.Equal(new object[] { "Embarque 42", 121m, Estado.Nuevo }, copiado);
