@@ -35,15 +35,8 @@ namespace Complementos.Tests
                 var cerrador = new System.Windows.Forms.Timer { Interval = 50 };
                 cerrador.Tick += (s, e) => CerrarMensajes();
                 cerrador.Start();
-                // Mono's own text drawing may throw while it paints (LineTag.Width); its default
-                // answer to an exception of the message loop ends the program. Such a fault is
-                // shown and the loop goes on, as a user would go on past mono's error dialog;
-                // any other still ends it.
-                Application.ThreadException += (s, e) =>
-                {
-                    Console.WriteLine(e.Exception);
-                    if (e.Exception.TargetSite?.DeclaringType?.Assembly != typeof(Control).Assembly) Application.Exit();
-                };
+                Application.ThreadException -= Fallo;
+                Application.ThreadException += Fallo;
                 listo.Set();
                 Application.Run();
                 enMarcha = false;
@@ -52,6 +45,17 @@ namespace Complementos.Tests
             hilo.IsBackground = true;
             hilo.Start();
             listo.WaitOne();
+        }
+
+        /// <summary>
+        /// Mono's own text drawing may throw while it paints (LineTag.Width); its default answer to
+        /// an exception of the message loop ends the program. Such a fault is shown and the loop
+        /// goes on, as a user would go on past mono's error dialog; any other still ends it.
+        /// </summary>
+        private static void Fallo(object sender, ThreadExceptionEventArgs e)
+        {
+            Console.WriteLine(e.Exception);
+            if (e.Exception.TargetSite?.DeclaringType?.Assembly != typeof(Control).Assembly) Application.Exit();
         }
 
         /// <summary>Starts the action on the UI thread without waiting for it (for what runs a message
