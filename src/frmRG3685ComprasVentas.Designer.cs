@@ -94,11 +94,11 @@ namespace Alpha.Contable.Complementos
             this.PerformLayout();
         }
 
-        private DevExpress.XtraEditors.LabelControl lblPeriodo;
-        private DevExpress.XtraEditors.DateEdit dtePeriodo;
-        private DevExpress.XtraEditors.LabelControl lblCarpeta;
-        private DevExpress.XtraEditors.TextEdit txtCarpeta;
-        private DevExpress.XtraEditors.SimpleButton btnExportar;
-        private DevExpress.XtraEditors.SimpleButton btnSalir;
+        protected DevExpress.XtraEditors.LabelControl lblPeriodo;
+        protected DevExpress.XtraEditors.DateEdit dtePeriodo;
+        protected DevExpress.XtraEditors.LabelControl lblCarpeta;
+        protected DevExpress.XtraEditors.TextEdit txtCarpeta;
+        protected DevExpress.XtraEditors.SimpleButton btnExportar;
+        protected DevExpress.XtraEditors.SimpleButton btnSalir;
     }
 }

@@ -26,15 +26,21 @@ namespace Alpha.Contable.Complementos
             int anio = dtePeriodo.DateTime.Year;
             // The purchases of the period are gathered first: the purchase files read them.
             DataTable compras = BO.Reportes.getDatosRG3685ArmarDatosCompras(Program.IdEmpresa, mes, anio);
-            var archivos = new Dictionary<string, DataTable[]>
+            Reportes.ArchivoAFIP.Exportar(txtCarpeta.Text, dtePeriodo.DateTime, Archivos(mes, anio, compras != null));
+        }
+
+        /// <summary>The regime's files by name, with the rows of each; those of purchases only when
+        /// the period has purchases.</summary>
+        protected virtual Dictionary<string, DataTable[]> Archivos(int mes, int anio, bool hayCompras)
+        {
+            return new Dictionary<string, DataTable[]>
             {
                 { "REGINFO_CV_VENTAS_CBTE", new[] { BO.Reportes.getDatosRG3685_VENTAS(Program.IdEmpresa, mes, anio) } },
                 { "REGINFO_CV_VENTAS_ALICUOTAS", new[] { BO.Reportes.getDatosRG3685_VENTAS_ALICUOTAS(Program.IdEmpresa, mes, anio) } },
-                { "REGINFO_CV_COMPRAS_CBTE", new[] { compras == null ? null : BO.Reportes.getDatosRG3685_COMPRAS(Program.IdEmpresa, mes, anio) } },
-                { "REGINFO_CV_COMPRAS_ALICUOTAS", new[] { compras == null ? null : BO.Reportes.getDatosRG3685_COMPRAS_ALICUOTAS(Program.IdEmpresa, mes, anio) } },
-                { "REGINFO_CV_COMPRAS_IMPORTACIONES", new[] { compras == null ? null : BO.Reportes.getDatosRG3685_DESPACHOS_ALICUOTAS(Program.IdEmpresa, mes, anio) } },
+                { "REGINFO_CV_COMPRAS_CBTE", new[] { hayCompras ? BO.Reportes.getDatosRG3685_COMPRAS(Program.IdEmpresa, mes, anio) : null } },
+                { "REGINFO_CV_COMPRAS_ALICUOTAS", new[] { hayCompras ? BO.Reportes.getDatosRG3685_COMPRAS_ALICUOTAS(Program.IdEmpresa, mes, anio) : null } },
+                { "REGINFO_CV_COMPRAS_IMPORTACIONES", new[] { hayCompras ? BO.Reportes.getDatosRG3685_DESPACHOS_ALICUOTAS(Program.IdEmpresa, mes, anio) : null } },
             };
-            Reportes.ArchivoAFIP.Exportar(txtCarpeta.Text, dtePeriodo.DateTime, archivos);
         }
 
         private void btnSalir_Click(object sender, EventArgs e)
