@@ -35,6 +35,7 @@ namespace Alpha.Contable.Complementos
         /// </summary>
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmApariencia));
             this.imageCollection1 = new DevExpress.Utils.ImageCollection();            
             ((System.ComponentModel.ISupportInitialize)(this.imageCollection1)).BeginInit();            
             this.SuspendLayout();
@@ -42,6 +43,7 @@ namespace Alpha.Contable.Complementos
             // imageCollection1
             // 
             this.imageCollection1.ImageSize = new System.Drawing.Size(32, 32);
+            this.imageCollection1.ImageStream = ((DevExpress.Utils.ImageCollectionStreamer)(resources.GetObject("imageCollection1.ImageStream")));
             this.imageCollection1.Images.SetKeyName(0, "AddToLibrary_32x32.png");
             this.imageCollection1.Images.SetKeyName(1, "Edit_32x32.png");
             this.imageCollection1.Images.SetKeyName(2, "goma.png");

@@ -45,6 +45,13 @@ namespace Alpha.Contable.Complementos.Entities
         /// </summary>
         private string modulo = "";
 
+
+        public string Modulo
+        {
+            get { return modulo; }
+            set { modulo = value; }
+        }
+
         #region Propiedades
 
 
@@ -125,12 +132,6 @@ namespace Alpha.Contable.Complementos.Entities
         {
             get { return _Dias;}
             set { _Dias = value;}
-        }
-
-        public string Modulo
-        {
-            get { return modulo; }
-            set { modulo = value; }
         }
 
         #endregion 
