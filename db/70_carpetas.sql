@@ -294,11 +294,6 @@ LANGUAGE sql STABLE AS $$
     ORDER BY p.f_comprobante, p.generadorid
 $$;
 
--- The number of a voucher as printed: letter, branch and number.
-CREATE FUNCTION numero_comprobante(letra varchar, sucursal varchar, numero numeric) RETURNS varchar LANGUAGE sql IMMUTABLE AS $$
-    SELECT trim(coalesce(letra, '') || ' ' || lpad(coalesce(sucursal, '0'), 4, '0') || '-' || lpad(coalesce(numero, 0)::text, 8, '0'))
-$$;
-
 -- What a sales or pro-forma line sells: its own text, else the service's name, else its kind and id.
 CREATE FUNCTION concepto_venta(tipo varchar, id_prod_serv numeric, detalle varchar) RETURNS varchar LANGUAGE sql STABLE AS $$
     SELECT coalesce(nullif(detalle, ''), (SELECT s.servicio FROM servicios s WHERE tipo = 'Servicio' AND s.generadorid = id_prod_serv),
@@ -311,7 +306,7 @@ CREATE FUNCTION sp_Rep_Informe_Proformas_SM(id_empresa integer, desdefecha times
 RETURNS TABLE ("Cliente" varchar, "Carpeta" varchar, "Proforma" varchar, "FechaProforma" timestamp, "Concepto" varchar,
     "Cantidad" numeric, "Importe" numeric, "TipoDeCambio" numeric, "Estado" varchar, "NroFactura" varchar, "FechaFactura" timestamp)
 LANGUAGE sql STABLE AS $$
-    SELECT a.nombre, coalesce(nullif(l.carpeta, ''), p.carpeta), numero_comprobante(p.n_comprobante_letra, p.n_comprobante_sucursal, p.n_comprobante),
+    SELECT a.nombre, coalesce(nullif(l.carpeta, ''), p.carpeta), numero_fiscal(p.n_comprobante_letra, p.n_comprobante_sucursal, p.n_comprobante),
            p.f_comprobante, l.concepto, l.cantidad, l.importe, p.tipodecambio, p.estado, f.n_comprobantefiscal, f.f_comprobante
     FROM prof_ventas_header p
     JOIN (SELECT d.id_ventas_header, d.carpeta, concepto_venta(d.tipo, d.id_prod_serv, d.detalle) AS concepto, d.cantidad, d.subtotal AS importe, d.generadorid
