@@ -36,29 +36,29 @@ namespace CrystalDecisions.CrystalReports.Engine
     /// </summary>
     public class ReportDocument : Component
     {
-        private ParameterFields parameterFields = new ParameterFields();
-        private Subreports subreports = new Subreports();
-        private string name = "";
+        private ParameterFields parametros = new ParameterFields();
+        private Subreports subreportes = new Subreports();
+        private string nombre = "";
 
-        internal object DataSource { get; private set; }
-        internal string LogonUser { get; private set; }
-        internal string LogonPassword { get; private set; }
-        internal string LogonServer { get; private set; }
-        internal string LogonDatabase { get; private set; }
+        internal object Datos { get; private set; }
+        internal string Usuario { get; private set; }
+        internal string Clave { get; private set; }
+        internal string Servidor { get; private set; }
+        internal string BaseDeDatos { get; private set; }
 
         /// <summary>The template path given to Load.</summary>
         public string FileName { get; private set; }
 
         /// <summary>The template's file name without extension, or the subreport's name.</summary>
-        public string Name { get { return name; } }
+        public string Name { get { return nombre; } }
 
-        public ParameterFields ParameterFields { get { return parameterFields; } }
+        public ParameterFields ParameterFields { get { return parametros; } }
 
-        public Subreports Subreports { get { return subreports; } }
+        public Subreports Subreports { get { return subreportes; } }
 
-        internal static ReportDocument Subreport(string name)
+        internal static ReportDocument Subreporte(string nombre)
         {
-            return new ReportDocument { name = name ?? "" };
+            return new ReportDocument { nombre = nombre ?? "" };
         }
 
         /// <summary>
@@ -69,18 +69,18 @@ namespace CrystalDecisions.CrystalReports.Engine
         {
             if (filename == null)
                 throw new ArgumentNullException("filename");
-            Clear();
+            Vaciar();
             FileName = filename;
-            name = TemplateName(filename, false);
+            nombre = NombrePlantilla(filename, false);
         }
 
         public void SetParameterValue(string name, object val)
         {
-            ParameterField field = parameterFields[name];
+            ParameterField field = parametros[name];
             if (field == null)
             {
                 field = new ParameterField { Name = name };
-                parameterFields.Add(field);
+                parametros.Add(field);
             }
             field.CurrentValues.Clear();
             field.CurrentValues.Add(new ParameterDiscreteValue { Value = val });
@@ -89,26 +89,26 @@ namespace CrystalDecisions.CrystalReports.Engine
         /// <summary>Sets the parameter on the subreport of that name.</summary>
         public void SetParameterValue(string name, object val, string subreport)
         {
-            subreports.Named(subreport).SetParameterValue(name, val);
+            subreportes.Llamado(subreport).SetParameterValue(name, val);
         }
 
         /// <summary>Keeps a DataTable, DataSet, DataView or any IEnumerable of rows.</summary>
         public void SetDataSource(object dataSource)
         {
-            DataSource = dataSource;
+            Datos = dataSource;
         }
 
         public void SetDatabaseLogon(string user, string password)
         {
-            LogonUser = user;
-            LogonPassword = password;
+            Usuario = user;
+            Clave = password;
         }
 
         public void SetDatabaseLogon(string user, string password, string server, string database)
         {
             SetDatabaseLogon(user, password);
-            LogonServer = server;
-            LogonDatabase = database;
+            Servidor = server;
+            BaseDeDatos = database;
         }
 
         /// <summary>Writes the template name, parameters and data rows to the file as plain text.</summary>
@@ -116,15 +116,15 @@ namespace CrystalDecisions.CrystalReports.Engine
         {
             if (fileName == null)
                 throw new ArgumentNullException("fileName");
-            File.WriteAllText(fileName, Describe(formatType), Encoding.UTF8);
+            File.WriteAllText(fileName, Describir(formatType), Encoding.UTF8);
         }
 
         /// <summary>Lets go of the template, parameters, subreports and data.</summary>
         public void Close()
         {
-            Clear();
+            Vaciar();
             FileName = null;
-            name = "";
+            nombre = "";
         }
 
         protected override void Dispose(bool disposing)
@@ -134,110 +134,110 @@ namespace CrystalDecisions.CrystalReports.Engine
             base.Dispose(disposing);
         }
 
-        private void Clear()
+        private void Vaciar()
         {
-            parameterFields = new ParameterFields();
-            subreports = new Subreports();
-            DataSource = null;
+            parametros = new ParameterFields();
+            subreportes = new Subreports();
+            Datos = null;
         }
 
         /// <summary>The last part of a path, split on either slash (the code's paths use '\').</summary>
-        internal static string TemplateName(string path, bool withExtension)
+        internal static string NombrePlantilla(string ruta, bool conExtension)
         {
-            if (string.IsNullOrEmpty(path))
+            if (string.IsNullOrEmpty(ruta))
                 return "";
-            string file = path.Substring(path.LastIndexOfAny(new[] { '\\', '/' }) + 1);
-            if (withExtension)
-                return file;
-            int dot = file.LastIndexOf('.');
-            return dot > 0 ? file.Substring(0, dot) : file;
+            string archivo = ruta.Substring(ruta.LastIndexOfAny(new[] { '\\', '/' }) + 1);
+            if (conExtension)
+                return archivo;
+            int punto = archivo.LastIndexOf('.');
+            return punto > 0 ? archivo.Substring(0, punto) : archivo;
         }
 
         /// <summary>The data source as tables: a DataSet's tables, or one table of the rows.</summary>
-        internal static List<DataTable> Tables(object source)
+        internal static List<DataTable> Tablas(object origen)
         {
-            var tables = new List<DataTable>();
-            if (source == null)
-                return tables;
-            if (source is DataSet)
-                tables.AddRange(((DataSet)source).Tables.Cast<DataTable>());
-            else if (source is DataTable)
-                tables.Add((DataTable)source);
-            else if (source is DataView)
-                tables.Add(((DataView)source).ToTable());
-            else if (source is IEnumerable && !(source is string))
-                tables.Add(TableOf((IEnumerable)source));
+            var tablas = new List<DataTable>();
+            if (origen == null)
+                return tablas;
+            if (origen is DataSet)
+                tablas.AddRange(((DataSet)origen).Tables.Cast<DataTable>());
+            else if (origen is DataTable)
+                tablas.Add((DataTable)origen);
+            else if (origen is DataView)
+                tablas.Add(((DataView)origen).ToTable());
+            else if (origen is IEnumerable && !(origen is string))
+                tablas.Add(TablaDe((IEnumerable)origen));
             else
-                tables.Add(TableOf(new[] { source }));
-            return tables;
+                tablas.Add(TablaDe(new[] { origen }));
+            return tablas;
         }
 
         /// <summary>A table with a column per public property of the items (or one "Valor" column for simple values).</summary>
-        private static DataTable TableOf(IEnumerable items)
+        private static DataTable TablaDe(IEnumerable elementos)
         {
-            var list = items.Cast<object>().ToList();
-            var table = new DataTable("Datos");
-            object first = list.FirstOrDefault(i => i != null);
-            PropertyDescriptorCollection props = null;
-            if (first != null && !(first is string) && !first.GetType().IsPrimitive
-                && !(first is decimal) && !(first is DateTime))
-                props = TypeDescriptor.GetProperties(first);
-            if (props == null || props.Count == 0)
+            var lista = elementos.Cast<object>().ToList();
+            var tabla = new DataTable("Datos");
+            object primero = lista.FirstOrDefault(i => i != null);
+            PropertyDescriptorCollection propiedades = null;
+            if (primero != null && !(primero is string) && !primero.GetType().IsPrimitive
+                && !(primero is decimal) && !(primero is DateTime))
+                propiedades = TypeDescriptor.GetProperties(primero);
+            if (propiedades == null || propiedades.Count == 0)
             {
-                table.Columns.Add("Valor", typeof(object));
-                foreach (object item in list)
-                    table.Rows.Add(item ?? DBNull.Value);
-                return table;
+                tabla.Columns.Add("Valor", typeof(object));
+                foreach (object elemento in lista)
+                    tabla.Rows.Add(elemento ?? DBNull.Value);
+                return tabla;
             }
-            foreach (PropertyDescriptor p in props)
-                table.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
-            foreach (object item in list)
+            foreach (PropertyDescriptor p in propiedades)
+                tabla.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
+            foreach (object elemento in lista)
             {
-                DataRow row = table.NewRow();
-                if (item != null)
-                    foreach (PropertyDescriptor p in props)
-                        row[p.Name] = p.GetValue(item) ?? DBNull.Value;
-                table.Rows.Add(row);
+                DataRow fila = tabla.NewRow();
+                if (elemento != null)
+                    foreach (PropertyDescriptor p in propiedades)
+                        fila[p.Name] = p.GetValue(elemento) ?? DBNull.Value;
+                tabla.Rows.Add(fila);
             }
-            return table;
+            return tabla;
         }
 
-        internal static string Text(object value)
+        internal static string Texto(object valor)
         {
-            return value == null || value is DBNull ? "" : Convert.ToString(value, CultureInfo.CurrentCulture);
+            return valor == null || valor is DBNull ? "" : Convert.ToString(valor, CultureInfo.CurrentCulture);
         }
 
         /// <summary>What the export writes.</summary>
-        internal string Describe(ExportFormatType formatType)
+        internal string Describir(ExportFormatType formato)
         {
-            var sb = new StringBuilder();
-            sb.AppendLine("Reporte: " + TemplateName(FileName, true));
-            sb.AppendLine("Plantilla: " + FileName);
-            sb.AppendLine("Formato pedido: " + formatType + " (vista simple en texto: la plantilla no se dibuja)");
-            if (LogonUser != null)
-                sb.AppendLine("Usuario de base de datos: " + LogonUser
-                              + (LogonServer != null ? " en " + LogonServer + "/" + LogonDatabase : ""));
-            AppendParameters(sb, "Parámetros", parameterFields);
-            foreach (ReportDocument sub in subreports.All.Where(r => r.ParameterFields.Count > 0))
-                AppendParameters(sb, "Subreporte " + sub.Name, sub.ParameterFields);
-            List<DataTable> tables = Tables(DataSource);
-            if (tables.Count == 0)
-                sb.AppendLine("Datos: ninguno");
-            foreach (DataTable t in tables)
+            var texto = new StringBuilder();
+            texto.AppendLine("Reporte: " + NombrePlantilla(FileName, true));
+            texto.AppendLine("Plantilla: " + FileName);
+            texto.AppendLine("Formato pedido: " + formato + " (vista simple en texto: la plantilla no se dibuja)");
+            if (Usuario != null)
+                texto.AppendLine("Usuario de base de datos: " + Usuario
+                              + (Servidor != null ? " en " + Servidor + "/" + BaseDeDatos : ""));
+            AgregarParametros(texto, "Parámetros", parametros);
+            foreach (ReportDocument sub in subreportes.Todos.Where(r => r.ParameterFields.Count > 0))
+                AgregarParametros(texto, "Subreporte " + sub.Name, sub.ParameterFields);
+            List<DataTable> tablas = Tablas(Datos);
+            if (tablas.Count == 0)
+                texto.AppendLine("Datos: ninguno");
+            foreach (DataTable t in tablas)
             {
-                sb.AppendLine("Datos: " + t.TableName + " (" + t.Rows.Count + " filas)");
-                sb.AppendLine(string.Join("\t", t.Columns.Cast<DataColumn>().Select(c => c.ColumnName)));
+                texto.AppendLine("Datos: " + t.TableName + " (" + t.Rows.Count + " filas)");
+                texto.AppendLine(string.Join("\t", t.Columns.Cast<DataColumn>().Select(c => c.ColumnName)));
                 foreach (DataRow r in t.Rows)
-                    sb.AppendLine(string.Join("\t", r.ItemArray.Select(Text)));
+                    texto.AppendLine(string.Join("\t", r.ItemArray.Select(Texto)));
             }
-            return sb.ToString();
+            return texto.ToString();
         }
 
-        private static void AppendParameters(StringBuilder sb, string title, ParameterFields fields)
+        private static void AgregarParametros(StringBuilder texto, string titulo, ParameterFields campos)
         {
-            sb.AppendLine(title + ":");
-            foreach (ParameterField f in fields)
-                sb.AppendLine("  " + f.Name + " = " + f.CurrentValues);
+            texto.AppendLine(titulo + ":");
+            foreach (ParameterField f in campos)
+                texto.AppendLine("  " + f.Name + " = " + f.CurrentValues);
         }
     }
 
@@ -248,7 +248,7 @@ namespace CrystalDecisions.CrystalReports.Engine
     /// </summary>
     public class Subreports
     {
-        private readonly List<ReportDocument> list = new List<ReportDocument>();
+        private readonly List<ReportDocument> lista = new List<ReportDocument>();
 
         public ReportDocument this[int index]
         {
@@ -256,23 +256,23 @@ namespace CrystalDecisions.CrystalReports.Engine
             {
                 if (index < 0)
                     throw new ArgumentOutOfRangeException("index");
-                while (list.Count <= index)
-                    list.Add(ReportDocument.Subreport("Subreport" + list.Count));
-                return list[index];
+                while (lista.Count <= index)
+                    lista.Add(ReportDocument.Subreporte("Subreport" + lista.Count));
+                return lista[index];
             }
         }
 
-        internal ReportDocument Named(string name)
+        internal ReportDocument Llamado(string nombre)
         {
-            ReportDocument sub = list.FirstOrDefault(s => s.Name == name);
+            ReportDocument sub = lista.FirstOrDefault(s => s.Name == nombre);
             if (sub == null)
             {
-                sub = ReportDocument.Subreport(name);
-                list.Add(sub);
+                sub = ReportDocument.Subreporte(nombre);
+                lista.Add(sub);
             }
             return sub;
         }
 
-        internal IEnumerable<ReportDocument> All { get { return list; } }
+        internal IEnumerable<ReportDocument> Todos { get { return lista; } }
     }
 }

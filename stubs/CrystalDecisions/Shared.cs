@@ -54,11 +54,11 @@ namespace CrystalDecisions.Shared
     /// <summary>A parameter by name with its current values.</summary>
     public class ParameterField
     {
-        private readonly ParameterValues currentValues = new ParameterValues();
+        private readonly ParameterValues valoresActuales = new ParameterValues();
 
         public string Name { get; set; }
 
-        public ParameterValues CurrentValues { get { return currentValues; } }
+        public ParameterValues CurrentValues { get { return valoresActuales; } }
     }
 
     /// <summary>The parameters of a report, in the order they were added.</summary>

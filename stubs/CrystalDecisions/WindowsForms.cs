@@ -23,9 +23,9 @@ namespace CrystalDecisions.Windows.Forms
         private readonly ListView parametros = new ListView();
         private readonly Label datos = new Label();
         private readonly DataGridView grilla = new DataGridView();
-        private object reportSource;
+        private object origen;
         private ReportDocument documento;
-        private ParameterFields parameterFieldInfo;
+        private ParameterFields infoParametros;
 
         public CrystalReportViewer()
         {
@@ -56,10 +56,10 @@ namespace CrystalDecisions.Windows.Forms
         /// <summary>A ReportDocument, or a template path (loaded into a document of its own).</summary>
         public object ReportSource
         {
-            get { return reportSource; }
+            get { return origen; }
             set
             {
-                reportSource = value;
+                origen = value;
                 documento = value as ReportDocument;
                 if (documento == null && value is string)
                 {
@@ -73,8 +73,8 @@ namespace CrystalDecisions.Windows.Forms
         /// <summary>The parameters shown; when not given, the document's own.</summary>
         public ParameterFields ParameterFieldInfo
         {
-            get { return parameterFieldInfo; }
-            set { parameterFieldInfo = value; Mostrar(); }
+            get { return infoParametros; }
+            set { infoParametros = value; Mostrar(); }
         }
 
         public int ActiveViewIndex { get; set; }
@@ -108,12 +108,12 @@ namespace CrystalDecisions.Windows.Forms
                 datos.Text = "";
                 return;
             }
-            titulo.Text = "Reporte: " + ReportDocument.TemplateName(documento.FileName, true)
+            titulo.Text = "Reporte: " + ReportDocument.NombrePlantilla(documento.FileName, true)
                           + Environment.NewLine + "(vista simple: la plantilla no se dibuja)";
-            AgregarParametros("", parameterFieldInfo ?? documento.ParameterFields);
-            foreach (ReportDocument sub in documento.Subreports.All.Where(r => r.ParameterFields.Count > 0))
+            AgregarParametros("", infoParametros ?? documento.ParameterFields);
+            foreach (ReportDocument sub in documento.Subreports.Todos.Where(r => r.ParameterFields.Count > 0))
                 AgregarParametros(sub.Name + ": ", sub.ParameterFields);
-            List<DataTable> tablas = ReportDocument.Tables(documento.DataSource);
+            List<DataTable> tablas = ReportDocument.Tablas(documento.Datos);
             if (tablas.Count == 0)
             {
                 datos.Text = "Datos: ninguno";

@@ -16,15 +16,15 @@ namespace SqlServer
 {
     public class SqlCommand : DbCommand
     {
-        private readonly SqlParameterCollection parameters = new SqlParameterCollection();
-        private SqlConnection connection;
-        private SqlTransaction transaction;
+        private readonly SqlParameterCollection parametros = new SqlParameterCollection();
+        private SqlConnection conexion;
+        private SqlTransaction transaccion;
 
         public SqlCommand() { CommandTimeout = 30; }
         public SqlCommand(string commandText) : this() { CommandText = commandText; }
-        public SqlCommand(string commandText, SqlConnection connection) : this(commandText) { this.connection = connection; }
+        public SqlCommand(string commandText, SqlConnection connection) : this(commandText) { conexion = connection; }
         public SqlCommand(string commandText, SqlConnection connection, SqlTransaction transaction)
-            : this(commandText, connection) { this.transaction = transaction; }
+            : this(commandText, connection) { transaccion = transaction; }
 
         public override string CommandText { get; set; }
         public override int CommandTimeout { get; set; }
@@ -32,14 +32,14 @@ namespace SqlServer
         public override bool DesignTimeVisible { get; set; }
         public override UpdateRowSource UpdatedRowSource { get; set; }
 
-        public new SqlConnection Connection { get { return connection; } set { connection = value; } }
-        protected override DbConnection DbConnection { get { return connection; } set { connection = (SqlConnection)value; } }
+        public new SqlConnection Connection { get { return conexion; } set { conexion = value; } }
+        protected override DbConnection DbConnection { get { return conexion; } set { conexion = (SqlConnection)value; } }
 
-        public new SqlTransaction Transaction { get { return transaction; } set { transaction = value; } }
-        protected override DbTransaction DbTransaction { get { return transaction; } set { transaction = (SqlTransaction)value; } }
+        public new SqlTransaction Transaction { get { return transaccion; } set { transaccion = value; } }
+        protected override DbTransaction DbTransaction { get { return transaccion; } set { transaccion = (SqlTransaction)value; } }
 
-        public new SqlParameterCollection Parameters { get { return parameters; } }
-        protected override DbParameterCollection DbParameterCollection { get { return parameters; } }
+        public new SqlParameterCollection Parameters { get { return parametros; } }
+        protected override DbParameterCollection DbParameterCollection { get { return parametros; } }
 
         public new SqlParameter CreateParameter() { return new SqlParameter(); }
         protected override DbParameter CreateDbParameter() { return CreateParameter(); }
@@ -63,9 +63,9 @@ namespace SqlServer
 
         private NpgsqlCommand Preparar()
         {
-            var npg = new NpgsqlCommand { Connection = connection.Inner, CommandTimeout = Math.Min(CommandTimeout, 1024) };
-            if (transaction != null) npg.Transaction = transaction.Inner;
-            var entradas = parameters.Lista.Where(EsEntrada).ToList();
+            var npg = new NpgsqlCommand { Connection = conexion.Interna, CommandTimeout = Math.Min(CommandTimeout, 1024) };
+            if (transaccion != null) npg.Transaction = transaccion.Interna;
+            var entradas = parametros.Lista.Where(EsEntrada).ToList();
             if (EsProcedimiento)
             {
                 string funcion = CommandText.Replace("[", "").Replace("]", "").Replace("dbo.", "");
@@ -138,7 +138,7 @@ namespace SqlServer
 
         private void LlenarSalidas(NpgsqlDataReader dr, bool hayFila)
         {
-            foreach (SqlParameter p in parameters.Lista.Where(p => p.Direction != ParameterDirection.Input))
+            foreach (SqlParameter p in parametros.Lista.Where(p => p.Direction != ParameterDirection.Input))
             {
                 // A procedure that returns nothing returns 0, as on SQL Server.
                 if (p.Direction == ParameterDirection.ReturnValue) p.Value = 0;

@@ -10,9 +10,9 @@ namespace SqlServer
 {
     public class SqlConnection : DbConnection
     {
-        private string connectionString;
+        private string cadena;
 
-        internal NpgsqlConnection Inner { get; private set; }
+        internal NpgsqlConnection Interna { get; private set; }
 
         public SqlConnection() { }
 
@@ -23,20 +23,20 @@ namespace SqlServer
 
         public override string ConnectionString
         {
-            get { return connectionString; }
+            get { return cadena; }
             set
             {
-                connectionString = value;
-                Inner = new NpgsqlConnection(Translate(value));
+                cadena = value;
+                Interna = new NpgsqlConnection(Traducir(value));
             }
         }
 
         /// <summary>Data Source, Initial Catalog, User ID, Password and Connection Timeout become
         /// Npgsql's Host/Port, Database, Username, Password and Timeout; other keys are dropped.</summary>
-        internal static string Translate(string sqlServer)
+        internal static string Traducir(string cadenaSqlServer)
         {
-            var npgsql = new NpgsqlConnectionStringBuilder();
-            foreach (string part in (sqlServer ?? "").Split(';'))
+            var destino = new NpgsqlConnectionStringBuilder();
+            foreach (string part in (cadenaSqlServer ?? "").Split(';'))
             {
                 int igual = part.IndexOf('=');
                 if (igual < 0) continue;
@@ -47,47 +47,47 @@ namespace SqlServer
                     case "data source":
                     case "server":
                         string[] hostPuerto = valor.Split(',');
-                        npgsql.Host = hostPuerto[0] == "." || hostPuerto[0] == "(local)" ? "localhost" : hostPuerto[0].Split('\\')[0];
-                        if (hostPuerto.Length > 1) npgsql.Port = int.Parse(hostPuerto[1], CultureInfo.InvariantCulture);
+                        destino.Host = hostPuerto[0] == "." || hostPuerto[0] == "(local)" ? "localhost" : hostPuerto[0].Split('\\')[0];
+                        if (hostPuerto.Length > 1) destino.Port = int.Parse(hostPuerto[1], CultureInfo.InvariantCulture);
                         break;
                     case "initial catalog":
                     case "database":
-                        npgsql.Database = valor.ToLowerInvariant();
+                        destino.Database = valor.ToLowerInvariant();
                         break;
                     case "user id":
                     case "uid":
-                        npgsql.Username = valor;
+                        destino.Username = valor;
                         break;
                     case "password":
                     case "pwd":
-                        npgsql.Password = valor;
+                        destino.Password = valor;
                         break;
                     case "connection timeout":
                     case "connect timeout":
-                        npgsql.Timeout = Math.Min(int.Parse(valor, CultureInfo.InvariantCulture), 1024);
+                        destino.Timeout = Math.Min(int.Parse(valor, CultureInfo.InvariantCulture), 1024);
                         break;
                 }
             }
-            return npgsql.ConnectionString;
+            return destino.ConnectionString;
         }
 
-        public override string Database { get { return Inner.Database; } }
-        public override string DataSource { get { return Inner.DataSource; } }
-        public override string ServerVersion { get { return Inner.ServerVersion; } }
-        public override ConnectionState State { get { return Inner == null ? ConnectionState.Closed : Inner.State; } }
+        public override string Database { get { return Interna.Database; } }
+        public override string DataSource { get { return Interna.DataSource; } }
+        public override string ServerVersion { get { return Interna.ServerVersion; } }
+        public override ConnectionState State { get { return Interna == null ? ConnectionState.Closed : Interna.State; } }
 
-        public override void Open() { Inner.Open(); }
-        public override void Close() { if (Inner != null) Inner.Close(); }
-        public override void ChangeDatabase(string databaseName) { Inner.ChangeDatabase(databaseName); }
+        public override void Open() { Interna.Open(); }
+        public override void Close() { if (Interna != null) Interna.Close(); }
+        public override void ChangeDatabase(string databaseName) { Interna.ChangeDatabase(databaseName); }
 
         public new SqlTransaction BeginTransaction()
         {
-            return new SqlTransaction(this, Inner.BeginTransaction());
+            return new SqlTransaction(this, Interna.BeginTransaction());
         }
 
         public new SqlTransaction BeginTransaction(IsolationLevel isolationLevel)
         {
-            return new SqlTransaction(this, Inner.BeginTransaction(isolationLevel));
+            return new SqlTransaction(this, Interna.BeginTransaction(isolationLevel));
         }
 
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)
@@ -100,7 +100,7 @@ namespace SqlServer
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && Inner != null) Inner.Dispose();
+            if (disposing && Interna != null) Interna.Dispose();
             base.Dispose(disposing);
         }
     }
@@ -108,24 +108,24 @@ namespace SqlServer
     /// <summary>Stand-in for System.Data.SqlClient.SqlTransaction over an Npgsql transaction.</summary>
     public class SqlTransaction : DbTransaction
     {
-        private readonly SqlConnection connection;
-        internal NpgsqlTransaction Inner { get; private set; }
+        private readonly SqlConnection conexion;
+        internal NpgsqlTransaction Interna { get; private set; }
 
-        internal SqlTransaction(SqlConnection connection, NpgsqlTransaction inner)
+        internal SqlTransaction(SqlConnection conexion, NpgsqlTransaction interna)
         {
-            this.connection = connection;
-            Inner = inner;
+            this.conexion = conexion;
+            Interna = interna;
         }
 
-        public new SqlConnection Connection { get { return connection; } }
-        protected override DbConnection DbConnection { get { return connection; } }
-        public override IsolationLevel IsolationLevel { get { return Inner.IsolationLevel; } }
-        public override void Commit() { Inner.Commit(); }
-        public override void Rollback() { Inner.Rollback(); }
+        public new SqlConnection Connection { get { return conexion; } }
+        protected override DbConnection DbConnection { get { return conexion; } }
+        public override IsolationLevel IsolationLevel { get { return Interna.IsolationLevel; } }
+        public override void Commit() { Interna.Commit(); }
+        public override void Rollback() { Interna.Rollback(); }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing) Inner.Dispose();
+            if (disposing) Interna.Dispose();
             base.Dispose(disposing);
         }
     }

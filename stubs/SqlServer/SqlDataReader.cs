@@ -9,57 +9,57 @@ namespace SqlServer
 {
     public class SqlDataReader : DbDataReader
     {
-        private readonly NpgsqlDataReader inner;
-        private readonly NpgsqlCommand command;
+        private readonly NpgsqlDataReader lector;
+        private readonly NpgsqlCommand comando;
 
-        internal SqlDataReader(NpgsqlDataReader inner, NpgsqlCommand command)
+        internal SqlDataReader(NpgsqlDataReader lector, NpgsqlCommand comando)
         {
-            this.inner = inner;
-            this.command = command;
+            this.lector = lector;
+            this.comando = comando;
         }
 
-        public override object this[int ordinal] { get { return inner[ordinal]; } }
-        public override object this[string name] { get { return inner[name]; } }
-        public override int Depth { get { return inner.Depth; } }
-        public override int FieldCount { get { return inner.FieldCount; } }
-        public override bool HasRows { get { return inner.HasRows; } }
-        public override bool IsClosed { get { return inner.IsClosed; } }
-        public override int RecordsAffected { get { return inner.RecordsAffected; } }
+        public override object this[int ordinal] { get { return lector[ordinal]; } }
+        public override object this[string name] { get { return lector[name]; } }
+        public override int Depth { get { return lector.Depth; } }
+        public override int FieldCount { get { return lector.FieldCount; } }
+        public override bool HasRows { get { return lector.HasRows; } }
+        public override bool IsClosed { get { return lector.IsClosed; } }
+        public override int RecordsAffected { get { return lector.RecordsAffected; } }
 
-        public override bool Read() { return inner.Read(); }
-        public override bool NextResult() { return inner.NextResult(); }
-        public override void Close() { inner.Close(); }
-        public override DataTable GetSchemaTable() { return inner.GetSchemaTable(); }
+        public override bool Read() { return lector.Read(); }
+        public override bool NextResult() { return lector.NextResult(); }
+        public override void Close() { lector.Close(); }
+        public override DataTable GetSchemaTable() { return lector.GetSchemaTable(); }
         public override IEnumerator GetEnumerator() { return new DbEnumerator(this); }
 
-        public override bool GetBoolean(int ordinal) { return inner.GetBoolean(ordinal); }
-        public override byte GetByte(int ordinal) { return inner.GetByte(ordinal); }
-        public override long GetBytes(int ordinal, long dataOffset, byte[] buffer, int bufferOffset, int length) { return inner.GetBytes(ordinal, dataOffset, buffer, bufferOffset, length); }
-        public override char GetChar(int ordinal) { return inner.GetChar(ordinal); }
-        public override long GetChars(int ordinal, long dataOffset, char[] buffer, int bufferOffset, int length) { return inner.GetChars(ordinal, dataOffset, buffer, bufferOffset, length); }
-        public override string GetDataTypeName(int ordinal) { return inner.GetDataTypeName(ordinal); }
-        public override DateTime GetDateTime(int ordinal) { return inner.GetDateTime(ordinal); }
-        public override decimal GetDecimal(int ordinal) { return inner.GetDecimal(ordinal); }
-        public override double GetDouble(int ordinal) { return inner.GetDouble(ordinal); }
-        public override Type GetFieldType(int ordinal) { return inner.GetFieldType(ordinal); }
-        public override float GetFloat(int ordinal) { return inner.GetFloat(ordinal); }
-        public override Guid GetGuid(int ordinal) { return inner.GetGuid(ordinal); }
-        public override short GetInt16(int ordinal) { return inner.GetInt16(ordinal); }
-        public override int GetInt32(int ordinal) { return inner.GetInt32(ordinal); }
-        public override long GetInt64(int ordinal) { return inner.GetInt64(ordinal); }
-        public override string GetName(int ordinal) { return inner.GetName(ordinal); }
-        public override int GetOrdinal(string name) { return inner.GetOrdinal(name); }
-        public override string GetString(int ordinal) { return inner.GetString(ordinal); }
-        public override object GetValue(int ordinal) { return inner.GetValue(ordinal); }
-        public override int GetValues(object[] values) { return inner.GetValues(values); }
-        public override bool IsDBNull(int ordinal) { return inner.IsDBNull(ordinal); }
+        public override bool GetBoolean(int ordinal) { return lector.GetBoolean(ordinal); }
+        public override byte GetByte(int ordinal) { return lector.GetByte(ordinal); }
+        public override long GetBytes(int ordinal, long dataOffset, byte[] buffer, int bufferOffset, int length) { return lector.GetBytes(ordinal, dataOffset, buffer, bufferOffset, length); }
+        public override char GetChar(int ordinal) { return lector.GetChar(ordinal); }
+        public override long GetChars(int ordinal, long dataOffset, char[] buffer, int bufferOffset, int length) { return lector.GetChars(ordinal, dataOffset, buffer, bufferOffset, length); }
+        public override string GetDataTypeName(int ordinal) { return lector.GetDataTypeName(ordinal); }
+        public override DateTime GetDateTime(int ordinal) { return lector.GetDateTime(ordinal); }
+        public override decimal GetDecimal(int ordinal) { return lector.GetDecimal(ordinal); }
+        public override double GetDouble(int ordinal) { return lector.GetDouble(ordinal); }
+        public override Type GetFieldType(int ordinal) { return lector.GetFieldType(ordinal); }
+        public override float GetFloat(int ordinal) { return lector.GetFloat(ordinal); }
+        public override Guid GetGuid(int ordinal) { return lector.GetGuid(ordinal); }
+        public override short GetInt16(int ordinal) { return lector.GetInt16(ordinal); }
+        public override int GetInt32(int ordinal) { return lector.GetInt32(ordinal); }
+        public override long GetInt64(int ordinal) { return lector.GetInt64(ordinal); }
+        public override string GetName(int ordinal) { return lector.GetName(ordinal); }
+        public override int GetOrdinal(string name) { return lector.GetOrdinal(name); }
+        public override string GetString(int ordinal) { return lector.GetString(ordinal); }
+        public override object GetValue(int ordinal) { return lector.GetValue(ordinal); }
+        public override int GetValues(object[] values) { return lector.GetValues(values); }
+        public override bool IsDBNull(int ordinal) { return lector.IsDBNull(ordinal); }
 
         protected override void Dispose(bool disposing)
         {
             if (disposing)
             {
-                inner.Dispose();
-                command.Dispose();
+                lector.Dispose();
+                comando.Dispose();
             }
             base.Dispose(disposing);
         }
