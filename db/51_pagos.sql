@@ -473,15 +473,17 @@ LANGUAGE sql STABLE AS $$
     ORDER BY h.f_comprobante, h.n_comprobante, d.generadorid
 $$;
 
--- What the payment orders dated in the range paid with: each value, and each withholding made.
+-- What the payment orders dated in the range paid with: each value, and each withholding made,
+-- with the order's id.
 CREATE FUNCTION sp_rep_Pagos_Detalle_Ingresos(id_empresa numeric, desdefechacreacion timestamp,
     hastafechacreacion timestamp)
-RETURNS TABLE ("Fecha" timestamp, "Orden de Pago" varchar, "Proveedor" varchar, "Forma de Pago" varchar,
-    "Banco" varchar, "Numero" varchar, "Fecha Valor" timestamp, "Importe" numeric, "Observaciones" varchar)
+RETURNS TABLE ("Generadorid" numeric, "Fecha" timestamp, "Orden de Pago" varchar, "Proveedor" varchar,
+    "Forma de Pago" varchar, "Banco" varchar, "Numero" varchar, "Fecha Valor" timestamp, "Importe" numeric,
+    "Observaciones" varchar)
 LANGUAGE sql STABLE AS $$
-    SELECT o.fecha, o.orden_pago, o.proveedor, o.forma, o.banco, o.numero, o.fecha_valor, o.importe, o.observacion
+    SELECT o.generadorid, o.fecha, o.orden_pago, o.proveedor, o.forma, o.banco, o.numero, o.fecha_valor, o.importe, o.observacion
     FROM (
-        SELECT h.f_comprobante AS fecha, h.n_comprobantefiscal AS orden_pago, a.nombre AS proveedor,
+        SELECT h.generadorid, h.f_comprobante AS fecha, h.n_comprobantefiscal AS orden_pago, a.nombre AS proveedor,
                v.forma_pago::varchar AS forma, CASE WHEN v.forma_pago = 'Otra Forma' THEN c.cuentanombre ELSE b.nombre END AS banco,
                v.numero, v.fecha AS fecha_valor, v.importe, v.observacion, h.n_comprobante, v.generadorid AS orden
         FROM comprobantes_header h JOIN pagos_valores v ON v.id_pagos_header = h.generadorid
@@ -491,7 +493,7 @@ LANGUAGE sql STABLE AS $$
         WHERE h.idmodulo = 39 AND h.id_empresa = sp_rep_Pagos_Detalle_Ingresos.id_empresa
           AND h.f_comprobante::date BETWEEN desdefechacreacion::date AND hastafechacreacion::date
         UNION ALL
-        SELECT h.f_comprobante, h.n_comprobantefiscal, a.nombre, r.forma::varchar, NULL, NULL, h.f_comprobante,
+        SELECT h.generadorid, h.f_comprobante, h.n_comprobantefiscal, a.nombre, r.forma::varchar, NULL, NULL, h.f_comprobante,
                r.importe, NULL, h.n_comprobante, 1e18 + r.orden
         FROM comprobantes_header h
         CROSS JOIN LATERAL (VALUES ('Retención IVA', h.iva_retenc_orig, 1), ('Retención IIBB', h.iibb_retenc_orig, 2),

@@ -2158,6 +2158,7 @@ namespace Alpha.Contable.Complementos
                 {
                     gridControl1.DataSource = xDetallePagos;
                     gridView1.GridControl = gridControl1;
+                    gridView1.Columns["Generadorid"].Visible = false;
                     DatosGrilla _datos = new DatosGrilla();
                     _datos.Titulo = item;
                     gridView1.Tag = _datos;

@@ -43,6 +43,8 @@ namespace Alpha.Contable.Complementos
                 case "ordenes de pago(detalle de egresos)":
 
                     DataRow row = column_view.GetDataRow(column_view.FocusedRowHandle);
+                    new Formularios.frmPagos(PagosDA.HeaderSel(Convert.ToDecimal(row["Generadorid"]))).ShowDialog();
+                    seleccionItemNavBar(sender, nvOrdenPagoDetalle, "e");
                     break;
                 case "estados de conceptos a facturar":
 

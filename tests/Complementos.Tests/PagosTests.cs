@@ -94,7 +94,7 @@ namespace Complementos.Tests
         }
 
         [Fact]
-        public void UnaOrdenAnuladaDevuelveElChequeACarteraYLaCompraAImpagos()
+        public void UnaOrdenAbiertaDesdeSuListadoSeAnulaYDevuelveElChequeACarteraYLaCompraAImpagos()
         {
             decimal proveedor = Proveedor("Proveedor Anulacion");
             decimal compra = DatosValores.Comprobante(38, proveedor, "A 0001-00000078", 400, 84, DateTime.Today.AddDays(-3));
@@ -112,13 +112,24 @@ namespace Complementos.Tests
             frmPagos pagos = null;
             try
             {
-                principal.BeginInvoke((MethodInvoker)(() => { pagos = new frmPagos(PagosDA.HeaderSel(orden.Generadorid)); pagos.ShowDialog(); }));
-                DatosValores.Esperar<frmPagos>();
-                bool anulable = Ui.En(pagos, () => Ui.Campo<SimpleButton>(pagos, "btnEliminar").Enabled);
+                // The payments listing (one row for each value and withholding) opens the order on a double click.
+                GridView vista = Ui.Campo<GridView>(principal, "gridView1");
+                Func<int[]> filas = () => Ui.En(principal, () => Enumerable.Range(0, vista.RowCount)
+                    .Where(i => Equals(vista.GetRowCellValue(i, "Generadorid"), orden.Generadorid)).ToArray());
+                Sesion.Navegar(principal, "nvOrdenPagoDetalle");
+                int[] antes = filas();
+                principal.BeginInvoke((MethodInvoker)(() => { vista.FocusedRowHandle = antes[0]; DatosValores.DobleClick(Ui.Campo<GridControl>(principal, "gridControl1")); }));
+                pagos = DatosValores.Esperar<frmPagos>();
+                int[] abierta = Ui.En(pagos, () => new[] { Ui.Campo<GridView>(pagos, "gridViewValores").RowCount, Ui.Campo<GridView>(pagos, "gridViewCompAImputar").RowCount,
+                    Ui.Campo<SimpleButton>(pagos, "btnEliminar").Enabled ? 1 : 0 });
                 DatosValores.ConSi(pagos, () => Ui.Campo<SimpleButton>(pagos, "btnEliminar").PerformClick(),
                     () => DatosValores.Numero("SELECT count(*) FROM comprobantes_header WHERE generadorid = @p0", orden.Generadorid) == 0);
+                Sesion.Esperar(() => Ui.Run(() => pagos.Visible ? null : pagos));
 
-                Assert.True(anulable);
+                Assert.Equal(3, antes.Length);
+                Assert.False(Ui.En(principal, () => vista.Columns["Generadorid"].Visible));
+                Assert.Equal(new[] { 1, 1, 1 }, abierta);
+                Assert.Empty(filas());
                 Assert.Contains("Se eliminó la orden de pago exitosamente", Ui.Mensajes);
                 Assert.Equal(0m, DatosValores.Numero("SELECT count(*) FROM comprobantes_header WHERE generadorid = @p0", orden.Generadorid));
                 Assert.Equal(new[] { 0m, 0m }, DatosValores.Asiento(orden.Generadorid));
