@@ -322,8 +322,8 @@ LANGUAGE sql STABLE AS $$
 $$;
 
 -- The same movements to reconcile with the bank: each dated by the bank (its reconciliation
--- date, else the entry's) and in that order; Saldo is the balance before the range plus the
--- movement, which the screen adds up into the running balance; salida_fecha is the entry's date.
+-- date, else the entry's) and in that order, each with the account's balance after it;
+-- salida_fecha is the entry's date.
 CREATE FUNCTION sp_Caja_y_Bancos_Conciliacion(id_empresa integer, id_cuenta integer, desde varchar, hasta varchar,
     id_agente integer, unicamenteconciliados integer)
 RETURNS TABLE ("FechaAsiento" timestamp, "N_AsientoPort" numeric, "ComprobanteNombre" varchar,
@@ -333,7 +333,8 @@ RETURNS TABLE ("FechaAsiento" timestamp, "N_AsientoPort" numeric, "ComprobanteNo
     salida_fecha timestamp)
 LANGUAGE sql STABLE AS $$
     SELECT coalesce(m.f_conciliacion, m.fechaasiento), m.n_asientoport, m.comprobantenombre, m.n_comprobantefiscal,
-           m.operacion, greatest(m.importe, 0), greatest(-m.importe, 0), m.anterior + m.importe,
+           m.operacion, greatest(m.importe, 0), greatest(-m.importe, 0),
+           m.anterior + sum(m.importe) OVER (ORDER BY m.origen <> -1, coalesce(m.f_conciliacion, m.fechaasiento), m.n_asientoport, m.generadorid),
            m.observaciones, m.talon, m.banco, m.cheque, m.fecha_cheque, m.contraparte, m.nombreagente, m.conciliado,
            m.generadorid, m.origen, m.fechaasiento
     FROM movimientos_cuenta(id_empresa, id_cuenta, to_date(desde, 'DD/MM/YYYY'), to_date(hasta, 'DD/MM/YYYY'),

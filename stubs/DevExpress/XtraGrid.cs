@@ -1061,9 +1061,11 @@ namespace DevExpress.XtraGrid.Views.Base
             if (li >= data.List.Count) return null;
             object item = data.List[li];
             var pd = data.Find(column.FieldName);
-            if (!column.IsUnbound) return pd?.GetValue(item);
+            // As in DevExpress, a column marked unbound whose field is in the data source is bound
+            // to that field: CustomUnboundColumnData is raised only for a field the source lacks.
+            if (!column.IsUnbound || pd != null) return pd?.GetValue(item);
             string key = li + "|" + column.GetHashCode();
-            object stored = unboundValues.TryGetValue(item, out var d) && d.TryGetValue(column, out var sv) ? sv : pd?.GetValue(item);
+            object stored = unboundValues.TryGetValue(item, out var d) && d.TryGetValue(column, out var sv) ? sv : null;
             if (unboundBusy.Contains(key) || CustomUnboundColumnData == null) return stored;
             unboundBusy.Add(key);
             try

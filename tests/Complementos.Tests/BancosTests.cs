@@ -218,7 +218,7 @@ namespace Complementos.Tests
             try
             {
                 GridView vista = DatosBancos.Cuenta(principal, "nvConciliacionBancaria", cuenta.Cuenta, hoy.AddDays(-10), hoy);
-                decimal[] saldos = Ui.En(principal, () => Enumerable.Range(0, vista.RowCount).Select(i => Convert.ToDecimal(vista.GetRowCellValue(i, "Saldo"))).ToArray());
+                decimal[] saldos = Ui.En(principal, () => Enumerable.Range(0, vista.RowCount).Select(i => Convert.ToDecimal(vista.GetRowCellValue(i, vista.Columns["colSaldoComprobante"]))).ToArray());
                 int fila = DatosBancos.Fila(vista, i => Convert.ToDecimal(vista.GetRowCellValue(i, "Debe")) == 250);
                 int asiento = Ui.En(principal, () => Convert.ToInt32(vista.GetRowCellValue(fila, "GeneradorID")));
                 Ui.En(principal, () =>
