@@ -464,7 +464,7 @@ namespace Alpha.Contable.Complementos
                         return;
                     }
 
-                    // Defaults used when the edited column is neither Conciliado nor FechaAsiento.
+                    // Defaults used when the edited column is neither Conciliado nor a date.
                     DateTime _sfecha = DateTime.Today;
                     int _sconciliado = 0;
 
@@ -486,7 +486,7 @@ namespace Alpha.Contable.Complementos
                             _sfecha = Convert.ToDateTime(gridView1.GetRowCellValue(e.RowHandle, gridView1.Columns["Salida_Fecha"]));
                         }
                     }
-                    if (e.Column.FieldName == "FechaAsiento")
+                    if (e.Column.FieldName == "FechaAsiento" || e.Column.FieldName == "Salida_Fecha")
                     {
                         _sfecha = Convert.ToDateTime(e.Value);
                         _sconciliado = Convert.ToInt16(gridView1.GetRowCellValue(e.RowHandle, gridView1.Columns["Conciliado"]));

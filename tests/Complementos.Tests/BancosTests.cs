@@ -255,11 +255,15 @@ namespace Complementos.Tests
                 object[] celdas = Ui.En(principal, () => new object[] { vista.GetRowCellValue(fila, "Importe"), vista.GetRowCellValue(fila, "Rendicion_Ref"),
                     vista.GetRowCellValue(fila, "Salida_ref"), vista.Columns["Origen"].Visible });
                 Ui.En(principal, () => DatosBancos.Editar(vista, fila, "Conciliado", 1m));
+                Ui.En(principal, () => DatosBancos.Editar(vista, fila, "Salida_Fecha", DateTime.Today.AddDays(-1)));
+                object[] fechada = { DatosValores.Numero("SELECT conciliado FROM asientos WHERE generadorid = @p0", asiento),
+                    Convert.ToDateTime(DatosValores.Valor("SELECT f_conciliacion FROM asientos WHERE generadorid = @p0", asiento)) };
                 Ui.En(principal, () => Ui.Campo<BarButtonItem>(principal, "bbiSave").PerformClick());
 
                 Assert.Equal(new object[] { 321.5m, "Depósito Bancario", "301", false }, celdas);
+                Assert.Equal(new object[] { 1m, DateTime.Today.AddDays(-1) }, fechada);
                 Assert.Equal(1m, DatosValores.Numero("SELECT conciliado FROM asientos WHERE generadorid = @p0", asiento));
-                Assert.Equal(DateTime.Today, Convert.ToDateTime(DatosValores.Valor("SELECT f_conciliacion FROM asientos WHERE generadorid = @p0", asiento)));
+                Assert.Equal(DateTime.Today.AddDays(-1), Convert.ToDateTime(DatosValores.Valor("SELECT f_conciliacion FROM asientos WHERE generadorid = @p0", asiento)));
             }
             finally
             {
