@@ -1617,6 +1617,7 @@ namespace Alpha.Contable.Complementos
             // 
             this.rpgMovimientosBancariosFiltros.ItemLinks.Add(this.bedSeleccioneCuenta);
             this.rpgMovimientosBancariosFiltros.ItemLinks.Add(this.bedMoneda);
+            this.rpgMovimientosBancariosFiltros.ItemLinks.Add(this.barButtonItem4);
             this.rpgMovimientosBancariosFiltros.ItemLinks.Add(this.bedFechaDesde);
             this.rpgMovimientosBancariosFiltros.ItemLinks.Add(this.bedFechaHasta);
             this.rpgMovimientosBancariosFiltros.ItemLinks.Add(this.bbiRefrescar);
@@ -2378,8 +2379,9 @@ namespace Alpha.Contable.Complementos
             // 
             // barButtonItem4
             // 
-            this.barButtonItem4.Caption = "barButtonItem4";
+            this.barButtonItem4.Caption = "Habilitar Moneda";
             this.barButtonItem4.Name = "barButtonItem4";
+            this.barButtonItem4.ItemDoubleClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem4_ItemDoubleClick);
             // 
             // barButtonItem11
             // 

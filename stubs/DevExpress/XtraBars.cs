@@ -172,6 +172,7 @@ namespace DevExpress.XtraBars
         {
             ToolStripItem t = link.InMenu ? new ToolStripMenuItem() : (ToolStripItem)new ToolStripButton();
             t.Click += (s, e) => OnClick(link);
+            t.DoubleClickEnabled = true;
             t.DoubleClick += (s, e) => OnDoubleClick(link);
             return t;
         }

@@ -196,9 +196,22 @@ namespace Complementos.Tests
                     vista.GetRowCellValue(i, "ComprobanteNombre") + " " + Convert.ToDecimal(vista.GetRowCellValue(i, "Debe")) + " "
                     + Convert.ToDecimal(vista.GetRowCellValue(i, "Saldo"))).ToArray());
                 bool[] editables = Ui.En(principal, () => new[] { vista.Columns["Conciliado"].OptionsColumn.AllowEdit, vista.Columns["Debe"].OptionsColumn.AllowEdit });
+                BarEditItem moneda = Ui.Campo<BarEditItem>(principal, "bedMoneda");
+                bool[] habilitada = Ui.En(principal, () =>
+                {
+                    bool antes = moneda.Enabled;
+                    BarItem habilitar = Ui.Campo<BarItem>(principal, "barButtonItem4");
+                    typeof(BarItem).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(habilitar, new object[] {
+                        Ui.Campo<DevExpress.XtraBars.Ribbon.RibbonPageGroup>(principal, "rpgMovimientosBancariosFiltros").ItemLinks.First(l => l.Item == habilitar) });
+                    moneda.EditValue = "Dolares";
+                    return new[] { antes, moneda.Enabled };
+                });
+                DatosBancos.Navegar(principal, "nvMovimientosBancarios");
 
                 Assert.Equal(new[] { "Saldo Anterior 0 100", "Depósito Bancario 500 600", "Depósito Bancario 1000 1600" }, filas);
                 Assert.Equal(new[] { true, false }, editables);
+                Assert.Equal(new[] { false, true }, habilitada);
+                Assert.Equal(1, Ui.En(principal, () => vista.RowCount));
             }
             finally
             {
