@@ -161,7 +161,8 @@ $$;
 
 -- The billing state of the folders' concepts: 0 those still to bill, 1 those billed (by an
 -- invoice or by hand), 2 those still to bill of folders that were already invoiced (or are billed
--- by hand), 3 those still to bill on 31/12/2019 (made by then and not invoiced by then).
+-- by hand), 3 those still to bill on 31/12/2019 (made by then and not invoiced by then); any other
+-- type (the screen's "Todas", -1) all of them.
 CREATE FUNCTION sp_rep_Conceptos_Estado_Carpeta(id_empresa integer, tipoinforme integer)
 RETURNS TABLE ("Cliente" varchar, "Carpeta" varchar, "Origen" varchar, "FechaIngresoComprobante" timestamp,
     "Concepto" varchar, "FechaConceptoComprobante" timestamp, "Total" numeric, "Comprobante" varchar,
@@ -178,7 +179,7 @@ LANGUAGE sql STABLE AS $$
                          AND v.carpeta = c.carpeta)
                  OR EXISTS (SELECT 1 FROM carpetasmarcadasfacturada m WHERE m.carpeta = c.carpeta AND m.facturacionmanual = 1))
         WHEN 3 THEN c.fechaconcepto < '2020-01-01' AND coalesce(c.fechafacturado >= '2020-01-01', true) AND c.manual = 0
-        ELSE false END
+        ELSE true END
     ORDER BY c.carpeta, c.fechaconcepto
 $$;
 

@@ -124,7 +124,13 @@ namespace Complementos.Tests
             frmMain principal = DatosValores.Arrancar();
             try
             {
-                DatosCarpetas.Filas(principal, "nvEstadosConceptos");
+                var tipos = Ui.Campo<BarListItem>(principal, "blsTipoReporte");
+                Action<int> elegir = i => Ui.En(principal, () => ((ListItemClickEventHandler)typeof(BarListItem)
+                    .GetField("ListItemClick", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tipos))(tipos, new ListItemClickEventArgs(i)));
+                elegir(1);
+                string[] todas = DatosCarpetas.Filas(principal, "nvEstadosConceptos", "Carpeta", "Origen", "Comprobante")
+                    .Where(f => (string)f[0] == carpeta).Select(f => f[1] + " " + f[2]).OrderBy(o => o).ToArray();
+                elegir(0);
                 DatosCarpetas.DobleClick(principal, "Carpeta", carpeta, "Concepto");
                 var popup = Ui.Campo<PropertyGridControl>(principal, "pgConceptoCarpeta");
                 DatosValores.ConSi(principal, () =>
@@ -135,10 +141,11 @@ namespace Complementos.Tests
                     Ui.Campo<SimpleButton>(principal, "sbConceptosCarpetaGrabar").PerformClick();
                 }, () => DatosValores.Valor("SELECT 1 FROM conceptoscarpetafacturacionmanual WHERE carpeta = @p0", carpeta) != null);
 
+                string[] conceptos = { "Compras " + DatosValores.Valor("SELECT n_comprobantefiscal FROM comprobantes_header WHERE generadorid = @p0", factura), "Rendiciones " };
                 Assert.Equal(new[] { "Rendiciones " }, pendientes);
+                Assert.Equal(conceptos, todas);
                 Assert.Equal(pendientes, deFacturadas);
-                Assert.Equal(new[] { "Compras " + DatosValores.Valor("SELECT n_comprobantefiscal FROM comprobantes_header WHERE generadorid = @p0", factura), "Rendiciones " },
-                    origenes(1));
+                Assert.Equal(conceptos, origenes(1));
                 Assert.Empty(origenes(0));
                 Assert.Equal("Facturado en otro sistema", DatosValores.Valor("SELECT facturaobservaciones FROM conceptoscarpetafacturacionmanual WHERE carpeta = @p0 AND idmodulo = 80", carpeta));
             }
