@@ -196,9 +196,22 @@ namespace Complementos.Tests
                     vista.GetRowCellValue(i, "ComprobanteNombre") + " " + Convert.ToDecimal(vista.GetRowCellValue(i, "Debe")) + " "
                     + Convert.ToDecimal(vista.GetRowCellValue(i, "Saldo"))).ToArray());
                 bool[] editables = Ui.En(principal, () => new[] { vista.Columns["Conciliado"].OptionsColumn.AllowEdit, vista.Columns["Debe"].OptionsColumn.AllowEdit });
+                BarEditItem moneda = Ui.Campo<BarEditItem>(principal, "bedMoneda");
+                bool[] habilitada = Ui.En(principal, () =>
+                {
+                    bool antes = moneda.Enabled;
+                    BarItem habilitar = Ui.Campo<BarItem>(principal, "barButtonItem4");
+                    typeof(BarItem).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(habilitar, new object[] {
+                        Ui.Campo<DevExpress.XtraBars.Ribbon.RibbonPageGroup>(principal, "rpgMovimientosBancariosFiltros").ItemLinks.First(l => l.Item == habilitar) });
+                    moneda.EditValue = "Dolares";
+                    return new[] { antes, moneda.Enabled };
+                });
+                DatosBancos.Navegar(principal, "nvMovimientosBancarios");
 
                 Assert.Equal(new[] { "Saldo Anterior 0 100", "Depósito Bancario 500 600", "Depósito Bancario 1000 1600" }, filas);
                 Assert.Equal(new[] { true, false }, editables);
+                Assert.Equal(new[] { false, true }, habilitada);
+                Assert.Equal(1, Ui.En(principal, () => vista.RowCount));
             }
             finally
             {
@@ -218,7 +231,7 @@ namespace Complementos.Tests
             try
             {
                 GridView vista = DatosBancos.Cuenta(principal, "nvConciliacionBancaria", cuenta.Cuenta, hoy.AddDays(-10), hoy);
-                decimal[] saldos = Ui.En(principal, () => Enumerable.Range(0, vista.RowCount).Select(i => Convert.ToDecimal(vista.GetRowCellValue(i, "Saldo"))).ToArray());
+                decimal[] saldos = Ui.En(principal, () => Enumerable.Range(0, vista.RowCount).Select(i => Convert.ToDecimal(vista.GetRowCellValue(i, vista.Columns["colSaldoComprobante"]))).ToArray());
                 int fila = DatosBancos.Fila(vista, i => Convert.ToDecimal(vista.GetRowCellValue(i, "Debe")) == 250);
                 int asiento = Ui.En(principal, () => Convert.ToInt32(vista.GetRowCellValue(fila, "GeneradorID")));
                 Ui.En(principal, () =>
@@ -255,11 +268,15 @@ namespace Complementos.Tests
                 object[] celdas = Ui.En(principal, () => new object[] { vista.GetRowCellValue(fila, "Importe"), vista.GetRowCellValue(fila, "Rendicion_Ref"),
                     vista.GetRowCellValue(fila, "Salida_ref"), vista.Columns["Origen"].Visible });
                 Ui.En(principal, () => DatosBancos.Editar(vista, fila, "Conciliado", 1m));
+                Ui.En(principal, () => DatosBancos.Editar(vista, fila, "Salida_Fecha", DateTime.Today.AddDays(-1)));
+                object[] fechada = { DatosValores.Numero("SELECT conciliado FROM asientos WHERE generadorid = @p0", asiento),
+                    Convert.ToDateTime(DatosValores.Valor("SELECT f_conciliacion FROM asientos WHERE generadorid = @p0", asiento)) };
                 Ui.En(principal, () => Ui.Campo<BarButtonItem>(principal, "bbiSave").PerformClick());
 
                 Assert.Equal(new object[] { 321.5m, "Depósito Bancario", "301", false }, celdas);
+                Assert.Equal(new object[] { 1m, DateTime.Today.AddDays(-1) }, fechada);
                 Assert.Equal(1m, DatosValores.Numero("SELECT conciliado FROM asientos WHERE generadorid = @p0", asiento));
-                Assert.Equal(DateTime.Today, Convert.ToDateTime(DatosValores.Valor("SELECT f_conciliacion FROM asientos WHERE generadorid = @p0", asiento)));
+                Assert.Equal(DateTime.Today.AddDays(-1), Convert.ToDateTime(DatosValores.Valor("SELECT f_conciliacion FROM asientos WHERE generadorid = @p0", asiento)));
             }
             finally
             {
