@@ -423,8 +423,8 @@ namespace Alpha.Contable.Complementos
             else
             {
                 // An empty value is replaced by the last folder used, so the folder cannot be
-                // blanked once chosen; only when it differs, so that putting it back ends here.
-                if (!Equals(comboCarpeta.EditValue, carpetaActual)) comboCarpeta.EditValue = carpetaActual;
+                // blanked once chosen.
+                comboCarpeta.EditValue = carpetaActual;
             }
 
         }

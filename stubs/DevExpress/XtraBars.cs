@@ -345,9 +345,10 @@ namespace DevExpress.XtraBars
             get => editValue;
             set
             {
+                bool cambia = !Equals(editValue, value);
                 editValue = value;
                 PushToEditors(null);
-                EditValueChanged?.Invoke(this, EventArgs.Empty);
+                if (cambia) EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 

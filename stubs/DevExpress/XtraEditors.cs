@@ -1,9 +1,10 @@
 // Stand-in for DevExpress.XtraEditors: each editor derives from the nearest Windows Forms control
 // (TextEdit from TextBox, LookUpEdit/ComboBoxEdit/GridLookUpEdit from ComboBox, DateEdit from
 // DateTimePicker, CheckEdit from CheckBox, ...) and keeps EditValue with the value's own type;
-// EditValueChanged is raised when it changes. LabelControl, SimpleButton, PanelControl,
-// GroupControl, XtraForm and XtraMessageBox sit on Label, Button, Panel, GroupBox, Form and
-// MessageBox.
+// EditValueChanged (the editor's and its repository item's) is raised only when it changes, as
+// in DevExpress: a set of the value it has raises nothing. LabelControl, SimpleButton,
+// PanelControl, GroupControl, XtraForm and XtraMessageBox sit on Label, Button, Panel, GroupBox,
+// Form and MessageBox.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -72,7 +73,7 @@ namespace DevExpress.XtraEditors
         public object EditValue
         {
             get => editValue;
-            set { editValue = value; ShowValue(); OnEditValueChanged(EventArgs.Empty); }
+            set { bool cambia = !Equals(editValue, value); editValue = value; ShowValue(); if (cambia) OnEditValueChanged(EventArgs.Empty); }
         }
 
         /// <summary>Checks the value: raises Validating and returns false when a handler cancels.</summary>
@@ -252,7 +253,7 @@ namespace DevExpress.XtraEditors
         public object EditValue
         {
             get => editValue;
-            set { editValue = value is DBNull ? null : value; ShowValue(); OnEditValueChanged(); }
+            set { object v = value is DBNull ? null : value; bool cambia = !Equals(editValue, v); editValue = v; ShowValue(); if (cambia) OnEditValueChanged(); }
         }
 
         /// <summary>The date shown; DateTime.MinValue when the editor is empty.</summary>
@@ -370,10 +371,11 @@ namespace DevExpress.XtraEditors
             get => editValue;
             set
             {
+                bool cambia = !Equals(editValue, value);
                 editValue = value;
                 syncing = true;
                 try { Checked = props.IsChecked(value); } finally { syncing = false; }
-                OnEditValueChanged();
+                if (cambia) OnEditValueChanged();
             }
         }
 
@@ -463,7 +465,7 @@ namespace DevExpress.XtraEditors
         public object EditValue
         {
             get => editValue;
-            set { editValue = value; ShowValue(); OnEditValueChanged(); }
+            set { bool cambia = !Equals(editValue, value); editValue = value; ShowValue(); if (cambia) OnEditValueChanged(); }
         }
 
         public bool DoValidate()
@@ -588,7 +590,7 @@ namespace DevExpress.XtraEditors
         public object EditValue
         {
             get => editValue;
-            set { editValue = value is DBNull ? null : value; ShowValue(); OnEditValueChanged(); }
+            set { object v = value is DBNull ? null : value; bool cambia = !Equals(editValue, v); editValue = v; ShowValue(); if (cambia) OnEditValueChanged(); }
         }
 
         /// <summary>Position of the chosen row in the list (-1 when none).</summary>
@@ -757,7 +759,7 @@ namespace DevExpress.XtraEditors
         public object EditValue
         {
             get => editValue;
-            set { editValue = value; ShowValue(); OnEditValueChanged(); }
+            set { bool cambia = !Equals(editValue, value); editValue = value; ShowValue(); if (cambia) OnEditValueChanged(); }
         }
 
         public int SelectedIndex

@@ -112,6 +112,34 @@ namespace Complementos.Tests
         }
 
         [Fact]
+        public void UnaFacturaNuevaTomaLaCarpetaElegidaConSuClienteYSusGastos()
+        {
+            decimal cliente = DatosValores.Agente(DatosCarpetas.Unica("Cliente Factura "), 2), factura, compra;
+            string carpeta = DatosCarpetas.Carpeta(cliente, out factura, out compra);
+            frmMain principal = DatosValores.Arrancar();
+            try
+            {
+                DatosValores.ClickSinEsperar(principal, Ui.Campo<BarButtonItem>(principal, "bBINuevaFactura"));
+                var ventas = DatosValores.Esperar<frmVentas>();
+                object[] vistos = Ui.En(ventas, () =>
+                {
+                    var combo = Ui.Campo<LookUpEdit>(ventas, "comboCarpeta");
+                    combo.PerformClick(combo.Properties.Buttons[0]);
+                    combo.SelectedIndex = combo.FindStringExact(carpeta);
+                    var gastos = Ui.Campo<GridView>(ventas, "gridViewConceptosDisponibles");
+                    return new[] { combo.EditValue, Ui.Campo<LookUpEdit>(ventas, "cboCliente").EditValue }
+                        .Concat(Enumerable.Range(0, gastos.RowCount).Select(i => gastos.GetRowCellValue(i, "Total"))).ToArray();
+                });
+
+                Assert.Equal(new object[] { carpeta, (int)cliente, 400m, 300m }, vistos);
+            }
+            finally
+            {
+                DatosValores.Cerrar(principal, Application.OpenForms.OfType<Form>().Where(f => f is frmVentas || f is frmListadoFacturas).ToArray());
+            }
+        }
+
+        [Fact]
         public void LosConceptosDeUnaCarpetaSeFacturanPorFacturaOAMano()
         {
             decimal cliente = DatosValores.Agente(DatosCarpetas.Unica("Cliente Conceptos "), 2), factura, compra;
