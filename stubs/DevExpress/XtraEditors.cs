@@ -562,7 +562,7 @@ namespace DevExpress.XtraEditors
     {
         internal readonly RepositoryItemLookUpEditBase props;
         object editValue;
-        bool syncing;
+        bool syncing, abriendo;
 
         internal LookUpEditBase(RepositoryItemLookUpEditBase properties)
         {
@@ -675,6 +675,15 @@ namespace DevExpress.XtraEditors
             if (props.ReadOnly) { ShowValue(); return; }
             editValue = entry.Value;
             OnEditValueChanged();
+        }
+
+        /// <summary>The arrow is the combo button, the first of Properties.Buttons: opening the list raises its ButtonClick.</summary>
+        protected override void OnDropDown(EventArgs e)
+        {
+            base.OnDropDown(e);
+            if (abriendo || props.Buttons.Count == 0) return;
+            abriendo = true;
+            try { PerformClick(props.Buttons[0]); } finally { abriendo = false; }
         }
 
         protected override void OnDropDownClosed(EventArgs e)
