@@ -45,13 +45,6 @@ namespace Alpha.Contable.Complementos.Entities
         /// </summary>
         private string modulo = "";
 
-
-        public string Modulo
-        {
-            get { return modulo; }
-            set { modulo = value; }
-        }
-
         #region Propiedades
 
 
@@ -132,6 +125,12 @@ namespace Alpha.Contable.Complementos.Entities
         {
             get { return _Dias;}
             set { _Dias = value;}
+        }
+
+        public string Modulo
+        {
+            get { return modulo; }
+            set { modulo = value; }
         }
 
         #endregion 
