@@ -1,7 +1,7 @@
 // Stand-in for Crystal Reports' CrystalDecisions.CrystalReports.Engine namespace (ReportDocument
 // and what hangs off it). A plain stand-in (no rendering): a document keeps the template path it
-// was loaded from (the .rpt file is not read), its parameter values, its data source and its
-// logon; ExportToDisk writes those as plain text to the chosen file, whatever the format asked.
+// was loaded from (the .rpt file is not read), its parameter values and its logon; ExportToDisk
+// writes those as plain text to the chosen file, whatever the format asked.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -31,7 +31,7 @@ namespace CrystalDecisions.CrystalReports.Engine
     }
 
     /// <summary>
-    /// A report: its template path, parameters, subreports, data source and logon.
+    /// A report: its template path, parameters, subreports and logon.
     /// A Component because the project's code hands a report its Site.
     /// </summary>
     public class ReportDocument : Component
@@ -43,8 +43,6 @@ namespace CrystalDecisions.CrystalReports.Engine
         internal object Datos { get; private set; }
         internal string Usuario { get; private set; }
         internal string Clave { get; private set; }
-        internal string Servidor { get; private set; }
-        internal string BaseDeDatos { get; private set; }
 
         /// <summary>The template path given to Load.</summary>
         public string FileName { get; private set; }
@@ -92,23 +90,10 @@ namespace CrystalDecisions.CrystalReports.Engine
             subreportes.Llamado(subreport).SetParameterValue(name, val);
         }
 
-        /// <summary>Keeps a DataTable, DataSet, DataView or any IEnumerable of rows.</summary>
-        public void SetDataSource(object dataSource)
-        {
-            Datos = dataSource;
-        }
-
         public void SetDatabaseLogon(string user, string password)
         {
             Usuario = user;
             Clave = password;
-        }
-
-        public void SetDatabaseLogon(string user, string password, string server, string database)
-        {
-            SetDatabaseLogon(user, password);
-            Servidor = server;
-            BaseDeDatos = database;
         }
 
         /// <summary>Writes the template name, parameters and data rows to the file as plain text.</summary>
@@ -215,8 +200,7 @@ namespace CrystalDecisions.CrystalReports.Engine
             texto.AppendLine("Plantilla: " + FileName);
             texto.AppendLine("Formato pedido: " + formato + " (vista simple en texto: la plantilla no se dibuja)");
             if (Usuario != null)
-                texto.AppendLine("Usuario de base de datos: " + Usuario
-                              + (Servidor != null ? " en " + Servidor + "/" + BaseDeDatos : ""));
+                texto.AppendLine("Usuario de base de datos: " + Usuario);
             AgregarParametros(texto, "Parámetros", parametros);
             foreach (ReportDocument sub in subreportes.Todos.Where(r => r.ParameterFields.Count > 0))
                 AgregarParametros(texto, "Subreporte " + sub.Name, sub.ParameterFields);

@@ -20,7 +20,7 @@ namespace CrystalDecisions.Shared
     {
     }
 
-    /// <summary>Passed to ICachedReport.GetCustomizedCacheKey; the callers read nothing from it.</summary>
+    /// <summary>Taken by CachedCrystalReport1.GetCustomizedCacheKey, which reads nothing from it.</summary>
     public class RequestContext
     {
     }
@@ -80,10 +80,5 @@ namespace CrystalDecisions.ReportSource
     /// <summary>Implemented by CachedCrystalReport1; nothing in the stand-in caches reports.</summary>
     public interface ICachedReport
     {
-        bool IsCacheable { get; set; }
-        bool ShareDBLogonInfo { get; set; }
-        TimeSpan CacheTimeOut { get; set; }
-        ReportDocument CreateReport();
-        string GetCustomizedCacheKey(RequestContext request);
     }
 }

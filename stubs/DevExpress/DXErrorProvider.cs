@@ -10,15 +10,13 @@ using DevExpress.StandIn;
 
 namespace DevExpress.XtraEditors.DXErrorProvider
 {
-    public enum ErrorType { None, Default, Information, Warning, Critical, User1, User2, User3, User4, User5, User6, User7, User8, User9 }
+    public enum ErrorType { None, Default, Critical }
 
     public enum ConditionOperator
     {
         None, Equals, NotEquals, Between, NotBetween, Less, Greater, GreaterOrEqual, LessOrEqual,
         BeginsWith, EndsWith, Contains, NotContains, Like, NotLike, IsBlank, IsNotBlank, AnyOf, NotAnyOf
     }
-
-    public enum ValidationMode { Manual, Auto }
 
     /// <summary>A rule a control's value must meet; subclasses override Validate.</summary>
     public abstract class ValidationRule
@@ -31,8 +29,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
     public class ConditionValidationRule : ValidationRule
     {
         public ConditionValidationRule() { }
-        public ConditionValidationRule(ConditionOperator op, object value1) { ConditionOperator = op; Value1 = value1; }
-        public ConditionValidationRule(ConditionOperator op, object value1, object value2) : this(op, value1) { Value2 = value2; }
         public ConditionOperator ConditionOperator { get; set; }
         public object Value1 { get; set; }
         public object Value2 { get; set; }
@@ -113,18 +109,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         }
 
         public void SetErrorType(Control control, ErrorType errorType) => types[control] = errorType;
-        public ErrorType GetErrorType(Control control) => types.TryGetValue(control, out var t) ? t : ErrorType.None;
-
-        public bool HasErrors
-        {
-            get { foreach (var c in types.Keys) if (!string.IsNullOrEmpty(GetError(c))) return true; return false; }
-        }
-
-        public void ClearErrors()
-        {
-            foreach (var c in new List<Control>(types.Keys)) base.SetError(c, "");
-            types.Clear();
-        }
 
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
@@ -141,8 +125,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public DXValidationProvider() { }
         public DXValidationProvider(IContainer container) { container?.Add(this); }
 
-        public ValidationMode ValidationMode { get; set; }
-
         public void SetValidationRule(Control control, ValidationRule rule)
         {
             if (control == null) return;
@@ -155,8 +137,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             if (!rules.ContainsKey(control)) order.Add(control);
             rules[control] = rule;
         }
-
-        public ValidationRule GetValidationRule(Control control) => rules.TryGetValue(control, out var r) ? r : null;
 
         /// <summary>Runs every rule; false if any control fails.</summary>
         public bool Validate()
@@ -178,10 +158,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             }
             return valid;
         }
-
-        public IList<Control> GetInvalidControls() => invalid.AsReadOnly();
-
-        public void RemoveControlError(Control control) { invalid.Remove(control); errors.SetError(control, ""); }
 
         public void BeginInit() { }
         public void EndInit() { }

@@ -23,16 +23,12 @@ namespace DevExpress.LookAndFeel
                 StyleChanged?.Invoke(this, EventArgs.Empty);
             }
         }
-
-        public bool UseDefaultLookAndFeel { get; set; } = true;
-        public void SetSkinStyle(string name) => SkinName = name;
     }
 
     /// <summary>Component whose LookAndFeel is the application's default one.</summary>
     public class DefaultLookAndFeel : Component
     {
         public DefaultLookAndFeel() { }
-        public DefaultLookAndFeel(IContainer container) { container?.Add(this); }
         public UserLookAndFeel LookAndFeel => UserLookAndFeel.Default;
     }
 }
@@ -45,6 +41,5 @@ namespace DevExpress.Skins
         internal static readonly string[] SkinNames = { "DevExpress Style", "Office 2010 Blue", "Office 2010 Black", "Office 2010 Silver", "Black", "Blue", "Caramel", "Lilian", "Money Twins", "Seven" };
         public static bool FormSkinsEnabled { get; private set; }
         public static void EnableFormSkins() => FormSkinsEnabled = true;
-        public static void EnableMdiFormSkins() { }
     }
 }

@@ -14,8 +14,8 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraBars.Ribbon
 {
-    public enum RibbonQuickAccessToolbarLocation { Default, Above, Below, Hidden }
-    public enum RibbonMdiMergeStyle { Default, Always, OnlyWhenMaximized, Never }
+    public enum RibbonQuickAccessToolbarLocation { Default, Hidden }
+    public enum RibbonMdiMergeStyle { Default, Never }
 
     public class RibbonMergeEventArgs : EventArgs
     {
@@ -57,16 +57,9 @@ namespace DevExpress.XtraBars.Ribbon
         readonly List<RibbonPage> pages = new List<RibbonPage>();
         readonly Action<RibbonPage> onAdd; readonly Action changed;
         internal RibbonPageCollection(Action<RibbonPage> onAdd, Action changed) { this.onAdd = onAdd; this.changed = changed; }
-        public int Count => pages.Count;
         public RibbonPage this[int index] => pages[index];
-        public RibbonPage this[string text] => pages.FirstOrDefault(p => p.Text == text || p.Name == text);
-        public void Add(RibbonPage page) { pages.Add(page); onAdd?.Invoke(page); changed?.Invoke(); }
         public void AddRange(RibbonPage[] items) { foreach (var p in items) { pages.Add(p); onAdd?.Invoke(p); } changed?.Invoke(); }
-        public void Insert(int index, RibbonPage page) { pages.Insert(index, page); onAdd?.Invoke(page); changed?.Invoke(); }
-        public void Remove(RibbonPage page) { pages.Remove(page); changed?.Invoke(); }
-        public void Clear() { pages.Clear(); changed?.Invoke(); }
         public bool Contains(RibbonPage page) => page != null && pages.Contains(page);
-        public int IndexOf(RibbonPage page) => pages.IndexOf(page);
         internal void SetAll(IEnumerable<RibbonPage> items) { pages.Clear(); pages.AddRange(items); }
         public IEnumerator<RibbonPage> GetEnumerator() => pages.ToList().GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
@@ -85,12 +78,7 @@ namespace DevExpress.XtraBars.Ribbon
         readonly List<RibbonPageGroup> groups = new List<RibbonPageGroup>();
         readonly RibbonPage page;
         internal RibbonPageGroupCollection(RibbonPage page) { this.page = page; }
-        public int Count => groups.Count;
-        public RibbonPageGroup this[int index] => groups[index];
-        public void Add(RibbonPageGroup group) { groups.Add(group); group.Page = page; page.Changed(); }
         public void AddRange(RibbonPageGroup[] items) { foreach (var g in items) { groups.Add(g); g.Page = page; } page.Changed(); }
-        public void Remove(RibbonPageGroup group) { groups.Remove(group); page.Changed(); }
-        public bool Contains(RibbonPageGroup group) => groups.Contains(group);
         public IEnumerator<RibbonPageGroup> GetEnumerator() => groups.ToList().GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -108,20 +96,15 @@ namespace DevExpress.XtraBars.Ribbon
             PageGroup.Page?.Changed();
             return link;
         }
-        public new void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
     }
 
     public class RibbonPageGroup : Component
     {
         bool visible = true; string text = "";
         public RibbonPageGroup() { ItemLinks = new RibbonPageGroupItemLinkCollection(this); }
-        public RibbonPageGroup(string text) : this() { Text = text; }
         public string Name { get; set; }
         public string Text { get => text; set { text = value ?? ""; Page?.Changed(); } }
         public bool Visible { get => visible; set { visible = value; Page?.Changed(); } }
-        public bool AllowTextClipping { get; set; } = true;
-        public bool ShowCaptionButton { get; set; } = true;
-        public object Tag { get; set; }
         public RibbonPage Page { get; internal set; }
         public RibbonPageGroupItemLinkCollection ItemLinks { get; }
     }
@@ -130,7 +113,6 @@ namespace DevExpress.XtraBars.Ribbon
     {
         bool visible = true; string text = "";
         public RibbonPage() { Groups = new RibbonPageGroupCollection(this); }
-        public RibbonPage(string text) : this() { Text = text; }
         public string Name { get; set; }
         public string Text { get => text; set { text = value ?? ""; Changed(); } }
         public bool Visible { get => visible; set { visible = value; Changed(); } }
@@ -148,7 +130,6 @@ namespace DevExpress.XtraBars.Ribbon
     {
         bool visible = true;
         public RibbonPageCategory() { Pages = new RibbonPageCollection(p => p.Category = this, () => Ribbon?.RequestRebuild()); }
-        public RibbonPageCategory(string text, Color color) : this() { Text = text; Color = color; }
         public string Name { get; set; }
         public string Text { get; set; }
         public Color Color { get; set; }
@@ -195,13 +176,11 @@ namespace DevExpress.XtraBars.Ribbon
         public bool AllowMinimizeRibbon { get; set; } = true;
         public bool AllowTrimPageText { get; set; } = true;
         public object LargeImages { get; set; }
-        public object Images { get; set; }
         public int MaxItemId { get; set; }
         public bool ShowToolbarCustomizeItem { get; set; } = true;
         public DefaultBoolean ShowExpandCollapseButton { get; set; }
         public RibbonQuickAccessToolbarLocation ToolbarLocation { get; set; }
         public bool TransparentEditors { get; set; }
-        public bool Minimized { get; set; }
         public RibbonMdiMergeStyle MdiMergeStyle { get; set; }
         public RibbonControl MergeOwner { get; private set; }
 

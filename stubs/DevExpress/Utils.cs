@@ -9,18 +9,17 @@ namespace DevExpress.Data
 {
     public enum ColumnSortOrder { None, Ascending, Descending }
     public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
-    public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
+    public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean }
 }
 
 namespace DevExpress.Utils
 {
     public enum DefaultBoolean { True, False, Default }
-    public enum FormatType { None, Numeric, DateTime, Custom }
+    public enum FormatType { None, Numeric, DateTime }
     public enum HorzAlignment { Default, Near, Center, Far }
-    public enum VertAlignment { Default, Top, Center, Bottom }
-    public enum WordWrap { Default, Wrap, NoWrap }
-    public enum Locations { Default, Top, Bottom, Left, Right }
-    public enum ToolTipLocation { Default, BottomLeft, BottomCenter, BottomRight, TopLeft, TopCenter, TopRight, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom }
+    public enum WordWrap { Default, NoWrap }
+    public enum Locations { Default, Top }
+    public enum ToolTipLocation { Default, RightCenter }
 
     public class AppearanceOptions
     {
@@ -34,7 +33,6 @@ namespace DevExpress.Utils
     public class TextOptions
     {
         public HorzAlignment HAlignment { get; set; }
-        public VertAlignment VAlignment { get; set; }
         public WordWrap WordWrap { get; set; }
     }
 
@@ -59,7 +57,6 @@ namespace DevExpress.Utils
         public string FormatString { get; set; } = "";
         public IFormatProvider Format { get; set; }
         public bool IsEmpty => FormatType == FormatType.None && string.IsNullOrEmpty(FormatString) && Format == null;
-        public string GetDisplayText(object value) => StandIn.Values.Format(value, FormatString, Format);
     }
 
     /// <summary>Serialized images of an ImageCollection (kept only so the designer cast compiles).</summary>
@@ -72,8 +69,6 @@ namespace DevExpress.Utils
         readonly ImageList list;
         internal Images(ImageList list) { this.list = list; }
         public int Count => list.Images.Count;
-        public Image this[int index] => list.Images[index];
-        public void Add(Image image) => list.Images.Add(image);
         public void SetKeyName(int index, string name)
         {
             if (index >= 0 && index < list.Images.Count) list.Images.SetKeyName(index, name);
@@ -104,7 +99,6 @@ namespace DevExpress.Utils
             if (control == null) return;
             tip.Show(text ?? "", control, control.Width, 0, 3000);
         }
-        public void HideHint() { }
         protected override void Dispose(bool disposing) { if (disposing) tip.Dispose(); base.Dispose(disposing); }
     }
 }

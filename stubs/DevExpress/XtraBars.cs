@@ -16,9 +16,9 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraBars
 {
-    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
+    public enum BarItemVisibility { Always, Never }
     public enum BarButtonStyle { Default, Check, DropDown, CheckDropDown }
-    public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
+    public enum BarDockStyle { None, Top, Standalone }
 
     public class ItemClickEventArgs : EventArgs
     {
@@ -49,8 +49,6 @@ namespace DevExpress.XtraBars
         public BarItem Item { get; }
         public IBarLinksOwner LinkedObject { get; internal set; }
         public bool BeginGroup { get; set; }
-        public string Caption => Item.Caption;
-        public bool Visible => Item.Visibility != BarItemVisibility.Never;
         internal bool InMenu { get; }
 
         /// <summary>The ToolStrip item that shows this link (made on first use).</summary>
@@ -74,8 +72,6 @@ namespace DevExpress.XtraBars
             if (Item.Glyph != null) toolStripItem.Image = Item.Glyph;
             Item.RefreshLink(this, toolStripItem);
         }
-
-        public void Focus() { var o = toolStripItem?.Owner; o?.Focus(); }
     }
 
     public class BarEditItemLink : BarItemLink
@@ -85,7 +81,6 @@ namespace DevExpress.XtraBars
         /// <summary>The editor the link shows.</summary>
         public BaseEdit ActiveEditor { get { _ = ToolStripItem; return Editor as BaseEdit; } }
         public void ShowEditor() { _ = ToolStripItem; Editor?.Focus(); }
-        public void HideEditor() { }
     }
 
     public class BarItemLinkCollection : IEnumerable<BarItemLink>
@@ -105,11 +100,7 @@ namespace DevExpress.XtraBars
             Changed?.Invoke(this, EventArgs.Empty);
             return link;
         }
-        public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
-        public void Remove(BarItemLink link) { if (links.Remove(link)) { link.Item.Links.RemoveLink(link); Changed?.Invoke(this, EventArgs.Empty); } }
-        public void Clear() { foreach (var l in links) l.Item.Links.RemoveLink(l); links.Clear(); Changed?.Invoke(this, EventArgs.Empty); }
         internal void AddLink(BarItemLink link) => links.Add(link);
-        internal void RemoveLink(BarItemLink link) => links.Remove(link);
         public IEnumerator<BarItemLink> GetEnumerator() => links.ToList().GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 
@@ -139,14 +130,10 @@ namespace DevExpress.XtraBars
         public string Caption { get => caption; set { caption = value ?? ""; RefreshLinks(); } }
         public string Name { get; set; }
         public int Id { get; set; }
-        public object Tag { get; set; }
         public string Hint { get => hint; set { hint = value; RefreshLinks(); } }
-        public string Description { get; set; }
         public bool Enabled { get => enabled; set { enabled = value; RefreshLinks(); } }
         public BarItemVisibility Visibility { get => visibility; set { visibility = value; RefreshLinks(); } }
         public Image Glyph { get => glyph; set { glyph = value; RefreshLinks(); } }
-        public Image LargeGlyph { get; set; }
-        public int ImageIndex { get; set; } = -1;
         public int LargeImageIndex { get; set; } = -1;
         public BorderStyles Border { get; set; }
         public BarManager Manager { get; set; }
@@ -186,13 +173,11 @@ namespace DevExpress.XtraBars
         bool down;
         BarButtonStyle buttonStyle;
         public BarButtonItem() { }
-        public BarButtonItem(BarManager manager, string caption) { Manager = manager; Caption = caption; }
         public BarButtonStyle ButtonStyle { get => buttonStyle; set { buttonStyle = value; RefreshLinks(); } }
         public bool Down { get => down; set { down = value; RefreshLinks(); } }
         public bool ActAsDropDown { get; set; }
         /// <summary>A PopupControlContainer (or PopupMenu) shown under the button when it is clicked.</summary>
         public object DropDownControl { get; set; }
-        public bool AllowAllUp { get; set; }
 
         internal override void OnClick(BarItemLink link)
         {
@@ -236,8 +221,6 @@ namespace DevExpress.XtraBars
     public class BarStaticItem : BarItem
     {
         public BarStaticItem() { }
-        public StringAlignment TextAlignment { get; set; }
-        public bool AutoSize { get; set; } = true;
         internal override ToolStripItem CreateToolStripItem(BarItemLink link)
         {
             var t = new ToolStripLabel();
@@ -258,7 +241,6 @@ namespace DevExpress.XtraBars
     {
         internal event EventHandler Changed;
         public new void AddRange(IEnumerable<LinkPersistInfo> items) { base.AddRange(items); Changed?.Invoke(this, EventArgs.Empty); }
-        public new void Add(LinkPersistInfo item) { base.Add(item); Changed?.Invoke(this, EventArgs.Empty); }
     }
 
     /// <summary>Items that open a drop-down of other items (a sub-menu).</summary>
@@ -271,8 +253,6 @@ namespace DevExpress.XtraBars
         }
         public BarItemLinkCollection ItemLinks { get; }
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
-        public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
-        public void AddItems(BarItem[] items) => ItemLinks.AddRange(items);
         Ribbon.RibbonPageGroup IBarLinksOwner.PageGroup => null;
 
         internal override ToolStripItem CreateToolStripItem(BarItemLink link)
@@ -287,7 +267,6 @@ namespace DevExpress.XtraBars
     public class BarSubItem : BarLinkContainerItem
     {
         public BarSubItem() { }
-        public BarSubItem(BarManager manager, string caption) { Manager = manager; Caption = caption; }
     }
 
     public class BarButtonGroup : BarLinkContainerItem { }
@@ -328,7 +307,6 @@ namespace DevExpress.XtraBars
         bool pushing;
 
         public BarEditItem() { }
-        public BarEditItem(BarManager manager, RepositoryItem edit) { Manager = manager; Edit = edit; }
 
         public RepositoryItem Edit
         {
@@ -336,7 +314,6 @@ namespace DevExpress.XtraBars
             set { edit = value; foreach (var l in Links.OfType<BarEditItemLink>()) RecreateEditor(l); }
         }
         public int Width { get => width; set { width = value; RefreshLinks(); } }
-        public int EditWidth { get => width; set => Width = value; }
         public int EditHeight { get; set; }
         public event EventHandler EditValueChanged;
         public event CancelEventHandler ShowingEditor;
@@ -441,7 +418,6 @@ namespace DevExpress.XtraBars
         public bool DrawDragBorder { get; set; } = true;
         public bool UseWholeRow { get; set; }
         public bool AllowRename { get; set; }
-        public bool MultiLine { get; set; }
     }
 
     /// <summary>A toolbar: a ToolStrip with the bar's links, shown in its StandaloneBarDockControl or at the top of the manager's form.</summary>
@@ -456,8 +432,6 @@ namespace DevExpress.XtraBars
             ItemLinks.Changed += (s, e) => Rebuild();
             LinksPersistInfo.Changed += (s, e) => { foreach (var i in LinksPersistInfo) ItemLinks.Add(i.Item, i.BeginGroup); };
         }
-        public Bar(BarManager manager) : this() { manager?.Bars.Add(this); }
-        public Bar(BarManager manager, string name) : this(manager) { BarName = name; }
 
         public string BarName { get; set; }
         public string Text { get => Strip.Text; set => Strip.Text = value; }
@@ -468,7 +442,6 @@ namespace DevExpress.XtraBars
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
         public BarItemLinkCollection ItemLinks { get; }
         public BarManager Manager { get; internal set; }
-        public bool Visible { get => Strip.Visible; set => Strip.Visible = value; }
 
         public StandaloneBarDockControl StandaloneBarDockControl
         {
@@ -476,7 +449,6 @@ namespace DevExpress.XtraBars
             set { standalone = value; Place(); }
         }
 
-        public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
         Ribbon.RibbonPageGroup IBarLinksOwner.PageGroup => null;
 
         void Rebuild()
@@ -502,7 +474,6 @@ namespace DevExpress.XtraBars
         internal Bars(BarManager manager) { this.manager = manager; }
         public new void Add(Bar bar) { base.Add(bar); bar.Manager = manager; bar.Place(); }
         public new void AddRange(IEnumerable<Bar> bars) { foreach (var b in bars) Add(b); }
-        public Bar this[string name] => this.FirstOrDefault(b => b.BarName == name);
     }
 
     public class BarManagerItems : List<BarItem>
@@ -534,11 +505,6 @@ namespace DevExpress.XtraBars
         public bool AllowCustomization { get; set; } = true;
         public bool AllowMoveBarOnToolbar { get; set; } = true;
         public bool AllowQuickCustomization { get; set; } = true;
-        public bool AllowShowToolbarsPopup { get; set; } = true;
-        public object Images { get; set; }
-        public object LargeImages { get; set; }
-        public Bar MainMenu { get; set; }
-        public Bar StatusBar { get; set; }
         public void BeginInit() { }
         public void EndInit() { foreach (var b in Bars) b.Place(); }
     }
@@ -554,7 +520,6 @@ namespace DevExpress.XtraBars
     public class StandaloneBarDockControl : BarDockControl
     {
         public StandaloneBarDockControl() { Height = 28; }
-        public bool AutoSizeInLayoutControl { get; set; }
     }
 
     /// <summary>A context menu of items (a ContextMenuStrip of their links).</summary>
@@ -562,10 +527,7 @@ namespace DevExpress.XtraBars
     {
         ContextMenuStrip menu;
         public PopupMenu() { ItemLinks = new BarItemLinkCollection(this, true); }
-        public PopupMenu(IContainer container) : this() { container?.Add(this); }
-        public PopupMenu(BarManager manager) : this() { Manager = manager; }
         public string Name { get; set; }
-        public BarManager Manager { get; set; }
         public Ribbon.RibbonControl Ribbon { get; set; }
         public BarItemLinkCollection ItemLinks { get; }
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
@@ -573,8 +535,6 @@ namespace DevExpress.XtraBars
         public event EventHandler CloseUp;
         public bool Visible => menu != null && menu.Visible;
 
-        public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
-        public void AddItems(BarItem[] items) => ItemLinks.AddRange(items);
         Ribbon.RibbonPageGroup IBarLinksOwner.PageGroup => null;
 
         /// <summary>Shows the menu at a screen point.</summary>
@@ -590,8 +550,6 @@ namespace DevExpress.XtraBars
             menu.Closed += (s, a) => CloseUp?.Invoke(this, EventArgs.Empty);
             menu.Show(screenPoint);
         }
-        public void ShowPopup(BarManager manager, Point screenPoint) => ShowPopup(screenPoint);
-        public void HidePopup() => menu?.Close();
     }
 
     /// <summary>A panel shown as a popup over its form at a screen point (ShowPopup) and hidden again (HidePopup).</summary>
@@ -610,7 +568,6 @@ namespace DevExpress.XtraBars
         public bool CloseOnLostFocus { get; set; } = true;
         public bool CloseOnOuterMouseClick { get; set; } = true;
         public bool ShowCloseButton { get; set; }
-        public bool ShowSizeGrip { get; set; }
         public new BorderStyles BorderStyle
         {
             get => borderStyle;
@@ -618,7 +575,6 @@ namespace DevExpress.XtraBars
         }
         public event EventHandler Popup;
         public event EventHandler CloseUp;
-        public bool IsPopupOpen => Visible;
 
         /// <summary>Shows the panel with its top-left corner at a screen point, kept inside its form.</summary>
         public void ShowPopup(Point screenPoint)
@@ -656,8 +612,6 @@ namespace DevExpress.XtraBars
             foreach (Control c in Controls.Cast<Control>().OrderBy(c => c.TabIndex))
                 if (c.CanSelect && !(c is Label) && c != closeButton) { c.Focus(); break; }
         }
-
-        public void ShowPopup(BarManager manager, Point screenPoint) => ShowPopup(screenPoint);
 
         public void HidePopup()
         {

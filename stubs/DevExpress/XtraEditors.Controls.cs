@@ -8,8 +8,8 @@ using System.ComponentModel;
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
-    public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, Ellipsis, Combo, Delete, OK, Plus, Minus, Redo, Undo, Search, Clear }
+    public enum BorderStyles { Default, NoBorder, Simple, Style3D }
+    public enum ButtonPredefines { Glyph, Ellipsis, Combo, Search }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
     public enum ProgressViewStyle { Solid, Broken }
 
@@ -33,7 +33,6 @@ namespace DevExpress.XtraEditors.Controls
         public string Caption { get; set; }
         public bool Visible { get; set; } = true;
         public bool Enabled { get; set; } = true;
-        public object Tag { get; set; }
         /// <summary>Position of the button in its editor's Buttons.</summary>
         public int Index { get; internal set; }
     }
@@ -49,9 +48,7 @@ namespace DevExpress.XtraEditors.Controls
     public class LookUpColumnInfo
     {
         public LookUpColumnInfo() { }
-        public LookUpColumnInfo(string fieldName) : this(fieldName, fieldName) { }
         public LookUpColumnInfo(string fieldName, string caption) { FieldName = fieldName; Caption = caption; }
-        public LookUpColumnInfo(string fieldName, int width) : this(fieldName, fieldName) { Width = width; }
         public LookUpColumnInfo(string fieldName, int width, string caption) : this(fieldName, caption) { Width = width; }
         public string FieldName { get; set; }
         public string Caption { get; set; }
@@ -141,8 +138,8 @@ namespace DevExpress.XtraEditors.Controls
 
 namespace DevExpress.XtraEditors.Mask
 {
-    public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom }
-    public enum AutoCompleteType { Default, None, Strong, Optimistic }
+    public enum MaskType { None, Numeric, RegEx }
+    public enum AutoCompleteType { Default, None }
 
     /// <summary>Mask settings of a text editor: Numeric makes typed text a decimal EditValue.</summary>
     public class MaskProperties
@@ -152,8 +149,5 @@ namespace DevExpress.XtraEditors.Mask
         public AutoCompleteType AutoComplete { get; set; }
         public bool BeepOnError { get; set; }
         public bool ShowPlaceHolders { get; set; } = true;
-        public bool UseMaskAsDisplayFormat { get; set; }
-        public bool SaveLiteral { get; set; } = true;
-        public char PlaceHolder { get; set; } = '_';
     }
 }

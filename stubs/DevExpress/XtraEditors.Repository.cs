@@ -29,7 +29,6 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItem() { }
 
         public string Name { get; set; }
-        public object Tag { get; set; }
         public bool AutoHeight { get; set; } = true;
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool ReadOnly { get => readOnly; set { readOnly = value; OnChanged(); } }
@@ -85,7 +84,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
     {
         public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
-        public bool WordWrap { get; set; } = true;
         internal override Control CreateEditor() => new MemoEdit(this);
     }
 
@@ -102,7 +100,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
         public Size PopupFormMinSize { get; set; }
-        public Size PopupFormSize { get; set; }
         public bool PopupSizeable { get; set; } = true;
         public event CloseUpEventHandler CloseUp;
         internal void RaiseCloseUp(object sender, CloseUpEventArgs e) => CloseUp?.Invoke(sender, e);
@@ -114,8 +111,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RepositoryItemTimeEdit VistaTimeProperties { get; } = new RepositoryItemTimeEdit();
         public DefaultBoolean AllowNullInput { get; set; } = DefaultBoolean.Default;
-        public DateTime MinValue { get; set; }
-        public DateTime MaxValue { get; set; }
         internal override string DisplayText(object value)
         {
             if (value is DateTime d && DisplayFormat.IsEmpty && !string.IsNullOrEmpty(Mask.EditMask) && Mask.MaskType != MaskType.None)
@@ -129,13 +124,11 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RepositoryItemComboBox() { Items.Changed += (s, e) => OnChanged(); }
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
-        public int DropDownRows { get; set; } = 7;
         internal override Control CreateEditor() => new ComboBoxEdit(this);
     }
 
     public class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupBase
     {
-        public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
     }
 
     /// <summary>Settings shared by LookUpEdit and GridLookUpEdit: the list and which fields give key and text.</summary>
@@ -163,12 +156,6 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public string GetDisplayText(object keyValue) => DisplayText(keyValue);
-        public object GetDisplayValueByKeyValue(object keyValue) => Lookup.TextOf(keyValue);
-        public object GetKeyValueByDisplayValue(object displayValue)
-        {
-            int i = Lookup.IndexOfText(Convert.ToString(displayValue));
-            return i < 0 ? null : Lookup.ValueAt(i);
-        }
 
         internal override string DisplayText(object keyValue)
         {
@@ -183,8 +170,6 @@ namespace DevExpress.XtraEditors.Repository
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
         public int DropDownRows { get; set; } = 7;
         public int PopupWidth { get; set; }
-        public bool ShowHeader { get; set; } = true;
-        public bool ShowFooter { get; set; } = true;
 
         /// <summary>Creates a lookup column for each field of the data source.</summary>
         public void PopulateColumns()
@@ -210,7 +195,6 @@ namespace DevExpress.XtraEditors.Repository
         string caption = "";
         public object ValueChecked { get => valueChecked; set { valueChecked = value; OnChanged(); } }
         public object ValueUnchecked { get => valueUnchecked; set { valueUnchecked = value; OnChanged(); } }
-        public object ValueGrayed { get; set; }
         public string Caption { get => caption; set { caption = value ?? ""; OnChanged(); } }
         public HorzAlignment GlyphAlignment { get; set; }
         public bool UseParentBackground { get; set; }
@@ -237,7 +221,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemProgressBar : RepositoryItem
     {
         public int Maximum { get; set; } = 100;
-        public int Minimum { get; set; }
         public bool PercentView { get; set; } = true;
         public ProgressViewStyle ProgressViewStyle { get; set; }
         public bool ShowTitle { get; set; }
@@ -249,7 +232,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemTrackBar : RepositoryItem
     {
         public int Maximum { get; set; } = 10;
-        public int Minimum { get; set; }
         public bool ShowValueToolTip { get; set; }
     }
 

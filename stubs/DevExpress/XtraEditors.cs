@@ -3,8 +3,8 @@
 // DateTimePicker, CheckEdit from CheckBox, ...) and keeps EditValue with the value's own type;
 // EditValueChanged (the editor's and its repository item's) is raised only when it changes, as
 // in DevExpress: a set of the value it has raises nothing. LabelControl, SimpleButton,
-// PanelControl, GroupControl, XtraForm and XtraMessageBox sit on Label, Button, Panel, GroupBox,
-// Form and MessageBox.
+// PanelControl, GroupControl and XtraMessageBox sit on Label, Button, Panel, GroupBox and
+// MessageBox.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -25,7 +25,6 @@ namespace DevExpress.XtraEditors
     public interface BaseEdit
     {
         string Name { get; set; }
-        string Text { get; set; }
         object EditValue { get; set; }
         event EventHandler EditValueChanged;
         bool DoValidate();
@@ -244,8 +243,6 @@ namespace DevExpress.XtraEditors
         }
 
         public RepositoryItemDateEdit Properties => props;
-        public object StyleController { get; set; }
-        public object MenuManager { get; set; }
         public bool EnterMoveNextControl { get; set; }
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
@@ -361,8 +358,6 @@ namespace DevExpress.XtraEditors
 
         public RepositoryItemCheckEdit Properties => props;
         public object StyleController { get; set; }
-        public object MenuManager { get; set; }
-        public bool EnterMoveNextControl { get; set; }
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
 
@@ -458,7 +453,6 @@ namespace DevExpress.XtraEditors
 
         public RepositoryItemComboBox Properties => props;
         public object StyleController { get; set; }
-        public object MenuManager { get; set; }
         public bool EnterMoveNextControl { get; set; }
         public event EventHandler EditValueChanged;
 
@@ -476,8 +470,6 @@ namespace DevExpress.XtraEditors
             return !e.Cancel;
         }
 
-        public void ShowPopup() { if (IsHandleCreated && Visible) DroppedDown = true; }
-        public void ClosePopup() { if (IsHandleCreated) DroppedDown = false; }
         public void BeginInit() { }
         public void EndInit() { Rebuild(); }
         void IRepositoryEditor.PropertiesChanged() => Rebuild();
@@ -615,7 +607,6 @@ namespace DevExpress.XtraEditors
         }
 
         public void ShowPopup() { if (IsHandleCreated && Visible && Enabled) DroppedDown = true; }
-        public void ClosePopup() { if (IsHandleCreated) DroppedDown = false; }
 
         /// <summary>Raises ButtonClick for one of Properties.Buttons.</summary>
         public void PerformClick(EditorButton button)
@@ -762,7 +753,6 @@ namespace DevExpress.XtraEditors
 
         public RepositoryItemRadioGroup Properties => props;
         public object StyleController { get; set; }
-        public object MenuManager { get; set; }
         public event EventHandler EditValueChanged;
 
         public object EditValue
@@ -844,7 +834,6 @@ namespace DevExpress.XtraEditors
     public class MarqueeProgressBarControl : ProgressBar, ISupportInitialize
     {
         public MarqueeProgressBarControl() { Style = ProgressBarStyle.Marquee; MarqueeAnimationSpeed = 50; }
-        public RepositoryItemMarqueeProgressBar Properties { get; } = new RepositoryItemMarqueeProgressBar();
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -857,7 +846,6 @@ namespace DevExpress.XtraEditors
             Appearance.Changed += (s, e) => ApplyAppearance();
         }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public object StyleController { get; set; }
         public new BorderStyles BorderStyle
         {
             get => borderStyle;
@@ -876,16 +864,15 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public enum FindMode { Default, Always, FindClick }
+    public enum FindMode { Default, FindClick }
 
-    public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
+    public enum ImageLocation { Default, TopCenter, MiddleCenter }
 
     public class SimpleButton : Button
     {
         ImageCollection imageList;
         ImageLocation imageLocation;
         public SimpleButton() { }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public object StyleController { get; set; }
         public bool AutoWidthInLayoutControl { get; set; }
         /// <summary>Images for ImageIndex (an ImageCollection, not an ImageList); one with no images shows none.</summary>
@@ -929,33 +916,14 @@ namespace DevExpress.XtraEditors
     {
         public GroupControl() { }
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
-        public bool ShowCaption { get; set; } = true;
         public void BeginInit() { }
         public void EndInit() { }
-    }
-
-    public class XtraForm : Form
-    {
-        public XtraForm() { }
-    }
-
-    public class XtraUserControl : UserControl
-    {
-        public XtraUserControl() { }
     }
 
     /// <summary>Message boxes: every overload shows System.Windows.Forms.MessageBox and returns its answer.</summary>
     public static class XtraMessageBox
     {
-        public static DialogResult Show(string text) => MessageBox.Show(text);
-        public static DialogResult Show(string text, string caption) => MessageBox.Show(text, caption);
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(text, caption, buttons);
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(text, caption, buttons, icon);
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) => MessageBox.Show(text, caption, buttons, icon, defaultButton);
-        public static DialogResult Show(IWin32Window owner, string text) => MessageBox.Show(owner, text);
-        public static DialogResult Show(IWin32Window owner, string text, string caption) => MessageBox.Show(owner, text, caption);
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(owner, text, caption, buttons);
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(owner, text, caption, buttons, icon);
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) => MessageBox.Show(owner, text, caption, buttons, icon, defaultButton);
     }
 }

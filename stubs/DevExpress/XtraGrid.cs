@@ -27,8 +27,6 @@ namespace DevExpress.XtraGrid
     public class GridControl : DataGridView, ISupportInitialize
     {
         public const int InvalidRowHandle = -2147483648;
-        public const int NewItemRowHandle = -2147483647;
-        public const int AutoFilterRowHandle = -2147483646;
 
         BaseView mainView;
         object dataSource;
@@ -69,13 +67,9 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        public BaseView FocusedView { get => mainView; set => MainView = value; }
-        public BaseView DefaultView => mainView;
         public ViewRepositoryCollection ViewCollection { get; }
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public object MenuManager { get; set; }
-        public bool UseEmbeddedNavigator { get; set; }
-        public new string DataMember { get; set; }
 
         /// <summary>The rows to show: a DataTable, DataView, IList (List&lt;T&gt;, BindingList&lt;T&gt;) or IListSource.</summary>
         public new object DataSource
@@ -92,21 +86,12 @@ namespace DevExpress.XtraGrid
         /// <summary>Reads the data source again (after its rows changed).</summary>
         public void RefreshDataSource() => (mainView as ColumnView)?.RefreshData();
 
-        public void ExportToXls(string filePath) => ExportTo(filePath);
         public void ExportToXls(string filePath, XtraPrinting.XlsExportOptions options) => ExportTo(filePath);
-        public void ExportToXlsx(string filePath) => ExportTo(filePath);
-        public void ExportToXlsx(string filePath, XtraPrinting.XlsxExportOptions options) => ExportTo(filePath);
-        public void ExportToPdf(string filePath) => ExportTo(filePath);
-        public void ExportToHtml(string filePath) => ExportTo(filePath);
         public void ExportToRtf(string filePath) => ExportTo(filePath);
         void ExportTo(string path) => (mainView as ColumnView)?.WriteTo(path, null);
 
-        public void ShowPrintPreview() => (mainView as ColumnView)?.ShowPrintPreview();
-
         void ISupportInitialize.BeginInit() { initCount++; }
         void ISupportInitialize.EndInit() { if (initCount > 0) initCount--; if (initCount == 0) RequestSync(); }
-        public void BeginUpdate() { initCount++; }
-        public void EndUpdate() { if (initCount > 0) initCount--; if (initCount == 0) RequestSync(); }
 
         // ------------------------------------------------------------ showing the view
 
@@ -237,11 +222,6 @@ namespace DevExpress.XtraGrid
         {
             if (!MultiSelect || SelectedRows.Count == 0) return null;
             return SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).Where(i => i >= 0).OrderBy(i => i).ToArray();
-        }
-
-        internal void SelectHandle(int handle, bool select)
-        {
-            if (handle >= 0 && handle < RowCount) Rows[handle].Selected = select;
         }
 
         // ------------------------------------------------------------ DataGridView events
@@ -390,8 +370,6 @@ namespace DevExpress.XtraGrid
         readonly GridControl grid;
         readonly List<BaseView> views = new List<BaseView>();
         internal ViewRepositoryCollection(GridControl grid) { this.grid = grid; }
-        public int Count => views.Count;
-        public BaseView this[int index] => views[index];
         public bool Contains(BaseView view) => views.Contains(view);
         internal void AddInternal(BaseView view) { if (!views.Contains(view)) views.Add(view); }
         public void Add(BaseView view)
@@ -401,7 +379,6 @@ namespace DevExpress.XtraGrid
             if (grid.MainView == null) grid.MainView = view;
         }
         public void AddRange(BaseView[] items) { foreach (var v in items) Add(v); }
-        public void Remove(BaseView view) => views.Remove(view);
         public IEnumerator<BaseView> GetEnumerator() => views.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => views.GetEnumerator();
     }
@@ -411,12 +388,10 @@ namespace DevExpress.XtraGrid
     {
         public GridColumnSummaryItem() { }
         public GridColumnSummaryItem(GridColumn column) { Column = column; FieldName = column?.FieldName; }
-        public GridColumnSummaryItem(SummaryItemType summaryType, string fieldName, string displayFormat) { SummaryType = summaryType; FieldName = fieldName; DisplayFormat = displayFormat; }
         internal GridColumn Column { get; set; }
         public SummaryItemType SummaryType { get; set; } = SummaryItemType.None;
         public string FieldName { get; set; }
         public string DisplayFormat { get; set; }
-        public object Tag { get; set; }
 
         /// <summary>The summary over the rows the view shows now.</summary>
         public object SummaryValue => Column?.View == null ? null : Column.View.ComputeSummary(this);
@@ -441,17 +416,11 @@ namespace DevExpress.XtraGrid.Columns
         public bool ReadOnly { get => readOnly; set { readOnly = value; Changed?.Invoke(); } }
         public DefaultBoolean AllowMerge { get; set; }
         public DefaultBoolean AllowSort { get; set; }
-        public bool AllowFocus { get; set; } = true;
-        public bool AllowSize { get; set; } = true;
-        public bool AllowMove { get; set; } = true;
-        public bool FixedWidth { get; set; }
-        public bool ShowInCustomizationForm { get; set; } = true;
     }
 
     public class OptionsColumnFilter
     {
         public bool AllowFilter { get; set; } = true;
-        public bool AllowAutoFilter { get; set; } = true;
     }
 
     /// <summary>A grid column: the field it shows (FieldName), its caption, position, format and editor.</summary>
@@ -476,19 +445,15 @@ namespace DevExpress.XtraGrid.Columns
         void Changed() => View?.OnColumnChanged();
 
         public string Name { get; set; }
-        public object Tag { get; set; }
         public string FieldName { get => fieldName; set { fieldName = value ?? ""; if (string.IsNullOrEmpty(SummaryItem.FieldName)) SummaryItem.FieldName = fieldName; View?.OnColumnBindingChanged(this); } }
         public string Caption { get => caption; set { caption = value ?? ""; Changed(); } }
-        public string ToolTip { get; set; }
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public GridColumnSummaryItem SummaryItem { get; }
         public int GroupIndex { get; set; } = -1;
         public void UnGroup() => GroupIndex = -1;
-        public int AbsoluteIndex => View == null ? -1 : View.Columns.IndexOf(this);
 
         public bool Visible
         {
@@ -512,7 +477,6 @@ namespace DevExpress.XtraGrid.Columns
         public RepositoryItem ColumnEdit { get => columnEdit; set { if (columnEdit == value) return; columnEdit = value; Changed(); } }
         public UnboundColumnType UnboundType { get => unboundType; set { if (unboundType == value) return; unboundType = value; Changed(); } }
         public ColumnSortOrder SortOrder { get => sortOrder; set { sortOrder = value; View?.OnSortChanged(this); } }
-        public int SortIndex => sortOrder == ColumnSortOrder.None || View == null ? -1 : View.SortIndexOf(this);
 
         /// <summary>Type of the values (from the data source field, or from UnboundType).</summary>
         public Type ColumnType
@@ -587,10 +551,6 @@ namespace DevExpress.XtraGrid.Columns
 
         public GridColumn ColumnByName(string name) => name == null ? null : list.FirstOrDefault(c => string.Equals(c.Name, name, StringComparison.OrdinalIgnoreCase));
 
-        public int IndexOf(GridColumn column) => list.IndexOf(column);
-        public bool Contains(GridColumn column) => list.Contains(column);
-
-        public GridColumn Add() { var c = new GridColumn(); Add(c); return c; }
         public void Add(GridColumn column) => AddRange(new[] { column });
 
         public void AddRange(GridColumn[] columns)
@@ -637,7 +597,7 @@ namespace DevExpress.XtraGrid.Columns
 
 namespace DevExpress.XtraGrid.Views.Base
 {
-    public enum GridAnimationType { Default, AnimateAllContent, AnimateFocusedItem, NeverAnimate }
+    public enum GridAnimationType { Default, AnimateAllContent, NeverAnimate }
 
     /// <summary>Base of the grid's views: which grid shows it, its name and tag.</summary>
     public class BaseView : Component, ISupportInitialize
@@ -662,12 +622,9 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public string Name { get; set; }
         public object Tag { get; set; }
-        public string ViewCaption { get; set; }
-        internal bool IsInitializing => initCount > 0;
         public void BeginInit() { initCount++; }
         public void EndInit() { if (initCount > 0) initCount--; if (initCount == 0) OnEndInit(); }
         internal virtual void OnEndInit() { }
-        public bool IsFocusedView => Grid != null && Grid.MainView == this;
         public void Focus() { Grid?.Focus(); }
     }
 
@@ -689,7 +646,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public int RowHandle { get; }
         public object Row { get; }
         public bool IsGetData { get; }
-        public bool IsSetData => !IsGetData;
         public object Value { get; set; }
     }
     public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);
@@ -939,7 +895,6 @@ namespace DevExpress.XtraGrid.Views.Base
             rowsDirty = true;
             Grid?.RequestSync();
         }
-        internal int SortIndexOf(GridColumn c) => sortColumns.IndexOf(c);
 
         public void ClearSorting()
         {
@@ -957,21 +912,12 @@ namespace DevExpress.XtraGrid.Views.Base
             Grid?.InvalidateRows();
         }
 
-        public void RefreshRow(int rowHandle) => Grid?.InvalidateRows();
-        public void LayoutChanged() => Grid?.RequestSync();
-        public void BeginUpdate() { BeginInit(); }
-        public void EndUpdate() { EndInit(); Grid?.RequestSync(); }
-
         public int RowCount { get { EnsureRows(); return rows.Count; } }
-        public int DataRowCount => RowCount;
 
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < RowCount;
-        public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
-        public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
 
         /// <summary>Position of the row in the data source list.</summary>
         public int GetDataSourceRowIndex(int rowHandle) => IsValidRowHandle(rowHandle) ? rows[rowHandle] : -1;
-        public int GetRowHandle(int dataSourceIndex) { EnsureRows(); return rows.IndexOf(dataSourceIndex) is int i && i >= 0 ? i : GridControl.InvalidRowHandle; }
 
         /// <summary>The row object (a DataRowView for a DataTable, the item for a list).</summary>
         public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? data.List[rows[rowHandle]] : null;
@@ -1025,9 +971,6 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>Raises ValidateRow for the focused row if it was edited.</summary>
         public bool UpdateCurrentRow() => CanLeaveRow(focused);
         public void PostEditor() { if (Grid != null && Grid.IsCurrentCellInEditMode) Grid.EndEdit(); }
-        public void CloseEditor() => PostEditor();
-        public void HideEditor() { if (Grid != null && Grid.IsCurrentCellInEditMode) Grid.CancelEdit(); }
-        public void ShowEditor() { if (Grid != null && Grid.CurrentCell != null) Grid.BeginEdit(true); }
 
         internal void FocusFromGrid(int rowIndex, GridColumn col)
         {
@@ -1044,8 +987,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return IsValidRowHandle(FocusedRowHandle) ? new[] { FocusedRowHandle } : new int[0];
         }
         public int SelectedRowsCount => GetSelectedRows().Length;
-        public void SelectRow(int rowHandle) => Grid?.SelectHandle(rowHandle, true);
-        public void ClearSelection() => Grid?.ClearSelection();
 
         // ------------------------------------------------------------ values
 
@@ -1084,7 +1025,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return IsValidRowHandle(rowHandle) ? data.GetValue(rows[rowHandle], fieldName) : null;
         }
 
-        public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
 
         public string GetRowCellDisplayText(int rowHandle, GridColumn column) => column == null ? "" : column.GetDisplayText(GetRowCellValue(rowHandle, column));
@@ -1132,9 +1072,6 @@ namespace DevExpress.XtraGrid.Views.Base
             Grid?.InvalidateRows();
         }
 
-        public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(FocusedRowHandle, column, value);
-        public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(FocusedRowHandle, fieldName, value);
-
         /// <summary>A value edited in a cell: CellValueChanging, ValidatingEditor, then written and CellValueChanged.</summary>
         internal void SetValueFromEditor(int rowHandle, GridColumn column, object value)
         {
@@ -1150,20 +1087,6 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             rowModified = true;
             SetRowCellValue(rowHandle, column, value);
-        }
-
-        public void DeleteRow(int rowHandle)
-        {
-            if (!IsValidRowHandle(rowHandle)) return;
-            object item = data.List[rows[rowHandle]];
-            if (item is DataRowView drv) drv.Delete();
-            else if (!data.List.IsFixedSize && !data.List.IsReadOnly) data.List.RemoveAt(rows[rowHandle]);
-            RefreshData();
-        }
-
-        public void DeleteSelectedRows()
-        {
-            foreach (int h in GetSelectedRows().OrderByDescending(h => h)) DeleteRow(h);
         }
 
         // ------------------------------------------------------------ editing rules and raising
@@ -1239,15 +1162,6 @@ namespace DevExpress.XtraGrid.Views.Base
             TableWriter.Write(path, header, caps, body);
         }
 
-        internal void ShowPrintPreview(IList<string> header = null, bool modal = false)
-        {
-            GetTable(out var caps, out var body);
-            TableWriter.ShowPreview(ViewCaption, header, caps, body, modal);
-        }
-
-        public void ExportToXls(string filePath) => WriteTo(filePath, null);
-        public void ShowPrintPreview() => ShowPrintPreview(null, false);
-
         protected override void Dispose(bool disposing)
         {
             if (disposing && boundList != null) boundList.ListChanged -= OnListChanged;
@@ -1263,7 +1177,7 @@ namespace DevExpress.XtraGrid.Views.Card
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
-    public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
+    public enum DrawFocusRectStyle { None, RowFocus }
 
     public class GridOptionsView
     {
@@ -1282,7 +1196,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowCellMerge { get; set; }
         public bool ShowAutoFilterRow { get; set; }
         public bool ShowDetailButtons { get; set; } = true;
-        public bool RowAutoHeight { get; set; }
         public Base.GridAnimationType AnimationType { get; set; }
         public void Reset()
         {
@@ -1300,7 +1213,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ReadOnly { get; set; }
         public DefaultBoolean AllowAddRows { get; set; }
         public DefaultBoolean AllowDeleteRows { get; set; }
-        public bool AutoPopulateColumns { get; set; } = true;
     }
 
     public class GridOptionsCustomization
@@ -1308,8 +1220,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowFilter { get; set; } = true;
         public bool AllowGroup { get; set; } = true;
         public bool AllowSort { get; set; } = true;
-        public bool AllowColumnMoving { get; set; } = true;
-        public bool AllowColumnResizing { get; set; } = true;
     }
 
     public class GridOptionsFilter
@@ -1331,7 +1241,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsPrint
     {
         public bool PrintHeader { get; set; } = true;
-        public bool PrintFooter { get; set; } = true;
     }
 
     public class GridOptionsSelection
@@ -1339,7 +1248,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal Action Changed;
         bool multiSelect;
         public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool EnableAppearanceFocusedRow { get; set; } = true;
         public bool MultiSelect { get => multiSelect; set { multiSelect = value; Changed?.Invoke(); } }
     }
 
@@ -1347,11 +1255,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
         public AppearanceObject Row { get; } = new AppearanceObject();
-        public AppearanceObject EvenRow { get; } = new AppearanceObject();
-        public AppearanceObject OddRow { get; } = new AppearanceObject();
-        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
-        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
-        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
     }
 
     public class RowStyleEventArgs : EventArgs
@@ -1390,13 +1293,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public delegate void RowAllowEventHandler(object sender, RowAllowEventArgs e);
 
-    public class InitNewRowEventArgs : EventArgs
-    {
-        public InitNewRowEventArgs(int rowHandle) { RowHandle = rowHandle; }
-        public int RowHandle { get; }
-    }
-    public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
-
     /// <summary>The grid's table view: options, appearance and the per-row style events.</summary>
     public class GridView : ColumnView
     {
@@ -1407,7 +1303,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             OptionsView.Changed = OptionsBehavior.Changed = OptionsSelection.Changed = () => Grid?.RequestSync();
             OptionsFind.Changed = () => { if (OptionsFind.AlwaysVisible) ShowFindPanel(); };
         }
-        public GridView(GridControl grid) : this() { GridControl = grid; }
 
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
         public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
@@ -1418,13 +1313,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
         public DrawFocusRectStyle FocusRectStyle { get; set; }
-        public string GroupPanelText { get; set; }
 
         public event RowStyleEventHandler RowStyle;
         public event RowCellStyleEventHandler RowCellStyle;
         public event CustomRowCellEditEventHandler CustomRowCellEditForEditing;
         public event RowAllowEventHandler BeforeLeaveRow;
-        public event InitNewRowEventHandler InitNewRow;
 
         internal override bool Editable => OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;
         internal override bool ShowsFooter => OptionsView.ShowFooter;
@@ -1457,28 +1350,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!app.ForeColor.IsEmpty) { style.ForeColor = app.ForeColor; style.SelectionForeColor = app.ForeColor; }
             if (app.Font != null) style.Font = app.Font;
         }
-
-        /// <summary>Raises InitNewRow for a row the code added to the data source.</summary>
-        public void AddNewRow()
-        {
-            if (!(DataSource is IBindingList bl) || !bl.AllowNew) return;
-            object item = bl.AddNew();
-            (item as IEditableObject)?.EndEdit();
-            RefreshData();
-            int h = RowCount - 1;
-            InitNewRow?.Invoke(this, new InitNewRowEventArgs(h));
-            FocusedRowHandle = h;
-        }
-
-        public void BestFitColumns()
-        {
-            if (Grid == null) return;
-            Grid.SyncNow();
-            foreach (var c in VisibleColumnsInOrder()) c.BestFit();
-        }
-
-        public void ExpandAllGroups() { }
-        public void CollapseAllGroups() { }
 
         // find panel: a text box over the grid's top right corner; typing filters the rows
         public bool IsFindPanelVisible => findBox != null && findBox.Visible;

@@ -14,11 +14,10 @@ using DevExpress.XtraLayout.Utils;
 
 namespace DevExpress.XtraLayout.Utils
 {
-    public enum InsertType { Left, Top, Right, Bottom }
+    public enum InsertType { Left, Right, Bottom }
 
     public struct Padding
     {
-        public Padding(int all) : this(all, all, all, all) { }
         public Padding(int left, int right, int top, int bottom) { Left = left; Right = right; Top = top; Bottom = bottom; }
         public int Left { get; set; }
         public int Right { get; set; }
@@ -26,18 +25,16 @@ namespace DevExpress.XtraLayout.Utils
         public int Bottom { get; set; }
     }
 
-    public enum LayoutVisibility { Always, Never, OnlyInCustomization, OnlyInRuntime }
+    public enum LayoutVisibility { Always, Never }
 }
 
 namespace DevExpress.XtraLayout
 {
-    public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
+    public enum SizeConstraintsType { Default, Custom }
 
     public class TabPageAppearance
     {
         public AppearanceObject Header { get; } = new AppearanceObject();
-        public AppearanceObject HeaderActive { get; } = new AppearanceObject();
-        public AppearanceObject PageClient { get; } = new AppearanceObject();
     }
 
     /// <summary>An item of a layout: a rectangle (Location, Size) inside its parent group.</summary>
@@ -48,7 +45,6 @@ namespace DevExpress.XtraLayout
         LayoutVisibility visibility;
 
         public string Name { get; set; }
-        public object Tag { get; set; }
         public string Text { get => text; set { text = value ?? ""; Changed(); } }
         public string CustomizationFormText { get; set; }
         public Point Location { get => location; set { location = value; Changed(); } }
@@ -69,12 +65,11 @@ namespace DevExpress.XtraLayout
         public LayoutVisibility Visibility { get => visibility; set { visibility = value; Changed(); } }
         public LayoutControlGroup Parent { get; internal set; }
         public LayoutControl Owner => GetOwner();
-        internal virtual LayoutControl GetOwner() => Parent?.GetOwner() ?? OwnerControl;
-        internal LayoutControl OwnerControl;
+        internal virtual LayoutControl GetOwner() => Parent?.GetOwner();
 
         internal void Changed() => Owner?.RequestArrange();
 
-        /// <summary>Moves this item next to another one (just after it for Bottom/Right, before it for Top/Left); the group then stacks its items in that order.</summary>
+        /// <summary>Moves this item next to another one (just after it for Bottom/Right, before it for Left); the group then stacks its items in that order.</summary>
         public void Move(BaseLayoutItem target, InsertType insertType)
         {
             var group = target?.Parent;
@@ -96,7 +91,6 @@ namespace DevExpress.XtraLayout
     {
         Control control;
         public LayoutControlItem() { }
-        public LayoutControlItem(LayoutControl layoutControl, Control control) { OwnerControl = layoutControl; Control = control; }
         public Control Control { get => control; set { control = value; Changed(); } }
     }
 
@@ -117,12 +111,9 @@ namespace DevExpress.XtraLayout
         readonly List<BaseLayoutItem> items = new List<BaseLayoutItem>();
         readonly LayoutControlGroup group;
         internal LayoutGroupItemCollection(LayoutControlGroup group) { this.group = group; }
-        public int Count => items.Count;
-        public BaseLayoutItem this[int index] => items[index];
         public void Add(BaseLayoutItem item) { if (items.Contains(item)) return; item.Parent?.Items.Remove(item); items.Add(item); item.Parent = group; if (group.Flow) group.Order.Add(item); group.Changed(); }
         public void AddRange(BaseLayoutItem[] list) { foreach (var i in list) Add(i); }
         public void Remove(BaseLayoutItem item) { if (items.Remove(item)) { item.Parent = null; group.Order?.Remove(item); group.Changed(); } }
-        public bool Contains(BaseLayoutItem item) => items.Contains(item);
         public IEnumerator<BaseLayoutItem> GetEnumerator() => items.ToList().GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -137,10 +128,8 @@ namespace DevExpress.XtraLayout
         public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public bool GroupBordersVisible { get; set; } = true;
         public Utils.Padding Spacing { get; set; }
-        public Utils.Padding Padding { get; set; }
-        public bool ExpandButtonVisible { get; set; }
         internal LayoutControl RootOf;
-        internal override LayoutControl GetOwner() => RootOf ?? Parent?.GetOwner() ?? TabOwner?.GetOwner() ?? OwnerControl;
+        internal override LayoutControl GetOwner() => RootOf ?? Parent?.GetOwner() ?? TabOwner?.GetOwner();
         internal TabbedControlGroup TabOwner;
 
         // Once items are added or moved by code, the group stacks them top-down in this order.
@@ -164,7 +153,6 @@ namespace DevExpress.XtraLayout
             return item;
         }
         public LayoutControlItem AddItem(string text, XtraEditors.BaseEdit control) => AddItem(text, control as Control);
-        public BaseLayoutItem AddItem(BaseLayoutItem item) { Items.Add(item); return item; }
         public void Remove(BaseLayoutItem item)
         {
             Items.Remove(item);
@@ -179,7 +167,6 @@ namespace DevExpress.XtraLayout
         internal TabbedGroupsCollection(TabbedControlGroup owner) { this.owner = owner; }
         public int Count => pages.Count;
         public LayoutControlGroup this[int index] => pages[index];
-        public void Add(LayoutControlGroup g) { pages.Add(g); g.TabOwner = owner; owner.Changed(); }
         public void AddRange(BaseLayoutItem[] items) { foreach (var i in items.OfType<LayoutControlGroup>()) { pages.Add(i); i.TabOwner = owner; } owner.Changed(); }
         public int IndexOf(LayoutControlGroup g) => pages.IndexOf(g);
         public IEnumerator<LayoutControlGroup> GetEnumerator() => pages.ToList().GetEnumerator();
@@ -221,13 +208,9 @@ namespace DevExpress.XtraLayout
             set { if (root != null) root.RootOf = null; root = value; if (value != null) value.RootOf = this; RequestArrange(); }
         }
         public bool AllowCustomizationMenu { get; set; } = true;
-        public object OptionsView { get; set; }
-        public object OptionsCustomizationForm { get; set; }
 
         public void BeginInit() { initCount++; }
         public void EndInit() { if (initCount > 0) initCount--; if (initCount == 0) Arrange(); }
-        public void BeginUpdate() { initCount++; }
-        public void EndUpdate() => EndInit();
 
         internal void RequestArrange()
         {

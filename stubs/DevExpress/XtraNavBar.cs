@@ -25,23 +25,16 @@ namespace DevExpress.XtraNavBar
     }
     public delegate void NavBarGroupEventHandler(object sender, NavBarGroupEventArgs e);
 
-    public enum NavBarGroupStyle { Default, LargeIconsText, SmallIconsText, LargeIconsList, SmallIconsList, ControlContainer }
+    public enum NavBarGroupStyle { Default, ControlContainer }
 
     public class NavBarItem : Component
     {
         string caption = ""; bool visible = true, enabled = true;
         public NavBarItem() { }
-        public NavBarItem(string caption) { Caption = caption; }
         public string Caption { get => caption; set { caption = value ?? ""; NavBar?.RequestLayout(); } }
         public string Name { get; set; }
-        public string Hint { get; set; }
-        public object Tag { get; set; }
         public bool Visible { get => visible; set { visible = value; NavBar?.RequestLayout(); } }
         public bool Enabled { get => enabled; set { enabled = value; NavBar?.RequestLayout(); } }
-        public Image SmallImage { get; set; }
-        public Image LargeImage { get; set; }
-        public int SmallImageIndex { get; set; } = -1;
-        public int LargeImageIndex { get; set; } = -1;
         public NavBarControl NavBar { get; internal set; }
         public List<NavBarItemLink> Links { get; } = new List<NavBarItemLink>();
         public event NavBarLinkEventHandler LinkClicked;
@@ -77,14 +70,8 @@ namespace DevExpress.XtraNavBar
         readonly List<NavBarItemLink> links = new List<NavBarItemLink>();
         readonly NavBarGroup group;
         internal NavBarItemLinkCollection(NavBarGroup group) { this.group = group; }
-        public int Count => links.Count;
-        public NavBarItemLink this[int index] => links[index];
-        public NavBarItemLink Add(NavBarItem item) { var l = new NavBarItemLink(item); Add(l); return l; }
         public void Add(NavBarItemLink link) { link.Group = group; links.Add(link); group.NavBar?.RegisterItem(link.Item); group.NavBar?.RequestLayout(); }
         public void AddRange(NavBarItemLink[] items) { foreach (var l in items) Add(l); }
-        public void AddRange(NavBarItem[] items) { foreach (var i in items) Add(i); }
-        public void Remove(NavBarItemLink link) { links.Remove(link); group.NavBar?.RequestLayout(); }
-        public void Clear() { links.Clear(); group.NavBar?.RequestLayout(); }
         public IEnumerator<NavBarItemLink> GetEnumerator() => links.ToList().GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -93,10 +80,8 @@ namespace DevExpress.XtraNavBar
     {
         string caption = ""; bool expanded, visible = true;
         public NavBarGroup() { ItemLinks = new NavBarItemLinkCollection(this); }
-        public NavBarGroup(string caption) : this() { Caption = caption; }
         public string Caption { get => caption; set { caption = value ?? ""; NavBar?.RequestLayout(); } }
         public string Name { get; set; }
-        public object Tag { get; set; }
         public bool Expanded
         {
             get => expanded;
@@ -104,13 +89,9 @@ namespace DevExpress.XtraNavBar
         }
         public bool Visible { get => visible; set { visible = value; NavBar?.RequestLayout(); } }
         public NavBarGroupStyle GroupStyle { get; set; }
-        public bool GroupCaptionUseImage { get; set; }
-        public Image SmallImage { get; set; }
-        public Image LargeImage { get; set; }
         public NavBarGroupControlContainer ControlContainer { get; set; }
         public NavBarItemLinkCollection ItemLinks { get; }
         public NavBarControl NavBar { get; internal set; }
-        public NavBarItemLink AddItem() { var i = new NavBarItem(); NavBar?.Items.Add(i); return ItemLinks.Add(i); }
         public override string ToString() => caption;
     }
 
@@ -119,10 +100,6 @@ namespace DevExpress.XtraNavBar
         readonly List<NavBarGroup> groups = new List<NavBarGroup>();
         readonly NavBarControl bar;
         internal NavBarGroupCollection(NavBarControl bar) { this.bar = bar; }
-        public int Count => groups.Count;
-        public NavBarGroup this[int index] => groups[index];
-        public NavBarGroup this[string caption] => groups.FirstOrDefault(g => g.Caption == caption || g.Name == caption);
-        public NavBarGroup Add() { var g = new NavBarGroup(); Add(g); return g; }
         public NavBarGroup Add(NavBarGroup group)
         {
             group.NavBar = bar;
@@ -132,7 +109,6 @@ namespace DevExpress.XtraNavBar
             return group;
         }
         public void AddRange(NavBarGroup[] items) { foreach (var g in items) Add(g); }
-        public void Remove(NavBarGroup group) { groups.Remove(group); bar.RequestLayout(); }
         public IEnumerator<NavBarGroup> GetEnumerator() => groups.ToList().GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -142,12 +118,8 @@ namespace DevExpress.XtraNavBar
         readonly List<NavBarItem> items = new List<NavBarItem>();
         readonly NavBarControl bar;
         internal NavBarItemCollection(NavBarControl bar) { this.bar = bar; }
-        public int Count => items.Count;
-        public NavBarItem this[int index] => items[index];
-        public NavBarItem Add() { var i = new NavBarItem(); Add(i); return i; }
         public NavBarItem Add(NavBarItem item) { if (!items.Contains(item)) items.Add(item); item.NavBar = bar; return item; }
         public void AddRange(NavBarItem[] list) { foreach (var i in list) Add(i); }
-        public bool Contains(NavBarItem item) => items.Contains(item);
         public IEnumerator<NavBarItem> GetEnumerator() => items.ToList().GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -170,12 +142,6 @@ namespace DevExpress.XtraNavBar
         public NavBarGroupCollection Groups { get; }
         public NavBarItemCollection Items { get; }
         public NavBarGroup ActiveGroup { get; set; }
-        public object SmallImages { get; set; }
-        public object LargeImages { get; set; }
-        public string PaintStyleName { get; set; }
-        public int StoreDefaultPaintStyleName { get; set; }
-        public object OptionsNavPane { get; set; }
-        public object View { get; set; }
 
         public event NavBarLinkEventHandler LinkClicked;
         public event NavBarLinkEventHandler LinkPressed;

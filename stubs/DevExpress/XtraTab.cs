@@ -30,15 +30,12 @@ namespace DevExpress.XtraTab
     public class PageAppearance
     {
         public AppearanceObject PageClient { get; } = new AppearanceObject();
-        public AppearanceObject Header { get; } = new AppearanceObject();
-        public AppearanceObject HeaderActive { get; } = new AppearanceObject();
     }
 
     public class XtraTabControl : TabControl, ISupportInitialize
     {
         internal readonly List<XtraTabPage> AllPages = new List<XtraTabPage>();
         XtraTabPage previous;
-        DefaultBoolean showTabHeader = DefaultBoolean.Default;
         internal bool Hiding;
 
         public XtraTabControl() { }
@@ -48,19 +45,6 @@ namespace DevExpress.XtraTab
         {
             get => SelectedTab as XtraTabPage;
             set { if (value != null && TabPages.Contains(value)) SelectedTab = value; }
-        }
-
-        public int SelectedTabPageIndex { get => SelectedIndex; set => SelectedIndex = value; }
-
-        public DefaultBoolean ShowTabHeader
-        {
-            get => showTabHeader;
-            set
-            {
-                showTabHeader = value;
-                if (value == DefaultBoolean.False) { Appearance = TabAppearance.FlatButtons; ItemSize = new Size(0, 1); SizeMode = TabSizeMode.Fixed; }
-                else { Appearance = TabAppearance.Normal; SizeMode = TabSizeMode.Normal; }
-            }
         }
 
         public event TabPageChangedEventHandler SelectedPageChanged;
@@ -107,10 +91,7 @@ namespace DevExpress.XtraTab
     {
         bool pageVisible = true, pageEnabled = true;
         public XtraTabPage() { }
-        public XtraTabPage(string text) : base(text) { }
         public PageAppearance Appearance { get; } = new PageAppearance();
-        public string Tooltip { get; set; }
-        public bool ShowCloseButton { get; set; }
 
         XtraTabControl owner;
 

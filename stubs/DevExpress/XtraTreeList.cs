@@ -19,7 +19,6 @@ namespace DevExpress.XtraTreeList.Columns
         public string Caption { get => caption; set { caption = value ?? ""; } }
         public string FieldName { get; set; }
         public string Name { get; set; }
-        public int Width { get; set; }
         public int VisibleIndex { get => visibleIndex; set { visibleIndex = value; Tree?.RefreshTexts(); } }
         public bool Visible { get => visibleIndex >= 0; set => VisibleIndex = value ? Math.Max(0, visibleIndex) : -1; }
         public int AbsoluteIndex => Tree == null ? -1 : Tree.Columns.IndexOf(this);
@@ -30,14 +29,11 @@ namespace DevExpress.XtraTreeList.Columns
         readonly List<TreeListColumn> columns = new List<TreeListColumn>();
         readonly TreeList tree;
         internal TreeListColumnCollection(TreeList tree) { this.tree = tree; }
-        public int Count => columns.Count;
         public TreeListColumn this[int index] => columns[index];
-        public TreeListColumn this[string fieldName] => columns.FirstOrDefault(c => string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase) || c.Name == fieldName);
         public TreeListColumn Add() { var c = new TreeListColumn(); Add(c); return c; }
         public void Add(TreeListColumn column) { column.Tree = tree; columns.Add(column); }
         public void AddRange(TreeListColumn[] items) { foreach (var c in items) Add(c); }
         public int IndexOf(TreeListColumn column) => columns.IndexOf(column);
-        public void Clear() => columns.Clear();
         public IEnumerator<TreeListColumn> GetEnumerator() => columns.ToList().GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -51,19 +47,7 @@ namespace DevExpress.XtraTreeList.Nodes
         internal object[] Data;
         internal TreeListNode(object[] data) { Data = data ?? new object[0]; }
         public int Id { get; internal set; }
-        public TreeListNode ParentNode => Parent as TreeListNode;
-        public bool Expanded { get => IsExpanded; set { if (value) Expand(); else Collapse(); } }
         public object GetValue(int columnIndex) => columnIndex >= 0 && columnIndex < Data.Length ? Data[columnIndex] : null;
-        public object GetValue(TreeListColumn column) => column == null ? null : GetValue(column.AbsoluteIndex);
-        public object GetValue(string fieldName) => GetValue((TreeView as TreeList)?.Columns[fieldName]);
-        public void SetValue(int columnIndex, object value)
-        {
-            if (columnIndex < 0) return;
-            if (columnIndex >= Data.Length) Array.Resize(ref Data, columnIndex + 1);
-            Data[columnIndex] = value;
-            (TreeView as TreeList)?.RefreshText(this);
-        }
-        public void SetValue(TreeListColumn column, object value) => SetValue(column?.AbsoluteIndex ?? -1, value);
     }
 }
 
@@ -86,12 +70,6 @@ namespace DevExpress.XtraTreeList
         public TreeListColumnCollection Columns { get; }
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
 
-        public TreeListNode FocusedNode
-        {
-            get => SelectedNode as TreeListNode;
-            set => SelectedNode = value;
-        }
-
         /// <summary>Adds a node with one value per column under parentNode (null: at the top).</summary>
         public TreeListNode AppendNode(object nodeData, TreeListNode parentNode)
         {
@@ -100,10 +78,6 @@ namespace DevExpress.XtraTreeList
             if (parentNode == null) Nodes.Add(node); else parentNode.Nodes.Add(node);
             return node;
         }
-
-        public TreeListNode AppendNode(object nodeData, int parentNodeId) => AppendNode(nodeData, FindNodeByID(parentNodeId));
-
-        public TreeListNode FindNodeByID(int id) => AllNodes(Nodes).FirstOrDefault(n => n.Id == id);
 
         static IEnumerable<TreeListNode> AllNodes(TreeNodeCollection nodes)
         {
@@ -114,7 +88,6 @@ namespace DevExpress.XtraTreeList
             }
         }
 
-        public void ClearNodes() { Nodes.Clear(); nextId = 0; }
         public void BeginUnboundLoad() => BeginUpdate();
         public void EndUnboundLoad() => EndUpdate();
         public void ExpandAll(bool _ = true) => base.ExpandAll();

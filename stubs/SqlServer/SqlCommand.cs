@@ -213,12 +213,6 @@ namespace SqlServer
             set { Lista[IndexOf(parameterName)] = value; }
         }
 
-        public new SqlParameter this[int index]
-        {
-            get { return Lista[index]; }
-            set { Lista[index] = value; }
-        }
-
         public override int Count { get { return Lista.Count; } }
         public override object SyncRoot { get { return Lista; } }
         public override int Add(object value) { Lista.Add((SqlParameter)value); return Lista.Count - 1; }

@@ -69,10 +69,6 @@ namespace SqlServer
     {
         public SqlDataAdapter() { }
         public SqlDataAdapter(SqlCommand selectCommand) { SelectCommand = selectCommand; }
-        public SqlDataAdapter(string selectCommandText, SqlConnection selectConnection)
-            : this(new SqlCommand(selectCommandText, selectConnection)) { }
-        public SqlDataAdapter(string selectCommandText, string selectConnectionString)
-            : this(selectCommandText, new SqlConnection(selectConnectionString)) { }
 
         public new SqlCommand SelectCommand
         {
