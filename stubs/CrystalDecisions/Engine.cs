@@ -3,11 +3,8 @@
 // was loaded from (the .rpt file is not read), its parameter values and its logon; ExportToDisk
 // writes those as plain text to the chosen file, whatever the format asked.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -40,7 +37,6 @@ namespace CrystalDecisions.CrystalReports.Engine
         private Subreports subreportes = new Subreports();
         private string nombre = "";
 
-        internal object Datos { get; private set; }
         internal string Usuario { get; private set; }
         internal string Clave { get; private set; }
 
@@ -123,7 +119,6 @@ namespace CrystalDecisions.CrystalReports.Engine
         {
             parametros = new ParameterFields();
             subreportes = new Subreports();
-            Datos = null;
         }
 
         /// <summary>The last part of a path, split on either slash (the code's paths use '\').</summary>
@@ -138,60 +133,6 @@ namespace CrystalDecisions.CrystalReports.Engine
             return punto > 0 ? archivo.Substring(0, punto) : archivo;
         }
 
-        /// <summary>The data source as tables: a DataSet's tables, or one table of the rows.</summary>
-        internal static List<DataTable> Tablas(object origen)
-        {
-            var tablas = new List<DataTable>();
-            if (origen == null)
-                return tablas;
-            if (origen is DataSet)
-                tablas.AddRange(((DataSet)origen).Tables.Cast<DataTable>());
-            else if (origen is DataTable)
-                tablas.Add((DataTable)origen);
-            else if (origen is DataView)
-                tablas.Add(((DataView)origen).ToTable());
-            else if (origen is IEnumerable && !(origen is string))
-                tablas.Add(TablaDe((IEnumerable)origen));
-            else
-                tablas.Add(TablaDe(new[] { origen }));
-            return tablas;
-        }
-
-        /// <summary>A table with a column per public property of the items (or one "Valor" column for simple values).</summary>
-        private static DataTable TablaDe(IEnumerable elementos)
-        {
-            var lista = elementos.Cast<object>().ToList();
-            var tabla = new DataTable("Datos");
-            object primero = lista.FirstOrDefault(i => i != null);
-            PropertyDescriptorCollection propiedades = null;
-            if (primero != null && !(primero is string) && !primero.GetType().IsPrimitive
-                && !(primero is decimal) && !(primero is DateTime))
-                propiedades = TypeDescriptor.GetProperties(primero);
-            if (propiedades == null || propiedades.Count == 0)
-            {
-                tabla.Columns.Add("Valor", typeof(object));
-                foreach (object elemento in lista)
-                    tabla.Rows.Add(elemento ?? DBNull.Value);
-                return tabla;
-            }
-            foreach (PropertyDescriptor p in propiedades)
-                tabla.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
-            foreach (object elemento in lista)
-            {
-                DataRow fila = tabla.NewRow();
-                if (elemento != null)
-                    foreach (PropertyDescriptor p in propiedades)
-                        fila[p.Name] = p.GetValue(elemento) ?? DBNull.Value;
-                tabla.Rows.Add(fila);
-            }
-            return tabla;
-        }
-
-        internal static string Texto(object valor)
-        {
-            return valor == null || valor is DBNull ? "" : Convert.ToString(valor, CultureInfo.CurrentCulture);
-        }
-
         /// <summary>What the export writes.</summary>
         internal string Describir(ExportFormatType formato)
         {
@@ -204,16 +145,6 @@ namespace CrystalDecisions.CrystalReports.Engine
             AgregarParametros(texto, "Parámetros", parametros);
             foreach (ReportDocument sub in subreportes.Todos.Where(r => r.ParameterFields.Count > 0))
                 AgregarParametros(texto, "Subreporte " + sub.Name, sub.ParameterFields);
-            List<DataTable> tablas = Tablas(Datos);
-            if (tablas.Count == 0)
-                texto.AppendLine("Datos: ninguno");
-            foreach (DataTable t in tablas)
-            {
-                texto.AppendLine("Datos: " + t.TableName + " (" + t.Rows.Count + " filas)");
-                texto.AppendLine(string.Join("\t", t.Columns.Cast<DataColumn>().Select(c => c.ColumnName)));
-                foreach (DataRow r in t.Rows)
-                    texto.AppendLine(string.Join("\t", r.ItemArray.Select(Texto)));
-            }
             return texto.ToString();
         }
 

@@ -1,9 +1,7 @@
 // Stand-in for Crystal Reports' CrystalDecisions.Windows.Forms namespace (CrystalReportViewer).
 // A plain stand-in (no rendering): the viewer shows the template's file name, the parameters with
-// their values and the data source's rows in a read-only grid; the .rpt template is not drawn.
+// their values; the .rpt template is not drawn.
 using System;
-using System.Collections.Generic;
-using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -21,8 +19,6 @@ namespace CrystalDecisions.Windows.Forms
     {
         private readonly Label titulo = new Label();
         private readonly ListView parametros = new ListView();
-        private readonly Label datos = new Label();
-        private readonly DataGridView grilla = new DataGridView();
         private object origen;
         private ReportDocument documento;
         private ParameterFields infoParametros;
@@ -32,22 +28,13 @@ namespace CrystalDecisions.Windows.Forms
             titulo.Dock = DockStyle.Top;
             titulo.Height = 40;
             titulo.Font = new Font(Font, FontStyle.Bold);
-            parametros.Dock = DockStyle.Top;
-            parametros.Height = 120;
+            parametros.Dock = DockStyle.Fill;
             parametros.View = View.Details;
             parametros.FullRowSelect = true;
             parametros.HeaderStyle = ColumnHeaderStyle.Nonclickable;
             parametros.Columns.Add("Parámetro", 160);
             parametros.Columns.Add("Valor", 240);
-            datos.Dock = DockStyle.Top;
-            datos.Height = 20;
-            grilla.Dock = DockStyle.Fill;
-            grilla.ReadOnly = true;
-            grilla.AllowUserToAddRows = false;
-            grilla.AllowUserToDeleteRows = false;
-            // Docking goes from the last control added to the first: title on top, grid filling the rest.
-            Controls.Add(grilla);
-            Controls.Add(datos);
+            // Docking goes from the last control added to the first: title on top, parameters filling the rest.
             Controls.Add(parametros);
             Controls.Add(titulo);
             Mostrar();
@@ -97,15 +84,13 @@ namespace CrystalDecisions.Windows.Forms
             base.OnVisibleChanged(e);
         }
 
-        /// <summary>Fills the title, parameter list and grid from the current source.</summary>
+        /// <summary>Fills the title and the parameter list from the current source.</summary>
         private void Mostrar()
         {
             parametros.Items.Clear();
-            grilla.DataSource = null;
             if (documento == null)
             {
                 titulo.Text = "Sin reporte";
-                datos.Text = "";
                 return;
             }
             titulo.Text = "Reporte: " + ReportDocument.NombrePlantilla(documento.FileName, true)
@@ -113,14 +98,6 @@ namespace CrystalDecisions.Windows.Forms
             AgregarParametros("", infoParametros ?? documento.ParameterFields);
             foreach (ReportDocument sub in documento.Subreports.Todos.Where(r => r.ParameterFields.Count > 0))
                 AgregarParametros(sub.Name + ": ", sub.ParameterFields);
-            List<DataTable> tablas = ReportDocument.Tablas(documento.Datos);
-            if (tablas.Count == 0)
-            {
-                datos.Text = "Datos: ninguno";
-                return;
-            }
-            datos.Text = "Datos: " + string.Join(", ", tablas.Select(t => t.TableName + " (" + t.Rows.Count + " filas)"));
-            grilla.DataSource = tablas[0];
         }
 
         private void AgregarParametros(string prefijo, ParameterFields campos)
