@@ -75,13 +75,13 @@ namespace Alpha.Contable.Complementos
 
                     Empresas empresa = EmpresasDA.selectById(idempresa);
 
-                    Parametros = ParametrosDA.Sel();
-
                     if (empresa == null)
                     {
                         MessageBox.Show("Error Empresa No Encontrada");
                         return;
                     }
+
+                    Parametros = ParametrosDA.Sel();
 
 
                     NombreEmpresa = empresa.Nombre;

@@ -31,5 +31,13 @@ namespace Complementos.Tests
                 Programa.Cerrar(principal);
             }
         }
+
+        [Fact]
+        public void UnaEmpresaQueNoExisteMuestraSuMensajeYElProgramaTermina()
+        {
+            Ui.Mensajes.Clear();
+            Assert.Null(Programa.Arrancar("99"));
+            Assert.Contains("Error Empresa No Encontrada", Ui.Mensajes);
+        }
     }
 }

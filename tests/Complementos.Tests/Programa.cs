@@ -15,10 +15,11 @@ namespace Complementos.Tests
     {
         private static ManualResetEvent terminado = new ManualResetEvent(true);
 
-        public static frmMain Arrancar()
+        /// <summary>Gives null when Main ends without its main window (a check of the start showed its message).</summary>
+        public static frmMain Arrancar(string empresa = "1")
         {
             BaseDeDatos.Conectar();
-            string[] argumentos = { BaseDeDatos.Cadena, "1", "1", "admin" };
+            string[] argumentos = { BaseDeDatos.Cadena, empresa, "1", "admin" };
             Ui.Run(() => { });
             terminado = new ManualResetEvent(false);
             ManualResetEvent fin = terminado;
@@ -32,7 +33,16 @@ namespace Complementos.Tests
                 frmMain principal = Ui.Run(() => Application.OpenForms.OfType<frmMain>().FirstOrDefault());
                 if (principal != null && principal.Visible)
                     return principal;
-                Thread.Sleep(100);
+                if (fin.WaitOne(100))
+                {
+                    // Main ends holding its single-instance lock on the UI thread and having taken the
+                    // company it was given, where a program would end: both are given back for the next test.
+                    Ui.Run(() => { using (var bloqueo = Mutex.OpenExisting("ContableComplementos")) bloqueo.ReleaseMutex(); });
+                    for (int j = 0; j < 100 && MutexVivo(); j++)
+                        Thread.Sleep(100);
+                    BaseDeDatos.Conectar();
+                    return null;
+                }
             }
             throw new TimeoutException("frmMain no se abrió: " + string.Join(" | ", Ui.Mensajes));
         }
