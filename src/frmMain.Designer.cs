@@ -974,7 +974,6 @@ namespace Alpha.Contable.Complementos
             // 
             this.rpgUsuariosAdministracion.ItemLinks.Add(this.bbiAgregar);
             this.rpgUsuariosAdministracion.ItemLinks.Add(this.bbiEditar);
-            this.rpgUsuariosAdministracion.ItemLinks.Add(this.bbiEliminar);
             this.rpgUsuariosAdministracion.ItemLinks.Add(this.bbiRefrescar);
             this.rpgUsuariosAdministracion.ItemLinks.Add(this.bbiSave);
             this.rpgUsuariosAdministracion.ItemLinks.Add(this.bbiSaveExit);
@@ -1017,7 +1016,6 @@ namespace Alpha.Contable.Complementos
             // 
             this.rpgGruposAdministracion.ItemLinks.Add(this.bbiAgregar);
             this.rpgGruposAdministracion.ItemLinks.Add(this.bbiEditar);
-            this.rpgGruposAdministracion.ItemLinks.Add(this.bbiEliminar);
             this.rpgGruposAdministracion.ItemLinks.Add(this.bbiRefrescar);
             this.rpgGruposAdministracion.ItemLinks.Add(this.bbiSave);
             this.rpgGruposAdministracion.ItemLinks.Add(this.bbiSaveExit);
@@ -1060,7 +1058,6 @@ namespace Alpha.Contable.Complementos
             // 
             this.rpgCentrosdeCostosAdministracion.ItemLinks.Add(this.bbiAgregar);
             this.rpgCentrosdeCostosAdministracion.ItemLinks.Add(this.bbiEditar);
-            this.rpgCentrosdeCostosAdministracion.ItemLinks.Add(this.bbiEliminar);
             this.rpgCentrosdeCostosAdministracion.ItemLinks.Add(this.bbiRefrescar);
             this.rpgCentrosdeCostosAdministracion.ItemLinks.Add(this.bbiSave);
             this.rpgCentrosdeCostosAdministracion.ItemLinks.Add(this.bbiSaveExit);
@@ -1146,7 +1143,6 @@ namespace Alpha.Contable.Complementos
             // 
             this.rpgRegimen_IGAdministracion.ItemLinks.Add(this.bbiAgregar);
             this.rpgRegimen_IGAdministracion.ItemLinks.Add(this.bbiEditar);
-            this.rpgRegimen_IGAdministracion.ItemLinks.Add(this.bbiEliminar);
             this.rpgRegimen_IGAdministracion.ItemLinks.Add(this.bbiRefrescar);
             this.rpgRegimen_IGAdministracion.ItemLinks.Add(this.bbiSave);
             this.rpgRegimen_IGAdministracion.ItemLinks.Add(this.bbiSaveExit);
@@ -1189,7 +1185,6 @@ namespace Alpha.Contable.Complementos
             // 
             this.rpgRubrosAdministracion.ItemLinks.Add(this.bbiAgregar);
             this.rpgRubrosAdministracion.ItemLinks.Add(this.bbiEditar);
-            this.rpgRubrosAdministracion.ItemLinks.Add(this.bbiEliminar);
             this.rpgRubrosAdministracion.ItemLinks.Add(this.bbiRefrescar);
             this.rpgRubrosAdministracion.ItemLinks.Add(this.bbiSave);
             this.rpgRubrosAdministracion.ItemLinks.Add(this.bbiSaveExit);
@@ -1232,7 +1227,6 @@ namespace Alpha.Contable.Complementos
             // 
             this.rpgSubRubrosAdministracion.ItemLinks.Add(this.bbiAgregar);
             this.rpgSubRubrosAdministracion.ItemLinks.Add(this.bbiEditar);
-            this.rpgSubRubrosAdministracion.ItemLinks.Add(this.bbiEliminar);
             this.rpgSubRubrosAdministracion.ItemLinks.Add(this.bbiRefrescar);
             this.rpgSubRubrosAdministracion.ItemLinks.Add(this.bbiSave);
             this.rpgSubRubrosAdministracion.ItemLinks.Add(this.bbiSaveExit);
@@ -1275,7 +1269,6 @@ namespace Alpha.Contable.Complementos
             // 
             this.rpgDivisionAdministracion.ItemLinks.Add(this.bbiAgregar);
             this.rpgDivisionAdministracion.ItemLinks.Add(this.bbiEditar);
-            this.rpgDivisionAdministracion.ItemLinks.Add(this.bbiEliminar);
             this.rpgDivisionAdministracion.ItemLinks.Add(this.bbiRefrescar);
             this.rpgDivisionAdministracion.ItemLinks.Add(this.bbiSave);
             this.rpgDivisionAdministracion.ItemLinks.Add(this.bbiSaveExit);
@@ -1318,7 +1311,6 @@ namespace Alpha.Contable.Complementos
             // 
             this.rpgSubDivisionAdministracion.ItemLinks.Add(this.bbiAgregar);
             this.rpgSubDivisionAdministracion.ItemLinks.Add(this.bbiEditar);
-            this.rpgSubDivisionAdministracion.ItemLinks.Add(this.bbiEliminar);
             this.rpgSubDivisionAdministracion.ItemLinks.Add(this.bbiRefrescar);
             this.rpgSubDivisionAdministracion.ItemLinks.Add(this.bbiSave);
             this.rpgSubDivisionAdministracion.ItemLinks.Add(this.bbiSaveExit);
@@ -1349,7 +1341,6 @@ namespace Alpha.Contable.Complementos
             // rpPresupuestos
             // 
             this.rpPresupuestos.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {
-            this.rpPresupuestosAdministracion,
             this.rpPresupuestosNavegacion,
             this.rpPresupuestosImprimir,
             this.rpPresupuestosDetalles});
@@ -1359,13 +1350,6 @@ namespace Alpha.Contable.Complementos
             // 
             // rpPresupuestosAdministracion
             // 
-            this.rpPresupuestosAdministracion.ItemLinks.Add(this.bbiAgregar);
-            this.rpPresupuestosAdministracion.ItemLinks.Add(this.bbiEditar);
-            this.rpPresupuestosAdministracion.ItemLinks.Add(this.bbiEliminar);
-            this.rpPresupuestosAdministracion.ItemLinks.Add(this.bbiRefrescar);
-            this.rpPresupuestosAdministracion.ItemLinks.Add(this.bbiSave);
-            this.rpPresupuestosAdministracion.ItemLinks.Add(this.bbiSaveExit);
-            this.rpPresupuestosAdministracion.ItemLinks.Add(this.bbiCancel);
             this.rpPresupuestosAdministracion.Name = "rpPresupuestosAdministracion";
             this.rpPresupuestosAdministracion.Text = "Administración";
             // 
@@ -1392,7 +1376,6 @@ namespace Alpha.Contable.Complementos
             // rpSolicitudFondo
             // 
             this.rpSolicitudFondo.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {
-            this.rpSolicitudesdeFondoAdministracion,
             this.rpSolicitudesdeFondoNavegacion,
             this.rpSolicitudesdeFondoImprimir,
             this.rpSolicitudesdeFondoDetalles});
@@ -1402,13 +1385,6 @@ namespace Alpha.Contable.Complementos
             // 
             // rpSolicitudesdeFondoAdministracion
             // 
-            this.rpSolicitudesdeFondoAdministracion.ItemLinks.Add(this.bbiAgregar);
-            this.rpSolicitudesdeFondoAdministracion.ItemLinks.Add(this.bbiEditar);
-            this.rpSolicitudesdeFondoAdministracion.ItemLinks.Add(this.bbiEliminar);
-            this.rpSolicitudesdeFondoAdministracion.ItemLinks.Add(this.bbiRefrescar);
-            this.rpSolicitudesdeFondoAdministracion.ItemLinks.Add(this.bbiSave);
-            this.rpSolicitudesdeFondoAdministracion.ItemLinks.Add(this.bbiSaveExit);
-            this.rpSolicitudesdeFondoAdministracion.ItemLinks.Add(this.bbiCancel);
             this.rpSolicitudesdeFondoAdministracion.Name = "rpSolicitudesdeFondoAdministracion";
             this.rpSolicitudesdeFondoAdministracion.Text = "Administración";
             // 
@@ -1448,10 +1424,6 @@ namespace Alpha.Contable.Complementos
             this.rpgCarpetasManualesAdministracion.ItemLinks.Add(this.bbiAgregar);
             this.rpgCarpetasManualesAdministracion.ItemLinks.Add(this.bbiEditar);
             this.rpgCarpetasManualesAdministracion.ItemLinks.Add(this.bbiEliminar);
-            this.rpgCarpetasManualesAdministracion.ItemLinks.Add(this.bbiRefrescar);
-            this.rpgCarpetasManualesAdministracion.ItemLinks.Add(this.bbiSave);
-            this.rpgCarpetasManualesAdministracion.ItemLinks.Add(this.bbiSaveExit);
-            this.rpgCarpetasManualesAdministracion.ItemLinks.Add(this.bbiCancel);
             this.rpgCarpetasManualesAdministracion.Name = "rpgCarpetasManualesAdministracion";
             this.rpgCarpetasManualesAdministracion.Text = "Administración";
             // 
@@ -1490,11 +1462,7 @@ namespace Alpha.Contable.Complementos
             // 
             this.rpgLiquidacionCarpetasAdministracion.ItemLinks.Add(this.bbiAgregar);
             this.rpgLiquidacionCarpetasAdministracion.ItemLinks.Add(this.bbiEditar);
-            this.rpgLiquidacionCarpetasAdministracion.ItemLinks.Add(this.bbiEliminar);
             this.rpgLiquidacionCarpetasAdministracion.ItemLinks.Add(this.bbiRefrescar);
-            this.rpgLiquidacionCarpetasAdministracion.ItemLinks.Add(this.bbiSave);
-            this.rpgLiquidacionCarpetasAdministracion.ItemLinks.Add(this.bbiSaveExit);
-            this.rpgLiquidacionCarpetasAdministracion.ItemLinks.Add(this.bbiCancel);
             this.rpgLiquidacionCarpetasAdministracion.Name = "rpgLiquidacionCarpetasAdministracion";
             this.rpgLiquidacionCarpetasAdministracion.Text = "Administración";
             // 
@@ -1531,9 +1499,7 @@ namespace Alpha.Contable.Complementos
             // 
             // rpgConciliacionBancariaAdministracion
             // 
-            this.rpgConciliacionBancariaAdministracion.ItemLinks.Add(this.bbiAgregar);
             this.rpgConciliacionBancariaAdministracion.ItemLinks.Add(this.bbiEditar);
-            this.rpgConciliacionBancariaAdministracion.ItemLinks.Add(this.bbiEliminar);
             this.rpgConciliacionBancariaAdministracion.ItemLinks.Add(this.bbiRefrescar);
             this.rpgConciliacionBancariaAdministracion.ItemLinks.Add(this.bbiSave);
             this.rpgConciliacionBancariaAdministracion.ItemLinks.Add(this.bbiSaveExit);

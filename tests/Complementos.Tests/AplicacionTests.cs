@@ -11,6 +11,7 @@ using DevExpress.LookAndFeel;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraTreeList;
@@ -195,6 +196,37 @@ namespace Complementos.Tests
             {
                 Sesion.Cerrar(principal);
                 Sesion.Sql("DELETE FROM usuarios WHERE usuarionombre = @p0", "navegante");
+            }
+        }
+
+        [Fact]
+        public void CadaBotonDeAdministracionDeUnaListaActuaSobreLaGrilla()
+        {
+            frmMain principal = Sesion.Arrancar();
+            try
+            {
+                GridView vista = Ui.Campo<GridView>(principal, "gridView1");
+                RibbonPageCategory detalle = Ui.Campo<RibbonPageCategory>(principal, "Detalle");
+                // A button's work shows on the grid: another list, another row count, or cells open to editing.
+                Func<object> grilla = () => Ui.En(principal, () => Tuple.Create(vista.DataSource, vista.RowCount,
+                    vista.OptionsBehavior.Editable && vista.Columns.Cast<GridColumn>().Any(c => c.Visible && c.OptionsColumn.AllowEdit)));
+                foreach (string item in new[] { "nvUsuarios", "nvGruposdeUsuarios", "nvCentrosdeCostos", "nvRegimen_IG", "nvRubro", "nvSubRubro", "nvDivision", "nvSubDivision", "nvSolicitudFondo" })
+                {
+                    Sesion.Navegar(principal, item);
+                    RibbonPageGroup grupo = Ui.En(principal, () => detalle.Pages.Single(p => p.Visible).Groups.FirstOrDefault(g => g.Text == "Administración"));
+                    // Cancelar goes back to the main menu from any list.
+                    foreach (string boton in grupo == null ? new string[0] : grupo.ItemLinks.Select(l => l.Item.Name).Where(b => b != "bbiCancel").ToArray())
+                    {
+                        Sesion.Navegar(principal, item);
+                        object antes = grilla();
+                        Sesion.Clic(principal, boton, grupo.Name);
+                        Assert.True(!antes.Equals(grilla()), item + ": " + boton);
+                    }
+                }
+            }
+            finally
+            {
+                Sesion.Cerrar(principal);
             }
         }
 
