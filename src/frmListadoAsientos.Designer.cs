@@ -83,61 +83,66 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl1
             // 
+            this.labelControl1.AutoSize = true;
             this.labelControl1.Location = new System.Drawing.Point(8, 13);
             this.labelControl1.Name = "labelControl1";
             this.labelControl1.Text = "Cuenta";
             // 
             // lookUpFiltroCuenta
             // 
-            this.lookUpFiltroCuenta.Location = new System.Drawing.Point(47, 10);
+            this.lookUpFiltroCuenta.Location = new System.Drawing.Point(57, 10);
             this.lookUpFiltroCuenta.Name = "lookUpFiltroCuenta";
             this.lookUpFiltroCuenta.Size = new System.Drawing.Size(128, 20);
             // 
             // labelControl2
             // 
-            this.labelControl2.Location = new System.Drawing.Point(180, 13);
+            this.labelControl2.AutoSize = true;
+            this.labelControl2.Location = new System.Drawing.Point(195, 13);
             this.labelControl2.Name = "labelControl2";
             this.labelControl2.Text = "Número";
             // 
             // txtFiltroNumero
             // 
-            this.txtFiltroNumero.Location = new System.Drawing.Point(218, 10);
+            this.txtFiltroNumero.Location = new System.Drawing.Point(248, 10);
             this.txtFiltroNumero.Name = "txtFiltroNumero";
             this.txtFiltroNumero.Size = new System.Drawing.Size(42, 20);
             // 
             // labelControl3
             // 
-            this.labelControl3.Location = new System.Drawing.Point(269, 13);
+            this.labelControl3.AutoSize = true;
+            this.labelControl3.Location = new System.Drawing.Point(300, 13);
             this.labelControl3.Name = "labelControl3";
             this.labelControl3.Text = "Desde";
             // 
             // dateEditDesde
             // 
-            this.dateEditDesde.Location = new System.Drawing.Point(302, 10);
+            this.dateEditDesde.Location = new System.Drawing.Point(344, 10);
             this.dateEditDesde.Name = "dateEditDesde";
             this.dateEditDesde.Size = new System.Drawing.Size(94, 20);
             // 
             // labelControl4
             // 
-            this.labelControl4.Location = new System.Drawing.Point(404, 13);
+            this.labelControl4.AutoSize = true;
+            this.labelControl4.Location = new System.Drawing.Point(448, 13);
             this.labelControl4.Name = "labelControl4";
             this.labelControl4.Text = "Hasta";
             // 
             // dateEditHasta
             // 
-            this.dateEditHasta.Location = new System.Drawing.Point(434, 10);
+            this.dateEditHasta.Location = new System.Drawing.Point(489, 10);
             this.dateEditHasta.Name = "dateEditHasta";
             this.dateEditHasta.Size = new System.Drawing.Size(94, 20);
             // 
             // labelControl5
             // 
-            this.labelControl5.Location = new System.Drawing.Point(536, 13);
+            this.labelControl5.AutoSize = true;
+            this.labelControl5.Location = new System.Drawing.Point(593, 13);
             this.labelControl5.Name = "labelControl5";
             this.labelControl5.Text = "Importe";
             // 
             // txtFiltroImporte
             // 
-            this.txtFiltroImporte.Location = new System.Drawing.Point(575, 10);
+            this.txtFiltroImporte.Location = new System.Drawing.Point(646, 10);
             this.txtFiltroImporte.Name = "txtFiltroImporte";
             this.txtFiltroImporte.Size = new System.Drawing.Size(60, 20);
             // 
@@ -222,6 +227,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl6
             // 
+            this.labelControl6.AutoSize = true;
             this.labelControl6.Location = new System.Drawing.Point(8, 28);
             this.labelControl6.Name = "labelControl6";
             this.labelControl6.Text = "Fecha";
@@ -234,6 +240,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl7
             // 
+            this.labelControl7.AutoSize = true;
             this.labelControl7.Location = new System.Drawing.Point(157, 28);
             this.labelControl7.Name = "labelControl7";
             this.labelControl7.Text = "Título";
@@ -246,43 +253,46 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl8
             // 
+            this.labelControl8.AutoSize = true;
             this.labelControl8.Location = new System.Drawing.Point(8, 58);
             this.labelControl8.Name = "labelControl8";
             this.labelControl8.Text = "Cuenta";
             // 
             // lookUpCuenta
             // 
-            this.lookUpCuenta.Location = new System.Drawing.Point(51, 55);
+            this.lookUpCuenta.Location = new System.Drawing.Point(57, 55);
             this.lookUpCuenta.Name = "lookUpCuenta";
             this.lookUpCuenta.Size = new System.Drawing.Size(170, 20);
             // 
             // labelControl9
             // 
-            this.labelControl9.Location = new System.Drawing.Point(230, 58);
+            this.labelControl9.AutoSize = true;
+            this.labelControl9.Location = new System.Drawing.Point(237, 58);
             this.labelControl9.Name = "labelControl9";
             this.labelControl9.Text = "Importe";
             // 
             // txtImporte
             // 
-            this.txtImporte.Location = new System.Drawing.Point(270, 55);
+            this.txtImporte.Location = new System.Drawing.Point(290, 55);
             this.txtImporte.Name = "txtImporte";
             this.txtImporte.Size = new System.Drawing.Size(68, 20);
             // 
             // labelControl10
             // 
-            this.labelControl10.Location = new System.Drawing.Point(347, 58);
+            this.labelControl10.AutoSize = true;
+            this.labelControl10.Location = new System.Drawing.Point(368, 58);
             this.labelControl10.Name = "labelControl10";
             this.labelControl10.Text = "Observaciones";
             // 
             // txtObservaciones
             // 
-            this.txtObservaciones.Location = new System.Drawing.Point(416, 55);
+            this.txtObservaciones.Location = new System.Drawing.Point(461, 55);
             this.txtObservaciones.Name = "txtObservaciones";
-            this.txtObservaciones.Size = new System.Drawing.Size(170, 20);
+            this.txtObservaciones.Size = new System.Drawing.Size(140, 20);
             // 
             // btnDebe
             // 
-            this.btnDebe.Location = new System.Drawing.Point(595, 53);
+            this.btnDebe.Location = new System.Drawing.Point(611, 53);
             this.btnDebe.Name = "btnDebe";
             this.btnDebe.Size = new System.Drawing.Size(76, 24);
             this.btnDebe.Text = "Al Debe";
@@ -290,7 +300,7 @@ namespace Alpha.Contable.Complementos
             // 
             // btnHaber
             // 
-            this.btnHaber.Location = new System.Drawing.Point(676, 53);
+            this.btnHaber.Location = new System.Drawing.Point(692, 53);
             this.btnHaber.Name = "btnHaber";
             this.btnHaber.Size = new System.Drawing.Size(76, 24);
             this.btnHaber.Text = "Al Haber";

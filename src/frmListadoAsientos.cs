@@ -178,6 +178,7 @@ namespace Alpha.Contable.Complementos
 
         private void btnCerrar_Click(object sender, EventArgs e)
         {
+            ((frmMain)MdiParent).panelControl2.Visible = true;
             Close();
         }
     }

@@ -76,6 +76,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl1
             // 
+            this.labelControl1.AutoSize = true;
             this.labelControl1.Location = new System.Drawing.Point(10, 13);
             this.labelControl1.Name = "labelControl1";
             this.labelControl1.Text = "Boleta";
@@ -88,6 +89,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl2
             // 
+            this.labelControl2.AutoSize = true;
             this.labelControl2.Location = new System.Drawing.Point(145, 13);
             this.labelControl2.Name = "labelControl2";
             this.labelControl2.Text = "Desde";
@@ -100,6 +102,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl3
             // 
+            this.labelControl3.AutoSize = true;
             this.labelControl3.Location = new System.Drawing.Point(320, 13);
             this.labelControl3.Name = "labelControl3";
             this.labelControl3.Text = "Hasta";
@@ -112,6 +115,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl4
             // 
+            this.labelControl4.AutoSize = true;
             this.labelControl4.Location = new System.Drawing.Point(490, 13);
             this.labelControl4.Name = "labelControl4";
             this.labelControl4.Text = "Importe";
@@ -200,6 +204,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl5
             // 
+            this.labelControl5.AutoSize = true;
             this.labelControl5.Location = new System.Drawing.Point(10, 28);
             this.labelControl5.Name = "labelControl5";
             this.labelControl5.Text = "Fecha";
@@ -212,6 +217,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl6
             // 
+            this.labelControl6.AutoSize = true;
             this.labelControl6.Location = new System.Drawing.Point(195, 28);
             this.labelControl6.Name = "labelControl6";
             this.labelControl6.Text = "Boleta";
@@ -224,6 +230,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl7
             // 
+            this.labelControl7.AutoSize = true;
             this.labelControl7.Location = new System.Drawing.Point(355, 28);
             this.labelControl7.Name = "labelControl7";
             this.labelControl7.Text = "Cuenta bancaria";
@@ -236,6 +243,7 @@ namespace Alpha.Contable.Complementos
             // 
             // labelControl8
             // 
+            this.labelControl8.AutoSize = true;
             this.labelControl8.Location = new System.Drawing.Point(705, 28);
             this.labelControl8.Name = "labelControl8";
             this.labelControl8.Text = "Efectivo";
@@ -304,6 +312,7 @@ namespace Alpha.Contable.Complementos
             // 
             // lblTotal
             // 
+            this.lblTotal.AutoSize = true;
             this.lblTotal.Location = new System.Drawing.Point(620, 300);
             this.lblTotal.Name = "lblTotal";
             this.lblTotal.Text = "Total 0,00";

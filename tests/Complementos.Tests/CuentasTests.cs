@@ -213,6 +213,10 @@ namespace Complementos.Tests
                     () => Contar("SELECT count(*) FROM comprobantes_header WHERE n_asientoglobal = @p0", global) == 0);
                 Assert.Equal(0, Contar("SELECT count(*) FROM asientos WHERE n_asientoglobal = @p0", global));
                 Assert.Equal(0, Ui.En(asientos, () => lista.RowCount - Enumerable.Range(0, lista.RowCount).Count(i => Convert.ToDecimal(lista.GetRowCellValue(i, "N_AsientoGlobal")) != global)));
+
+                // Cerrar gives back the main window's panel that the ribbon button hid.
+                Clic(asientos, "btnCerrar");
+                Assert.True(Ui.En(principal, () => Ui.Campo<Control>(principal, "panelControl2").Visible));
             }
             finally
             {
