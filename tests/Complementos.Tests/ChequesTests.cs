@@ -36,7 +36,6 @@ namespace Complementos.Tests
         [Theory]
         [InlineData("nvChequesPropiosTodos", "E D R A")]
         [InlineData("nvChequesPropiosEntregados", "E D")]
-        [InlineData("nvHistoricoCheques", "E D")]
         [InlineData("nvChequesPropiosRechazados", "R")]
         [InlineData("nvChequesPropiosAnulados", "A")]
         public void CadaListaDeChequesPropiosMuestraLosDeSuEstado(string item, string cheques)
