@@ -11,7 +11,6 @@ using Alpha.Contable.Complementos.DA;
 using Alpha.Contable.Complementos.Entities;
 using Alpha.Contable.Complementos.Formularios;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraNavBar;
 using SqlServer;
@@ -102,25 +101,6 @@ namespace Complementos.Tests
             return Enumerable.Range(0, vista.RowCount).Single(i => Equals(Convert.ToString(vista.GetRowCellValue(i, columna)), Convert.ToString(valor)));
         }
 
-        /// <summary>
-        /// What frmServicios' Guardar does once its access-key prompt has let the user through:
-        /// validation, the service read from the screen, InsUpd, and the dialog closed with OK.
-        /// Null when validation stops it; else the procedure's Control text.
-        /// </summary>
-        private static string GuardarTrasLaClave(frmServicios servicios)
-        {
-            return Ui.En(servicios, () =>
-            {
-                if (!Ui.Campo<DXValidationProvider>(servicios, "validador").Validate()) return null;
-                typeof(frmServicios).GetMethod("CargarDatosIngresados", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(servicios, null);
-                Servicios servicio = Ui.Campo<Servicios>(servicios, "servicio");
-                string control;
-                if (ServiciosDA.InsUpd(servicio.Generadorid, servicio, out control))
-                    servicios.DialogResult = DialogResult.OK;
-                return control;
-            });
-        }
-
         /// <summary>Picks the row shown with that text, as a user does in the list.</summary>
         private static void Elegir(LookUpEdit combo, string texto)
         {
@@ -160,6 +140,8 @@ namespace Complementos.Tests
             string nombre = Unico("Honorarios");
             decimal id = Servicio(nombre, Cuenta(Unico("Honorarios cobrados")));
             object codigo = Sql("SELECT codigo FROM servicios WHERE generadorid = @p0", id);
+            // The test begins behind the demo modules' gate, as the gate leaves the session once passed.
+            Program.UsaModulosPrueba = true;
             frmMain principal = Inicio.Arrancar();
             try
             {
@@ -181,13 +163,13 @@ namespace Complementos.Tests
                     Ui.Campo<TextEdit>(servicios, "txtNombre").Text = nombre + " editado";
                     Elegir(Ui.Campo<LookUpEdit>(servicios, "comboMoneda"), "Pesos");
                 });
-                string control = GuardarTrasLaClave(servicios);
+                Ui.En(servicios, () => Ui.Campo<SimpleButton>(servicios, "cmdGuardar").PerformClick());
                 for (int i = 0; i < 50 && servicios.Visible; i++) Thread.Sleep(100);
                 // Read on the program's thread through the main window, which keeps its handle.
                 bool releido = Ui.En(principal, () => Enumerable.Range(0, vista.RowCount).Any(i => (string)vista.GetRowCellValue(i, "Servicio") == nombre + " editado"));
 
                 Assert.Equal(new object[] { "Editar servicio", nombre, "Importacion", "Dolares", "Logistica", true }, leidos);
-                Assert.Equal("", control);
+                Assert.Contains("Se guardó el servicio exitosamente", Ui.Mensajes);
                 Assert.True(releido);
                 Assert.Equal(1m, Sql("SELECT id_monedabase FROM servicios WHERE generadorid = @p0", id));
                 Assert.Equal(codigo, Sql("SELECT codigo FROM servicios WHERE generadorid = @p0", id));
@@ -195,6 +177,7 @@ namespace Complementos.Tests
             finally
             {
                 Inicio.Cerrar(principal);
+                Program.UsaModulosPrueba = false;
             }
         }
 
@@ -208,6 +191,8 @@ namespace Complementos.Tests
             Cuenta(otraEmpresa, empresa: 2);
             Cuenta(noImputable, imputable: "No");
             string nombre = Unico("Despacho de exportacion");
+            object antes = Sql("SELECT count(*) FROM servicios");
+            Program.UsaModulosPrueba = true;
             frmMain principal = Inicio.Arrancar();
             try
             {
@@ -216,7 +201,8 @@ namespace Complementos.Tests
                 frmServicios servicios = Inicio.Esperar<frmServicios>();
                 var cuentas = Ui.En(servicios, () => ((List<Cuentas>)Ui.Campo<LookUpEdit>(servicios, "comboCuenta").Properties.DataSource).Select(c => c.CuentaNombre).ToList());
 
-                string sinNombre = GuardarTrasLaClave(servicios);
+                Ui.En(servicios, () => Ui.Campo<SimpleButton>(servicios, "cmdGuardar").PerformClick());
+                object[] sinNombre = { Ui.En(servicios, () => servicios.Visible), Ui.Mensajes.Count, Sql("SELECT count(*) FROM servicios") };
                 Ui.En(servicios, () =>
                 {
                     Ui.Campo<TextEdit>(servicios, "txtNombre").Text = nombre;
@@ -229,13 +215,13 @@ namespace Complementos.Tests
                     Ui.Campo<TextEdit>(servicios, "txtPVenta_UC_Cli").Text = "1234,5";
                 });
                 decimal siguiente = Convert.ToDecimal(Sql("SELECT max(codigo) FROM servicios")) + 1;
-                string control = GuardarTrasLaClave(servicios);
+                Ui.En(servicios, () => Ui.Campo<SimpleButton>(servicios, "cmdGuardar").PerformClick());
 
                 Assert.Contains(cuenta, cuentas);
                 Assert.DoesNotContain(otraEmpresa, cuentas);
                 Assert.DoesNotContain(noImputable, cuentas);
-                Assert.Null(sinNombre);
-                Assert.Equal("", control);
+                Assert.Equal(new object[] { true, 0, antes }, sinNombre);
+                Assert.Contains("Se guardó el servicio exitosamente", Ui.Mensajes);
                 Servicios guardado = ServiciosDA.selectByCodigo((int)siguiente);
                 Assert.Equal(nombre, guardado.Servicio);
                 Assert.Equal(new[] { 2m, 2m, idCuenta, idCuenta, 2m, 1m, 1234.5m }, new[] { guardado.Id_Seccion, guardado.Id_MonedaBase,
@@ -246,6 +232,7 @@ namespace Complementos.Tests
             finally
             {
                 Inicio.Cerrar(principal);
+                Program.UsaModulosPrueba = false;
             }
         }
 
