@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
-using System.Threading;
 using System.Windows.Forms;
 using Alpha.Contable.Complementos;
 using Alpha.Contable.Complementos.DA;
@@ -25,29 +24,21 @@ namespace Complementos.Tests
             Ui.Mensajes.Clear();
         }
 
-        private static string Nombre(string prefijo) => prefijo + " " + Guid.NewGuid().ToString("N").Substring(0, 6);
-
-        /// <summary>The row of the grid whose column holds the value.</summary>
-        private static int Fila(GridView vista, string columna, object valor)
-        {
-            return Enumerable.Range(0, vista.RowCount).First(i => Equals(Convert.ToString(vista.GetRowCellValue(i, columna)), Convert.ToString(valor)));
-        }
-
         /// <summary>Starts the action on the window's thread and waits for the new modal window it opens.</summary>
         private static T Abrir<T>(Form ventana, Action accion) where T : Form
         {
             var antes = Ui.Run(() => Application.OpenForms.OfType<T>().ToList());
             ventana.BeginInvoke(accion);
-            return Sesion.Esperar(() => Ui.Run(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => !antes.Contains(f) && f.Visible)));
+            return Ui.Esperar(() => Ui.Run(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => !antes.Contains(f) && f.Visible)));
         }
 
         [Fact]
         public void UnClienteNuevoDelListadoSeGuardaConSuCalculoAutomaticoTrasCorregirElCuit()
         {
-            string nombre = Nombre("Cliente Alta");
+            string nombre = Ui.Unico("Cliente Alta");
             // The test begins behind the demo modules' gate, as the gate leaves the session once passed.
             Program.UsaModulosPrueba = true;
-            frmMain principal = DatosValores.Arrancar();
+            frmMain principal = Programa.Abrir();
             frmAgentes agentes = null;
             try
             {
@@ -64,7 +55,7 @@ namespace Complementos.Tests
                     return Ui.Campo<DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider>(agentes, "errorProvider").GetError(Ui.Campo<TextEdit>(agentes, "txtNumeroDocumento"));
                 });
                 Assert.Equal("Debe ingresar un CUIT o CUIL válido", error);
-                Assert.Equal(0m, DatosValores.Numero("SELECT count(*) FROM agentes WHERE nombre = @p0", nombre));
+                Assert.Equal(0m, Ui.Numero("SELECT count(*) FROM agentes WHERE nombre = @p0", nombre));
 
                 var calculo = Abrir<frmEdicionServiciosAutomaticos>(agentes, () =>
                 {
@@ -80,24 +71,24 @@ namespace Complementos.Tests
                 });
                 // The editor's dialog returns before the agent is saved: its row is in the grid.
                 var calculos = (GridView)Ui.Campo<GridControl>(agentes, "gridCalculosAutomaticos").MainView;
-                Sesion.Esperar(() => Ui.En(agentes, () => calculos.RowCount == 1 ? "" : null));
+                Ui.Esperar(() => Ui.En(agentes, () => calculos.RowCount == 1));
                 Ui.En(agentes, () =>
                 {
                     Ui.Campo<TextEdit>(agentes, "txtNumeroDocumento").Text = "20-12345678-6";
                     Ui.Campo<SimpleButton>(agentes, "cmdGuardar").PerformClick();
                 });
 
-                decimal id = DatosValores.Numero("SELECT generadorid FROM agentes WHERE nombre = @p0 AND documento_numero = '20-12345678-6'", nombre);
+                decimal id = Ui.Numero("SELECT generadorid FROM agentes WHERE nombre = @p0 AND documento_numero = '20-12345678-6'", nombre);
                 Assert.Contains("Se guardó el agente exitosamente", Ui.Mensajes);
-                Assert.Equal(2m, DatosValores.Numero("SELECT id_rol FROM roles_autorizados WHERE gid_master = @p0", id));
+                Assert.Equal(2m, Ui.Numero("SELECT id_rol FROM roles_autorizados WHERE gid_master = @p0", id));
                 Assert.Equal(new[] { 2m, 1.5m, 100m }, new[] { "id_base_calculo_servicio", "porcentaje", "preciominimo" }
-                    .Select(c => DatosValores.Numero("SELECT " + c + " FROM servicios_automaticos WHERE id_agente = @p0", id)));
+                    .Select(c => Ui.Numero("SELECT " + c + " FROM servicios_automaticos WHERE id_agente = @p0", id)));
                 GridView vista = Ui.Campo<GridView>(principal, "gridView1");
-                Assert.Equal("20-12345678-6", Ui.En(principal, () => vista.GetRowCellValue(Fila(vista, "Nombre", nombre), "Documento_Numero")));
+                Assert.Equal("20-12345678-6", Ui.En(principal, () => vista.GetRowCellValue(Ui.Fila(vista, "Nombre", nombre), "Documento_Numero")));
             }
             finally
             {
-                DatosValores.Cerrar(principal, agentes);
+                Programa.Cerrar(principal, agentes);
                 Program.UsaModulosPrueba = false;
             }
         }
@@ -105,17 +96,17 @@ namespace Complementos.Tests
         [Fact]
         public void UnDobleClickEnElListadoDeClientesEditaElClienteYSuCalculo()
         {
-            string nombre = Nombre("Cliente Edicion");
+            string nombre = Ui.Unico("Cliente Edicion");
             decimal cliente = DatosValores.Agente(nombre, 2, "30-50000000-3");
-            DatosValores.Valor("UPDATE agentes SET id_documento = 6, id_provincia = 1, id_pais = 1 WHERE generadorid = @p0", cliente);
-            DatosValores.Valor("INSERT INTO servicios_automaticos (id_agente, id_base_calculo_servicio, id_tipo_cambio, porcentaje) VALUES (@p0, 1, 1, 2)", cliente);
-            frmMain principal = DatosValores.Arrancar();
+            Ui.Sql("UPDATE agentes SET id_documento = 6, id_provincia = 1, id_pais = 1 WHERE generadorid = @p0", cliente);
+            Ui.Sql("INSERT INTO servicios_automaticos (id_agente, id_base_calculo_servicio, id_tipo_cambio, porcentaje) VALUES (@p0, 1, 1, 2)", cliente);
+            frmMain principal = Programa.Abrir();
             frmAgentes agentes = null;
             try
             {
                 Sesion.Navegar(principal, "nvClientes");
                 GridView vista = Ui.Campo<GridView>(principal, "gridView1");
-                Ui.En(principal, () => vista.FocusedRowHandle = Fila(vista, "Generadorid", cliente));
+                Ui.En(principal, () => vista.FocusedRowHandle = Ui.Fila(vista, "Generadorid", cliente));
                 agentes = Abrir<frmAgentes>(principal, () => DatosValores.DobleClick(Ui.Campo<GridControl>(principal, "gridControl1")));
                 var grilla = Ui.Campo<GridControl>(agentes, "gridCalculosAutomaticos");
                 var calculo = Abrir<frmEdicionServiciosAutomaticos>(agentes, () =>
@@ -135,28 +126,28 @@ namespace Complementos.Tests
                 });
 
                 Assert.Contains("Se guardó el agente exitosamente", Ui.Mensajes);
-                Assert.Equal("4444-0000", DatosValores.Valor("SELECT telefonos FROM agentes WHERE generadorid = @p0", cliente));
-                Assert.Equal(3m, DatosValores.Numero("SELECT porcentaje FROM servicios_automaticos WHERE id_agente = @p0", cliente));
+                Assert.Equal("4444-0000", Ui.Sql("SELECT telefonos FROM agentes WHERE generadorid = @p0", cliente));
+                Assert.Equal(3m, Ui.Numero("SELECT porcentaje FROM servicios_automaticos WHERE id_agente = @p0", cliente));
             }
             finally
             {
-                DatosValores.Cerrar(principal, agentes);
+                Programa.Cerrar(principal, agentes);
             }
         }
 
         [Fact]
         public void ElListadoDeAgentesMuestraSusRolesYUnRolEnUsoNoSeQuita()
         {
-            string nombre = Nombre("Agente Roles");
+            string nombre = Ui.Unico("Agente Roles");
             decimal agente = DatosValores.Agente(nombre, 2);
             DatosValores.Comprobante(24, agente, "A 0002-00000301", 100, 21, DateTime.Today);
-            frmMain principal = DatosValores.Arrancar();
+            frmMain principal = Programa.Abrir();
             frmAgentes agentes = null;
             try
             {
                 Sesion.Navegar(principal, "nvAgentes");
                 GridView vista = Ui.Campo<GridView>(principal, "gridView1");
-                int fila = Ui.En(principal, () => Fila(vista, "Nombre", nombre));
+                int fila = Ui.Fila(vista, "Nombre", nombre);
                 Assert.Equal("Cliente", Ui.En(principal, () => vista.GetRowCellValue(fila, "Roles")));
                 Ui.En(principal, () => vista.FocusedRowHandle = fila);
                 agentes = Abrir<frmAgentes>(principal, () => Sesion.Clic(principal, "bbiEditar", "rpgClientesAdministracion"));
@@ -173,54 +164,52 @@ namespace Complementos.Tests
             }
             finally
             {
-                DatosValores.Cerrar(principal, agentes);
+                Programa.Cerrar(principal, agentes);
             }
         }
 
         [Fact]
         public void UnClienteConComprobantesNoSeEliminaYUnoSinEllosSi()
         {
-            decimal conFactura = DatosValores.Agente(Nombre("Cliente Con Factura"), 2);
+            decimal conFactura = DatosValores.Agente(Ui.Unico("Cliente Con Factura"), 2);
             DatosValores.Comprobante(24, conFactura, "A 0002-00000302", 100, 21, DateTime.Today);
-            decimal sinNada = DatosValores.Agente(Nombre("Cliente Sin Nada"), 2);
-            frmMain principal = DatosValores.Arrancar();
+            decimal sinNada = DatosValores.Agente(Ui.Unico("Cliente Sin Nada"), 2);
+            frmMain principal = Programa.Abrir();
             try
             {
                 Sesion.Navegar(principal, "nvClientes");
                 GridView vista = Ui.Campo<GridView>(principal, "gridView1");
                 foreach (decimal id in new[] { conFactura, sinNada })
                 {
-                    int antes = Ui.Mensajes.Count;
-                    Ui.En(principal, () => vista.FocusedRowHandle = Fila(vista, "Generadorid", id));
-                    DatosValores.ConSi(principal, () => Sesion.Clic(principal, "bbiEliminar", "rpgClientesAdministracion"),
-                        () => Ui.Mensajes.Skip(antes).Any(m => m.StartsWith("No se pudo") || m.StartsWith("El agente se")));
+                    Ui.En(principal, () => vista.FocusedRowHandle = Ui.Fila(vista, "Generadorid", id));
+                    Sesion.Clic(principal, "bbiEliminar", "rpgClientesAdministracion");
                 }
 
                 Assert.Contains("No se pudo eliminar el agente", Ui.Mensajes);
                 Assert.Contains("El agente se eliminó exitosamente", Ui.Mensajes);
-                Assert.Equal(1m, DatosValores.Numero("SELECT count(*) FROM agentes WHERE generadorid = @p0", conFactura));
-                Assert.Equal(0m, DatosValores.Numero("SELECT count(*) FROM agentes a LEFT JOIN roles_autorizados r ON r.gid_master = a.generadorid WHERE @p0 IN (a.generadorid, r.gid_master)", sinNada));
+                Assert.Equal(1m, Ui.Numero("SELECT count(*) FROM agentes WHERE generadorid = @p0", conFactura));
+                Assert.Equal(0m, Ui.Numero("SELECT count(*) FROM agentes a LEFT JOIN roles_autorizados r ON r.gid_master = a.generadorid WHERE @p0 IN (a.generadorid, r.gid_master)", sinNada));
             }
             finally
             {
-                DatosValores.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
         [Fact]
         public void ElListadoDeProveedoresAbreLaOrdenDePagoDelProveedorElegido()
         {
-            string nombre = Nombre("Proveedor Listado");
+            string nombre = Ui.Unico("Proveedor Listado");
             decimal proveedor = DatosValores.Agente(nombre, 5, "30-70000000-7");
             decimal compra = DatosValores.Comprobante(38, proveedor, "A 0001-00000401", 1000, 210, DateTime.Today);
-            frmMain principal = DatosValores.Arrancar();
+            frmMain principal = Programa.Abrir();
             frmPagos pagos = null;
             try
             {
                 Sesion.Navegar(principal, "nvProveedores");
-                var listado = Ui.Run(() => DatosValores.Esperar<frmListadoProveedores>());
+                var listado = Ui.Run(() => Ui.Esperar<frmListadoProveedores>());
                 GridView vista = Ui.Campo<GridView>(listado, "gridView1");
-                Ui.En(listado, () => vista.FocusedRowHandle = Fila(vista, "Generadorid", proveedor));
+                Ui.En(listado, () => vista.FocusedRowHandle = Ui.Fila(vista, "Generadorid", proveedor));
                 pagos = Abrir<frmPagos>(listado, () => Ui.Campo<SimpleButton>(listado, "cmdOrdenPago").PerformClick());
                 object[] vistos = Ui.En(pagos, () => new object[] { Ui.Campo<LabelControl>(pagos, "labelAgente").Text,
                     ((GridView)Ui.Campo<GridControl>(pagos, "grillaImpagos").MainView).RowCount, Ui.Campo<RadioGroup>(pagos, "radioTipoIngreso").EditValue });
@@ -232,14 +221,14 @@ namespace Complementos.Tests
             }
             finally
             {
-                DatosValores.Cerrar(principal, pagos);
+                Programa.Cerrar(principal, pagos);
             }
         }
 
         [Fact]
         public void LosClientesSeEnvianAlServicioDeAgentesConfigurado()
         {
-            string nombre = Nombre("Cliente ATA");
+            string nombre = Ui.Unico("Cliente ATA");
             string documento = "27-" + new Random().Next(10000000, 99999999) + "-4";
             DatosValores.Agente(nombre, 2, documento);
             int puerto = new Random().Next(20000, 30000);
@@ -250,11 +239,11 @@ namespace Complementos.Tests
             frmMain principal = null;
             try
             {
-                for (int i = 0; i < 100 && !Escucha(puerto); i++) Thread.Sleep(100);
+                Ui.Esperar(() => Escucha(puerto));
                 Alpha.Contable.Complementos.Properties.Settings.Default["UrlServicioAgentes"] = "http://localhost:" + puerto + "/api/Agentes/GrabarAgentes";
-                principal = DatosValores.Arrancar();
+                principal = Programa.Abrir();
                 Sesion.Clic(principal, "bbiEnviarAATA");
-                JArray guardado = Sesion.Esperar(() => File.Exists(archivo) && File.ReadAllText(archivo).EndsWith("]") ? JArray.Parse(File.ReadAllText(archivo)) : null);
+                JArray guardado = Ui.Esperar(() => File.Exists(archivo) && File.ReadAllText(archivo).EndsWith("]") ? JArray.Parse(File.ReadAllText(archivo)) : null);
 
                 JObject empresa = (JObject)guardado.Single();
                 Assert.Equal(Program.Parametros.IdEmpresaOAuth, (int)empresa["IdEmpresa"]);
@@ -262,7 +251,7 @@ namespace Complementos.Tests
             }
             finally
             {
-                if (principal != null) DatosValores.Cerrar(principal);
+                if (principal != null) Programa.Cerrar(principal);
                 proceso.Kill();
                 proceso.WaitForExit();
                 File.Delete(archivo);
@@ -278,27 +267,27 @@ namespace Complementos.Tests
         [Fact]
         public void LaCuentaCorrienteDelClienteSumaSusFacturasYRestaSusRecibos()
         {
-            string nombre = Nombre("Cliente Cuenta");
+            string nombre = Ui.Unico("Cliente Cuenta");
             decimal cliente = DatosValores.Agente(nombre, 2);
             decimal vieja = DatosValores.Comprobante(24, cliente, "A 0002-00000501", 1000, 210, new DateTime(2024, 3, 1));
             DatosValores.Comprobante(24, cliente, "A 0002-00000502", 500, 105, DateTime.Today.AddDays(-10));
             decimal recibo = DatosValores.Comprobante(25, cliente, "X 0002-00000501", 1210, 0, DateTime.Today.AddDays(-5));
-            DatosValores.Valor("INSERT INTO cobranzas_detail (id_cobranzas_header, id_comprobante_header, total) VALUES (@p0, @p1, 1210)", recibo, vieja);
-            frmMain principal = DatosValores.Arrancar();
+            Ui.Sql("INSERT INTO cobranzas_detail (id_cobranzas_header, id_comprobante_header, total) VALUES (@p0, @p1, 1210)", recibo, vieja);
+            frmMain principal = Programa.Abrir();
             try
             {
                 Sesion.Navegar(principal, "nvCuentasCorrientes");
-                var cuenta = Ui.Run(() => DatosValores.Esperar<frmCuentaCorriente>());
+                var cuenta = Ui.Run(() => Ui.Esperar<frmCuentaCorriente>());
                 GridView saldos = Ui.Campo<GridView>(cuenta, "vistaCuentasCorrientes");
                 GridView movimientos = Ui.Campo<GridView>(cuenta, "vistaCuentaSeleccionada");
                 // The list's period is the code's own, 01/01/2009 to 24/05/2025: the invoice of 2024 only.
-                Assert.Equal(1210m, Ui.En(cuenta, () => saldos.GetRowCellValue(Fila(saldos, "Generadorid", cliente), "Saldo_Periodo")));
+                Assert.Equal(1210m, Ui.En(cuenta, () => saldos.GetRowCellValue(Ui.Fila(saldos, "Generadorid", cliente), "Saldo_Periodo")));
                 Ui.En(cuenta, () =>
                 {
-                    saldos.FocusedRowHandle = Fila(saldos, "Generadorid", cliente);
+                    saldos.FocusedRowHandle = Ui.Fila(saldos, "Generadorid", cliente);
                     DatosValores.DobleClick(Ui.Campo<GridControl>(cuenta, "gridControl1"));
                 });
-                for (int i = 0; i < 50 && Ui.En(cuenta, () => Ui.Campo<GridControl>(cuenta, "gridControl1").MainView != movimientos); i++) Thread.Sleep(100);
+                Ui.Esperar(() => Ui.En(cuenta, () => Ui.Campo<GridControl>(cuenta, "gridControl1").MainView == movimientos));
                 object[] vistos = Ui.En(cuenta, () => new object[] { movimientos.RowCount, movimientos.GetRowCellValue(0, "Total"),
                     movimientos.GetRowCellValue(1, "Total"), Ui.Campo<LabelControl>(cuenta, "labelSaldoTotal").Text });
 
@@ -311,7 +300,7 @@ namespace Complementos.Tests
             }
             finally
             {
-                DatosValores.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
     }

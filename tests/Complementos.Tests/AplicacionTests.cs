@@ -3,7 +3,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Alpha.Contable.Complementos;
 using Alpha.Util;
@@ -15,27 +14,13 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraTreeList;
-using SqlServer;
 using Xunit;
 
 namespace Complementos.Tests
 {
-    /// <summary>
-    /// One start of the program per test, and the clicks a user makes on its ribbon and
-    /// navigation bar; plain SQL with parameters for the data the tests make.
-    /// </summary>
+    /// <summary>The clicks a user makes on the main window's ribbon and navigation bar.</summary>
     internal static class Sesion
     {
-        public static frmMain Arrancar()
-        {
-            return Programa.Abrir();
-        }
-
-        public static void Cerrar(frmMain principal)
-        {
-            Programa.Cerrar(principal);
-        }
-
         public static void Navegar(frmMain principal, string item)
         {
             Ui.En(principal, () => Ui.Campo<NavBarItem>(principal, item).Links[0].PerformClick());
@@ -53,28 +38,6 @@ namespace Complementos.Tests
         {
             Ui.En(principal, () => Ui.Campo<BarItem>(principal, item).PerformClick());
         }
-
-        public static T Esperar<T>(Func<T> valor) where T : class
-        {
-            for (int i = 0; i < 100; i++)
-            {
-                T v = valor();
-                if (v != null) return v;
-                Thread.Sleep(100);
-            }
-            throw new TimeoutException();
-        }
-
-        public static object Sql(string sql, params object[] valores)
-        {
-            using (var cn = new SqlConnection(BaseDeDatos.Cadena))
-            using (var cmd = new SqlCommand(sql, cn))
-            {
-                cn.Open();
-                for (int i = 0; i < valores.Length; i++) cmd.Parameters.AddWithValue("@p" + i, valores[i]);
-                return cmd.ExecuteScalar();
-            }
-        }
     }
 
     public class AplicacionTests
@@ -82,7 +45,7 @@ namespace Complementos.Tests
         [Fact]
         public void LaAparienciaElegidaQuedaEnElRegistroYSeAplicaAlArrancarDeNuevo()
         {
-            frmMain principal = Sesion.Arrancar();
+            frmMain principal = Programa.Abrir();
             string guardada;
             try
             {
@@ -92,7 +55,7 @@ namespace Complementos.Tests
             }
             finally
             {
-                Sesion.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
             Assert.Equal("Money Twins", guardada);
 
@@ -100,14 +63,14 @@ namespace Complementos.Tests
             // of the last session is in the registry again for the next start.
             UserLookAndFeel.Default.SkinName = "DevExpress Style";
             Registro.SaveSetting(Application.ProductName, "Parametros", "Skin", guardada);
-            principal = Sesion.Arrancar();
+            principal = Programa.Abrir();
             try
             {
                 Assert.Equal("Money Twins", UserLookAndFeel.Default.SkinName);
             }
             finally
             {
-                Sesion.Cerrar(principal);
+                Programa.Cerrar(principal);
                 UserLookAndFeel.Default.SkinName = "DevExpress Style";
             }
         }
@@ -115,7 +78,7 @@ namespace Complementos.Tests
         [Fact]
         public void LasOpcionesDeGrillaSeGuardanSeReleenAlNavegarYSeResetean()
         {
-            frmMain principal = Sesion.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
                 GridView vista = Ui.Campo<GridView>(principal, "gridView1");
@@ -137,7 +100,7 @@ namespace Complementos.Tests
             }
             finally
             {
-                Sesion.Cerrar(principal);
+                Programa.Cerrar(principal);
                 Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(@"Software\VB and VBA Program Settings\" + Application.ProductName + @"\Parametros_Grilla", false);
             }
         }
@@ -145,8 +108,8 @@ namespace Complementos.Tests
         [Fact]
         public void LaSucursalElegidaEsLaDelPrograma()
         {
-            Sesion.Sql("INSERT INTO puntos_venta (sucursal, nombre) VALUES (@p0, @p1)", "0007", "Sucursal Norte");
-            frmMain principal = Sesion.Arrancar();
+            Ui.Sql("INSERT INTO puntos_venta (sucursal, nombre) VALUES (@p0, @p1)", "0007", "Sucursal Norte");
+            frmMain principal = Programa.Abrir();
             try
             {
                 BarEditItem sucursal = Ui.Campo<BarEditItem>(principal, "bbiSucursal");
@@ -158,17 +121,17 @@ namespace Complementos.Tests
             }
             finally
             {
-                Sesion.Cerrar(principal);
+                Programa.Cerrar(principal);
                 Program.Sucursal = 2;
-                Sesion.Sql("DELETE FROM puntos_venta WHERE sucursal = @p0", "0007");
+                Ui.Sql("DELETE FROM puntos_venta WHERE sucursal = @p0", "0007");
             }
         }
 
         [Fact]
         public void LaNavegacionExpandeSeccionesMueveElRegistroCierraElDetalleYMuestraElPanel()
         {
-            Sesion.Sql("INSERT INTO usuarios (usuarioid, grupoid, usuarionombre) VALUES (@p0, 1, @p1)", 951, "navegante");
-            frmMain principal = Sesion.Arrancar();
+            Ui.Sql("INSERT INTO usuarios (usuarioid, grupoid, usuarionombre) VALUES (@p0, 1, @p1)", 951, "navegante");
+            frmMain principal = Programa.Abrir();
             try
             {
                 Sesion.Clic(principal, "bbiDesplegarCierresModulos");
@@ -194,15 +157,15 @@ namespace Complementos.Tests
             }
             finally
             {
-                Sesion.Cerrar(principal);
-                Sesion.Sql("DELETE FROM usuarios WHERE usuarionombre = @p0", "navegante");
+                Programa.Cerrar(principal);
+                Ui.Sql("DELETE FROM usuarios WHERE usuarionombre = @p0", "navegante");
             }
         }
 
         [Fact]
         public void CadaBotonDeAdministracionDeUnaListaActuaSobreLaGrilla()
         {
-            frmMain principal = Sesion.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
                 GridView vista = Ui.Campo<GridView>(principal, "gridView1");
@@ -226,22 +189,22 @@ namespace Complementos.Tests
             }
             finally
             {
-                Sesion.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
         [Fact]
         public void ElMenuDeAyudaMuestraLasSeccionesEnArbolYElTextoDeLaElegida()
         {
-            int padre = Convert.ToInt32(Sesion.Sql("INSERT INTO menuayuda (nombremenu, descripcion, cuerpohtml, parentid) VALUES (@p0, @p1, @p2, 0) RETURNING id",
+            int padre = Convert.ToInt32(Ui.Sql("INSERT INTO menuayuda (nombremenu, descripcion, cuerpohtml, parentid) VALUES (@p0, @p1, @p2, 0) RETURNING id",
                 "Cobranzas", "Recibos de clientes", "<p>Los recibos se cargan desde Recibos.</p>"));
-            Sesion.Sql("INSERT INTO menuayuda (nombremenu, descripcion, cuerpohtml, parentid) VALUES (@p0, @p1, @p2, @p3)",
+            Ui.Sql("INSERT INTO menuayuda (nombremenu, descripcion, cuerpohtml, parentid) VALUES (@p0, @p1, @p2, @p3)",
                 "Cheques", "Cheques de terceros", "<p>Los cheques recibidos quedan en cartera.</p>", padre);
-            frmMain principal = Sesion.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
                 Sesion.Navegar(principal, "nvMenuAyuda");
-                frmMenuAyuda ayuda = Sesion.Esperar(() => Ui.Ventana<frmMenuAyuda>());
+                frmMenuAyuda ayuda = Ui.Esperar<frmMenuAyuda>();
                 TreeList arbol = Ui.Campo<TreeList>(ayuda, "tlMenu");
                 var seccion = Ui.En(ayuda, () => arbol.Nodes.Cast<TreeNode>().Single(n => n.Text == "Cobranzas"));
                 Assert.Equal(new[] { "Cheques" }, Ui.En(ayuda, () => seccion.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray()));
@@ -253,39 +216,38 @@ namespace Complementos.Tests
             }
             finally
             {
-                Sesion.Cerrar(principal);
-                Sesion.Sql("DELETE FROM menuayuda WHERE nombremenu IN ('Cobranzas', 'Cheques')");
+                Programa.Cerrar(principal);
+                Ui.Sql("DELETE FROM menuayuda WHERE nombremenu IN ('Cobranzas', 'Cheques')");
             }
         }
 
         [Fact]
         public void SalirCierraElPrograma()
         {
-            frmMain principal = Sesion.Arrancar();
-            principal.BeginInvoke((MethodInvoker)(() => Ui.Campo<NavBarItem>(principal, "nvSalir").Links[0].PerformClick()));
-            for (int i = 0; i < 50 && !principal.IsDisposed; i++) Thread.Sleep(100);
+            frmMain principal = Programa.Abrir();
+            Ui.Despachar(() => Sesion.Navegar(principal, "nvSalir"));
+            Ui.Esperar(() => principal.IsDisposed);
 
             Assert.True(principal.IsDisposed);
-            Sesion.Cerrar(principal);
+            Programa.Cerrar(principal);
         }
 
         [Fact]
         public void ElBackupEscribeLasTablasEnLaCarpetaDelServidorQueInforma()
         {
-            string marca = "respaldo" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            Sesion.Sql("INSERT INTO grupos (gruponombre) VALUES (@p0)", marca);
-            frmMain principal = Sesion.Arrancar();
+            string marca = Ui.Unico("respaldo");
+            Ui.Sql("INSERT INTO grupos (gruponombre) VALUES (@p0)", marca);
+            frmMain principal = Programa.Abrir();
             string carpeta = null;
             string[] archivos = new string[0];
             try
             {
-                Ui.Mensajes.Clear();
-                principal.BeginInvoke((MethodInvoker)(() => Ui.Campo<BarItem>(principal, "bbiBackup").PerformClick()));
-                frmBackup backup = Sesion.Esperar(() => Ui.Ventana<frmBackup>());
+                Ui.Despachar(Ui.Campo<BarItem>(principal, "bbiBackup").PerformClick);
+                frmBackup backup = Ui.Esperar<frmBackup>();
                 LabelControl etiqueta = Ui.Campo<LabelControl>(backup, "lblResultado");
                 backup.BeginInvoke((MethodInvoker)(() => Ui.Campo<SimpleButton>(backup, "sbBackup").PerformClick()));
-                string resultado = Sesion.Esperar(() => etiqueta.Text == "" ? null : etiqueta.Text);
-                for (int i = 0; i < 20 && Ui.Mensajes.Count == 0; i++) Thread.Sleep(100);
+                string resultado = Ui.Esperar(() => etiqueta.Text == "" ? null : etiqueta.Text);
+                Ui.Esperar(() => Ui.Mensajes.Count > 0);
                 backup.BeginInvoke((MethodInvoker)backup.Close);
 
                 Assert.StartsWith("Backup realizado en: ", resultado);
@@ -299,8 +261,8 @@ namespace Complementos.Tests
             }
             finally
             {
-                Sesion.Cerrar(principal);
-                Sesion.Sql("DELETE FROM grupos WHERE gruponombre = @p0", marca);
+                Programa.Cerrar(principal);
+                Ui.Sql("DELETE FROM grupos WHERE gruponombre = @p0", marca);
                 foreach (string a in archivos)
                     foreach (string f in Directory.GetFiles(carpeta, Path.GetFileName(a).Replace("_grupos.csv", "_*.csv"))) File.Delete(f);
             }

@@ -4,7 +4,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Windows.Forms;
 using Alpha.Contable.Complementos;
 using Alpha.Contable.Complementos.DA;
 using Alpha.Contable.Complementos.Entities;
@@ -15,7 +14,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraNavBar;
 using Xunit;
 
 namespace Complementos.Tests
@@ -26,19 +24,17 @@ namespace Complementos.Tests
     /// </summary>
     internal static class DatosBancos
     {
-        public static string Unico(string nombre) => nombre + " " + Guid.NewGuid().ToString("N").Substring(0, 6);
-
         /// <summary>A bank with an account of the company, tied to a ledger account of that name.</summary>
         public static (int Banco, decimal Cuenta) CuentaBancaria(string nombre)
         {
             DatosValores.Cuentas();
-            DatosValores.Valor(@"INSERT INTO cuentas (id_empresa, cuentanombre, cuentanumero, imputable)
+            Ui.Sql(@"INSERT INTO cuentas (id_empresa, cuentanombre, cuentanumero, imputable)
                     SELECT 1, 'Cheques Rechazados', 'T-CR', 'S' WHERE NOT EXISTS (SELECT 1 FROM cuentas WHERE cuentanombre = 'Cheques Rechazados')");
-            DatosValores.Valor(@"INSERT INTO cuentasasociadas (id_empresa, tipo, id_cuenta) SELECT 1, 'Cheques Rechazados', generadorid FROM cuentas
+            Ui.Sql(@"INSERT INTO cuentasasociadas (id_empresa, tipo, id_cuenta) SELECT 1, 'Cheques Rechazados', generadorid FROM cuentas
                     WHERE cuentanombre = 'Cheques Rechazados' AND NOT EXISTS (SELECT 1 FROM cuentasasociadas WHERE tipo = 'Cheques Rechazados')");
-            int banco = (int)DatosValores.Numero("INSERT INTO bancos (nombre) VALUES (@p0) RETURNING generadorid", "Banco " + nombre);
-            decimal cuenta = DatosValores.Numero("INSERT INTO cuentas (id_empresa, cuentanombre, cuentanumero, imputable) VALUES (1, @p0, 'B', 'S') RETURNING generadorid", nombre);
-            DatosValores.Valor("INSERT INTO cuentasasociadas (id_empresa, tipo, id_banco, numero_cuenta, id_cuenta) VALUES (1, 'Banco', @p0, @p1, @p2)", banco, "C-" + banco, cuenta);
+            int banco = (int)Ui.Numero("INSERT INTO bancos (nombre) VALUES (@p0) RETURNING generadorid", "Banco " + nombre);
+            decimal cuenta = Ui.Numero("INSERT INTO cuentas (id_empresa, cuentanombre, cuentanumero, imputable) VALUES (1, @p0, 'B', 'S') RETURNING generadorid", nombre);
+            Ui.Sql("INSERT INTO cuentasasociadas (id_empresa, tipo, id_banco, numero_cuenta, id_cuenta) VALUES (1, 'Banco', @p0, @p1, @p2)", banco, "C-" + banco, cuenta);
             return (banco, cuenta);
         }
 
@@ -46,12 +42,12 @@ namespace Complementos.Tests
         public static (decimal Cheque, decimal Cliente, CobranzasHeader Recibo) ChequeRecibido(decimal importe, string numero, DateTime fecha)
         {
             DatosValores.Cuentas();
-            decimal cliente = DatosValores.Agente(Unico("Cliente Cheque"), 2);
-            decimal factura = DatosValores.Comprobante(24, cliente, Unico("A"), importe, 0, fecha);
+            decimal cliente = DatosValores.Agente(Ui.Unico("Cliente Cheque"), 2);
+            decimal factura = DatosValores.Comprobante(24, cliente, Ui.Unico("A"), importe, 0, fecha);
             CobranzasHeader recibo = DatosValores.Recibo(cliente, factura, importe, fecha, ("Cheque", importe));
-            DatosValores.Valor("UPDATE valores_en_cartera SET numero = @p0 WHERE id_comp_recibido = @p1", numero, recibo.Generadorid);
-            DatosValores.Valor("UPDATE cobranzas_valores SET numero = @p0 WHERE id_cobranzas_header = @p1", numero, recibo.Generadorid);
-            return (DatosValores.Numero("SELECT generadorid FROM valores_en_cartera WHERE id_comp_recibido = @p0", recibo.Generadorid), cliente, recibo);
+            Ui.Sql("UPDATE valores_en_cartera SET numero = @p0 WHERE id_comp_recibido = @p1", numero, recibo.Generadorid);
+            Ui.Sql("UPDATE cobranzas_valores SET numero = @p0 WHERE id_cobranzas_header = @p1", numero, recibo.Generadorid);
+            return (Ui.Numero("SELECT generadorid FROM valores_en_cartera WHERE id_comp_recibido = @p0", recibo.Generadorid), cliente, recibo);
         }
 
         /// <summary>A deposit saved as its screen saves it: the account's line, cash and cheques.</summary>
@@ -62,8 +58,8 @@ namespace Complementos.Tests
             if (efectivo != 0) lineas.Add(new DetalleDepositoBancarioViewModel { Tipo = "Efectivo", Importe = efectivo, Fecha = fecha, idMonedaOp = 1, TipoCambio = 1 });
             foreach (decimal cheque in cheques)
                 lineas.Add(new DetalleDepositoBancarioViewModel { Tipo = "Cheque", IdCheque = cheque, Fecha = fecha, idMonedaOp = 1, TipoCambio = 1,
-                    Numero = (string)DatosValores.Valor("SELECT numero FROM valores_en_cartera WHERE generadorid = @p0", cheque),
-                    Importe = DatosValores.Numero("SELECT importe FROM valores_en_cartera WHERE generadorid = @p0", cheque) });
+                    Numero = (string)Ui.Sql("SELECT numero FROM valores_en_cartera WHERE generadorid = @p0", cheque),
+                    Importe = Ui.Numero("SELECT importe FROM valores_en_cartera WHERE generadorid = @p0", cheque) });
             lineas.Insert(0, new DetalleDepositoBancarioViewModel { Tipo = "Banco", IdCuenta = cuenta, Numero = boleta, Fecha = fecha,
                 Importe = lineas.Sum(l => l.Importe), idMonedaOp = 1, TipoCambio = 1 });
             var header = new Deposito_Bancario_Header { FechaAsiento = fecha, BoletaDeposito = boleta };
@@ -71,15 +67,10 @@ namespace Complementos.Tests
             return header;
         }
 
-        public static void Navegar(frmMain principal, string item)
-        {
-            Ui.En(principal, () => Ui.Campo<NavBarItem>(principal, item).Links[0].PerformClick());
-        }
-
         /// <summary>Opens a bank screen of frmMain on one account and range, as a user picks them in its ribbon.</summary>
         public static GridView Cuenta(frmMain principal, string item, decimal cuenta, DateTime desde, DateTime hasta)
         {
-            Navegar(principal, item);
+            Sesion.Navegar(principal, item);
             Ui.En(principal, () =>
             {
                 var cuentas = Ui.Campo<DevExpress.XtraEditors.Repository.RepositoryItemComboBox>(principal, "repositoryItemComboBox1");
@@ -87,13 +78,8 @@ namespace Complementos.Tests
                 Ui.Campo<BarEditItem>(principal, "bedFechaDesde").EditValue = desde;
                 Ui.Campo<BarEditItem>(principal, "bedFechaHasta").EditValue = hasta;
             });
-            Navegar(principal, item);
+            Sesion.Navegar(principal, item);
             return Ui.Campo<GridView>(principal, "gridView1");
-        }
-
-        public static int Fila(GridView vista, Func<int, bool> condicion)
-        {
-            return Ui.En(vista.GridControl, () => Enumerable.Range(0, vista.RowCount).First(condicion));
         }
 
         /// <summary>A user's edit of a grid cell: the view's editor commits the value.</summary>
@@ -121,20 +107,19 @@ namespace Complementos.Tests
         {
             BaseDeDatos.Conectar();
             DatosValores.Cuentas();
-            Ui.Respuesta = DialogResult.Yes;
         }
 
         [Fact]
         public void UnaCuentaBancariaSeAgregaModificaYEliminaDesdeSuPantalla()
         {
-            string nombre = DatosBancos.Unico("Banco Cuentas");
-            int banco = (int)DatosValores.Numero("INSERT INTO bancos (nombre) VALUES (@p0) RETURNING generadorid", nombre);
-            decimal cuenta = DatosValores.Numero("INSERT INTO cuentas (id_empresa, cuentanombre, cuentanumero, imputable) VALUES (1, @p0, 'B', 'S') RETURNING generadorid", nombre);
-            frmMain principal = Inicio.Arrancar();
+            string nombre = Ui.Unico("Banco Cuentas");
+            int banco = (int)Ui.Numero("INSERT INTO bancos (nombre) VALUES (@p0) RETURNING generadorid", nombre);
+            decimal cuenta = Ui.Numero("INSERT INTO cuentas (id_empresa, cuentanombre, cuentanumero, imputable) VALUES (1, @p0, 'B', 'S') RETURNING generadorid", nombre);
+            frmMain principal = Programa.Abrir();
             try
             {
-                DatosBancos.Navegar(principal, "nvCuentasBancarias");
-                var cuentas = Inicio.Esperar<frmCuentasBancarias>();
+                Sesion.Navegar(principal, "nvCuentasBancarias");
+                var cuentas = Ui.Esperar<frmCuentasBancarias>();
                 bool hija = Ui.En(cuentas, () => cuentas.MdiParent == principal);
                 Ui.En(cuentas, () =>
                 {
@@ -145,23 +130,23 @@ namespace Complementos.Tests
                     Ui.Campo<LookUpEdit>(cuentas, "lookUpCuenta").EditValue = cuenta;
                     Ui.Campo<SimpleButton>(cuentas, "btnGuardar").PerformClick();
                 });
-                decimal id = DatosValores.Numero("SELECT generadorid FROM cuentasasociadas WHERE id_banco = @p0", banco);
-                object[] guardada = { DatosValores.Valor("SELECT tipo FROM cuentasasociadas WHERE generadorid = @p0", id),
-                    DatosValores.Numero("SELECT id_cuenta FROM cuentasasociadas WHERE generadorid = @p0", id) };
+                decimal id = Ui.Numero("SELECT generadorid FROM cuentasasociadas WHERE id_banco = @p0", banco);
+                object[] guardada = { Ui.Sql("SELECT tipo FROM cuentasasociadas WHERE generadorid = @p0", id),
+                    Ui.Numero("SELECT id_cuenta FROM cuentasasociadas WHERE generadorid = @p0", id) };
 
                 GridView vista = Ui.Campo<GridView>(cuentas, "gridView1");
                 Ui.En(cuentas, () =>
                 {
-                    vista.FocusedRowHandle = Enumerable.Range(0, vista.RowCount).First(i => Convert.ToDecimal(vista.GetRowCellValue(i, "Generadorid")) == id);
+                    vista.FocusedRowHandle = Ui.Fila(vista, "Generadorid", id);
                     Ui.Campo<TextEdit>(cuentas, "txtNumero").Text = "111-3";
                     Ui.Campo<SimpleButton>(cuentas, "btnGuardar").PerformClick();
                 });
-                object numero = DatosValores.Valor("SELECT numero_cuenta FROM cuentasasociadas WHERE generadorid = @p0", id);
+                object numero = Ui.Sql("SELECT numero_cuenta FROM cuentasasociadas WHERE generadorid = @p0", id);
                 bool listada = Ui.En(cuentas, () => Enumerable.Range(0, vista.RowCount).Any(i => (string)vista.GetRowCellValue(i, "Banco") == nombre));
                 bool enMovimientos = CuentasBancariasDA.selectAll().Any(c => c.generadorid == cuenta && c.CuentaNombre == nombre);
                 Ui.En(cuentas, () =>
                 {
-                    vista.FocusedRowHandle = Enumerable.Range(0, vista.RowCount).First(i => Convert.ToDecimal(vista.GetRowCellValue(i, "Generadorid")) == id);
+                    vista.FocusedRowHandle = Ui.Fila(vista, "Generadorid", id);
                     Ui.Campo<SimpleButton>(cuentas, "btnEliminar").PerformClick();
                 });
 
@@ -171,24 +156,24 @@ namespace Complementos.Tests
                 Assert.Equal("111-3", numero);
                 Assert.True(listada);
                 Assert.True(enMovimientos);
-                Assert.Equal(0m, DatosValores.Numero("SELECT count(*) FROM cuentasasociadas WHERE generadorid = @p0", id));
+                Assert.Equal(0m, Ui.Numero("SELECT count(*) FROM cuentasasociadas WHERE generadorid = @p0", id));
             }
             finally
             {
-                Inicio.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
         [Fact]
         public void LosMovimientosDeUnaCuentaSalenDeSusAsientosConElSaldoDespuesDeCadaUno()
         {
-            var cuenta = DatosBancos.CuentaBancaria(DatosBancos.Unico("Cuenta Movimientos"));
+            var cuenta = DatosBancos.CuentaBancaria(Ui.Unico("Cuenta Movimientos"));
             DateTime hoy = DateTime.Today;
             DatosBancos.Deposito(cuenta.Cuenta, hoy.AddDays(-40), "100", 100);
             DatosBancos.Deposito(cuenta.Cuenta, hoy.AddDays(-3), "101", 500);
-            var cheque = DatosBancos.ChequeRecibido(1000, DatosBancos.Unico("M"), hoy.AddDays(-2));
+            var cheque = DatosBancos.ChequeRecibido(1000, Ui.Unico("M"), hoy.AddDays(-2));
             DatosBancos.Deposito(cuenta.Cuenta, hoy.AddDays(-2), "102", 0, cheque.Cheque);
-            frmMain principal = Inicio.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
                 GridView vista = DatosBancos.Cuenta(principal, "nvMovimientosBancarios", cuenta.Cuenta, hoy.AddDays(-10), hoy);
@@ -206,7 +191,7 @@ namespace Complementos.Tests
                     moneda.EditValue = "Dolares";
                     return new[] { antes, moneda.Enabled };
                 });
-                DatosBancos.Navegar(principal, "nvMovimientosBancarios");
+                Sesion.Navegar(principal, "nvMovimientosBancarios");
 
                 Assert.Equal(new[] { "Saldo Anterior 0 100", "Depósito Bancario 500 600", "Depósito Bancario 1000 1600" }, filas);
                 Assert.Equal(new[] { true, false }, editables);
@@ -215,24 +200,24 @@ namespace Complementos.Tests
             }
             finally
             {
-                Inicio.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
         [Fact]
         public void LaConciliacionDeUnaCuentaTildaYFechaSusMovimientosYLlevaElSaldo()
         {
-            var cuenta = DatosBancos.CuentaBancaria(DatosBancos.Unico("Cuenta Conciliacion"));
+            var cuenta = DatosBancos.CuentaBancaria(Ui.Unico("Cuenta Conciliacion"));
             DateTime hoy = DateTime.Today;
             DatosBancos.Deposito(cuenta.Cuenta, hoy.AddDays(-40), "200", 100);
             DatosBancos.Deposito(cuenta.Cuenta, hoy.AddDays(-3), "201", 500);
             DatosBancos.Deposito(cuenta.Cuenta, hoy.AddDays(-2), "202", 250);
-            frmMain principal = Inicio.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
                 GridView vista = DatosBancos.Cuenta(principal, "nvConciliacionBancaria", cuenta.Cuenta, hoy.AddDays(-10), hoy);
                 decimal[] saldos = Ui.En(principal, () => Enumerable.Range(0, vista.RowCount).Select(i => Convert.ToDecimal(vista.GetRowCellValue(i, vista.Columns["colSaldoComprobante"]))).ToArray());
-                int fila = DatosBancos.Fila(vista, i => Convert.ToDecimal(vista.GetRowCellValue(i, "Debe")) == 250);
+                int fila = Ui.Fila(vista, i => Convert.ToDecimal(vista.GetRowCellValue(i, "Debe")) == 250);
                 int asiento = Ui.En(principal, () => Convert.ToInt32(vista.GetRowCellValue(fila, "GeneradorID")));
                 Ui.En(principal, () =>
                 {
@@ -243,62 +228,62 @@ namespace Complementos.Tests
 
                 Assert.Equal(new[] { 100m, 600m, 850m }, saldos);
                 Assert.Contains("Modulo No Conciliable", Ui.Mensajes);
-                Assert.Equal(1m, DatosValores.Numero("SELECT conciliado FROM asientos WHERE generadorid = @p0", asiento));
-                Assert.Equal(hoy.AddDays(-1), Convert.ToDateTime(DatosValores.Valor("SELECT f_conciliacion FROM asientos WHERE generadorid = @p0", asiento)));
-                Assert.Equal(hoy.AddDays(-2), Convert.ToDateTime(DatosValores.Valor("SELECT fechaasiento FROM asientos WHERE generadorid = @p0", asiento)));
+                Assert.Equal(1m, Ui.Numero("SELECT conciliado FROM asientos WHERE generadorid = @p0", asiento));
+                Assert.Equal(hoy.AddDays(-1), Convert.ToDateTime(Ui.Sql("SELECT f_conciliacion FROM asientos WHERE generadorid = @p0", asiento)));
+                Assert.Equal(hoy.AddDays(-2), Convert.ToDateTime(Ui.Sql("SELECT fechaasiento FROM asientos WHERE generadorid = @p0", asiento)));
             }
             finally
             {
-                Inicio.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
         [Fact]
         public void LaConciliacionGeneralListaLosMovimientosDeLasCuentasYGuardaLoTildado()
         {
-            var cuenta = DatosBancos.CuentaBancaria(DatosBancos.Unico("Cuenta General"));
+            var cuenta = DatosBancos.CuentaBancaria(Ui.Unico("Cuenta General"));
             var deposito = DatosBancos.Deposito(cuenta.Cuenta, DateTime.Today, "301", 321.5m);
-            decimal asiento = DatosValores.Numero("SELECT generadorid FROM asientos WHERE n_asientoglobal = @p0 AND id_cuenta = @p1", deposito.NroAsientoGlobal, cuenta.Cuenta);
-            frmMain principal = Inicio.Arrancar();
+            decimal asiento = Ui.Numero("SELECT generadorid FROM asientos WHERE n_asientoglobal = @p0 AND id_cuenta = @p1", deposito.NroAsientoGlobal, cuenta.Cuenta);
+            frmMain principal = Programa.Abrir();
             try
             {
-                DatosBancos.Navegar(principal, "nvConciliacion");
+                Sesion.Navegar(principal, "nvConciliacion");
                 GridView vista = Ui.Campo<GridView>(principal, "gridView1");
-                int fila = DatosBancos.Fila(vista, i => Convert.ToDecimal(vista.GetRowCellValue(i, "Generadorid")) == asiento);
+                int fila = Ui.Fila(vista, i => Convert.ToDecimal(vista.GetRowCellValue(i, "Generadorid")) == asiento);
                 object[] celdas = Ui.En(principal, () => new object[] { vista.GetRowCellValue(fila, "Importe"), vista.GetRowCellValue(fila, "Rendicion_Ref"),
                     vista.GetRowCellValue(fila, "Salida_ref"), vista.Columns["Origen"].Visible });
                 Ui.En(principal, () => DatosBancos.Editar(vista, fila, "Conciliado", 1m));
                 Ui.En(principal, () => DatosBancos.Editar(vista, fila, "Salida_Fecha", DateTime.Today.AddDays(-1)));
-                object[] fechada = { DatosValores.Numero("SELECT conciliado FROM asientos WHERE generadorid = @p0", asiento),
-                    Convert.ToDateTime(DatosValores.Valor("SELECT f_conciliacion FROM asientos WHERE generadorid = @p0", asiento)) };
+                object[] fechada = { Ui.Numero("SELECT conciliado FROM asientos WHERE generadorid = @p0", asiento),
+                    Convert.ToDateTime(Ui.Sql("SELECT f_conciliacion FROM asientos WHERE generadorid = @p0", asiento)) };
                 Ui.En(principal, () => Ui.Campo<BarButtonItem>(principal, "bbiSave").PerformClick());
 
                 Assert.Equal(new object[] { 321.5m, "Depósito Bancario", "301", false }, celdas);
                 Assert.Equal(new object[] { 1m, DateTime.Today.AddDays(-1) }, fechada);
-                Assert.Equal(1m, DatosValores.Numero("SELECT conciliado FROM asientos WHERE generadorid = @p0", asiento));
-                Assert.Equal(DateTime.Today.AddDays(-1), Convert.ToDateTime(DatosValores.Valor("SELECT f_conciliacion FROM asientos WHERE generadorid = @p0", asiento)));
+                Assert.Equal(1m, Ui.Numero("SELECT conciliado FROM asientos WHERE generadorid = @p0", asiento));
+                Assert.Equal(DateTime.Today.AddDays(-1), Convert.ToDateTime(Ui.Sql("SELECT f_conciliacion FROM asientos WHERE generadorid = @p0", asiento)));
             }
             finally
             {
-                Inicio.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
         [Fact]
         public void SoloElAsientoDeUnChequeDevueltoCambiaDeFechaDesdeLaConciliacion()
         {
-            var cuenta = DatosBancos.CuentaBancaria(DatosBancos.Unico("Cuenta Devuelto"));
+            var cuenta = DatosBancos.CuentaBancaria(Ui.Unico("Cuenta Devuelto"));
             DateTime hoy = DateTime.Today;
-            var cheque = DatosBancos.ChequeRecibido(700, DatosBancos.Unico("D"), hoy.AddDays(-5));
+            var cheque = DatosBancos.ChequeRecibido(700, Ui.Unico("D"), hoy.AddDays(-5));
             DatosBancos.Deposito(cuenta.Cuenta, hoy.AddDays(-5), "401", 0, cheque.Cheque);
             ChequesDA.ChequeRechazadoAsientoIns(cheque.Cheque, false, true);
-            frmMain principal = Inicio.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
                 GridView vista = DatosBancos.Cuenta(principal, "nvConciliacionBancaria", cuenta.Cuenta, hoy.AddDays(-10), hoy);
                 GridControl grilla = Ui.Campo<GridControl>(principal, "gridControl1");
-                int deposito = DatosBancos.Fila(vista, i => Convert.ToDecimal(vista.GetRowCellValue(i, "Debe")) == 700);
-                int devuelto = DatosBancos.Fila(vista, i => Convert.ToDecimal(vista.GetRowCellValue(i, "Haber")) == 700);
+                int deposito = Ui.Fila(vista, i => Convert.ToDecimal(vista.GetRowCellValue(i, "Debe")) == 700);
+                int devuelto = Ui.Fila(vista, i => Convert.ToDecimal(vista.GetRowCellValue(i, "Haber")) == 700);
                 SimpleButton guardar = Ui.Campo<SimpleButton>(principal, "sbGuardarAsientoContable");
                 bool guardaDeposito = Ui.En(principal, () =>
                 {
@@ -320,19 +305,19 @@ namespace Complementos.Tests
                 Assert.False(guardaDeposito);
                 Assert.DoesNotContain("El Registro No Pudo Ser Actualizado", Ui.Mensajes);
                 Assert.Equal(hoy.AddDays(-1), enGrilla);
-                Assert.Equal(new[] { hoy.AddDays(-1) }, Enumerable.Range(0, 1).Select(i => Convert.ToDateTime(DatosValores.Valor(
+                Assert.Equal(new[] { hoy.AddDays(-1) }, Enumerable.Range(0, 1).Select(i => Convert.ToDateTime(Ui.Sql(
                     "SELECT DISTINCT fechaasiento FROM asientos WHERE idmodulo = 47 AND n_asientoport = @p0 AND id_empresa = 1", port))));
             }
             finally
             {
-                Inicio.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
         /// <summary>Writes a statement file in the bank's layout.</summary>
         private static string Extracto(params string[] lineas)
         {
-            string archivo = Path.Combine(Path.GetTempPath(), DatosBancos.Unico("extracto").Replace(" ", "_") + ".txt");
+            string archivo = Path.Combine(Path.GetTempPath(), Ui.Unico("extracto").Replace(" ", "_") + ".txt");
             File.WriteAllLines(archivo, lineas);
             return archivo;
         }
@@ -340,21 +325,21 @@ namespace Complementos.Tests
         [Fact]
         public void UnExtractoDeHSBCConciliaLosMovimientosQueCoincidenYUnArchivoCualquieraSeRechaza()
         {
-            var cuenta = DatosBancos.CuentaBancaria(DatosBancos.Unico("HSBC Cuenta"));
+            var cuenta = DatosBancos.CuentaBancaria(Ui.Unico("HSBC Cuenta"));
             DateTime hoy = DateTime.Today;
             var primero = DatosBancos.Deposito(cuenta.Cuenta, hoy.AddDays(-4), "501", 1234.5m);
             DatosBancos.Deposito(cuenta.Cuenta, hoy.AddDays(-3), "502", 99m);
-            decimal asiento = DatosValores.Numero("SELECT generadorid FROM asientos WHERE n_asientoglobal = @p0 AND id_cuenta = @p1", primero.NroAsientoGlobal, cuenta.Cuenta);
+            decimal asiento = Ui.Numero("SELECT generadorid FROM asientos WHERE n_asientoglobal = @p0 AND id_cuenta = @p1", primero.NroAsientoGlobal, cuenta.Cuenta);
             string extracto = Extracto("Fecha;Concepto;Comprobante;Importe;Saldo",
                 hoy.AddDays(-2).ToString("dd/MM/yyyy") + ";DEPOSITO EN EFECTIVO;501;1.234,50;1.234,50",
                 hoy.AddDays(-2).ToString("dd/MM/yyyy") + ";COMISION MANTENIMIENTO;;-150,00;1.084,50");
             string otro = Extracto("Cualquier cosa", "que no es un extracto");
-            frmMain principal = Inicio.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
                 GridView vista = DatosBancos.Cuenta(principal, "nvConciliacionBancaria", cuenta.Cuenta, hoy.AddDays(-10), hoy);
                 Ui.En(principal, () => Ui.Campo<BarButtonItem>(principal, "barButtonImportHSBC").PerformClick());
-                var importacion = Inicio.Esperar<frmImportMovBancos>();
+                var importacion = Ui.Esperar<frmImportMovBancos>();
                 GridView lineas = Ui.Campo<GridView>(importacion, "gridView1");
                 int rechazado = Ui.En(importacion, () => { DatosBancos.Llamar(importacion, "LeerExtracto", otro); return lineas.RowCount; });
                 decimal[] emparejados = Ui.En(importacion, () =>
@@ -363,7 +348,7 @@ namespace Complementos.Tests
                     return Enumerable.Range(0, lineas.RowCount).Select(i => Convert.ToDecimal(lineas.GetRowCellValue(i, "Asiento"))).ToArray();
                 });
                 Ui.En(importacion, () => Ui.Campo<SimpleButton>(importacion, "btnConciliar").PerformClick());
-                int fila = DatosBancos.Fila(vista, i => Convert.ToDecimal(vista.GetRowCellValue(i, "GeneradorID")) == asiento);
+                int fila = Ui.Fila(vista, i => Convert.ToDecimal(vista.GetRowCellValue(i, "GeneradorID")) == asiento);
                 object[] enPantalla = Ui.En(principal, () => new[] { vista.GetRowCellValue(fila, "Conciliado"), vista.GetRowCellValue(fila, "FechaAsiento") });
 
                 Assert.Equal("Importar Extracto HSBC", Ui.En(importacion, () => importacion.Text));
@@ -373,29 +358,29 @@ namespace Complementos.Tests
                 Assert.NotEqual(0m, emparejados[0]);
                 Assert.Equal(0m, emparejados[1]);
                 Assert.Contains("Se conciliaron 1 movimientos del extracto", Ui.Mensajes);
-                Assert.Equal(1m, DatosValores.Numero("SELECT conciliado FROM asientos WHERE generadorid = @p0", asiento));
-                Assert.Equal(hoy.AddDays(-2), Convert.ToDateTime(DatosValores.Valor("SELECT f_conciliacion FROM asientos WHERE generadorid = @p0", asiento)));
+                Assert.Equal(1m, Ui.Numero("SELECT conciliado FROM asientos WHERE generadorid = @p0", asiento));
+                Assert.Equal(hoy.AddDays(-2), Convert.ToDateTime(Ui.Sql("SELECT f_conciliacion FROM asientos WHERE generadorid = @p0", asiento)));
                 Assert.Equal(new object[] { 1m, hoy.AddDays(-2) }, enPantalla);
             }
             finally
             {
-                Inicio.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
         [Fact]
         public void UnExtractoDeSantanderSoloSeImportaEnUnaCuentaDeSantanderYConciliaPorReferencia()
         {
-            var otra = DatosBancos.CuentaBancaria(DatosBancos.Unico("Nacion Cuenta"));
-            string nombre = DatosBancos.Unico("Santander Cuenta");
+            var otra = DatosBancos.CuentaBancaria(Ui.Unico("Nacion Cuenta"));
+            string nombre = Ui.Unico("Santander Cuenta");
             var cuenta = DatosBancos.CuentaBancaria(nombre);
             DateTime hoy = DateTime.Today;
             DatosBancos.Deposito(cuenta.Cuenta, hoy.AddDays(-6), "601", 800m);
             var segundo = DatosBancos.Deposito(cuenta.Cuenta, hoy.AddDays(-5), "602", 800m);
-            decimal asiento = DatosValores.Numero("SELECT generadorid FROM asientos WHERE n_asientoglobal = @p0 AND id_cuenta = @p1", segundo.NroAsientoGlobal, cuenta.Cuenta);
+            decimal asiento = Ui.Numero("SELECT generadorid FROM asientos WHERE n_asientoglobal = @p0 AND id_cuenta = @p1", segundo.NroAsientoGlobal, cuenta.Cuenta);
             string extracto = Extracto("Fecha;Sucursal;Descripción;Referencia;Débito;Crédito;Saldo",
                 hoy.AddDays(-4).ToString("dd/MM/yyyy") + ";0123;Deposito;602;;800,00;800,00");
-            frmMain principal = Inicio.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
                 DatosBancos.Cuenta(principal, "nvConciliacionBancaria", otra.Cuenta, hoy.AddDays(-10), hoy);
@@ -403,7 +388,7 @@ namespace Complementos.Tests
                 bool abierta = Ui.Ventana<frmImportMovBancos>() != null;
                 DatosBancos.Cuenta(principal, "nvConciliacionBancaria", cuenta.Cuenta, hoy.AddDays(-10), hoy);
                 Ui.En(principal, () => Ui.Campo<BarButtonItem>(principal, "barButtonImportSANTANDER").PerformClick());
-                var importacion = Inicio.Esperar<frmImportMovBancos>();
+                var importacion = Ui.Esperar<frmImportMovBancos>();
                 Ui.En(importacion, () =>
                 {
                     DatosBancos.Llamar(importacion, "LeerExtracto", extracto);
@@ -413,26 +398,26 @@ namespace Complementos.Tests
                 Assert.False(abierta);
                 Assert.Contains(Ui.Mensajes, m => m.StartsWith("Seleccione la Cuenta Bancaria Correcta"));
                 Assert.Equal("Importar Extracto Santander - " + nombre, Ui.En(importacion, () => importacion.Text));
-                Assert.Equal(1m, DatosValores.Numero("SELECT conciliado FROM asientos WHERE generadorid = @p0", asiento));
-                Assert.Equal(1m, DatosValores.Numero("SELECT sum(conciliado) FROM asientos WHERE id_cuenta = @p0", cuenta.Cuenta));
+                Assert.Equal(1m, Ui.Numero("SELECT conciliado FROM asientos WHERE generadorid = @p0", asiento));
+                Assert.Equal(1m, Ui.Numero("SELECT sum(conciliado) FROM asientos WHERE id_cuenta = @p0", cuenta.Cuenta));
             }
             finally
             {
-                Inicio.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
         [Fact]
         public void UnDepositoDeEfectivoYUnChequeDeCarteraGuardaSuAsientoYSacaElChequeDeCartera()
         {
-            var cuenta = DatosBancos.CuentaBancaria(DatosBancos.Unico("Cuenta Deposito"));
-            string numero = DatosBancos.Unico("DP");
+            var cuenta = DatosBancos.CuentaBancaria(Ui.Unico("Cuenta Deposito"));
+            string numero = Ui.Unico("DP");
             var cheque = DatosBancos.ChequeRecibido(640, numero, DateTime.Today);
-            frmMain principal = Inicio.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
-                Inicio.Clic(principal, () => Ui.Campo<NavBarItem>(principal, "nvDepositosBancarios").Links[0].PerformClick());
-                var depositos = Inicio.Esperar<frmListadoDepositos>();
+                Ui.Despachar(() => Sesion.Navegar(principal, "nvDepositosBancarios"));
+                var depositos = Ui.Esperar<frmListadoDepositos>();
                 Ui.En(depositos, () =>
                 {
                     Ui.Campo<SimpleButton>(depositos, "btnGuardar").PerformClick();
@@ -441,11 +426,11 @@ namespace Complementos.Tests
                     Ui.Campo<TextEdit>(depositos, "txtEfectivo").Text = "360";
                     Ui.Campo<SimpleButton>(depositos, "btnAgregarEfectivo").PerformClick();
                     GridView cartera = Ui.Campo<GridView>(depositos, "gvCartera");
-                    cartera.FocusedRowHandle = Enumerable.Range(0, cartera.RowCount).First(i => (string)cartera.GetRowCellValue(i, "Numero") == numero);
+                    cartera.FocusedRowHandle = Ui.Fila(cartera, "Numero", numero);
                     Ui.Campo<SimpleButton>(depositos, "btnAgregarCheque").PerformClick();
                     Ui.Campo<SimpleButton>(depositos, "btnGuardar").PerformClick();
                 });
-                decimal global = DatosValores.Numero("SELECT n_asientoglobal FROM depositos_bancarios WHERE boleta_deposito = '7788' AND id_cuenta = @p0", cuenta.Cuenta);
+                decimal global = Ui.Numero("SELECT n_asientoglobal FROM depositos_bancarios WHERE boleta_deposito = '7788' AND id_cuenta = @p0", cuenta.Cuenta);
                 GridView lista = Ui.Campo<GridView>(depositos, "gvDepositos");
                 bool listado = Ui.En(depositos, () => Enumerable.Range(0, lista.RowCount).Any(i => Convert.ToDecimal(lista.GetRowCellValue(i, "N_AsientoGlobal")) == global
                     && Convert.ToDecimal(lista.GetRowCellValue(i, "Importe")) == 1000));
@@ -453,30 +438,30 @@ namespace Complementos.Tests
                 Assert.Contains("Elija la cuenta bancaria e ingrese los valores a depositar", Ui.Mensajes);
                 Assert.Contains(Ui.Mensajes, m => m.StartsWith("Se grabó el depósito"));
                 Assert.True(listado);
-                Assert.Equal(1000m, DatosValores.Numero("SELECT principal_orig FROM asientos WHERE n_asientoglobal = @p0 AND id_cuenta = @p1", global, cuenta.Cuenta));
-                Assert.Equal(-640m, DatosValores.Numero("SELECT principal_orig FROM asientos WHERE n_asientoglobal = @p0 AND id_cuenta = @p1", global, DatosValores.Cuenta("Cheques de Terceros")));
-                Assert.Equal(-360m, DatosValores.Numero("SELECT principal_orig FROM asientos WHERE n_asientoglobal = @p0 AND id_cuenta = @p1", global, DatosValores.Cuenta("Caja")));
-                Assert.Equal(2m, DatosValores.Numero("SELECT estado FROM valores_en_cartera WHERE generadorid = @p0", cheque.Cheque));
+                Assert.Equal(1000m, Ui.Numero("SELECT principal_orig FROM asientos WHERE n_asientoglobal = @p0 AND id_cuenta = @p1", global, cuenta.Cuenta));
+                Assert.Equal(-640m, Ui.Numero("SELECT principal_orig FROM asientos WHERE n_asientoglobal = @p0 AND id_cuenta = @p1", global, DatosValores.Cuenta("Cheques de Terceros")));
+                Assert.Equal(-360m, Ui.Numero("SELECT principal_orig FROM asientos WHERE n_asientoglobal = @p0 AND id_cuenta = @p1", global, DatosValores.Cuenta("Caja")));
+                Assert.Equal(2m, Ui.Numero("SELECT estado FROM valores_en_cartera WHERE generadorid = @p0", cheque.Cheque));
                 Assert.DoesNotContain(IngresoValoresDA.selectChequesCarteraBanco(1), c => c.GeneradorId == cheque.Cheque);
             }
             finally
             {
-                Inicio.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
         [Fact]
         public void UnDepositoSeModificaYAlEliminarloSuChequeVuelveACartera()
         {
-            var cuenta = DatosBancos.CuentaBancaria(DatosBancos.Unico("Cuenta Deposito Edicion"));
-            var cheque = DatosBancos.ChequeRecibido(410, DatosBancos.Unico("DE"), DateTime.Today);
-            string boleta = DatosBancos.Unico("B").Replace(" ", "");
+            var cuenta = DatosBancos.CuentaBancaria(Ui.Unico("Cuenta Deposito Edicion"));
+            var cheque = DatosBancos.ChequeRecibido(410, Ui.Unico("DE"), DateTime.Today);
+            string boleta = Ui.Unico("B").Replace(" ", "");
             var deposito = DatosBancos.Deposito(cuenta.Cuenta, DateTime.Today, boleta, 90, cheque.Cheque);
-            frmMain principal = Inicio.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
-                Inicio.Clic(principal, () => Ui.Campo<NavBarItem>(principal, "nvDepositosBancarios").Links[0].PerformClick());
-                var depositos = Inicio.Esperar<frmListadoDepositos>();
+                Ui.Despachar(() => Sesion.Navegar(principal, "nvDepositosBancarios"));
+                var depositos = Ui.Esperar<frmListadoDepositos>();
                 GridView lista = Ui.Campo<GridView>(depositos, "gvDepositos");
                 int detalle = Ui.En(depositos, () =>
                 {
@@ -490,9 +475,9 @@ namespace Complementos.Tests
                     Ui.Campo<SimpleButton>(depositos, "btnGuardar").PerformClick();
                     return lineas;
                 });
-                object[] modificado = { DatosValores.Valor("SELECT DISTINCT boleta_deposito FROM depositos_bancarios WHERE n_asientoglobal = @p0", deposito.NroAsientoGlobal),
-                    Convert.ToDateTime(DatosValores.Valor("SELECT DISTINCT fechaasiento FROM asientos WHERE n_asientoglobal = @p0", deposito.NroAsientoGlobal)),
-                    DatosValores.Numero("SELECT count(*) FROM asientos WHERE n_asientoglobal = @p0", deposito.NroAsientoGlobal) };
+                object[] modificado = { Ui.Sql("SELECT DISTINCT boleta_deposito FROM depositos_bancarios WHERE n_asientoglobal = @p0", deposito.NroAsientoGlobal),
+                    Convert.ToDateTime(Ui.Sql("SELECT DISTINCT fechaasiento FROM asientos WHERE n_asientoglobal = @p0", deposito.NroAsientoGlobal)),
+                    Ui.Numero("SELECT count(*) FROM asientos WHERE n_asientoglobal = @p0", deposito.NroAsientoGlobal) };
                 Ui.En(depositos, () =>
                 {
                     Ui.Campo<TextEdit>(depositos, "txtFiltroNumero").Text = boleta + "X";
@@ -503,43 +488,43 @@ namespace Complementos.Tests
 
                 Assert.Equal(2, detalle);
                 Assert.Equal(new object[] { boleta + "X", DateTime.Today.AddDays(-1), 3m }, modificado);
-                Assert.Equal(0m, DatosValores.Numero("SELECT count(*) FROM asientos WHERE n_asientoglobal = @p0", deposito.NroAsientoGlobal));
-                Assert.Equal(0m, DatosValores.Numero("SELECT count(*) FROM depositos_bancarios WHERE n_asientoglobal = @p0", deposito.NroAsientoGlobal));
-                Assert.Equal(0m, DatosValores.Numero("SELECT estado FROM valores_en_cartera WHERE generadorid = @p0", cheque.Cheque));
+                Assert.Equal(0m, Ui.Numero("SELECT count(*) FROM asientos WHERE n_asientoglobal = @p0", deposito.NroAsientoGlobal));
+                Assert.Equal(0m, Ui.Numero("SELECT count(*) FROM depositos_bancarios WHERE n_asientoglobal = @p0", deposito.NroAsientoGlobal));
+                Assert.Equal(0m, Ui.Numero("SELECT estado FROM valores_en_cartera WHERE generadorid = @p0", cheque.Cheque));
                 Assert.Contains(IngresoValoresDA.selectChequesCarteraBanco(1), c => c.GeneradorId == cheque.Cheque);
             }
             finally
             {
-                Inicio.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
         [Fact]
         public void UnChequeQueYaNoEstaEnCarteraNoSeDepositaYElDepositoNoSeGraba()
         {
-            var cuenta = DatosBancos.CuentaBancaria(DatosBancos.Unico("Cuenta Doble"));
-            var cheque = DatosBancos.ChequeRecibido(150, DatosBancos.Unico("DD"), DateTime.Today);
+            var cuenta = DatosBancos.CuentaBancaria(Ui.Unico("Cuenta Doble"));
+            var cheque = DatosBancos.ChequeRecibido(150, Ui.Unico("DD"), DateTime.Today);
             DatosBancos.Deposito(cuenta.Cuenta, DateTime.Today, "901", 0, cheque.Cheque);
-            decimal asientos = DatosValores.Numero("SELECT numero FROM numeros_asientos WHERE id_port = 0");
+            decimal asientos = Ui.Numero("SELECT numero FROM numeros_asientos WHERE id_port = 0");
 
             Exception error = Record.Exception(() => DatosBancos.Deposito(cuenta.Cuenta, DateTime.Today, "902", 0, cheque.Cheque));
 
             Assert.Contains("no está en cartera", error.Message);
-            Assert.Equal(0m, DatosValores.Numero("SELECT count(*) FROM depositos_bancarios WHERE boleta_deposito = '902' AND id_cuenta = @p0", cuenta.Cuenta));
-            Assert.Equal(asientos, DatosValores.Numero("SELECT numero FROM numeros_asientos WHERE id_port = 0"));
+            Assert.Equal(0m, Ui.Numero("SELECT count(*) FROM depositos_bancarios WHERE boleta_deposito = '902' AND id_cuenta = @p0", cuenta.Cuenta));
+            Assert.Equal(asientos, Ui.Numero("SELECT numero FROM numeros_asientos WHERE id_port = 0"));
         }
 
         [Fact]
         public void ConciliadoElMovimientoDeUnaOrdenDePagoLaOrdenYaNoSeAnula()
         {
-            var cuenta = DatosBancos.CuentaBancaria(DatosBancos.Unico("Cuenta Orden"));
-            decimal proveedor = DatosValores.Agente(DatosBancos.Unico("Proveedor Conciliado"), 5);
-            string numero = DatosBancos.Unico("OP").Replace(" ", "");
-            decimal orden = DatosValores.Numero(@"INSERT INTO comprobantes_header (id_empresa, id_agente_asiento, idmodulo, n_comprobantefiscal, f_comprobante, fechaasiento, n_asientoglobal, n_asientoport)
+            var cuenta = DatosBancos.CuentaBancaria(Ui.Unico("Cuenta Orden"));
+            decimal proveedor = DatosValores.Agente(Ui.Unico("Proveedor Conciliado"), 5);
+            string numero = Ui.Unico("OP").Replace(" ", "");
+            decimal orden = Ui.Numero(@"INSERT INTO comprobantes_header (id_empresa, id_agente_asiento, idmodulo, n_comprobantefiscal, f_comprobante, fechaasiento, n_asientoglobal, n_asientoport)
                 VALUES (1, @p0, 39, @p1, @p2::timestamp, @p2::timestamp, 0, 0) RETURNING generadorid", proveedor, numero, DateTime.Today);
-            DatosValores.Valor("INSERT INTO pagos_valores (id_pagos_header, forma_pago, id_banco, numero, fecha, importe) VALUES (@p0, 'Transferencia', @p1, 'T-1', @p2::timestamp, 450)", orden, cuenta.Banco, DateTime.Today);
-            DatosValores.Valor("SELECT sp_Pagos_Asiento_Comprob_Ins_Upd(@p0, 0, 0, 0)", orden);
-            decimal asiento = DatosValores.Numero("SELECT generadorid FROM asientos WHERE id_comp_header = @p0 AND id_cuenta = @p1", orden, cuenta.Cuenta);
+            Ui.Sql("INSERT INTO pagos_valores (id_pagos_header, forma_pago, id_banco, numero, fecha, importe) VALUES (@p0, 'Transferencia', @p1, 'T-1', @p2::timestamp, 450)", orden, cuenta.Banco, DateTime.Today);
+            Ui.Sql("SELECT sp_Pagos_Asiento_Comprob_Ins_Upd(@p0, 0, 0, 0)", orden);
+            decimal asiento = Ui.Numero("SELECT generadorid FROM asientos WHERE id_comp_header = @p0 AND id_cuenta = @p1", orden, cuenta.Cuenta);
             string control;
 
             Assert.True(PagosDA.ControlAnulacionPagos(out control, proveedor, DateTime.Today, numero));
@@ -552,16 +537,16 @@ namespace Complementos.Tests
         [Fact]
         public void LasTransferenciasBancariasListanLasQuePaganLasOrdenesDePago()
         {
-            string proveedor = DatosBancos.Unico("Proveedor Transferencia");
+            string proveedor = Ui.Unico("Proveedor Transferencia");
             decimal agente = DatosValores.Agente(proveedor, 5);
-            decimal orden = DatosValores.Numero(@"INSERT INTO comprobantes_header (id_empresa, id_agente_asiento, idmodulo, n_comprobantefiscal, f_comprobante, fechaasiento)
+            decimal orden = Ui.Numero(@"INSERT INTO comprobantes_header (id_empresa, id_agente_asiento, idmodulo, n_comprobantefiscal, f_comprobante, fechaasiento)
                 VALUES (1, @p0, 39, 'OP 0001-00000777', @p1::timestamp, @p1::timestamp) RETURNING generadorid", agente, DateTime.Today);
-            DatosValores.Valor("INSERT INTO pagos_valores (id_pagos_header, forma_pago, id_banco, numero, fecha, importe) VALUES (@p0, 'Transferencia', 901, 'TR-9', @p1::timestamp, 2500)", orden, DateTime.Today);
-            DatosValores.Valor("INSERT INTO pagos_valores (id_pagos_header, forma_pago, importe) VALUES (@p0, 'Efectivo', 100)", orden);
-            frmMain principal = Inicio.Arrancar();
+            Ui.Sql("INSERT INTO pagos_valores (id_pagos_header, forma_pago, id_banco, numero, fecha, importe) VALUES (@p0, 'Transferencia', 901, 'TR-9', @p1::timestamp, 2500)", orden, DateTime.Today);
+            Ui.Sql("INSERT INTO pagos_valores (id_pagos_header, forma_pago, importe) VALUES (@p0, 'Efectivo', 100)", orden);
+            frmMain principal = Programa.Abrir();
             try
             {
-                DatosBancos.Navegar(principal, "nvTransferencias");
+                Sesion.Navegar(principal, "nvTransferencias");
                 GridView vista = Ui.Campo<GridView>(principal, "gridView1");
                 string[] filas = Ui.En(principal, () => Enumerable.Range(0, vista.RowCount).Where(i => (string)vista.GetRowCellValue(i, "Persona") == proveedor)
                     .Select(i => vista.GetRowCellValue(i, "Banco") + " " + vista.GetRowCellValue(i, "Numero") + " " + Convert.ToDecimal(vista.GetRowCellValue(i, "Importe"))
@@ -571,7 +556,7 @@ namespace Complementos.Tests
             }
             finally
             {
-                Inicio.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
     }

@@ -11,7 +11,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraNavBar;
 using Xunit;
 
 namespace Complementos.Tests
@@ -23,19 +22,17 @@ namespace Complementos.Tests
     /// </summary>
     public class CancelacionesTests
     {
-        private static string Unico(string nombre) => nombre + " " + Guid.NewGuid().ToString("N").Substring(0, 8);
-
         /// <summary>
         /// A sales invoice of a new client with a service line and a refund line of two
         /// third-party expenses; the ids of the invoice, the service line and the expenses.
         /// </summary>
         private static decimal[] Factura()
         {
-            decimal factura = DatosValores.Comprobante(24, DatosValores.Agente(Unico("Cliente"), 2), "A-0002-00000045", 20000, 0, new DateTime(2026, 3, 5));
-            decimal servicio = DatosValores.Numero("INSERT INTO ventas_detail (id_ventas_header, tipo, subtotal, detalle) VALUES (@p0, 'Servicio', 8000, 'Honorarios') RETURNING generadorid", factura);
-            decimal reintegro = DatosValores.Numero("INSERT INTO ventas_detail (id_ventas_header, tipo, subtotal, detalle) VALUES (@p0, 'Servicio', 12000, 'Reintegro') RETURNING generadorid", factura);
+            decimal factura = DatosValores.Comprobante(24, DatosValores.Agente(Ui.Unico("Cliente"), 2), "A-0002-00000045", 20000, 0, new DateTime(2026, 3, 5));
+            decimal servicio = Ui.Numero("INSERT INTO ventas_detail (id_ventas_header, tipo, subtotal, detalle) VALUES (@p0, 'Servicio', 8000, 'Honorarios') RETURNING generadorid", factura);
+            decimal reintegro = Ui.Numero("INSERT INTO ventas_detail (id_ventas_header, tipo, subtotal, detalle) VALUES (@p0, 'Servicio', 12000, 'Reintegro') RETURNING generadorid", factura);
             string gasto = "INSERT INTO ventas_terceros (id_ventas_header, id_ventas_detail, concepto, total) VALUES (@p0, @p1, @p2, @p3) RETURNING generadorid";
-            return new[] { factura, servicio, DatosValores.Numero(gasto, factura, reintegro, "Flete", 7000), DatosValores.Numero(gasto, factura, reintegro, "Almacenaje", 5000) };
+            return new[] { factura, servicio, Ui.Numero(gasto, factura, reintegro, "Flete", 7000), Ui.Numero(gasto, factura, reintegro, "Almacenaje", 5000) };
         }
 
         /// <summary>
@@ -44,9 +41,8 @@ namespace Complementos.Tests
         /// </summary>
         private static T Cargada<T>(string grilla) where T : Form
         {
-            T ventana = DatosValores.Esperar<T>();
-            for (int i = 0; i < 100 && Ui.En(ventana, () => Ui.Campo<GridControl>(ventana, grilla).DataSource == null); i++)
-                System.Threading.Thread.Sleep(100);
+            T ventana = Ui.Esperar<T>();
+            Ui.Esperar(() => Ui.En(ventana, () => Ui.Campo<GridControl>(ventana, grilla).DataSource));
             return ventana;
         }
 
@@ -56,14 +52,14 @@ namespace Complementos.Tests
             GridView vista = Ui.Campo<GridView>(items, "gridViewItems");
             Ui.En(items, () =>
             {
-                vista.FocusedRowHandle = Enumerable.Range(0, vista.RowCount).Single(i =>
+                vista.FocusedRowHandle = Ui.Fila(vista, i =>
                     Convert.ToInt32(vista.GetRowCellValue(i, "TipoDetailTerceros")) == tipo && Convert.ToDecimal(vista.GetRowCellValue(i, "Id_Origen")) == id);
                 Ui.Campo<SimpleButton>(items, boton).PerformClick();
             });
         }
 
         private static decimal Cancelaciones(int tipo, decimal id) =>
-            DatosValores.Numero("SELECT count(*) FROM cancelaciones_ventas_detail_terceros WHERE tipodetailterceros = @p0 AND id_origen = @p1", tipo, id);
+            Ui.Numero("SELECT count(*) FROM cancelaciones_ventas_detail_terceros WHERE tipodetailterceros = @p0 AND id_origen = @p1", tipo, id);
 
         /// <summary>The screen as Program.Main opens it when the user name is that number.</summary>
         private static frmCancelacionesItems Iniciar(int numero)
@@ -79,11 +75,11 @@ namespace Complementos.Tests
         {
             BaseDeDatos.Conectar();
             decimal[] factura = Factura();
-            frmMain principal = DatosValores.Arrancar();
+            frmMain principal = Programa.Abrir();
             frmCancelacionesItems items = null;
             try
             {
-                principal.BeginInvoke((MethodInvoker)(() => Ui.Campo<NavBarItem>(principal, "navBarItem6").Links[0].PerformClick()));
+                Ui.Despachar(() => Sesion.Navegar(principal, "navBarItem6"));
                 items = Cargada<frmCancelacionesItems>("gridItems");
                 Pulsar(items, 2, factura[2], "cmdCancelar");
                 decimal cancelada = Cancelaciones(2, factura[2]);
@@ -96,7 +92,7 @@ namespace Complementos.Tests
             }
             finally
             {
-                DatosValores.Cerrar(principal, items);
+                Programa.Cerrar(principal, items);
             }
         }
 
@@ -104,7 +100,7 @@ namespace Complementos.Tests
         public void IniciadoEnUnaFacturaListaSusServiciosYGastosYAvisaLoQueYaEstaONoEstaCancelado()
         {
             decimal[] factura = Factura();
-            decimal sinServicios = DatosValores.Comprobante(24, DatosValores.Agente(Unico("Cliente"), 2), "B-1", 100, 0, new DateTime(2026, 3, 6));
+            decimal sinServicios = DatosValores.Comprobante(24, DatosValores.Agente(Ui.Unico("Cliente"), 2), "B-1", 100, 0, new DateTime(2026, 3, 6));
             frmCancelacionesItems items = Iniciar((int)factura[0]);
             try
             {
@@ -132,7 +128,7 @@ namespace Complementos.Tests
         private static int Anticipo(decimal cliente, decimal importe, TipoAnticipoCuentaYOrden tipo, string carpeta)
         {
             AnticipoCuentaYOrdenDA.Insertar(new AnticipoCuentaYOrden { IdAgente = (int)cliente, Fecha = new DateTime(2026, 3, 2), Carpeta = carpeta, Importe = importe, Tipo = tipo });
-            return (int)DatosValores.Numero("SELECT max(generadorid) FROM anticipos_cuenta_y_orden");
+            return (int)Ui.Numero("SELECT max(generadorid) FROM anticipos_cuenta_y_orden");
         }
 
         private static frmAnticiposCuentaYOrden AbrirAnticipos(frmMain principal)
@@ -147,7 +143,7 @@ namespace Complementos.Tests
             GridView vista = Ui.Campo<GridView>(anticipos, "gridViewAnticipos");
             return Ui.En(anticipos, () =>
             {
-                vista.FocusedRowHandle = Enumerable.Range(0, vista.RowCount).Single(i => (string)vista.GetRowCellValue(i, "NombreCliente") == cliente);
+                vista.FocusedRowHandle = Ui.Fila(vista, "NombreCliente", cliente);
                 return (AnticipoCuentaYOrden)vista.GetFocusedRow();
             });
         }
@@ -168,13 +164,13 @@ namespace Complementos.Tests
         public void LosAnticiposSeListanConSuSaldoYFacturasYSeAgreganYEditanDesdeLaCinta()
         {
             BaseDeDatos.Conectar();
-            string nombre = Unico("Importadora"), otro = Unico("Laboratorio");
+            string nombre = Ui.Unico("Importadora"), otro = Ui.Unico("Laboratorio");
             decimal cliente = DatosValores.Agente(nombre, 2), nuevo = DatosValores.Agente(otro, 2);
             int id = Anticipo(cliente, 5000, TipoAnticipoCuentaYOrden.Maria, "C-1");
             decimal factura = DatosValores.Comprobante(24, cliente, "A-0002-00000123", 1000, 210, new DateTime(2026, 3, 9));
-            DatosValores.Valor("UPDATE comprobantes_header SET n_comprobante_letra = 'A', n_comprobante_sucursal = '0002', n_comprobante = 123 WHERE generadorid = @p0", factura);
-            DatosValores.Valor("INSERT INTO ventas_anticipos_cuenta_y_orden (id_ventas_header, id_anticipo, cancelar) VALUES (@p0, @p1, 1800)", factura, id);
-            frmMain principal = DatosValores.Arrancar();
+            Ui.Sql("UPDATE comprobantes_header SET n_comprobante_letra = 'A', n_comprobante_sucursal = '0002', n_comprobante = 123 WHERE generadorid = @p0", factura);
+            Ui.Sql("INSERT INTO ventas_anticipos_cuenta_y_orden (id_ventas_header, id_anticipo, cancelar) VALUES (@p0, @p1, 1800)", factura, id);
+            frmMain principal = Programa.Abrir();
             try
             {
                 frmAnticiposCuentaYOrden anticipos = AbrirAnticipos(principal);
@@ -192,16 +188,16 @@ namespace Complementos.Tests
                 Assert.Equal(new object[] { 5000m, 3200m }, new object[] { leido.Importe, leido.Saldo });
                 Assert.Equal(new object[] { "A", "0002", "123", 1800m }, facturas.Select(f => new object[] { f.Letra, f.Sucursal, f.Numero, f.Cancelado }).Single());
                 Assert.False(eliminable);
-                Assert.Equal("C-2", DatosValores.Valor("SELECT carpeta FROM anticipos_cuenta_y_orden WHERE generadorid = @p0", id));
+                Assert.Equal("C-2", Ui.Sql("SELECT carpeta FROM anticipos_cuenta_y_orden WHERE generadorid = @p0", id));
                 Assert.Equal(new object[] { 1234.5m, 2, "C-9" }, new object[] {
-                    DatosValores.Numero("SELECT importe FROM anticipos_cuenta_y_orden WHERE idagente = @p0", nuevo),
-                    DatosValores.Valor("SELECT tipo FROM anticipos_cuenta_y_orden WHERE idagente = @p0", nuevo),
-                    DatosValores.Valor("SELECT carpeta FROM anticipos_cuenta_y_orden WHERE idagente = @p0", nuevo) });
+                    Ui.Numero("SELECT importe FROM anticipos_cuenta_y_orden WHERE idagente = @p0", nuevo),
+                    Ui.Sql("SELECT tipo FROM anticipos_cuenta_y_orden WHERE idagente = @p0", nuevo),
+                    Ui.Sql("SELECT carpeta FROM anticipos_cuenta_y_orden WHERE idagente = @p0", nuevo) });
                 Assert.Equal(otro, Ui.En(anticipos, () => ((AnticipoCuentaYOrden)Ui.Campo<GridView>(anticipos, "gridViewAnticipos").GetFocusedRow()).NombreCliente));
             }
             finally
             {
-                DatosValores.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
@@ -209,12 +205,11 @@ namespace Complementos.Tests
         public void UnAnticipoSinClienteOSinImporteNoSeGuardaYUnoSinFacturasSeElimina()
         {
             BaseDeDatos.Conectar();
-            string nombre = Unico("Despachante");
+            string nombre = Ui.Unico("Despachante");
             decimal cliente = DatosValores.Agente(nombre, 2);
-            int libre = Anticipo(cliente, 700, TipoAnticipoCuentaYOrden.Maria, "C-5");
-            decimal antes = DatosValores.Numero("SELECT count(*) FROM anticipos_cuenta_y_orden");
-            lock (Ui.Mensajes) Ui.Mensajes.Clear();
-            frmMain principal = DatosValores.Arrancar();
+            Anticipo(cliente, 700, TipoAnticipoCuentaYOrden.Maria, "C-5");
+            decimal antes = Ui.Numero("SELECT count(*) FROM anticipos_cuenta_y_orden");
+            frmMain principal = Programa.Abrir();
             try
             {
                 frmAnticiposCuentaYOrden anticipos = AbrirAnticipos(principal);
@@ -222,15 +217,14 @@ namespace Complementos.Tests
                 Escribir(anticipos, cliente, "cien", "C-6");
                 Escribir(anticipos, cliente, "0", "C-6");
                 Elegir(anticipos, nombre);
-                DatosValores.ConSi(anticipos, () => Ui.Campo<SimpleButton>(anticipos, "cmdEliminar").PerformClick(),
-                    () => DatosValores.Numero("SELECT count(*) FROM anticipos_cuenta_y_orden WHERE generadorid = @p0", libre) == 0);
+                Ui.En(anticipos, () => Ui.Campo<SimpleButton>(anticipos, "cmdEliminar").PerformClick());
 
                 Assert.Equal(new[] { "Debe seleccionar el Cliente", "Debe ingresar el Importe", "Debe ingresar el Importe" }, Ui.Mensajes.Take(3));
-                Assert.Equal(antes - 1, DatosValores.Numero("SELECT count(*) FROM anticipos_cuenta_y_orden"));
+                Assert.Equal(antes - 1, Ui.Numero("SELECT count(*) FROM anticipos_cuenta_y_orden"));
             }
             finally
             {
-                DatosValores.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
     }

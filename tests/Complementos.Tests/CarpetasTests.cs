@@ -24,18 +24,16 @@ namespace Complementos.Tests
     /// </summary>
     internal static class DatosCarpetas
     {
-        public static string Unica(string prefijo) => prefijo + Guid.NewGuid().ToString("N").Substring(0, 6);
-
         public static string Carpeta(decimal cliente, out decimal factura, out decimal compra)
         {
-            string carpeta = Unica("OP-");
-            factura = DatosValores.Comprobante(24, cliente, Unica("A 0002-"), 100, 21, DateTime.Today, carpeta);
-            decimal proveedor = DatosValores.Agente(Unica("Proveedor "), 5);
-            decimal cabecera = DatosValores.Comprobante(38, proveedor, Unica("B 0001-"), 400, 0, DateTime.Today, null, 1);
-            compra = DatosValores.Numero(@"INSERT INTO compras_detail (id_compras_header, tipo, id_cuenta, cantidad, precio, subtotal, carpeta)
+            string carpeta = Ui.Unico("OP");
+            factura = DatosValores.Comprobante(24, cliente, Ui.Unico("A 0002"), 100, 21, DateTime.Today, carpeta);
+            decimal proveedor = DatosValores.Agente(Ui.Unico("Proveedor"), 5);
+            decimal cabecera = DatosValores.Comprobante(38, proveedor, Ui.Unico("B 0001"), 400, 0, DateTime.Today, null, 1);
+            compra = Ui.Numero(@"INSERT INTO compras_detail (id_compras_header, tipo, id_cuenta, cantidad, precio, subtotal, carpeta)
                 VALUES (@p0, 'Cuenta', @p1, 1, 400, 400, @p2) RETURNING generadorid", cabecera, DatosRendiciones.Gastos, carpeta);
-            decimal recibo = DatosValores.Comprobante(25, cliente, Unica("X 0002-"), 250, 0, DateTime.Today);
-            DatosValores.Valor("INSERT INTO cobranzas_terceros (id_agente, id_cobranzas_header, total, carpeta) VALUES (@p0, @p1, 250, @p2)", cliente, recibo, carpeta);
+            decimal recibo = DatosValores.Comprobante(25, cliente, Ui.Unico("X 0002"), 250, 0, DateTime.Today);
+            Ui.Sql("INSERT INTO cobranzas_terceros (id_agente, id_cobranzas_header, total, carpeta) VALUES (@p0, @p1, 250, @p2)", cliente, recibo, carpeta);
             Assert.True(DatosRendiciones.Guardar(cliente, DateTime.Today, new[] { DatosRendiciones.Gasto(cliente, carpeta, 300) }, DatosRendiciones.Efectivo(300)));
             return carpeta;
         }
@@ -56,7 +54,7 @@ namespace Complementos.Tests
             GridView vista = Ui.Campo<GridView>(principal, "gridView1");
             Ui.En(principal, () =>
             {
-                vista.FocusedRowHandle = Enumerable.Range(0, vista.RowCount).Single(i => Equals(vista.GetRowCellValue(i, columna), valor));
+                vista.FocusedRowHandle = Ui.Fila(vista, columna, valor);
                 vista.FocusedColumn = vista.Columns[enColumna];
                 DatosValores.DobleClick(Ui.Campo<GridControl>(principal, "gridControl1"));
             });
@@ -75,16 +73,15 @@ namespace Complementos.Tests
         [Fact]
         public void LasCarpetasMuestranSusTotalesSeMarcanParaFacturarAManoYSeImprimen()
         {
-            decimal cliente = DatosValores.Agente(DatosCarpetas.Unica("Cliente Carpetas "), 2), factura, compra;
-            string carpeta = DatosCarpetas.Carpeta(cliente, out factura, out compra), solo = DatosCarpetas.Unica("RG-");
+            decimal cliente = DatosValores.Agente(Ui.Unico("Cliente Carpetas"), 2), factura, compra;
+            string carpeta = DatosCarpetas.Carpeta(cliente, out factura, out compra), solo = Ui.Unico("RG");
             Assert.True(DatosRendiciones.Guardar(cliente, DateTime.Today, new[] { DatosRendiciones.Gasto(cliente, solo, 70) }, DatosRendiciones.Efectivo(70)));
-            frmMain principal = DatosValores.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
                 object[][] filas = DatosCarpetas.Filas(principal, "nvCarpetas", "Carpeta", "t_Anticipos", "t_Compras", "t_Rendiciones", "t_Facturas", "facturacionManual");
                 DatosCarpetas.DobleClick(principal, "Carpeta", carpeta, "facturacionManual");
-                DatosValores.ConSi(principal, () => DatosCarpetas.DobleClick(principal, "Carpeta", solo, "facturacionManual"),
-                    () => DatosValores.Valor("SELECT facturacionmanual FROM carpetasmarcadasfacturada WHERE carpeta = @p0", solo) != null);
+                DatosCarpetas.DobleClick(principal, "Carpeta", solo, "facturacionManual");
                 object marcada = DatosCarpetas.Filas(principal, "nvCarpetas", "Carpeta", "facturacionManual").Single(f => (string)f[0] == solo)[1];
 
                 DatosCarpetas.DobleClick(principal, "Carpeta", carpeta, "Carpeta");
@@ -92,7 +89,7 @@ namespace Complementos.Tests
                 bool abierto = Ui.En(principal, () => menu.Visible);
                 Ui.En(principal, () => typeof(BarItem).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(Ui.Campo<BarItem>(principal, "bbiAbrirReporte"), new object[] { menu.ItemLinks[0] }));
-                var visor = DatosValores.Esperar<Alpha.Contable.Complementos.Reportes.frmCrystalReporte>();
+                var visor = Ui.Esperar<Alpha.Contable.Complementos.Reportes.frmCrystalReporte>();
                 var parametros = Ui.En(visor, () => Ui.Campo<CrystalReportViewer>(visor, "crystalReportViewer1").ParameterFieldInfo
                     .ToDictionary(p => p.Name, p => p.CurrentValues[0].Value));
                 Ui.En(visor, () => visor.Close());
@@ -100,27 +97,27 @@ namespace Complementos.Tests
                 Assert.Equal(new object[] { carpeta, 250m, 400m, 300m, 121m, 0m }, filas.Single(f => (string)f[0] == carpeta));
                 Assert.Equal(new object[] { solo, 0m, 0m, 70m, 0m, 0m }, filas.Single(f => (string)f[0] == solo));
                 Assert.Contains("La Carpeta Seleccionada ya posee facturas", Ui.Mensajes);
-                Assert.Null(DatosValores.Valor("SELECT 1 FROM carpetasmarcadasfacturada WHERE carpeta = @p0", carpeta));
+                Assert.Null(Ui.Sql("SELECT 1 FROM carpetasmarcadasfacturada WHERE carpeta = @p0", carpeta));
                 Assert.Equal(1m, marcada);
                 Assert.True(abierto);
                 Assert.Equal(new Dictionary<string, object> { ["@Carpeta"] = carpeta, ["@FiltroConceptosFLT"] = 1 }, parametros);
             }
             finally
             {
-                DatosValores.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
         [Fact]
         public void UnaFacturaNuevaTomaLaCarpetaElegidaConSuClienteYSusGastos()
         {
-            decimal cliente = DatosValores.Agente(DatosCarpetas.Unica("Cliente Factura "), 2), factura, compra;
+            decimal cliente = DatosValores.Agente(Ui.Unico("Cliente Factura"), 2), factura, compra;
             string carpeta = DatosCarpetas.Carpeta(cliente, out factura, out compra);
-            frmMain principal = DatosValores.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
-                DatosValores.ClickSinEsperar(principal, Ui.Campo<BarButtonItem>(principal, "bBINuevaFactura"));
-                var ventas = DatosValores.Esperar<frmVentas>();
+                Ui.Despachar(Ui.Campo<BarButtonItem>(principal, "bBINuevaFactura").PerformClick);
+                var ventas = Ui.Esperar<frmVentas>();
                 object[] vistos = Ui.En(ventas, () =>
                 {
                     var combo = Ui.Campo<LookUpEdit>(ventas, "comboCarpeta");
@@ -135,21 +132,21 @@ namespace Complementos.Tests
             }
             finally
             {
-                DatosValores.Cerrar(principal, Application.OpenForms.OfType<Form>().Where(f => f is frmVentas || f is frmListadoFacturas).ToArray());
+                Programa.Cerrar(principal, Application.OpenForms.OfType<Form>().Where(f => f is frmVentas || f is frmListadoFacturas).ToArray());
             }
         }
 
         [Fact]
         public void LosConceptosDeUnaCarpetaSeFacturanPorFacturaOAMano()
         {
-            decimal cliente = DatosValores.Agente(DatosCarpetas.Unica("Cliente Conceptos "), 2), factura, compra;
+            decimal cliente = DatosValores.Agente(Ui.Unico("Cliente Conceptos"), 2), factura, compra;
             string carpeta = DatosCarpetas.Carpeta(cliente, out factura, out compra);
-            DatosValores.Valor("INSERT INTO ventas_terceros (id_ventas_header, carpeta, concepto, total, id_modulo, id_origen) VALUES (@p0, @p1, 'Flete', 400, 38, @p2)",
+            Ui.Sql("INSERT INTO ventas_terceros (id_ventas_header, carpeta, concepto, total, id_modulo, id_origen) VALUES (@p0, @p1, 'Flete', 400, 38, @p2)",
                 factura, carpeta, compra);
             Func<int, string[]> origenes = tipo => Alpha.Contable.Complementos.BO.Reportes.getDatosConceptosEstadoCarpeta(1, tipo).Rows.Cast<DataRow>()
                 .Where(r => (string)r["Carpeta"] == carpeta).Select(r => r["Origen"] + " " + r["Comprobante"]).OrderBy(o => o).ToArray();
             string[] pendientes = origenes(0), deFacturadas = origenes(2);
-            frmMain principal = DatosValores.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
                 var tipos = Ui.Campo<BarListItem>(principal, "blsTipoReporte");
@@ -161,38 +158,38 @@ namespace Complementos.Tests
                 elegir(0);
                 DatosCarpetas.DobleClick(principal, "Carpeta", carpeta, "Concepto");
                 var popup = Ui.Campo<PropertyGridControl>(principal, "pgConceptoCarpeta");
-                DatosValores.ConSi(principal, () =>
+                Ui.En(principal, () =>
                 {
                     var concepto = (CarpetaConceptos)popup.SelectedObject;
                     concepto.FacturacionManual = 1;
                     concepto.FacturaObservaciones = "Facturado en otro sistema";
                     Ui.Campo<SimpleButton>(principal, "sbConceptosCarpetaGrabar").PerformClick();
-                }, () => DatosValores.Valor("SELECT 1 FROM conceptoscarpetafacturacionmanual WHERE carpeta = @p0", carpeta) != null);
+                });
 
-                string[] conceptos = { "Compras " + DatosValores.Valor("SELECT n_comprobantefiscal FROM comprobantes_header WHERE generadorid = @p0", factura), "Rendiciones " };
+                string[] conceptos = { "Compras " + Ui.Sql("SELECT n_comprobantefiscal FROM comprobantes_header WHERE generadorid = @p0", factura), "Rendiciones " };
                 Assert.Equal(new[] { "Rendiciones " }, pendientes);
                 Assert.Equal(conceptos, todas);
                 Assert.Equal(pendientes, deFacturadas);
                 Assert.Equal(conceptos, origenes(1));
                 Assert.Empty(origenes(0));
-                Assert.Equal("Facturado en otro sistema", DatosValores.Valor("SELECT facturaobservaciones FROM conceptoscarpetafacturacionmanual WHERE carpeta = @p0 AND idmodulo = 80", carpeta));
+                Assert.Equal("Facturado en otro sistema", Ui.Sql("SELECT facturaobservaciones FROM conceptoscarpetafacturacionmanual WHERE carpeta = @p0 AND idmodulo = 80", carpeta));
             }
             finally
             {
-                DatosValores.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
         [Fact]
         public void UnaCarpetaManualSeAgregaEditaYElimina()
         {
-            decimal cliente = DatosValores.Agente(DatosCarpetas.Unica("Cliente Manual "), 2);
-            string carpeta = DatosCarpetas.Unica("M-");
-            frmMain principal = DatosValores.Arrancar();
+            decimal cliente = DatosValores.Agente(Ui.Unico("Cliente Manual"), 2);
+            string carpeta = Ui.Unico("M");
+            frmMain principal = Programa.Abrir();
             try
             {
                 var popup = Ui.Campo<PropertyGridControl>(principal, "pgCarpetasManuales");
-                Func<object> guardada = () => DatosValores.Valor("SELECT observaciones FROM carpetas_manuales WHERE carpeta = @p0", carpeta);
+                Func<object> guardada = () => Ui.Sql("SELECT observaciones FROM carpetas_manuales WHERE carpeta = @p0", carpeta);
                 DatosCarpetas.Filas(principal, "nvIngresoManual");
                 Ui.En(principal, () =>
                 {
@@ -200,7 +197,7 @@ namespace Complementos.Tests
                     ((Carpetas_Manuales)popup.SelectedObject).Carpeta = "";
                     Ui.Campo<SimpleButton>(principal, "sbGuardarEdicion").PerformClick();
                 });
-                long vacias = (long)DatosValores.Valor("SELECT count(*) FROM carpetas_manuales WHERE carpeta = ''");
+                long vacias = (long)Ui.Sql("SELECT count(*) FROM carpetas_manuales WHERE carpeta = ''");
                 Ui.En(principal, () =>
                 {
                     var nueva = (Carpetas_Manuales)popup.SelectedObject;
@@ -231,24 +228,24 @@ namespace Complementos.Tests
             }
             finally
             {
-                DatosValores.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
         [Fact]
         public void UnaLiquidacionSeCreaConSusProformasYSeEdita()
         {
-            decimal cliente = DatosValores.Agente(DatosCarpetas.Unica("Cliente Liquidacion "), 2);
-            string carpeta = DatosCarpetas.Unica("L-");
-            decimal proforma = DatosValores.Numero(@"INSERT INTO prof_ventas_header (id_empresa, id_agente_asiento, n_comprobante, f_comprobante, carpeta, despacho)
+            decimal cliente = DatosValores.Agente(Ui.Unico("Cliente Liquidacion"), 2);
+            string carpeta = Ui.Unico("L");
+            decimal proforma = Ui.Numero(@"INSERT INTO prof_ventas_header (id_empresa, id_agente_asiento, n_comprobante, f_comprobante, carpeta, despacho)
                 VALUES (1, @p0, 7, now(), @p1, 'D-77') RETURNING generadorid", cliente, carpeta);
-            frmMain principal = DatosValores.Arrancar();
+            frmMain principal = Programa.Abrir();
             frmLiquidacion liquidacion = null, edicion = null;
             try
             {
                 DatosCarpetas.Filas(principal, "nvLiquidacionCarpetas");
                 principal.BeginInvoke((MethodInvoker)(() => Sesion.Clic(principal, "bbiAgregar", "rpgLiquidacionCarpetasAdministracion")));
-                liquidacion = DatosValores.Esperar<frmLiquidacion>();
+                liquidacion = Ui.Esperar<frmLiquidacion>();
                 Ui.En(liquidacion, () =>
                 {
                     Ui.Campo<SimpleButton>(liquidacion, "btnGuardar").PerformClick();
@@ -258,13 +255,13 @@ namespace Complementos.Tests
                     Ui.Campo<TextEdit>(liquidacion, "txtReferencia").Text = "Ref 1";
                     Ui.Campo<SimpleButton>(liquidacion, "btnGuardar").PerformClick();
                 });
-                decimal id = DatosValores.Numero("SELECT generadorid FROM liquidaciones_header WHERE id_agente_asiento = @p0", cliente);
+                decimal id = Ui.Numero("SELECT generadorid FROM liquidaciones_header WHERE id_agente_asiento = @p0", cliente);
                 principal.BeginInvoke((MethodInvoker)(() => DatosCarpetas.DobleClick(principal, "Generadorid", (int)id, "Referencia")));
                 // Under mono the dialog may make its window again just after it shows: it is looked for once more.
                 for (int i = 0; i < 2; i++)
                 {
                     Thread.Sleep(300);
-                    edicion = Sesion.Esperar(() => Ui.Run(() => Application.OpenForms.OfType<frmLiquidacion>().LastOrDefault(f => f != liquidacion && f.Visible && f.IsHandleCreated)));
+                    edicion = Ui.Esperar(() => Ui.Run(() => Application.OpenForms.OfType<frmLiquidacion>().LastOrDefault(f => f != liquidacion && f.Visible && f.IsHandleCreated)));
                 }
                 object[] lineas = Ui.En(edicion, () =>
                 {
@@ -277,26 +274,26 @@ namespace Complementos.Tests
 
                 Assert.Equal(new[] { "Debe seleccionar el cliente", "Se guardó la liquidación " + id + " exitosamente" }, Ui.Mensajes.Take(2));
                 Assert.Equal(new object[] { 1, carpeta, "D-77" }, lineas);
-                Assert.Equal(new object[] { 1, "Ref 1", proforma }, new[] { DatosValores.Valor("SELECT estado FROM liquidaciones_header WHERE generadorid = @p0", id),
-                    DatosValores.Valor("SELECT referencia FROM liquidaciones_header WHERE generadorid = @p0", id),
-                    DatosValores.Numero("SELECT id_prof_ventas_header FROM liquidaciones_detail WHERE id_liquidaciones_header = @p0", id) });
+                Assert.Equal(new object[] { 1, "Ref 1", proforma }, new[] { Ui.Sql("SELECT estado FROM liquidaciones_header WHERE generadorid = @p0", id),
+                    Ui.Sql("SELECT referencia FROM liquidaciones_header WHERE generadorid = @p0", id),
+                    Ui.Numero("SELECT id_prof_ventas_header FROM liquidaciones_detail WHERE id_liquidaciones_header = @p0", id) });
             }
             finally
             {
-                DatosValores.Cerrar(principal, liquidacion, edicion);
+                Programa.Cerrar(principal, liquidacion, edicion);
             }
         }
 
         [Fact]
         public void ElEstadoDeProductosSumaLoCompradoYLoVendidoDeCadaProducto()
         {
-            string nombre = DatosCarpetas.Unica("Arena ");
+            string nombre = Ui.Unico("Arena");
             int producto = new Random().Next(100000, 999999);
-            decimal compra = DatosValores.Comprobante(38, DatosValores.Agente(DatosCarpetas.Unica("Proveedor "), 5), DatosCarpetas.Unica("B 0001-"), 100, 0, DateTime.Today, null, 1);
-            DatosValores.Valor("INSERT INTO compras_detail (id_compras_header, tipo, id_prod_serv, cantidad, subtotal, observaciones) VALUES (@p0, 'Producto', @p1, 10, 100, @p2)", compra, producto, nombre);
-            decimal factura = DatosValores.Comprobante(24, DatosValores.Agente(DatosCarpetas.Unica("Cliente "), 2), DatosCarpetas.Unica("A 0002-"), 30, 0, DateTime.Today);
-            DatosValores.Valor("INSERT INTO ventas_detail (id_ventas_header, tipo, id_prod_serv, cantidad, subtotal, detalle) VALUES (@p0, 'Producto', @p1, 3, 30, @p2)", factura, producto, nombre);
-            frmMain principal = DatosValores.Arrancar();
+            decimal compra = DatosValores.Comprobante(38, DatosValores.Agente(Ui.Unico("Proveedor"), 5), Ui.Unico("B 0001"), 100, 0, DateTime.Today, null, 1);
+            Ui.Sql("INSERT INTO compras_detail (id_compras_header, tipo, id_prod_serv, cantidad, subtotal, observaciones) VALUES (@p0, 'Producto', @p1, 10, 100, @p2)", compra, producto, nombre);
+            decimal factura = DatosValores.Comprobante(24, DatosValores.Agente(Ui.Unico("Cliente"), 2), Ui.Unico("A 0002"), 30, 0, DateTime.Today);
+            Ui.Sql("INSERT INTO ventas_detail (id_ventas_header, tipo, id_prod_serv, cantidad, subtotal, detalle) VALUES (@p0, 'Producto', @p1, 3, 30, @p2)", factura, producto, nombre);
+            frmMain principal = Programa.Abrir();
             try
             {
                 object[][] filas = DatosCarpetas.Filas(principal, "nvEstadoProductos", "Nombre", "Comprado", "Vendido", "Stock");
@@ -305,7 +302,7 @@ namespace Complementos.Tests
             }
             finally
             {
-                DatosValores.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
@@ -313,15 +310,15 @@ namespace Complementos.Tests
         public void LosInformesDeCarpetasMuestranLaCarpetaConSusComprobantes()
         {
             // Two of the reports are asked for the client 20 (frmMain.2.cs).
-            DatosValores.Valor(@"INSERT INTO agentes (generadorid, nombre) SELECT 20, 'Cliente 20' WHERE NOT EXISTS (SELECT 1 FROM agentes WHERE generadorid = 20);
+            Ui.Sql(@"INSERT INTO agentes (generadorid, nombre) SELECT 20, 'Cliente 20' WHERE NOT EXISTS (SELECT 1 FROM agentes WHERE generadorid = 20);
                 SELECT setval('agentes_seq', greatest(20, (SELECT last_value FROM agentes_seq)))");
             decimal factura, compra;
             string carpeta = DatosCarpetas.Carpeta(20, out factura, out compra);
-            DatosValores.Valor(@"INSERT INTO ventas_detail (id_ventas_header, tipo, detalle, cantidad, precio, subtotal, iva_gral_orig, carpeta) VALUES (@p0, 'Servicio', 'Corindon fino', 2, 50, 100, 21, @p1);
+            Ui.Sql(@"INSERT INTO ventas_detail (id_ventas_header, tipo, detalle, cantidad, precio, subtotal, iva_gral_orig, carpeta) VALUES (@p0, 'Servicio', 'Corindon fino', 2, 50, 100, 21, @p1);
                 INSERT INTO ventas_terceros (id_ventas_header, carpeta, concepto, total, id_modulo, id_origen) VALUES (@p0, @p1, 'Flete', 400, 38, @p2)", factura, carpeta, compra);
-            DatosValores.Valor(@"WITH p AS (INSERT INTO prof_ventas_header (id_empresa, id_agente_asiento, f_comprobante, carpeta) VALUES (1, 20, now(), @p0) RETURNING generadorid)
+            Ui.Sql(@"WITH p AS (INSERT INTO prof_ventas_header (id_empresa, id_agente_asiento, f_comprobante, carpeta) VALUES (1, 20, now(), @p0) RETURNING generadorid)
                 INSERT INTO prof_ventas_detail (id_ventas_header, tipo, detalle, cantidad, subtotal) SELECT generadorid, 'Servicio', 'Honorarios', 1, 900 FROM p", carpeta);
-            frmMain principal = DatosValores.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
                 Func<string, string[], object[][]> informe = (item, columnas) => DatosCarpetas.Filas(principal, item, new[] { "Carpeta" }.Concat(columnas).ToArray())
@@ -336,7 +333,7 @@ namespace Complementos.Tests
             }
             finally
             {
-                DatosValores.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
     }

@@ -13,7 +13,6 @@ using CrystalDecisions.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraNavBar;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Rows;
 using Xunit;
@@ -40,28 +39,27 @@ namespace Complementos.Tests
         [InlineData("nvChequesPropiosAnulados", "A")]
         public void CadaListaDeChequesPropiosMuestraLosDeSuEstado(string item, string cheques)
         {
-            string proveedor = DatosBancos.Unico("Proveedor Cheques");
+            string proveedor = Ui.Unico("Proveedor Cheques");
             decimal agente = DatosValores.Agente(proveedor, 5);
-            decimal orden = DatosValores.Numero(@"INSERT INTO comprobantes_header (id_empresa, id_agente_asiento, idmodulo, n_comprobantefiscal, f_comprobante, fechaasiento)
+            decimal orden = Ui.Numero(@"INSERT INTO comprobantes_header (id_empresa, id_agente_asiento, idmodulo, n_comprobantefiscal, f_comprobante, fechaasiento)
                 VALUES (1, @p0, 39, 'OP 0001-00000888', @p1::timestamp, @p1::timestamp) RETURNING generadorid", agente, DateTime.Today);
             foreach (var (numero, conciliado, estado) in new[] { ("E", 0, null), ("D", 1, null), ("R", 0, "Rechazado"), ("A", 0, "Anulado") })
-                DatosValores.Valor(@"INSERT INTO pagos_valores (id_pagos_header, forma_pago, id_banco, numero, fecha, importe, conciliado, estado_cheque)
+                Ui.Sql(@"INSERT INTO pagos_valores (id_pagos_header, forma_pago, id_banco, numero, fecha, importe, conciliado, estado_cheque)
                     VALUES (@p0, 'Cheque Propio', 901, @p1, @p2::timestamp, 100, @p3, @p4)", orden, numero, DateTime.Today, conciliado, estado);
-            frmMain principal = Inicio.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
-                DatosBancos.Navegar(principal, item);
+                Sesion.Navegar(principal, item);
                 GridView vista = Ui.Campo<GridView>(principal, "gridView1");
-                string[] filas = Ui.En(principal, () => Enumerable.Range(0, vista.RowCount).Where(i => (string)vista.GetRowCellValue(i, "Persona") == proveedor)
-                    .Select(i => (string)vista.GetRowCellValue(i, "Numero_Cheque")).ToArray());
-                string estado = Ui.En(principal, () => (string)vista.GetRowCellValue(DatosBancos.Fila(vista, i => (string)vista.GetRowCellValue(i, "Persona") == proveedor), "Estado"));
+                string[][] filas = Ui.En(principal, () => Enumerable.Range(0, vista.RowCount).Where(i => (string)vista.GetRowCellValue(i, "Persona") == proveedor)
+                    .Select(i => new[] { (string)vista.GetRowCellValue(i, "Numero_Cheque"), (string)vista.GetRowCellValue(i, "Estado") }).ToArray());
 
-                Assert.Equal(cheques, string.Join(" ", filas));
-                Assert.Equal(new Dictionary<string, string> { { "E", "Entregado" }, { "R", "Rechazado" }, { "A", "Anulado" } }[cheques.Substring(0, 1)], estado);
+                Assert.Equal(cheques, string.Join(" ", filas.Select(f => f[0])));
+                Assert.Equal(new Dictionary<string, string> { { "E", "Entregado" }, { "R", "Rechazado" }, { "A", "Anulado" } }[cheques.Substring(0, 1)], filas[0][1]);
             }
             finally
             {
-                Inicio.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
@@ -76,19 +74,19 @@ namespace Complementos.Tests
         [Fact]
         public void UnChequeDeTercerosEnCarteraCambiaDeFechaYAbreElReciboQueLoTrajo()
         {
-            string numero = DatosBancos.Unico("T");
+            string numero = Ui.Unico("T");
             var cheque = DatosBancos.ChequeRecibido(530, numero, DateTime.Today.AddDays(-1));
-            var cuenta = DatosBancos.CuentaBancaria(DatosBancos.Unico("Cuenta Terceros"));
-            var depositado = DatosBancos.ChequeRecibido(120, DatosBancos.Unico("T"), DateTime.Today.AddDays(-1));
+            var cuenta = DatosBancos.CuentaBancaria(Ui.Unico("Cuenta Terceros"));
+            var depositado = DatosBancos.ChequeRecibido(120, Ui.Unico("T"), DateTime.Today.AddDays(-1));
             DatosBancos.Deposito(cuenta.Cuenta, DateTime.Today, "TD", 0, depositado.Cheque);
-            frmMain principal = Inicio.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
-                DatosBancos.Navegar(principal, "nvChequesTerceros");
+                Sesion.Navegar(principal, "nvChequesTerceros");
                 GridView vista = Ui.Campo<GridView>(principal, "gridView1");
                 GridControl grilla = Ui.Campo<GridControl>(principal, "gridControl1");
                 PropertyGridControl popup = Ui.Campo<PropertyGridControl>(principal, "pgChequesTerceros");
-                int fila = DatosBancos.Fila(vista, i => Convert.ToDecimal(vista.GetRowCellValue(i, "GeneradorId")) == cheque.Cheque);
+                int fila = Ui.Fila(vista, "GeneradorId", cheque.Cheque);
                 object[] celdas = Ui.En(principal, () => new[] { vista.GetRowCellValue(fila, "Estado"), vista.GetRowCellValue(fila, "TipoComprobanteOrigen"),
                     vista.GetRowCellValue(fila, "IdentificacionComprobanteOrigen"), vista.GetRowCellValue(fila, "Banco") });
                 Ui.En(principal, () =>
@@ -105,19 +103,19 @@ namespace Complementos.Tests
                     DatosValores.DobleClick(grilla);
                 });
                 Ui.En(principal, () => ClicEnFila(popup, "edrChequeRecibo"));
-                var visor = DatosValores.Esperar<Alpha.Contable.Complementos.Reportes.frmCrystalReporte>();
+                var visor = Ui.Esperar<Alpha.Contable.Complementos.Reportes.frmCrystalReporte>();
                 var parametros = Ui.En(visor, () => Ui.Campo<CrystalReportViewer>(visor, "crystalReportViewer1").ParameterFieldInfo
                     .ToDictionary(p => p.Name, p => p.CurrentValues[0].Value));
                 Ui.En(visor, () => visor.Close());
                 Ui.En(principal, () =>
                 {
-                    vista.FocusedRowHandle = DatosBancos.Fila(vista, i => Convert.ToDecimal(vista.GetRowCellValue(i, "GeneradorId")) == depositado.Cheque);
+                    vista.FocusedRowHandle = Ui.Fila(vista, "GeneradorId", depositado.Cheque);
                     DatosValores.DobleClick(grilla);
                     Ui.Campo<SimpleButton>(principal, "sbGuardarEdicionCheque").PerformClick();
                 });
 
                 Assert.Equal(new object[] { "En Cartera", "Recibo", "X 0002-" + cheque.Recibo.N_Comprobante.ToString("00000000"), "Banco de Prueba" }, celdas);
-                Assert.Equal(DateTime.Today.AddDays(20), Convert.ToDateTime(DatosValores.Valor("SELECT fecha FROM valores_en_cartera WHERE generadorid = @p0", cheque.Cheque)));
+                Assert.Equal(DateTime.Today.AddDays(20), Convert.ToDateTime(Ui.Sql("SELECT fecha FROM valores_en_cartera WHERE generadorid = @p0", cheque.Cheque)));
                 Assert.Equal(DateTime.Today.AddDays(20), enGrilla);
                 Assert.Equal(cheque.Cliente, Convert.ToDecimal(parametros["@Id_Cliente"]));
                 Assert.Equal(cheque.Recibo.N_Comprobante, Convert.ToDecimal(parametros["@Numero_Desde"]));
@@ -125,22 +123,22 @@ namespace Complementos.Tests
             }
             finally
             {
-                Inicio.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
         [Fact]
         public void UnChequeDepositadoSeRechazaDebitandoAlClienteYDeshaciendoElCobro()
         {
-            var cuenta = DatosBancos.CuentaBancaria(DatosBancos.Unico("Cuenta Rechazo"));
-            string numero = DatosBancos.Unico("RZ");
+            var cuenta = DatosBancos.CuentaBancaria(Ui.Unico("Cuenta Rechazo"));
+            string numero = Ui.Unico("RZ");
             var cheque = DatosBancos.ChequeRecibido(880, numero, DateTime.Today.AddDays(-3));
             DatosBancos.Deposito(cuenta.Cuenta, DateTime.Today.AddDays(-2), "RZ1", 0, cheque.Cheque);
-            frmMain principal = Inicio.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
-                Inicio.Clic(principal, () => Ui.Campo<NavBarItem>(principal, "navRechazarCheques").Links[0].PerformClick());
-                var rechazo = Inicio.Esperar<frmRechazarCheques>();
+                Ui.Despachar(() => Sesion.Navegar(principal, "navRechazarCheques"));
+                var rechazo = Ui.Esperar<frmRechazarCheques>();
                 Ui.En(rechazo, () =>
                 {
                     Ui.Campo<SimpleButton>(rechazo, "btnAceptar").PerformClick();
@@ -152,58 +150,58 @@ namespace Complementos.Tests
                     Ui.Campo<CheckEdit>(rechazo, "checkGenerarDebito").Checked = true;
                     Ui.Campo<SimpleButton>(rechazo, "btnAceptar").PerformClick();
                 });
-                decimal comprobante = DatosValores.Numero("SELECT generadorid FROM comprobantes_header WHERE idmodulo = 47 AND id_agente_asiento = @p0", cheque.Cliente);
+                decimal comprobante = Ui.Numero("SELECT generadorid FROM comprobantes_header WHERE idmodulo = 47 AND id_agente_asiento = @p0", cheque.Cliente);
                 string control;
                 decimal idValor;
 
                 Assert.Contains("Ingrese el banco y el número del cheque", Ui.Mensajes);
                 Assert.Contains("No existe el cheque número " + numero + "X de ese banco", Ui.Mensajes);
                 Assert.Contains("Se registró el rechazo del cheque " + numero, Ui.Mensajes);
-                Assert.Equal(3m, DatosValores.Numero("SELECT estado FROM valores_en_cartera WHERE generadorid = @p0", cheque.Cheque));
+                Assert.Equal(3m, Ui.Numero("SELECT estado FROM valores_en_cartera WHERE generadorid = @p0", cheque.Cheque));
                 Assert.Equal(new[] { 0m, 2m }, DatosValores.Asiento(comprobante));
-                Assert.Equal(880m, DatosValores.Numero("SELECT principal_orig FROM asientos WHERE id_comp_header = @p0 AND id_agente_asiento = @p1 AND id_cuenta = (SELECT generadorid FROM cuentas WHERE id_rol = 2 ORDER BY generadorid LIMIT 1)", comprobante, cheque.Cliente));
-                Assert.Equal(-880m, DatosValores.Numero("SELECT principal_orig FROM asientos WHERE id_comp_header = @p0 AND id_cuenta = @p1", comprobante, cuenta.Cuenta));
-                Assert.StartsWith("Ch. Devuelto Nu. " + numero, (string)DatosValores.Valor("SELECT observaciones FROM asientos WHERE id_comp_header = @p0 AND id_cuenta = @p1", comprobante, cuenta.Cuenta));
+                Assert.Equal(880m, Ui.Numero("SELECT principal_orig FROM asientos WHERE id_comp_header = @p0 AND id_agente_asiento = @p1 AND id_cuenta = (SELECT generadorid FROM cuentas WHERE id_rol = 2 ORDER BY generadorid LIMIT 1)", comprobante, cheque.Cliente));
+                Assert.Equal(-880m, Ui.Numero("SELECT principal_orig FROM asientos WHERE id_comp_header = @p0 AND id_cuenta = @p1", comprobante, cuenta.Cuenta));
+                Assert.StartsWith("Ch. Devuelto Nu. " + numero, (string)Ui.Sql("SELECT observaciones FROM asientos WHERE id_comp_header = @p0 AND id_cuenta = @p1", comprobante, cuenta.Cuenta));
                 Assert.Equal(880m, CobranzasDetailDA.cobrosImpagosSel(cheque.Cliente).Single().SubTotal);
                 Assert.False(ChequesDA.ChequeRechazadoControl(out control, out idValor, numero, 901));
                 Assert.Equal("El cheque número " + numero + " ya fue rechazado", control);
             }
             finally
             {
-                Inicio.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
         [Fact]
         public void UnChequeEnCarteraSeDevuelveContraLaCuentaDeRechazadosYSaleDeCartera()
         {
-            DatosBancos.CuentaBancaria(DatosBancos.Unico("Cuenta Devolucion"));
-            string numero = DatosBancos.Unico("DV");
+            DatosBancos.CuentaBancaria(Ui.Unico("Cuenta Devolucion"));
+            string numero = Ui.Unico("DV");
             var cheque = DatosBancos.ChequeRecibido(275, numero, DateTime.Today);
             string control;
             decimal idValor;
 
             Assert.True(ChequesDA.ChequeRechazadoControl(out control, out idValor, numero, 901));
             ChequesDA.ChequeRechazadoAsientoIns(idValor, false, false);
-            decimal comprobante = DatosValores.Numero("SELECT generadorid FROM comprobantes_header WHERE idmodulo = 47 AND id_agente_asiento = @p0", cheque.Cliente);
+            decimal comprobante = Ui.Numero("SELECT generadorid FROM comprobantes_header WHERE idmodulo = 47 AND id_agente_asiento = @p0", cheque.Cliente);
 
             Assert.Equal(cheque.Cheque, idValor);
-            Assert.Equal(275m, DatosValores.Numero("SELECT principal_orig FROM asientos WHERE id_comp_header = @p0 AND id_cuenta = @p1", comprobante, DatosValores.Cuenta("Cheques Rechazados")));
-            Assert.Equal(-275m, DatosValores.Numero("SELECT principal_orig FROM asientos WHERE id_comp_header = @p0 AND id_cuenta = @p1", comprobante, DatosValores.Cuenta("Cheques de Terceros")));
+            Assert.Equal(275m, Ui.Numero("SELECT principal_orig FROM asientos WHERE id_comp_header = @p0 AND id_cuenta = @p1", comprobante, DatosValores.Cuenta("Cheques Rechazados")));
+            Assert.Equal(-275m, Ui.Numero("SELECT principal_orig FROM asientos WHERE id_comp_header = @p0 AND id_cuenta = @p1", comprobante, DatosValores.Cuenta("Cheques de Terceros")));
             Assert.DoesNotContain(IngresoValoresDA.selectChequesCarteraBanco(1), c => c.GeneradorId == cheque.Cheque);
-            Assert.Equal(275m, DatosValores.Numero("SELECT sum(total) FROM cobranzas_detail WHERE id_cobranzas_header = @p0", cheque.Recibo.Generadorid));
+            Assert.Equal(275m, Ui.Numero("SELECT sum(total) FROM cobranzas_detail WHERE id_cobranzas_header = @p0", cheque.Recibo.Generadorid));
             Assert.Equal("Rechazado", Cheques_de_tercerosDA.selectOne(cheque.Cheque).Estado);
         }
 
         [Fact]
         public void ElReporteDeChequesNoConciliadosRecibeElBancoLaFechaYElSaldoDelBanco()
         {
-            var cuenta = DatosBancos.CuentaBancaria(DatosBancos.Unico("Cuenta Reporte"));
-            frmMain principal = Inicio.Arrancar();
+            var cuenta = DatosBancos.CuentaBancaria(Ui.Unico("Cuenta Reporte"));
+            frmMain principal = Programa.Abrir();
             try
             {
-                DatosBancos.Navegar(principal, "nvReporteChequesNo");
-                var reporte = Inicio.Esperar<frmReporte>();
+                Sesion.Navegar(principal, "nvReporteChequesNo");
+                var reporte = Ui.Esperar<frmReporte>();
                 var controles = Ui.Campo<List<BaseEdit>>(reporte, "listaControles");
                 string banco = Ui.En(reporte, () =>
                 {
@@ -227,7 +225,7 @@ namespace Complementos.Tests
             }
             finally
             {
-                Inicio.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
     }

@@ -1,7 +1,5 @@
 using System;
-using System.Linq;
 using System.Reflection;
-using System.Threading;
 using Alpha.Contable.Complementos;
 using Alpha.Contable.Complementos.DA;
 using Alpha.Contable.Complementos.ViewModels;
@@ -23,22 +21,17 @@ namespace Complementos.Tests
             finally { Seguridad.Id_Modulo = 0; }
         }
 
-        private static int Fila(GridView vista, Func<int, bool> condicion)
-        {
-            return Enumerable.Range(0, vista.RowCount).Single(condicion);
-        }
-
         [Fact]
         public void UnMesCerradoAManoParaVentasRechazaSusComprobantesYNoLosDeOtroMes()
         {
-            frmMain principal = Sesion.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
                 GridView vista = Ui.Campo<GridView>(principal, "gridView1");
                 Sesion.Navegar(principal, "nvCierresManuales");
                 Ui.En(principal, () =>
                 {
-                    int fila = Fila(vista, i => (short)vista.GetRowCellValue(i, "Anio") == Anio && (short)vista.GetRowCellValue(i, "Mes") == 1);
+                    int fila = Ui.Fila(vista, i => (short)vista.GetRowCellValue(i, "Anio") == Anio && (short)vista.GetRowCellValue(i, "Mes") == 1);
                     Assert.Equal("Enero", vista.GetRowCellDisplayText(fila, vista.Columns["Mes"]));
                     vista.SetRowCellValue(fila, vista.Columns["Ventas"], true);
                 });
@@ -50,20 +43,20 @@ namespace Complementos.Tests
                 Assert.True(Control(40, new DateTime(Anio, 1, 20), out mensaje));
                 Assert.Equal("", mensaje);
                 Assert.True(Control(24, new DateTime(Anio - 1, 12, 31), out mensaje));
-                Assert.Equal(1, Convert.ToInt32(Sesion.Sql("SELECT ventas FROM cierresmensualesdefinidos WHERE anio = @p0 AND mes = 1", Anio)));
+                Assert.Equal(1, Convert.ToInt32(Ui.Sql("SELECT ventas FROM cierresmensualesdefinidos WHERE anio = @p0 AND mes = 1", Anio)));
             }
             finally
             {
-                Sesion.Cerrar(principal);
-                Sesion.Sql("DELETE FROM cierresmensualesdefinidos");
+                Programa.Cerrar(principal);
+                Ui.Sql("DELETE FROM cierresmensualesdefinidos");
             }
         }
 
         [Fact]
         public void UnMesRepetidoAlCambiarElAnioNoSeGrabaYSeMuestraElError()
         {
-            Sesion.Sql("INSERT INTO cierresmensualesdefinidos (anio, mes, compras) VALUES (@p0, 2, 1), (@p1, 2, 0)", Anio - 1, Anio);
-            frmMain principal = Sesion.Arrancar();
+            Ui.Sql("INSERT INTO cierresmensualesdefinidos (anio, mes, compras) VALUES (@p0, 2, 1), (@p1, 2, 0)", Anio - 1, Anio);
+            frmMain principal = Programa.Abrir();
             try
             {
                 GridView vista = Ui.Campo<GridView>(principal, "gridView1");
@@ -71,34 +64,34 @@ namespace Complementos.Tests
                 Ui.Mensajes.Clear();
                 Ui.En(principal, () =>
                 {
-                    int fila = Fila(vista, i => (short)vista.GetRowCellValue(i, "Anio") == Anio - 1 && (short)vista.GetRowCellValue(i, "Mes") == 2);
+                    int fila = Ui.Fila(vista, i => (short)vista.GetRowCellValue(i, "Anio") == Anio - 1 && (short)vista.GetRowCellValue(i, "Mes") == 2);
                     vista.SetRowCellValue(fila, vista.Columns["Anio"], (short)Anio);
                 });
                 Sesion.Clic(principal, "bbiSave", "rpgCierresManualesPrincipal");
-                for (int i = 0; i < 20 && Ui.Mensajes.Count == 0; i++) Thread.Sleep(100);
+                Ui.Esperar(() => Ui.Mensajes.Count > 0);
 
                 Assert.Contains(Ui.Mensajes, m => m.Contains("cierresmensualesdefinidos_anio_mes_key"));
-                Assert.Equal(1, Convert.ToInt32(Sesion.Sql("SELECT compras FROM cierresmensualesdefinidos WHERE anio = @p0 AND mes = 2", Anio - 1)));
+                Assert.Equal(1, Convert.ToInt32(Ui.Sql("SELECT compras FROM cierresmensualesdefinidos WHERE anio = @p0 AND mes = 2", Anio - 1)));
             }
             finally
             {
-                Sesion.Cerrar(principal);
-                Sesion.Sql("DELETE FROM cierresmensualesdefinidos");
+                Programa.Cerrar(principal);
+                Ui.Sql("DELETE FROM cierresmensualesdefinidos");
             }
         }
 
         [Fact]
         public void UnCierreProgramadoCierraLosMesesPasadosSusDiasDespuesDeTerminar()
         {
-            Sesion.Sql("INSERT INTO modulos (id_modulo, modulo, modulo_reducido) VALUES (9100, 'Modulo Programado', 'MPR')");
-            frmMain principal = Sesion.Arrancar();
+            Ui.Sql("INSERT INTO modulos (id_modulo, modulo, modulo_reducido) VALUES (9100, 'Modulo Programado', 'MPR')");
+            frmMain principal = Programa.Abrir();
             try
             {
                 GridView vista = Ui.Campo<GridView>(principal, "gridView1");
                 Sesion.Navegar(principal, "nvCierresMensuales");
                 Ui.En(principal, () =>
                 {
-                    int fila = Fila(vista, i => (string)vista.GetRowCellValue(i, "Modulo") == "Modulo Programado");
+                    int fila = Ui.Fila(vista, "Modulo", "Modulo Programado");
                     Assert.Equal("Deshabilitado", vista.GetRowCellDisplayText(fila, vista.Columns["Habilitado"]));
                     vista.SetRowCellValue(fila, vista.Columns["Habilitado"], 1);
                     vista.SetRowCellValue(fila, vista.Columns["Dias"], 5m);
@@ -114,17 +107,17 @@ namespace Complementos.Tests
             }
             finally
             {
-                Sesion.Cerrar(principal);
-                Sesion.Sql("DELETE FROM cierresmensuales WHERE idmodulo = 9100");
-                Sesion.Sql("DELETE FROM modulos WHERE id_modulo = 9100");
+                Programa.Cerrar(principal);
+                Ui.Sql("DELETE FROM cierresmensuales WHERE idmodulo = 9100");
+                Ui.Sql("DELETE FROM modulos WHERE id_modulo = 9100");
             }
         }
 
         [Fact]
         public void UnaPantallaSinModuloRespetaCualquierCierreDelMesYUnGrupoAutorizadoPasa()
         {
-            Sesion.Sql("INSERT INTO cierresmensualesdefinidos (anio, mes, fondos) VALUES (@p0, 3, 1)", Anio);
-            Sesion.Sql("INSERT INTO modulos (id_modulo, modulo) VALUES (9102, 'Modulo Autorizado')");
+            Ui.Sql("INSERT INTO cierresmensualesdefinidos (anio, mes, fondos) VALUES (@p0, 3, 1)", Anio);
+            Ui.Sql("INSERT INTO modulos (id_modulo, modulo) VALUES (9102, 'Modulo Autorizado')");
             try
             {
                 string mensaje;
@@ -134,27 +127,27 @@ namespace Complementos.Tests
                 Assert.True(Control(25, new DateTime(Anio, 3, 1), out mensaje));
                 Assert.False(Control(9102, new DateTime(Anio, 3, 31), out mensaje));
 
-                Sesion.Sql("INSERT INTO accesosperfiles (grupoid, moduloid, autorizacion) SELECT 1, generadorid, 'Si' FROM modulos WHERE id_modulo = 9102");
+                Ui.Sql("INSERT INTO accesosperfiles (grupoid, moduloid, autorizacion) SELECT 1, generadorid, 'Si' FROM modulos WHERE id_modulo = 9102");
                 Assert.True(Control(9102, new DateTime(Anio, 3, 31), out mensaje));
                 Assert.False(Control(0, new DateTime(Anio, 3, 31), out mensaje));
             }
             finally
             {
-                Sesion.Sql("DELETE FROM accesosperfiles WHERE moduloid IN (SELECT generadorid FROM modulos WHERE id_modulo = 9102)");
-                Sesion.Sql("DELETE FROM modulos WHERE id_modulo = 9102");
-                Sesion.Sql("DELETE FROM cierresmensualesdefinidos");
+                Ui.Sql("DELETE FROM accesosperfiles WHERE moduloid IN (SELECT generadorid FROM modulos WHERE id_modulo = 9102)");
+                Ui.Sql("DELETE FROM modulos WHERE id_modulo = 9102");
+                Ui.Sql("DELETE FROM cierresmensualesdefinidos");
             }
         }
 
         [Fact]
         public void UnValorDeUnaCuentaBancariaCerradaEnElMesNoSePuedeMover()
         {
-            int cerrada = Convert.ToInt32(Sesion.Sql("INSERT INTO cuentas (id_empresa, cuentanombre) VALUES (1, 'Banco Nacion Cta Cte') RETURNING generadorid"));
-            int abierta = Convert.ToInt32(Sesion.Sql("INSERT INTO cuentas (id_empresa, cuentanombre) VALUES (1, 'Banco Galicia Cta Cte') RETURNING generadorid"));
-            int cuentaBancaria = Convert.ToInt32(Sesion.Sql("INSERT INTO cuentasasociadas (id_empresa, id_banco, numero_cuenta, id_cuenta) VALUES (1, 7, '123-4', @p0) RETURNING generadorid", cerrada));
-            Sesion.Sql("INSERT INTO cuentasasociadasconfiguradas VALUES (1, @p0, @p1, NULL, NULL)", abierta, cerrada);
+            int cerrada = Convert.ToInt32(Ui.Sql("INSERT INTO cuentas (id_empresa, cuentanombre) VALUES (1, 'Banco Nacion Cta Cte') RETURNING generadorid"));
+            int abierta = Convert.ToInt32(Ui.Sql("INSERT INTO cuentas (id_empresa, cuentanombre) VALUES (1, 'Banco Galicia Cta Cte') RETURNING generadorid"));
+            int cuentaBancaria = Convert.ToInt32(Ui.Sql("INSERT INTO cuentasasociadas (id_empresa, id_banco, numero_cuenta, id_cuenta) VALUES (1, 7, '123-4', @p0) RETURNING generadorid", cerrada));
+            Ui.Sql("INSERT INTO cuentasasociadasconfiguradas VALUES (1, @p0, @p1, NULL, NULL)", abierta, cerrada);
             DateTime hoy = DateTime.Today;
-            Sesion.Sql("INSERT INTO cierresmensualesdefinidos (anio, mes, banco_2) VALUES (@p0, @p1, 1)", hoy.Year, hoy.Month);
+            Ui.Sql("INSERT INTO cierresmensualesdefinidos (anio, mes, banco_2) VALUES (@p0, @p1, 1)", hoy.Year, hoy.Month);
             try
             {
                 MethodInfo control = typeof(Alpha.Contable.Complementos.DA.PagosDA).GetMethod("ControlCierreMensual", BindingFlags.NonPublic | BindingFlags.Static);
@@ -181,10 +174,10 @@ namespace Complementos.Tests
             }
             finally
             {
-                Sesion.Sql("DELETE FROM cierresmensualesdefinidos");
-                Sesion.Sql("DELETE FROM cuentasasociadasconfiguradas");
-                Sesion.Sql("DELETE FROM cuentasasociadas WHERE generadorid = @p0", cuentaBancaria);
-                Sesion.Sql("DELETE FROM cuentas WHERE generadorid IN (@p0, @p1)", cerrada, abierta);
+                Ui.Sql("DELETE FROM cierresmensualesdefinidos");
+                Ui.Sql("DELETE FROM cuentasasociadasconfiguradas");
+                Ui.Sql("DELETE FROM cuentasasociadas WHERE generadorid = @p0", cuentaBancaria);
+                Ui.Sql("DELETE FROM cuentas WHERE generadorid IN (@p0, @p1)", cerrada, abierta);
             }
         }
     }

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Alpha.Contable.Complementos;
 using Alpha.Contable.Complementos.DA;
@@ -11,8 +10,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraNavBar;
-using SqlServer;
 using Xunit;
 
 namespace Complementos.Tests
@@ -23,45 +20,32 @@ namespace Complementos.Tests
     /// </summary>
     internal static class DatosValores
     {
-        public static object Valor(string sql, params object[] valores)
-        {
-            using (var cn = new SqlConnection(Program.CadenaConeccion))
-            using (var cmd = new SqlCommand(sql, cn))
-            {
-                cn.Open();
-                for (int i = 0; i < valores.Length; i++) cmd.Parameters.AddWithValue("@p" + i, valores[i]);
-                return cmd.ExecuteScalar();
-            }
-        }
-
-        public static decimal Numero(string sql, params object[] valores) => Convert.ToDecimal(Valor(sql, valores));
-
         /// <summary>The accounts the entries post to, made once.</summary>
         public static void Cuentas()
         {
-            Valor(@"INSERT INTO bancos (generadorid, nombre) SELECT 901, 'Banco de Prueba' WHERE NOT EXISTS (SELECT 1 FROM bancos WHERE generadorid = 901)");
+            Ui.Sql(@"INSERT INTO bancos (generadorid, nombre) SELECT 901, 'Banco de Prueba' WHERE NOT EXISTS (SELECT 1 FROM bancos WHERE generadorid = 901)");
             string[] conceptos = { "Caja", "Cheques de Terceros", "Banco", "Anticipos de Clientes", "Retención IVA", "Documento",
                 "Retenciones IVA a Pagar", "Retenciones IIBB a Pagar", "Retenciones Ganancias a Pagar" };
             foreach (string concepto in conceptos)
             {
-                Valor(@"INSERT INTO cuentas (id_empresa, cuentanombre, cuentanumero, imputable)
+                Ui.Sql(@"INSERT INTO cuentas (id_empresa, cuentanombre, cuentanumero, imputable)
                         SELECT 1, @p0::varchar, 'T-' || @p0::varchar, 'S' WHERE NOT EXISTS (SELECT 1 FROM cuentas WHERE cuentanombre = @p0::varchar)", concepto);
-                Valor(@"INSERT INTO cuentasasociadas (id_empresa, tipo, id_banco, numero_cuenta, id_cuenta)
+                Ui.Sql(@"INSERT INTO cuentasasociadas (id_empresa, tipo, id_banco, numero_cuenta, id_cuenta)
                         SELECT 1, @p0::varchar, CASE WHEN @p0::varchar = 'Banco' THEN 901 ELSE 0 END, '901-1', generadorid FROM cuentas
                         WHERE cuentanombre = @p0::varchar AND NOT EXISTS (SELECT 1 FROM cuentasasociadas WHERE tipo = @p0::varchar)", concepto);
             }
-            Valor(@"INSERT INTO cuentas (id_empresa, id_rol, cuentanombre, cuentanumero, imputable)
+            Ui.Sql(@"INSERT INTO cuentas (id_empresa, id_rol, cuentanombre, cuentanumero, imputable)
                     SELECT 1, 2, 'Deudores por Ventas', '1.3', 'S' WHERE NOT EXISTS (SELECT 1 FROM cuentas WHERE id_rol = 2)");
-            Valor(@"INSERT INTO cuentas (id_empresa, id_rol, cuentanombre, cuentanumero, imputable)
+            Ui.Sql(@"INSERT INTO cuentas (id_empresa, id_rol, cuentanombre, cuentanumero, imputable)
                     SELECT 1, 5, 'Proveedores', '2.1', 'S' WHERE NOT EXISTS (SELECT 1 FROM cuentas WHERE id_rol = 5)");
         }
 
-        public static decimal Cuenta(string nombre) => Numero("SELECT generadorid FROM cuentas WHERE cuentanombre = @p0", nombre);
+        public static decimal Cuenta(string nombre) => Ui.Numero("SELECT generadorid FROM cuentas WHERE cuentanombre = @p0", nombre);
 
         public static decimal Agente(string nombre, int rol, string cuit = "")
         {
-            decimal id = Numero("INSERT INTO agentes (nombre, documento_numero, id_condiva) VALUES (@p0, @p1, 1) RETURNING generadorid", nombre, cuit);
-            Valor("INSERT INTO roles_autorizados (gid_master, id_rol) VALUES (@p0, @p1)", id, rol);
+            decimal id = Ui.Numero("INSERT INTO agentes (nombre, documento_numero, id_condiva) VALUES (@p0, @p1, 1) RETURNING generadorid", nombre, cuit);
+            Ui.Sql("INSERT INTO roles_autorizados (gid_master, id_rol) VALUES (@p0, @p1)", id, rol);
             return id;
         }
 
@@ -69,7 +53,7 @@ namespace Complementos.Tests
         public static decimal Comprobante(int modulo, decimal agente, string numero, decimal neto, decimal iva,
             DateTime fecha, string carpeta = null, int tipoIngreso = 0)
         {
-            return Numero(@"INSERT INTO comprobantes_header (id_empresa, id_agente_asiento, idmodulo, idcomprobante, n_comprobante,
+            return Ui.Numero(@"INSERT INTO comprobantes_header (id_empresa, id_agente_asiento, idmodulo, idcomprobante, n_comprobante,
                     n_comprobantefiscal, f_comprobante, fechaasiento, f_vencimiento, total, principal_orig, iva_gral_orig, carpeta, tipo_ingreso)
                 VALUES (1, @p0, @p1, 1, 1, @p2, @p3::timestamp, @p3::timestamp, @p3::timestamp, @p4::numeric + @p5::numeric, @p4::numeric, @p5::numeric, @p6, @p7) RETURNING generadorid",
                 agente, modulo, numero, fecha, neto, iva, carpeta, tipoIngreso);
@@ -78,8 +62,8 @@ namespace Complementos.Tests
         /// <summary>The balance of a voucher's entry lines (an entry balances to zero) and how many they are.</summary>
         public static decimal[] Asiento(decimal idComprobante)
         {
-            return new[] { Numero("SELECT coalesce(sum(principal_orig), 0) FROM asientos WHERE id_comp_header = @p0", idComprobante),
-                           Numero("SELECT count(*) FROM asientos WHERE id_comp_header = @p0", idComprobante) };
+            return new[] { Ui.Numero("SELECT coalesce(sum(principal_orig), 0) FROM asientos WHERE id_comp_header = @p0", idComprobante),
+                           Ui.Numero("SELECT count(*) FROM asientos WHERE id_comp_header = @p0", idComprobante) };
         }
 
         /// <summary>A saved receipt of the client imputing the invoice, with the values given (form, amount).</summary>
@@ -98,95 +82,10 @@ namespace Complementos.Tests
             return header;
         }
 
-        /// <summary>
-        /// Opens the main window as Program.Main does with the arguments Programa gives it, once
-        /// past Main's single-instance check (under mono the named mutex of that check outlives a
-        /// closed start until the collector happens to take it, so a second Main in one test run
-        /// may refuse to start), on the thread that answers message boxes: one thread draws every
-        /// window, as in the program, for mono's X11 driver mixes up windows drawn by two.
-        /// </summary>
-        public static frmMain Arrancar()
-        {
-            BaseDeDatos.Conectar();
-            Program.NombreUsuario = "admin";
-            Program.NombreEmpresa = EmpresasDA.selectById(Program.IdEmpresa).Nombre;
-            Program.Parametros = ParametrosDA.Sel();
-            return Ui.Run(() =>
-            {
-                var principal = new frmMain(Program.CadenaConeccion);
-                principal.Show();
-                return principal;
-            });
-        }
-
-        /// <summary>
-        /// Takes the main window away with the windows it showed as dialogs (a dialog is only hidden
-        /// when it closes, and a control left to the finalizer stops mono). It is disposed rather
-        /// than closed: its closing ends the application's message loop, which here is the one
-        /// that answers message boxes for the tests that follow.
-        /// </summary>
-        public static void Cerrar(frmMain principal, params Form[] dialogos)
-        {
-            principal.Invoke((MethodInvoker)(() =>
-            {
-                foreach (Form dialogo in dialogos.Where(d => d != null && !d.IsDisposed)) dialogo.Dispose();
-                principal.Dispose();
-            }));
-        }
-
-        /// <summary>
-        /// Runs the action, which asks a question, until it is answered Yes (at most five times).
-        /// Ui answers questions by the buttons' DialogResult, which mono's message box leaves
-        /// unset, so they get OK; a filter of the window's thread answers Yes to a question (a
-        /// box of several buttons) as soon as a message goes by, unless Ui's timer closes it first.
-        /// </summary>
-        public static void ConSi(Form ventana, Action accion, Func<bool> respondida)
-        {
-            var filtro = new Afirmador();
-            Ui.Run(() => Application.AddMessageFilter(filtro));
-            try
-            {
-                for (int i = 0; i < 5 && !respondida(); i++) Ui.En(ventana, accion);
-            }
-            finally { Ui.Run(() => Application.RemoveMessageFilter(filtro)); }
-        }
-
-        private class Afirmador : IMessageFilter
-        {
-            public bool PreFilterMessage(ref Message m)
-            {
-                foreach (Form caja in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                    if (caja.Controls.OfType<Button>().Count() > 1 && caja.DialogResult != DialogResult.Yes) caja.DialogResult = DialogResult.Yes;
-                return false;
-            }
-        }
-
         /// <summary>Raises a grid's double click, as a user's double click on its focused row.</summary>
         public static void DobleClick(Control control)
         {
             typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
-        }
-
-        /// <summary>Waits for a window of that type to open.</summary>
-        public static T Esperar<T>() where T : Form
-        {
-            for (int i = 0; i < 300; i++)
-            {
-                T ventana = Application.OpenForms.OfType<T>().LastOrDefault();
-                // A call its thread takes from the message loop, not from inside its Load: the
-                // window is filled.
-                if (ventana != null && ventana.IsHandleCreated && ventana.Visible
-                    && !Ui.En(ventana, () => new System.Diagnostics.StackTrace().GetFrames().Any(f => f.GetMethod().Name == "OnLoad")))
-                    return ventana;
-                Thread.Sleep(100);
-            }
-            throw new TimeoutException(typeof(T).Name + " no se abrió");
-        }
-
-        /// <summary>Clicks without waiting for the click to end, for a click that opens a modal window.</summary>
-        public static void ClickSinEsperar(Form principal, BarItem item)
-        {
-            principal.BeginInvoke((MethodInvoker)item.PerformClick);
         }
     }
 
@@ -202,14 +101,14 @@ namespace Complementos.Tests
         [Fact]
         public void UnReciboNuevoImputaLaFacturaConDosValoresYGuardaSuAsiento()
         {
-            decimal cliente = DatosValores.Agente("Cliente Recibo " + Guid.NewGuid().ToString("N").Substring(0, 6), 2);
+            decimal cliente = DatosValores.Agente(Ui.Unico("Cliente Recibo"), 2);
             decimal factura = DatosValores.Comprobante(24, cliente, "A 0002-00000101", 1000, 210, DateTime.Today.AddDays(-3), "C-1");
-            frmMain principal = DatosValores.Arrancar();
+            frmMain principal = Programa.Abrir();
             frmCobranzas recibo = null;
             try
             {
-                DatosValores.ClickSinEsperar(principal, Ui.Campo<BarButtonItem>(principal, "barButtonItem6"));
-                recibo = DatosValores.Esperar<frmCobranzas>();
+                Ui.Despachar(Ui.Campo<BarButtonItem>(principal, "barButtonItem6").PerformClick);
+                recibo = Ui.Esperar<frmCobranzas>();
                 string[] vista = Ui.En(recibo, () =>
                 {
                     Ui.Campo<LookUpEdit>(recibo, "lookUpEditCliente").EditValue = Convert.ToInt32(cliente);
@@ -225,36 +124,35 @@ namespace Complementos.Tests
                 });
                 Ui.En(recibo, () => Ui.Campo<SimpleButton>(recibo, "cmdGuardar").PerformClick());
 
-                decimal id = DatosValores.Numero("SELECT generadorid FROM comprobantes_header WHERE idmodulo = 25 AND id_agente_asiento = @p0", cliente);
+                decimal id = Ui.Numero("SELECT generadorid FROM comprobantes_header WHERE idmodulo = 25 AND id_agente_asiento = @p0", cliente);
                 Assert.Equal("S 0,00", vista[1]);
                 Assert.Contains("Se creó la cobranza exitosamente", Ui.Mensajes);
-                Assert.Equal(decimal.Parse(vista[0]), DatosValores.Numero("SELECT n_comprobante FROM comprobantes_header WHERE generadorid = @p0", id));
-                Assert.Equal(1210m, DatosValores.Numero("SELECT sum(total) FROM cobranzas_detail WHERE id_cobranzas_header = @p0 AND id_comprobante_header = @p1", id, factura));
+                Assert.Equal(decimal.Parse(vista[0]), Ui.Numero("SELECT n_comprobante FROM comprobantes_header WHERE generadorid = @p0", id));
+                Assert.Equal(1210m, Ui.Numero("SELECT sum(total) FROM cobranzas_detail WHERE id_cobranzas_header = @p0 AND id_comprobante_header = @p1", id, factura));
                 Assert.Empty(CobranzasDetailDA.cobrosImpagosSel(cliente));
                 Assert.Equal(new[] { 0m, 3m }, DatosValores.Asiento(id));
-                Assert.Equal(-1210m, DatosValores.Numero("SELECT sum(principal_orig) FROM asientos WHERE id_comp_header = @p0 AND id_cuenta = (SELECT generadorid FROM cuentas WHERE id_rol = 2 ORDER BY generadorid LIMIT 1)", id));
-                Assert.Equal(1000m, DatosValores.Numero("SELECT importe FROM valores_en_cartera WHERE id_comp_recibido = @p0 AND idmodulo_recibido = 25 AND numero = '555' AND id_recibido = @p1", id, cliente));
+                Assert.Equal(-1210m, Ui.Numero("SELECT sum(principal_orig) FROM asientos WHERE id_comp_header = @p0 AND id_cuenta = (SELECT generadorid FROM cuentas WHERE id_rol = 2 ORDER BY generadorid LIMIT 1)", id));
+                Assert.Equal(1000m, Ui.Numero("SELECT importe FROM valores_en_cartera WHERE id_comp_recibido = @p0 AND idmodulo_recibido = 25 AND numero = '555' AND id_recibido = @p1", id, cliente));
             }
             finally
             {
-                DatosValores.Cerrar(principal, recibo);
+                Programa.Cerrar(principal, recibo);
             }
         }
 
         [Fact]
         public void ElListadoDeRecibosMuestraElReciboYSuMenuLoImprimeEnElVisor()
         {
-            string nombre = "Cliente Listado " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string nombre = Ui.Unico("Cliente Listado");
             decimal cliente = DatosValores.Agente(nombre, 2);
             decimal factura = DatosValores.Comprobante(24, cliente, "A 0002-00000102", 500, 105, DateTime.Today.AddDays(-2));
             CobranzasHeader recibo = DatosValores.Recibo(cliente, factura, 605, DateTime.Today.AddDays(-1), ("Efectivo", 605m));
-            frmMain principal = DatosValores.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
-                Ui.En(principal, () => Ui.Campo<NavBarItem>(principal, "nvRecibos").Links[0].PerformClick());
+                Sesion.Navegar(principal, "nvRecibos");
                 GridView vista = Ui.Campo<GridView>(principal, "gridView1");
-                int fila = Ui.En(principal, () => Enumerable.Range(0, vista.RowCount)
-                    .First(i => Convert.ToDecimal(vista.GetRowCellValue(i, "Generadorid")) == recibo.Generadorid));
+                int fila = Ui.Fila(vista, "Generadorid", recibo.Generadorid);
                 object[] celdas = Ui.En(principal, () => new[] { vista.GetRowCellValue(fila, "Recibo"), vista.GetRowCellValue(fila, "Cliente"),
                     vista.GetRowCellValue(fila, "Total"), vista.Columns["Generadorid"].Visible, vista.Columns["Id_Agente_Asiento"].Visible });
                 Assert.Equal(new object[] { "X 0002-" + recibo.N_Comprobante.ToString("00000000"), nombre, 605m, false, false }, celdas);
@@ -265,7 +163,7 @@ namespace Complementos.Tests
                     DatosValores.DobleClick(Ui.Campo<GridControl>(principal, "gridControl1"));
                     Ui.Campo<BarButtonItem>(principal, "bbiImprimirComprobante").PerformClick();
                 });
-                var visor = DatosValores.Esperar<Alpha.Contable.Complementos.Reportes.frmCrystalReporte>();
+                var visor = Ui.Esperar<Alpha.Contable.Complementos.Reportes.frmCrystalReporte>();
                 var parametros = Ui.En(visor, () => Ui.Campo<CrystalDecisions.Windows.Forms.CrystalReportViewer>(visor, "crystalReportViewer1").ParameterFieldInfo
                     .ToDictionary(p => p.Name, p => p.CurrentValues[0].Value));
                 string plantilla = Ui.En(visor, () => ((CrystalDecisions.CrystalReports.Engine.ReportDocument)
@@ -280,24 +178,24 @@ namespace Complementos.Tests
             }
             finally
             {
-                DatosValores.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
         [Fact]
         public void UnReciboAbiertoSeModificaSoloConControlEnCeroYRehaceSuAsiento()
         {
-            decimal cliente = DatosValores.Agente("Cliente Edicion " + Guid.NewGuid().ToString("N").Substring(0, 6), 2);
+            decimal cliente = DatosValores.Agente(Ui.Unico("Cliente Edicion"), 2);
             decimal factura = DatosValores.Comprobante(24, cliente, "A 0002-00000103", 1000, 210, DateTime.Today.AddDays(-2));
             CobranzasHeader guardado = DatosValores.Recibo(cliente, factura, 1210, DateTime.Today, ("Efectivo", 210m), ("Cheque", 1000m));
             decimal otraCuenta = DatosValores.Cuenta("Documento");
-            frmMain principal = DatosValores.Arrancar();
+            frmMain principal = Programa.Abrir();
             frmCobranzas recibo = null, otra = null;
             try
             {
                 // As the receipts list's popup menu opens it once its access check has passed.
                 principal.BeginInvoke((MethodInvoker)(() => new frmCobranzas((int)guardado.Generadorid) { Width = 800 }.ShowDialog()));
-                recibo = DatosValores.Esperar<frmCobranzas>();
+                recibo = Ui.Esperar<frmCobranzas>();
                 GridView valores = Ui.Campo<GridView>(recibo, "gridView1");
                 string[] cargado = Ui.En(recibo, () => new[] { recibo.Text, Ui.Campo<LabelControl>(recibo, "lblTotalControl").Text,
                     valores.RowCount.ToString(), ((GridView)Ui.Campo<GridControl>(recibo, "gridControlCompAImputar").MainView).RowCount.ToString() });
@@ -320,15 +218,15 @@ namespace Complementos.Tests
                 Assert.Contains("Se modificó la cobranza exitosamente", Ui.Mensajes);
                 Assert.Equal(new[] { "Cheque", "Otra Forma" }, CobranzasValoresDA.selectByHeader((int)guardado.Generadorid).Select(v => v.Forma_Pago).OrderBy(f => f));
                 Assert.Equal(new[] { 0m, 3m }, DatosValores.Asiento(guardado.Generadorid));
-                Assert.Equal(210m, DatosValores.Numero("SELECT principal_orig FROM asientos WHERE id_comp_header = @p0 AND id_cuenta = @p1", guardado.Generadorid, otraCuenta));
+                Assert.Equal(210m, Ui.Numero("SELECT principal_orig FROM asientos WHERE id_comp_header = @p0 AND id_cuenta = @p1", guardado.Generadorid, otraCuenta));
 
                 // Opened again, the account of the "Otra Forma" value comes back into the popup.
                 principal.BeginInvoke((MethodInvoker)(() => new frmCobranzas((int)guardado.Generadorid).ShowDialog()));
-                otra = DatosValores.Esperar<frmCobranzas>();
+                otra = Ui.Esperar<frmCobranzas>();
                 object cuenta = Ui.En(otra, () =>
                 {
                     GridView vista = Ui.Campo<GridView>(otra, "gridView1");
-                    vista.FocusedRowHandle = Enumerable.Range(0, vista.RowCount).First(i => (string)vista.GetRowCellValue(i, "Forma_Pago") == "Otra Forma");
+                    vista.FocusedRowHandle = Ui.Fila(vista, "Forma_Pago", "Otra Forma");
                     Ui.Campo<SimpleButton>(otra, "btnEditarValor").PerformClick();
                     object elegida = Ui.Campo<GridLookUpEdit>(otra, "comboEntidad").EditValue;
                     otra.Close();
@@ -338,21 +236,21 @@ namespace Complementos.Tests
             }
             finally
             {
-                DatosValores.Cerrar(principal, recibo, otra);
+                Programa.Cerrar(principal, recibo, otra);
             }
         }
 
         [Fact]
         public void ElDetalleDeIngresosListaCadaValorDeLosRecibos()
         {
-            string nombre = "Cliente Ingresos " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string nombre = Ui.Unico("Cliente Ingresos");
             decimal cliente = DatosValores.Agente(nombre, 2);
             decimal factura = DatosValores.Comprobante(24, cliente, "A 0002-00000104", 300, 63, DateTime.Today);
             DatosValores.Recibo(cliente, factura, 363, DateTime.Today, ("Efectivo", 63m), ("Cheque", 300m));
-            frmMain principal = DatosValores.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
-                Ui.En(principal, () => Ui.Campo<NavBarItem>(principal, "nvRecibosDetalle").Links[0].PerformClick());
+                Sesion.Navegar(principal, "nvRecibosDetalle");
                 GridView vista = Ui.Campo<GridView>(principal, "gridView1");
                 string[] filas = Ui.En(principal, () => Enumerable.Range(0, vista.RowCount)
                     .Where(i => (string)vista.GetRowCellValue(i, "Cliente") == nombre)
@@ -363,18 +261,18 @@ namespace Complementos.Tests
             }
             finally
             {
-                DatosValores.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
         [Fact]
         public void UnNumeroDeReciboYaUsadoNoSeGrabaNiConsumeNumeroNiAsiento()
         {
-            decimal cliente = DatosValores.Agente("Cliente Duplicado " + Guid.NewGuid().ToString("N").Substring(0, 6), 2);
+            decimal cliente = DatosValores.Agente(Ui.Unico("Cliente Duplicado"), 2);
             decimal factura = DatosValores.Comprobante(24, cliente, "A 0002-00000105", 100, 21, DateTime.Today);
             CobranzasHeader primero = DatosValores.Recibo(cliente, factura, 50, DateTime.Today, ("Efectivo", 50m));
-            decimal talonario = DatosValores.Numero("SELECT numero FROM talonarios WHERE idcomprobante = 14 AND letra = 'X' AND sucursal = '2'");
-            decimal asientos = DatosValores.Numero("SELECT numero FROM numeros_asientos WHERE id_port = 0");
+            decimal talonario = Ui.Numero("SELECT numero FROM talonarios WHERE idcomprobante = 14 AND letra = 'X' AND sucursal = '2'");
+            decimal asientos = Ui.Numero("SELECT numero FROM numeros_asientos WHERE id_port = 0");
             var segundo = new CobranzasHeader { Id_Agente_Asiento = cliente, N_Comprobante_Letra = "X", N_Comprobante_Sucursal = "2",
                 N_Comprobante = primero.N_Comprobante, FechaAsiento = DateTime.Today, F_Comprobante = DateTime.Today };
             var valores = new[] { new CobranzasValores { Forma_Pago = "Efectivo", Importe = 10, Fecha = DateTime.Today } };
@@ -383,17 +281,17 @@ namespace Complementos.Tests
 
             Assert.False(grabado);
             Assert.Contains("No se pudo grabar el recibo", Ui.Mensajes);
-            Assert.Equal(1m, DatosValores.Numero("SELECT count(*) FROM comprobantes_header WHERE idmodulo = 25 AND id_agente_asiento = @p0", cliente));
-            Assert.Equal(talonario, DatosValores.Numero("SELECT numero FROM talonarios WHERE idcomprobante = 14 AND letra = 'X' AND sucursal = '2'"));
-            Assert.Equal(asientos, DatosValores.Numero("SELECT numero FROM numeros_asientos WHERE id_port = 0"));
+            Assert.Equal(1m, Ui.Numero("SELECT count(*) FROM comprobantes_header WHERE idmodulo = 25 AND id_agente_asiento = @p0", cliente));
+            Assert.Equal(talonario, Ui.Numero("SELECT numero FROM talonarios WHERE idcomprobante = 14 AND letra = 'X' AND sucursal = '2'"));
+            Assert.Equal(asientos, Ui.Numero("SELECT numero FROM numeros_asientos WHERE id_port = 0"));
         }
 
         [Fact]
         public void UnReciboDeUnMesCerradoParaVentasNoSeGraba()
         {
-            decimal cliente = DatosValores.Agente("Cliente Cierre " + Guid.NewGuid().ToString("N").Substring(0, 6), 2);
+            decimal cliente = DatosValores.Agente(Ui.Unico("Cliente Cierre"), 2);
             var fecha = new DateTime(2003, 4, 15);
-            DatosValores.Valor("INSERT INTO cierresmensualesdefinidos (anio, mes, ventas) VALUES (2003, 4, 1)");
+            Ui.Sql("INSERT INTO cierresmensualesdefinidos (anio, mes, ventas) VALUES (2003, 4, 1)");
             Seguridad.Id_Modulo = 25;
             var header = new CobranzasHeader { Id_Agente_Asiento = cliente, N_Comprobante_Letra = "X", N_Comprobante_Sucursal = "2",
                 N_Comprobante = 1, FechaAsiento = fecha, F_Comprobante = fecha };
@@ -403,13 +301,13 @@ namespace Complementos.Tests
 
             Assert.False(grabado);
             Assert.Contains("El periodo 04/2003 está cerrado (Ventas).", Ui.Mensajes);
-            Assert.Equal(0m, DatosValores.Numero("SELECT count(*) FROM comprobantes_header WHERE id_agente_asiento = @p0", cliente));
+            Assert.Equal(0m, Ui.Numero("SELECT count(*) FROM comprobantes_header WHERE id_agente_asiento = @p0", cliente));
         }
 
         [Fact]
         public void UnValorSinCuentaContableDeshaceTodoElRecibo()
         {
-            decimal cliente = DatosValores.Agente("Cliente Sin Cuenta " + Guid.NewGuid().ToString("N").Substring(0, 6), 2);
+            decimal cliente = DatosValores.Agente(Ui.Unico("Cliente Sin Cuenta"), 2);
             decimal factura = DatosValores.Comprobante(24, cliente, "A 0002-00000106", 100, 21, DateTime.Today);
             Seguridad.Id_Modulo = 25;
             var header = new CobranzasHeader { Id_Agente_Asiento = cliente, N_Comprobante_Letra = "X", N_Comprobante_Sucursal = "2",
@@ -422,14 +320,14 @@ namespace Complementos.Tests
 
             Assert.False(grabado);
             Assert.Contains(Ui.Mensajes, m => m.Contains("No hay cuenta contable asociada a Retención SUSS"));
-            Assert.Equal(0m, DatosValores.Numero("SELECT count(*) FROM comprobantes_header WHERE idmodulo = 25 AND id_agente_asiento = @p0", cliente));
+            Assert.Equal(0m, Ui.Numero("SELECT count(*) FROM comprobantes_header WHERE idmodulo = 25 AND id_agente_asiento = @p0", cliente));
             Assert.Equal(121m, CobranzasDetailDA.cobrosImpagosSel(cliente).Single().SubTotal);
         }
 
         [Fact]
         public void UnaCobranzaParcialDejaElSaldoDeLaFacturaEnProporcion()
         {
-            decimal cliente = DatosValores.Agente("Cliente Parcial " + Guid.NewGuid().ToString("N").Substring(0, 6), 2);
+            decimal cliente = DatosValores.Agente(Ui.Unico("Cliente Parcial"), 2);
             decimal factura = DatosValores.Comprobante(24, cliente, "A 0002-00000107", 1000, 210, DateTime.Today, "C-7");
             DatosValores.Recibo(cliente, factura, 605, DateTime.Today, ("Efectivo", 605m));
 
@@ -442,14 +340,14 @@ namespace Complementos.Tests
         [Fact]
         public void LosAnticiposVanASuCuentaConLaCarpetaYElRestoALaDelCliente()
         {
-            decimal cliente = DatosValores.Agente("Cliente Anticipo " + Guid.NewGuid().ToString("N").Substring(0, 6), 2);
+            decimal cliente = DatosValores.Agente(Ui.Unico("Cliente Anticipo"), 2);
             DatosValores.Comprobante(24, cliente, "A 0002-00000108", 100, 21, DateTime.Today.AddDays(-1), "C-88");
-            frmMain principal = DatosValores.Arrancar();
+            frmMain principal = Programa.Abrir();
             frmCobranzas recibo = null;
             try
             {
-                DatosValores.ClickSinEsperar(principal, Ui.Campo<BarButtonItem>(principal, "barButtonItem6"));
-                recibo = DatosValores.Esperar<frmCobranzas>();
+                Ui.Despachar(Ui.Campo<BarButtonItem>(principal, "barButtonItem6").PerformClick);
+                recibo = Ui.Esperar<frmCobranzas>();
                 Ui.En(recibo, () =>
                 {
                     Ui.Campo<LookUpEdit>(recibo, "lookUpEditCliente").EditValue = Convert.ToInt32(cliente);
@@ -466,14 +364,14 @@ namespace Complementos.Tests
             }
             finally
             {
-                DatosValores.Cerrar(principal, recibo);
+                Programa.Cerrar(principal, recibo);
             }
-            decimal id = DatosValores.Numero("SELECT generadorid FROM comprobantes_header WHERE idmodulo = 25 AND id_agente_asiento = @p0", cliente);
+            decimal id = Ui.Numero("SELECT generadorid FROM comprobantes_header WHERE idmodulo = 25 AND id_agente_asiento = @p0", cliente);
 
-            Assert.Equal(-400m, DatosValores.Numero("SELECT sum(principal_orig) FROM asientos WHERE id_comp_header = @p0 AND carpeta = 'C-88' AND id_cuenta = @p1", id, DatosValores.Cuenta("Anticipos de Clientes")));
-            Assert.Equal(-100m, DatosValores.Numero("SELECT sum(principal_orig) FROM asientos WHERE id_comp_header = @p0 AND id_cuenta = (SELECT generadorid FROM cuentas WHERE id_rol = 2 ORDER BY generadorid LIMIT 1)", id));
+            Assert.Equal(-400m, Ui.Numero("SELECT sum(principal_orig) FROM asientos WHERE id_comp_header = @p0 AND carpeta = 'C-88' AND id_cuenta = @p1", id, DatosValores.Cuenta("Anticipos de Clientes")));
+            Assert.Equal(-100m, Ui.Numero("SELECT sum(principal_orig) FROM asientos WHERE id_comp_header = @p0 AND id_cuenta = (SELECT generadorid FROM cuentas WHERE id_rol = 2 ORDER BY generadorid LIMIT 1)", id));
             Assert.Equal(new[] { 0m, 3m }, DatosValores.Asiento(id));
-            Assert.Equal(400m, DatosValores.Numero("SELECT \"t_Anticipos\" FROM sp_Movimientos_Estado_Carpeta(1, @p0, 0, 0, 0, 'C-88')", cliente));
+            Assert.Equal(400m, Ui.Numero("SELECT \"t_Anticipos\" FROM sp_Movimientos_Estado_Carpeta(1, @p0, 0, 0, 0, 'C-88')", cliente));
         }
 
         /// <summary>Adds a value through the values popup: its form (the combo's position), entity, number and amount.</summary>

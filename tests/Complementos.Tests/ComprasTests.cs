@@ -11,7 +11,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraNavBar;
 using Xunit;
 
 namespace Complementos.Tests
@@ -23,14 +22,14 @@ namespace Complementos.Tests
             BaseDeDatos.Conectar();
             DatosValores.Cuentas();
             // Suppliers here are of VAT condition 9, from whom a tenth of the VAT is withheld.
-            DatosValores.Valor("INSERT INTO retenciones_iva SELECT 9, 10, 0 WHERE NOT EXISTS (SELECT 1 FROM retenciones_iva WHERE id_condiva = 9)");
+            Ui.Sql("INSERT INTO retenciones_iva SELECT 9, 10, 0 WHERE NOT EXISTS (SELECT 1 FROM retenciones_iva WHERE id_condiva = 9)");
             Ui.Mensajes.Clear();
         }
 
         private static decimal Proveedor(string nombre)
         {
             decimal id = DatosValores.Agente(nombre, 5);
-            DatosValores.Valor("UPDATE agentes SET id_condiva = 9 WHERE generadorid = @p0", id);
+            Ui.Sql("UPDATE agentes SET id_condiva = 9 WHERE generadorid = @p0", id);
             return id;
         }
 
@@ -38,9 +37,9 @@ namespace Complementos.Tests
         private static decimal Compra(decimal proveedor, string numero, decimal neto, DateTime fecha, string servicio, string carpeta = null, int tipoIngreso = 0)
         {
             decimal id = DatosValores.Comprobante(38, proveedor, numero, neto, neto * 0.21m, fecha, carpeta, tipoIngreso);
-            DatosValores.Valor("INSERT INTO servicios (servicio) SELECT @p0::varchar WHERE NOT EXISTS (SELECT 1 FROM servicios WHERE servicio = @p0::varchar)", servicio);
-            decimal idServicio = DatosValores.Numero("SELECT generadorid FROM servicios WHERE servicio = @p0", servicio);
-            DatosValores.Valor(@"INSERT INTO compras_detail (id_compras_header, tipo, id_prod_serv, id_cuenta, cantidad, subtotal, iva_gral_orig, id_rp_certificado, carpeta)
+            Ui.Sql("INSERT INTO servicios (servicio) SELECT @p0::varchar WHERE NOT EXISTS (SELECT 1 FROM servicios WHERE servicio = @p0::varchar)", servicio);
+            decimal idServicio = Ui.Numero("SELECT generadorid FROM servicios WHERE servicio = @p0", servicio);
+            Ui.Sql(@"INSERT INTO compras_detail (id_compras_header, tipo, id_prod_serv, id_cuenta, cantidad, subtotal, iva_gral_orig, id_rp_certificado, carpeta)
                 VALUES (@p0, 'Servicio', @p1, 0, 1, @p2, @p3, 1, @p4)", id, idServicio, neto, neto * 0.21m, carpeta);
             return id;
         }
@@ -61,7 +60,7 @@ namespace Complementos.Tests
 
         private static object[][] Filas(frmMain principal, string item, string filtro, string valor, params string[] columnas)
         {
-            Ui.En(principal, () => Ui.Campo<NavBarItem>(principal, item).Links[0].PerformClick());
+            Sesion.Navegar(principal, item);
             GridView vista = Ui.Campo<GridView>(principal, "gridView1");
             return Ui.En(principal, () => Enumerable.Range(0, vista.RowCount)
                 .Where(i => Convert.ToString(vista.GetRowCellValue(i, filtro)) == valor)
@@ -72,12 +71,12 @@ namespace Complementos.Tests
         [Fact]
         public void LosListadosDeOrdenesDePagoMuestranLoCanceladoYLosValoresConLasRetenciones()
         {
-            string nombre = "Proveedor Listados " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string nombre = Ui.Unico("Proveedor Listados");
             decimal proveedor = Proveedor(nombre);
             decimal compra = Compra(proveedor, "B 0003-00000001", 1000, DateTime.Today.AddDays(-4), "Flete");
             Pagos_Header orden = Orden(proveedor, compra, DateTime.Today, 189, 1000);
             string numero = orden.Letra + orden.Sucursal + orden.Numero;
-            frmMain principal = DatosValores.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
                 object[][] cancelaciones = Filas(principal, "nvPagosCancelaciones", "Proveedor", nombre, "Orden de Pago", "Comprobante", "Cancelado");
@@ -89,17 +88,17 @@ namespace Complementos.Tests
             }
             finally
             {
-                DatosValores.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
         [Fact]
         public void ElLibroDeIvaComprasMuestraLoCanceladoPorLaPrimeraOrden()
         {
-            decimal proveedor = Proveedor("Proveedor IVA " + Guid.NewGuid().ToString("N").Substring(0, 6));
+            decimal proveedor = Proveedor(Ui.Unico("Proveedor IVA"));
             decimal compra = Compra(proveedor, "A 0004-00000009", 500, DateTime.Today.AddDays(-2), "Honorarios");
             Pagos_Header orden = Orden(proveedor, compra, DateTime.Today, 594.50m, 0);
-            frmMain principal = DatosValores.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
                 object[][] libro = Filas(principal, "nvInformeIVAComprasPLS", "N_ComprobanteFiscal", "A 0004-00000009",
@@ -109,25 +108,25 @@ namespace Complementos.Tests
             }
             finally
             {
-                DatosValores.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
         [Fact]
         public void ElListadoDeComprasMuestraLasComprasYLasLineasDeLaElegida()
         {
-            string nombre = "Proveedor Compras " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string nombre = Ui.Unico("Proveedor Compras");
             decimal proveedor = Proveedor(nombre);
             decimal compra = Compra(proveedor, "A 0005-00000031", 800, DateTime.Today.AddDays(-1), "Almacenaje", "C-31", 1);
-            frmMain principal = DatosValores.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
-                Ui.En(principal, () => Ui.Campo<NavBarItem>(principal, "navBarItem2").Links[0].PerformClick());
-                frmListadoCompras listado = DatosValores.Esperar<frmListadoCompras>();
+                Sesion.Navegar(principal, "navBarItem2");
+                frmListadoCompras listado = Ui.Esperar<frmListadoCompras>();
                 object[] vista = Ui.En(listado, () =>
                 {
                     GridView compras = Ui.Campo<GridView>(listado, "gvCompras");
-                    compras.FocusedRowHandle = Enumerable.Range(0, compras.RowCount).First(i => ((CompraViewModel)compras.GetRow(i)).Id == compra);
+                    compras.FocusedRowHandle = Ui.Fila(compras, i => ((CompraViewModel)compras.GetRow(i)).Id == compra);
                     CompraViewModel elegida = (CompraViewModel)compras.GetFocusedRow();
                     GridView lineas = Ui.Campo<GridView>(listado, "gvDetalle");
                     return new object[] { listado.MdiParent == principal, elegida.Nombre, elegida.NroComprobante, elegida.Total, elegida.TipoIngreso,
@@ -139,7 +138,7 @@ namespace Complementos.Tests
             }
             finally
             {
-                DatosValores.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
@@ -147,21 +146,21 @@ namespace Complementos.Tests
         public void ElEstadisticoDeGastosAgrupaLasComprasYRendicionesYExportaSusGrillas()
         {
             var desde = new DateTime(2011, 2, 1);
-            decimal proveedor = Proveedor("Proveedor Gastos " + Guid.NewGuid().ToString("N").Substring(0, 6));
+            decimal proveedor = Proveedor(Ui.Unico("Proveedor Gastos"));
             Compra(proveedor, "A 0006-00000001", 300, desde.AddDays(3), "Limpieza");
             Compra(proveedor, "A 0006-00000002", 200, desde.AddDays(9), "Limpieza");
             Compra(proveedor, "A 0006-00000003", 700, desde.AddDays(9), "Despacho", "C-11", 1);
-            DatosValores.Valor(@"INSERT INTO asientos (id_empresa, n_asientoglobal, fechaasiento, idmodulo, n_comprobante, id_cuenta, principal_orig, carpeta)
+            Ui.Sql(@"INSERT INTO asientos (id_empresa, n_asientoglobal, fechaasiento, idmodulo, n_comprobante, id_cuenta, principal_orig, carpeta)
                 VALUES (1, 0, @p0::timestamp, 80, 7, @p1, 50, NULL), (1, 0, @p0::timestamp, 80, 7, @p1, 80, 'C-11'), (1, 0, @p0::timestamp, 80, 7, @p1, -130, NULL)",
                 desde.AddDays(5), DatosValores.Cuenta("Caja"));
             string documentos = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             string[] antes = Directory.GetFiles(documentos, "Exp_Gastos Propios_*.XLS");
             string[] exportados = new string[0];
-            frmMain principal = DatosValores.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
                 Ui.En(principal, () => Ui.Campo<BarButtonItem>(principal, "barButtonItem12").PerformClick());
-                frmEstadisticoGastos estadistico = DatosValores.Esperar<frmEstadisticoGastos>();
+                frmEstadisticoGastos estadistico = Ui.Esperar<frmEstadisticoGastos>();
                 object[] grillas = Ui.En(estadistico, () =>
                 {
                     Ui.Campo<DateEdit>(estadistico, "dateEditFechaDesde").EditValue = desde;
@@ -188,7 +187,7 @@ namespace Complementos.Tests
             }
             finally
             {
-                DatosValores.Cerrar(principal);
+                Programa.Cerrar(principal);
                 foreach (string exportado in exportados) File.Delete(exportado);
             }
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Alpha.Contable.Complementos;
 using DevExpress.XtraEditors;
@@ -22,20 +21,6 @@ namespace Complementos.Tests
             Ui.Mensajes.Clear();
         }
 
-        private static string Unico(string nombre) => nombre + " " + Guid.NewGuid().ToString("N").Substring(0, 6);
-
-        private static int Contar(string sql, params object[] valores) => Convert.ToInt32(Sesion.Sql(sql, valores));
-
-        private static void Esperar(Func<bool> condicion)
-        {
-            for (int i = 0; i < 50 && !condicion(); i++) Thread.Sleep(100);
-        }
-
-        private static int Fila(frmMain principal, GridView vista, string columna, object valor)
-        {
-            return Ui.En(principal, () => Enumerable.Range(0, vista.RowCount).Single(i => Equals(Convert.ToString(vista.GetRowCellValue(i, columna)), Convert.ToString(valor))));
-        }
-
         /// <summary>The account popup's fields set as a user types them, then its button clicked.</summary>
         private static void Popup(frmMain principal, string boton, params (string, object)[] valores)
         {
@@ -53,8 +38,8 @@ namespace Complementos.Tests
         /// </summary>
         private static void AgregarYRenombrar(string item, string grupo, string tabla, string columna, params (string, object)[] otros)
         {
-            string nombre = Unico(tabla), nuevo = nombre + " bis";
-            frmMain principal = Sesion.Arrancar();
+            string nombre = Ui.Unico(tabla), nuevo = nombre + " bis";
+            frmMain principal = Programa.Abrir();
             try
             {
                 GridView vista = Ui.Campo<GridView>(principal, "gridView1");
@@ -67,22 +52,22 @@ namespace Complementos.Tests
                     foreach (var (campo, valor) in otros) vista.SetRowCellValue(fila, vista.Columns[campo], valor);
                 });
                 Sesion.Clic(principal, "bbiSave", grupo);
-                Assert.Equal(1, Contar($"SELECT count(*) FROM {tabla} WHERE {columna} = @p0", nombre));
+                Assert.Equal(1m, Ui.Numero($"SELECT count(*) FROM {tabla} WHERE {columna} = @p0", nombre));
 
                 Sesion.Clic(principal, "bbiEditar", grupo);
                 Ui.En(principal, () =>
                 {
-                    vista.FocusedRowHandle = Fila(principal, vista, columna, nombre);
+                    vista.FocusedRowHandle = Ui.Fila(vista, columna, nombre);
                     vista.SetRowCellValue(vista.FocusedRowHandle, vista.Columns[columna], nuevo);
                 });
                 Sesion.Clic(principal, "bbiSave", grupo);
-                Assert.Equal(0, Contar($"SELECT count(*) FROM {tabla} WHERE {columna} = @p0", nombre));
-                Assert.Equal(1, Contar($"SELECT count(*) FROM {tabla} WHERE {columna} = @p0", nuevo));
-                Fila(principal, vista, columna, nuevo);
+                Assert.Equal(0m, Ui.Numero($"SELECT count(*) FROM {tabla} WHERE {columna} = @p0", nombre));
+                Assert.Equal(1m, Ui.Numero($"SELECT count(*) FROM {tabla} WHERE {columna} = @p0", nuevo));
+                Ui.Fila(vista, columna, nuevo);
             }
             finally
             {
-                Sesion.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
@@ -104,8 +89,8 @@ namespace Complementos.Tests
         [Fact]
         public void UnCentroDeCostosSinNombreNoSeGrabaYSeMuestraElError()
         {
-            int antes = Contar("SELECT count(*) FROM centrodecostos");
-            frmMain principal = Sesion.Arrancar();
+            decimal antes = Ui.Numero("SELECT count(*) FROM centrodecostos");
+            frmMain principal = Programa.Abrir();
             try
             {
                 GridView vista = Ui.Campo<GridView>(principal, "gridView1");
@@ -113,14 +98,14 @@ namespace Complementos.Tests
                 Sesion.Clic(principal, "bbiAgregar", "rpgCentrosdeCostosAdministracion");
                 Ui.En(principal, () => vista.SetRowCellValue(vista.RowCount - 1, vista.Columns["descripcion"], "Sin nombre"));
                 Sesion.Clic(principal, "bbiSave", "rpgCentrosdeCostosAdministracion");
-                Esperar(() => Ui.Mensajes.Count > 0);
+                Ui.Esperar(() => Ui.Mensajes.Count > 0);
 
                 Assert.Contains(Ui.Mensajes, m => m.Contains("nombre"));
-                Assert.Equal(antes, Contar("SELECT count(*) FROM centrodecostos"));
+                Assert.Equal(antes, Ui.Numero("SELECT count(*) FROM centrodecostos"));
             }
             finally
             {
-                Sesion.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
@@ -130,30 +115,30 @@ namespace Complementos.Tests
         [Fact]
         public void UnaCuentaSeAgregaSeEditaYSeBorraDesdeElPlanDeCuentas()
         {
-            string nombre = Unico("Caja Chica");
-            frmMain principal = Sesion.Arrancar();
+            string nombre = Ui.Unico("Caja Chica");
+            frmMain principal = Programa.Abrir();
             try
             {
                 GridView vista = Ui.Campo<GridView>(principal, "gridView1");
                 Sesion.Navegar(principal, "nvCuentas");
                 Sesion.Clic(principal, "bbiAgregar", "rpgCuentasAdministracion");
                 Popup(principal, "sbCuentasContablesGrabar", ("CuentaNombre", nombre), ("CuentaNumero", "1.1.01.77"));
-                Assert.Equal(1, Contar("SELECT count(*) FROM cuentas WHERE cuentanombre = @p0 AND cuentanumero = '1.1.01.77' AND imputable = 'Si' AND tipo_cuenta = 'General' AND id_empresa = 1", nombre));
+                Assert.Equal(1m, Ui.Numero("SELECT count(*) FROM cuentas WHERE cuentanombre = @p0 AND cuentanumero = '1.1.01.77' AND imputable = 'Si' AND tipo_cuenta = 'General' AND id_empresa = 1", nombre));
 
-                Ui.En(principal, () => vista.FocusedRowHandle = Fila(principal, vista, "CuentaNombre", nombre));
+                Ui.En(principal, () => vista.FocusedRowHandle = Ui.Fila(vista, "CuentaNombre", nombre));
                 Sesion.Clic(principal, "bbiEditar", "rpgCuentasAdministracion");
                 Popup(principal, "sbCuentasContablesGrabar", ("CuentaNombre", nombre + " y Fondo Fijo"));
-                Assert.Equal(1, Contar("SELECT count(*) FROM cuentas WHERE cuentanombre = @p0 AND cuentanumero = '1.1.01.77'", nombre + " y Fondo Fijo"));
+                Assert.Equal(1m, Ui.Numero("SELECT count(*) FROM cuentas WHERE cuentanombre = @p0 AND cuentanumero = '1.1.01.77'", nombre + " y Fondo Fijo"));
 
-                Ui.En(principal, () => vista.FocusedRowHandle = Fila(principal, vista, "CuentaNombre", nombre + " y Fondo Fijo"));
+                Ui.En(principal, () => vista.FocusedRowHandle = Ui.Fila(vista, "CuentaNombre", nombre + " y Fondo Fijo"));
                 Sesion.Clic(principal, "bbiEliminar", "rpgCuentasAdministracion");
                 Popup(principal, "sbCuentaContableEliminar");
-                Assert.Equal(0, Contar("SELECT count(*) FROM cuentas WHERE cuentanumero = '1.1.01.77'"));
+                Assert.Equal(0m, Ui.Numero("SELECT count(*) FROM cuentas WHERE cuentanumero = '1.1.01.77'"));
                 Assert.DoesNotContain(nombre + " y Fondo Fijo", Ui.En(principal, () => Enumerable.Range(0, vista.RowCount).Select(i => Convert.ToString(vista.GetRowCellValue(i, "CuentaNombre"))).ToList()));
             }
             finally
             {
-                Sesion.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
@@ -181,8 +166,8 @@ namespace Complementos.Tests
         public void UnAsientoManualSeGrabaNumeradoSeModificaYSeElimina()
         {
             DatosValores.Cuentas();
-            decimal antes = DatosValores.Numero("SELECT coalesce(max(n_asientoglobal), 0) FROM asientos");
-            frmMain principal = Sesion.Arrancar();
+            decimal antes = Ui.Numero("SELECT coalesce(max(n_asientoglobal), 0) FROM asientos");
+            frmMain principal = Programa.Abrir();
             try
             {
                 frmListadoAsientos asientos = AbrirAsientos(principal);
@@ -191,12 +176,12 @@ namespace Complementos.Tests
                 Linea(asientos, "Banco", 1500m, "btnHaber");
                 Clic(asientos, "btnGuardar");
 
-                decimal global = DatosValores.Numero("SELECT n_asientoglobal FROM comprobantes_header WHERE idmodulo = 47 AND observaciones = 'Aporte de capital'");
+                decimal global = Ui.Numero("SELECT n_asientoglobal FROM comprobantes_header WHERE idmodulo = 47 AND observaciones = 'Aporte de capital'");
                 Assert.True(global > antes);
-                Assert.Equal(0m, DatosValores.Numero("SELECT sum(principal_orig) FROM asientos WHERE n_asientoglobal = @p0", global));
-                Assert.Equal(1500m, DatosValores.Numero("SELECT principal_orig FROM asientos WHERE n_asientoglobal = @p0 AND id_cuenta = @p1 AND tipo_op = '1 Libre'", global, DatosValores.Cuenta("Caja")));
+                Assert.Equal(0m, Ui.Numero("SELECT sum(principal_orig) FROM asientos WHERE n_asientoglobal = @p0", global));
+                Assert.Equal(1500m, Ui.Numero("SELECT principal_orig FROM asientos WHERE n_asientoglobal = @p0 AND id_cuenta = @p1 AND tipo_op = '1 Libre'", global, DatosValores.Cuenta("Caja")));
                 GridView lista = Ui.Campo<GridView>(asientos, "gvAsientos");
-                Ui.En(asientos, () => lista.FocusedRowHandle = Fila(principal, lista, "N_AsientoGlobal", global));
+                Ui.En(asientos, () => lista.FocusedRowHandle = Ui.Fila(lista, "N_AsientoGlobal", global));
 
                 // Modified: the bank's credit line goes, the credit goes to two accounts.
                 Clic(asientos, "btnModificar");
@@ -205,13 +190,12 @@ namespace Complementos.Tests
                 Linea(asientos, "Banco", 1000m, "btnHaber");
                 Linea(asientos, "Documento", 500m, "btnHaber");
                 Clic(asientos, "btnGuardar");
-                Assert.Equal(3, Contar("SELECT count(*) FROM asientos WHERE n_asientoglobal = @p0", global));
-                Assert.Equal(-500m, DatosValores.Numero("SELECT principal_orig FROM asientos WHERE n_asientoglobal = @p0 AND id_cuenta = @p1", global, DatosValores.Cuenta("Documento")));
+                Assert.Equal(3m, Ui.Numero("SELECT count(*) FROM asientos WHERE n_asientoglobal = @p0", global));
+                Assert.Equal(-500m, Ui.Numero("SELECT principal_orig FROM asientos WHERE n_asientoglobal = @p0 AND id_cuenta = @p1", global, DatosValores.Cuenta("Documento")));
 
-                Ui.En(asientos, () => lista.FocusedRowHandle = Fila(principal, lista, "N_AsientoGlobal", global));
-                DatosValores.ConSi(asientos, () => Ui.Campo<SimpleButton>(asientos, "btnEliminar").PerformClick(),
-                    () => Contar("SELECT count(*) FROM comprobantes_header WHERE n_asientoglobal = @p0", global) == 0);
-                Assert.Equal(0, Contar("SELECT count(*) FROM asientos WHERE n_asientoglobal = @p0", global));
+                Ui.En(asientos, () => lista.FocusedRowHandle = Ui.Fila(lista, "N_AsientoGlobal", global));
+                Clic(asientos, "btnEliminar");
+                Assert.Equal(0m, Ui.Numero("SELECT count(*) FROM asientos WHERE n_asientoglobal = @p0", global));
                 Assert.Equal(0, Ui.En(asientos, () => lista.RowCount - Enumerable.Range(0, lista.RowCount).Count(i => Convert.ToDecimal(lista.GetRowCellValue(i, "N_AsientoGlobal")) != global)));
 
                 // Cerrar gives back the main window's panel that the ribbon button hid.
@@ -220,7 +204,7 @@ namespace Complementos.Tests
             }
             finally
             {
-                Sesion.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
@@ -228,9 +212,9 @@ namespace Complementos.Tests
         public void UnAsientoQueNoBalanceaOEnUnMesCerradoNoSeGraba()
         {
             DatosValores.Cuentas();
-            decimal numeros = DatosValores.Numero("SELECT coalesce(sum(numero), 0) FROM numeros_asientos");
-            Sesion.Sql("INSERT INTO cierresmensualesdefinidos (anio, mes, asientosm) VALUES (2011, 3, 1)");
-            frmMain principal = Sesion.Arrancar();
+            decimal numeros = Ui.Numero("SELECT coalesce(sum(numero), 0) FROM numeros_asientos");
+            Ui.Sql("INSERT INTO cierresmensualesdefinidos (anio, mes, asientosm) VALUES (2011, 3, 1)");
+            frmMain principal = Programa.Abrir();
             try
             {
                 frmListadoAsientos asientos = AbrirAsientos(principal);
@@ -239,22 +223,22 @@ namespace Complementos.Tests
                 Assert.Equal("Debe 100,00   Haber 90,00   Diferencia 10,00", Ui.En(asientos, () => Ui.Campo<LabelControl>(asientos, "lblTotales").Text));
                 Ui.Mensajes.Clear();
                 Clic(asientos, "btnGuardar");
-                Esperar(() => Ui.Mensajes.Count > 0);
+                Ui.Esperar(() => Ui.Mensajes.Count > 0);
                 Assert.Contains(Ui.Mensajes, m => m.Contains("El asiento no balancea: Debe 100.00 - Haber 90.00"));
 
                 Linea(asientos, "Banco", 10m, "btnHaber");
                 Ui.En(asientos, () => Ui.Campo<DateEdit>(asientos, "dateEditFecha").EditValue = new DateTime(2011, 3, 15));
                 Ui.Mensajes.Clear();
                 Clic(asientos, "btnGuardar");
-                Esperar(() => Ui.Mensajes.Count > 0);
+                Ui.Esperar(() => Ui.Mensajes.Count > 0);
                 Assert.Contains(Ui.Mensajes, m => m.Contains("El periodo 03/2011 está cerrado (Asientos Manuales)"));
-                Assert.Equal(numeros, DatosValores.Numero("SELECT coalesce(sum(numero), 0) FROM numeros_asientos"));
-                Assert.Equal(0, Contar("SELECT count(*) FROM asientos_libres"));
+                Assert.Equal(numeros, Ui.Numero("SELECT coalesce(sum(numero), 0) FROM numeros_asientos"));
+                Assert.Equal(0m, Ui.Numero("SELECT count(*) FROM asientos_libres"));
             }
             finally
             {
-                Sesion.Cerrar(principal);
-                Sesion.Sql("DELETE FROM cierresmensualesdefinidos WHERE anio = 2011");
+                Programa.Cerrar(principal);
+                Ui.Sql("DELETE FROM cierresmensualesdefinidos WHERE anio = 2011");
             }
         }
 
@@ -262,35 +246,35 @@ namespace Complementos.Tests
         public void LaCuentaDeUnaLineaDePlantillaSeEligeEnLaGrilla()
         {
             DatosValores.Cuentas();
-            Sesion.Sql("INSERT INTO plantilla_asientos (id_empresa, modulo, concepto) VALUES (1, 'Ventas', 'Deudores por Ventas'), (1, 'Ventas', 'IVA Debito Fiscal'), (2, 'Ventas', 'Deudores por Ventas')");
-            frmMain principal = Sesion.Arrancar();
+            Ui.Sql("INSERT INTO plantilla_asientos (id_empresa, modulo, concepto) VALUES (1, 'Ventas', 'Deudores por Ventas'), (1, 'Ventas', 'IVA Debito Fiscal'), (2, 'Ventas', 'Deudores por Ventas')");
+            frmMain principal = Programa.Abrir();
             try
             {
-                principal.BeginInvoke((MethodInvoker)(() => Ui.Campo<DevExpress.XtraNavBar.NavBarItem>(principal, "navBarItem1").Links[0].PerformClick()));
-                var plantillas = DatosValores.Esperar<Alpha.Contable.Complementos.Formularios.frmPlantillasAsientos>();
+                Ui.Despachar(() => Sesion.Navegar(principal, "navBarItem1"));
+                var plantillas = Ui.Esperar<Alpha.Contable.Complementos.Formularios.frmPlantillasAsientos>();
                 GridView vista = Ui.Campo<GridView>(plantillas, "gvPlantillas");
                 Assert.Equal(2, Ui.En(plantillas, () => vista.RowCount));
                 Ui.En(plantillas, () =>
                 {
-                    vista.SetRowCellValue(Fila(principal, vista, "Concepto", "Deudores por Ventas"), vista.Columns["IdCuenta"], DatosValores.Cuenta("Deudores por Ventas"));
+                    vista.SetRowCellValue(Ui.Fila(vista, "Concepto", "Deudores por Ventas"), vista.Columns["IdCuenta"], DatosValores.Cuenta("Deudores por Ventas"));
                     Ui.Campo<SimpleButton>(plantillas, "btnGuardar").PerformClick();
                 });
 
-                Assert.Equal(DatosValores.Cuenta("Deudores por Ventas"), DatosValores.Numero("SELECT idcuenta FROM plantilla_asientos WHERE id_empresa = 1 AND concepto = 'Deudores por Ventas' AND modificadopor = 1"));
-                Assert.Equal(0, Contar("SELECT count(*) FROM plantilla_asientos WHERE idcuenta <> 0 AND (id_empresa = 2 OR concepto = 'IVA Debito Fiscal')"));
-                Assert.Equal("Deudores por Ventas", Ui.En(plantillas, () => vista.GetRowCellDisplayText(Fila(principal, vista, "Concepto", "Deudores por Ventas"), vista.Columns["IdCuenta"])));
+                Assert.Equal(DatosValores.Cuenta("Deudores por Ventas"), Ui.Numero("SELECT idcuenta FROM plantilla_asientos WHERE id_empresa = 1 AND concepto = 'Deudores por Ventas' AND modificadopor = 1"));
+                Assert.Equal(0m, Ui.Numero("SELECT count(*) FROM plantilla_asientos WHERE idcuenta <> 0 AND (id_empresa = 2 OR concepto = 'IVA Debito Fiscal')"));
+                Assert.Equal("Deudores por Ventas", Ui.En(plantillas, () => vista.GetRowCellDisplayText(Ui.Fila(vista, "Concepto", "Deudores por Ventas"), vista.Columns["IdCuenta"])));
             }
             finally
             {
-                Sesion.Cerrar(principal);
-                Sesion.Sql("DELETE FROM plantilla_asientos");
+                Programa.Cerrar(principal);
+                Ui.Sql("DELETE FROM plantilla_asientos");
             }
         }
 
         [Fact]
         public void ReportesMuestraElArbolDeReportesYMenuVuelveALaNavegacion()
         {
-            frmMain principal = Sesion.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
                 var arbol = Ui.Campo<DevExpress.XtraTreeList.TreeList>(principal, "treeList1");
@@ -305,7 +289,7 @@ namespace Complementos.Tests
             }
             finally
             {
-                Sesion.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
@@ -314,20 +298,20 @@ namespace Complementos.Tests
         {
             GridView vista = Ui.Campo<GridView>(principal, "gridView1");
             Sesion.Navegar(principal, "nvCarpetasComprobantes");
-            Ui.En(principal, () => vista.FocusedRowHandle = Fila(principal, vista, "FacturaNumero", factura));
+            Ui.En(principal, () => vista.FocusedRowHandle = Ui.Fila(vista, "FacturaNumero", factura));
             principal.BeginInvoke((MethodInvoker)(() => DatosValores.DobleClick(Ui.Campo<Control>(principal, "gridControl1"))));
-            return DatosValores.Esperar<frmSubGrid>();
+            return Ui.Esperar<frmSubGrid>();
         }
 
         [Fact]
         public void LosCentrosDeCostosSeAsignanDesdeLosArticulosEnCarpetas()
         {
-            Sesion.Sql("INSERT INTO centrodecostos (nombre, ingresoporcentual) VALUES ('Operaciones', 1), ('Administracion', 1)");
-            decimal proveedor = DatosValores.Agente(Unico("Proveedor Carpeta"), 5);
+            Ui.Sql("INSERT INTO centrodecostos (nombre, ingresoporcentual) VALUES ('Operaciones', 1), ('Administracion', 1)");
+            decimal proveedor = DatosValores.Agente(Ui.Unico("Proveedor Carpeta"), 5);
             decimal compra = DatosValores.Comprobante(38, proveedor, "A 0001-00000055", 800, 168, DateTime.Today, "C-39");
-            Sesion.Sql("INSERT INTO compras_detail (id_compras_header, observaciones, cantidad, subtotal, carpeta) VALUES (@p0, 'Flete', 1, 800, 'C-39')", compra);
-            int operaciones = Contar("SELECT generadorid FROM centrodecostos WHERE nombre = 'Operaciones'");
-            frmMain principal = Sesion.Arrancar();
+            Ui.Sql("INSERT INTO compras_detail (id_compras_header, observaciones, cantidad, subtotal, carpeta) VALUES (@p0, 'Flete', 1, 800, 'C-39')", compra);
+            int operaciones = (int)Ui.Numero("SELECT generadorid FROM centrodecostos WHERE nombre = 'Operaciones'");
+            frmMain principal = Programa.Abrir();
             try
             {
                 frmSubGrid centros = AbrirCentros(principal, "A 0001-00000055");
@@ -340,7 +324,7 @@ namespace Complementos.Tests
                     Ui.Campo<Button>(centros, "cmdAceptar").PerformClick();
                 });
                 Assert.Contains("Detalle de Factura Nro:A 0001-00000055", Ui.Mensajes);
-                Assert.Equal(1, Contar("SELECT count(*) FROM relacioncuentascentrodecostos WHERE cuentaid = 'A 0001-00000055' AND idcentrodecosto = @p0 AND porcentaje = 60 AND creadopor = 1", operaciones));
+                Assert.Equal(1m, Ui.Numero("SELECT count(*) FROM relacioncuentascentrodecostos WHERE cuentaid = 'A 0001-00000055' AND idcentrodecosto = @p0 AND porcentaje = 60 AND creadopor = 1", operaciones));
 
                 centros = AbrirCentros(principal, "A 0001-00000055");
                 vista = Ui.Campo<GridView>(centros, "gridView1");
@@ -350,12 +334,12 @@ namespace Complementos.Tests
                     vista.SetRowCellValue(0, vista.Columns["Porcentaje"], 40m);
                     Ui.Campo<Button>(centros, "cmdAceptar").PerformClick();
                 });
-                Assert.Equal(40m, DatosValores.Numero("SELECT porcentaje FROM relacioncuentascentrodecostos WHERE cuentaid = 'A 0001-00000055'"));
+                Assert.Equal(40m, Ui.Numero("SELECT porcentaje FROM relacioncuentascentrodecostos WHERE cuentaid = 'A 0001-00000055'"));
             }
             finally
             {
-                Sesion.Cerrar(principal);
-                Sesion.Sql("DELETE FROM relacioncuentascentrodecostos; DELETE FROM centrodecostos");
+                Programa.Cerrar(principal);
+                Ui.Sql("DELETE FROM relacioncuentascentrodecostos; DELETE FROM centrodecostos");
             }
         }
 
@@ -364,32 +348,32 @@ namespace Complementos.Tests
         {
             DatosValores.Cuentas();
             decimal caja = DatosValores.Cuenta("Caja");
-            string numero = Convert.ToString(Sesion.Sql("SELECT cuentanumero FROM cuentas WHERE generadorid = @p0", caja));
-            int cuentas = Contar("SELECT count(*) FROM cuentas");
-            frmMain principal = Sesion.Arrancar();
+            string numero = Convert.ToString(Ui.Sql("SELECT cuentanumero FROM cuentas WHERE generadorid = @p0", caja));
+            decimal cuentas = Ui.Numero("SELECT count(*) FROM cuentas");
+            frmMain principal = Programa.Abrir();
             try
             {
                 GridView vista = Ui.Campo<GridView>(principal, "gridView1");
                 Sesion.Navegar(principal, "nvCuentas");
                 Sesion.Clic(principal, "bbiAgregar", "rpgCuentasAdministracion");
                 Popup(principal, "sbCuentasContablesGrabar", ("CuentaNumero", "9.9.99"));
-                Popup(principal, "sbCuentasContablesGrabar", ("CuentaNombre", Unico("Otra Caja")), ("CuentaNumero", numero));
-                Esperar(() => Ui.Mensajes.Count >= 2);
+                Popup(principal, "sbCuentasContablesGrabar", ("CuentaNombre", Ui.Unico("Otra Caja")), ("CuentaNumero", numero));
+                Ui.Esperar(() => Ui.Mensajes.Count >= 2);
                 Assert.Contains("Debe ingresar el nombre de la cuenta a guardar", Ui.Mensajes);
                 Assert.Contains("El número de cuenta ingresado ya existe", Ui.Mensajes);
-                Assert.Equal(cuentas, Contar("SELECT count(*) FROM cuentas"));
+                Assert.Equal(cuentas, Ui.Numero("SELECT count(*) FROM cuentas"));
 
                 // Caja is the cash box's ledger account: it can't be deleted.
-                Ui.En(principal, () => vista.FocusedRowHandle = Fila(principal, vista, "Generadorid", caja));
+                Ui.En(principal, () => vista.FocusedRowHandle = Ui.Fila(vista, "Generadorid", caja));
                 Sesion.Clic(principal, "bbiEliminar", "rpgCuentasAdministracion");
                 Popup(principal, "sbCuentaContableEliminar");
-                Esperar(() => Ui.Mensajes.Any(m => m.StartsWith("Registro utilizado")));
+                Ui.Esperar(() => Ui.Mensajes.Any(m => m.StartsWith("Registro utilizado")));
                 Assert.Contains(Ui.Mensajes, m => m.StartsWith("Registro utilizado, no puede borrarse") && m.Contains("-Cuenta asociada: Caja"));
-                Assert.Equal(1, Contar("SELECT count(*) FROM cuentas WHERE generadorid = @p0", caja));
+                Assert.Equal(1m, Ui.Numero("SELECT count(*) FROM cuentas WHERE generadorid = @p0", caja));
             }
             finally
             {
-                Sesion.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
     }

@@ -7,7 +7,6 @@ using System.Xml.Serialization;
 using Alpha.Contable.Complementos;
 using Alpha.Contable.Complementos.Entities;
 using DevExpress.XtraEditors;
-using DevExpress.XtraNavBar;
 using WSFEEXV1;
 using Xunit;
 
@@ -53,7 +52,7 @@ namespace Complementos.Tests
         /// <summary>Opens the popup from the navigation bar, fills its three fields and presses Consultar.</summary>
         private static string Consultar(frmMain principal, int puntoVenta, int numero, int tipo)
         {
-            Ui.En(principal, () => Ui.Campo<NavBarItem>(principal, "nvConsultaFacturaEX").Links[0].PerformClick());
+            Sesion.Navegar(principal, "nvConsultaFacturaEX");
             var consulta = Ui.Campo<Carpetas_Manuales>(principal, "consultaFEX");
             consulta.IdEmpresa = puntoVenta;
             consulta.generadorid = numero;
@@ -70,7 +69,7 @@ namespace Complementos.Tests
                     new ItemDetalle { Pro_codigo = "SRV-01", Pro_ds = "Gestion de exportacion", Pro_qty = 1, Pro_umed = 7, Pro_precio_uni = 1500.5m, Pro_total_item = 1500.5m },
                     new ItemDetalle { Pro_codigo = "SRV-02", Pro_ds = "Flete interno", Pro_qty = 2, Pro_umed = 7, Pro_precio_uni = 200, Pro_total_item = 400 }),
                 Comprobante(19, 1, 9, "71234567899999"));
-            frmMain principal = Inicio.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
                 string copiado = Consultar(principal, 1, 7, 19);
@@ -86,7 +85,7 @@ namespace Complementos.Tests
             }
             finally
             {
-                Inicio.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
@@ -94,7 +93,7 @@ namespace Complementos.Tests
         public void UnNumeroQueElServicioNoTieneDaComprobanteNoEncontradoYNadaMas()
         {
             Autorizados(Comprobante(19, 1, 7, "71234567890123"));
-            frmMain principal = Inicio.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
                 Ui.En(principal, () => Clipboard.SetText("antes"));
@@ -106,7 +105,7 @@ namespace Complementos.Tests
             }
             finally
             {
-                Inicio.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
@@ -118,7 +117,7 @@ namespace Complementos.Tests
                 Comprobante(20, 2, 4, "22222222222222"),
                 Comprobante(20, 2, 5, "33333333333333"),
                 Comprobante(20, 3, 12, "44444444444444"));
-            frmMain principal = Inicio.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
                 Consultar(principal, 2, 4, 20);
@@ -128,7 +127,7 @@ namespace Complementos.Tests
             }
             finally
             {
-                Inicio.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
     }

@@ -36,9 +36,9 @@ namespace Complementos.Tests
             try
             {
                 principal.BeginInvoke((MethodInvoker)(() => Sesion.Navegar(principal, "nvFondosARendir")));
-                listado = DatosValores.Esperar<frmListadoFondoARendir>();
+                listado = Ui.Esperar<frmListadoFondoARendir>();
                 listado.BeginInvoke((MethodInvoker)(() => Ui.Campo<SimpleButton>(listado, "btnNuevo").PerformClick()));
-                fondo = DatosValores.Esperar<frmFondoARendir>();
+                fondo = Ui.Esperar<frmFondoARendir>();
                 Ui.En(fondo, () =>
                 {
                     Ui.Campo<LookUpEdit>(fondo, "lookUpEditCliente").EditValue = Convert.ToInt32(cliente);
@@ -53,7 +53,7 @@ namespace Complementos.Tests
                 object[] fila = Ui.En(listado, () =>
                 {
                     GridView vista = Ui.Campo<GridView>(listado, "gvFondos");
-                    int i = Enumerable.Range(0, vista.RowCount).Single(r => ((string)vista.GetRowCellValue(r, "Cliente")).StartsWith("Cliente Fondo") && (string)vista.GetRowCellValue(r, "Carpeta") == carpeta);
+                    int i = Ui.Fila(vista, r => ((string)vista.GetRowCellValue(r, "Cliente")).StartsWith("Cliente Fondo") && (string)vista.GetRowCellValue(r, "Carpeta") == carpeta);
                     return new[] { vista.GetRowCellValue(i, "Generadorid"), vista.GetRowCellValue(i, "Importe") };
                 });
                 decimal id = Convert.ToDecimal(fila[0]);
@@ -64,15 +64,15 @@ namespace Complementos.Tests
                 Assert.Contains("Se guardó el fondo a rendir exitosamente", Ui.Mensajes);
                 Assert.Equal(1000m, fila[1]);
                 Assert.Equal(new[] { 0m, 2m }, DatosValores.Asiento(id));
-                Assert.Equal(1000m, DatosValores.Numero("SELECT principal_orig FROM asientos WHERE id_comp_header = @p0 AND id_cuenta = @p1", id, fondos));
+                Assert.Equal(1000m, Ui.Numero("SELECT principal_orig FROM asientos WHERE id_comp_header = @p0 AND id_cuenta = @p1", id, fondos));
                 Assert.True(rendida);
-                Assert.Equal(300m, DatosValores.Numero("SELECT sum(principal_orig) FROM asientos WHERE id_agente_asiento = @p0 AND id_cuenta = @p1", cliente, fondos));
+                Assert.Equal(300m, Ui.Numero("SELECT sum(principal_orig) FROM asientos WHERE id_agente_asiento = @p0 AND id_cuenta = @p1", cliente, fondos));
                 Assert.Equal(700m, DatosRendiciones.Listada(cliente).Total_Salidas);
                 Assert.Equal(700m, CarpetasDA.select(1, (int)cliente, carpeta).Single().t_Rendiciones);
             }
             finally
             {
-                DatosValores.Cerrar(principal, fondo, listado);
+                Programa.Cerrar(principal, fondo, listado);
             }
         }
 
@@ -90,7 +90,7 @@ namespace Complementos.Tests
             try
             {
                 principal.BeginInvoke((MethodInvoker)(() => { fondo = new frmFondoARendir(FondosARendirDA.BuscarHeader(libre.generadorid)); fondo.ShowDialog(); }));
-                abiertos.Add(fondo = DatosValores.Esperar<frmFondoARendir>());
+                abiertos.Add(fondo = Ui.Esperar<frmFondoARendir>());
                 Ui.En(fondo, () =>
                 {
                     Ui.Campo<GridView>(fondo, "gridViewValores").FocusedRowHandle = 0;
@@ -99,26 +99,26 @@ namespace Complementos.Tests
                     Ui.Campo<SimpleButton>(fondo, "btnIngresarValor").PerformClick();
                     Ui.Campo<SimpleButton>(fondo, "btnGuardar").PerformClick();
                 });
-                decimal modificado = DatosValores.Numero("SELECT total FROM comprobantes_header WHERE generadorid = @p0", libre.generadorid);
+                decimal modificado = Ui.Numero("SELECT total FROM comprobantes_header WHERE generadorid = @p0", libre.generadorid);
                 decimal[] asiento = DatosValores.Asiento(libre.generadorid);
                 foreach (var baja in new[] { Tuple.Create(usado, "El cliente ya rindió gastos con este fondo"), Tuple.Create(libre, "Se eliminó el fondo a rendir exitosamente") })
                 {
                     principal.BeginInvoke((MethodInvoker)(() => { fondo = new frmFondoARendir(FondosARendirDA.BuscarHeader(baja.Item1.generadorid)); fondo.ShowDialog(); }));
-                    abiertos.Add(fondo = DatosValores.Esperar<frmFondoARendir>());
-                    DatosValores.ConSi(fondo, () => Ui.Campo<SimpleButton>(fondo, "btnEliminar").PerformClick(), () => Ui.Mensajes.Contains(baja.Item2));
+                    abiertos.Add(fondo = Ui.Esperar<frmFondoARendir>());
+                    Ui.En(fondo, () => Ui.Campo<SimpleButton>(fondo, "btnEliminar").PerformClick());
                     if (!fondo.IsDisposed && fondo.Visible) Ui.En(fondo, () => fondo.Close());
                 }
 
                 Assert.Equal(new object[] { 800m, 0m, 2m }, new object[] { modificado, asiento[0], asiento[1] });
                 Assert.Contains("El cliente ya rindió gastos con este fondo", Ui.Mensajes);
                 Assert.Contains("Se eliminó el fondo a rendir exitosamente", Ui.Mensajes);
-                Assert.Equal(1m, DatosValores.Numero("SELECT count(*) FROM comprobantes_header WHERE generadorid = @p0", usado.generadorid));
-                Assert.Equal(0m, DatosValores.Numero("SELECT count(*) FROM comprobantes_header WHERE generadorid = @p0", libre.generadorid));
+                Assert.Equal(1m, Ui.Numero("SELECT count(*) FROM comprobantes_header WHERE generadorid = @p0", usado.generadorid));
+                Assert.Equal(0m, Ui.Numero("SELECT count(*) FROM comprobantes_header WHERE generadorid = @p0", libre.generadorid));
                 Assert.Equal(new[] { 0m, 0m }, DatosValores.Asiento(libre.generadorid));
             }
             finally
             {
-                DatosValores.Cerrar(principal, abiertos.ToArray());
+                Programa.Cerrar(principal, abiertos.ToArray());
             }
         }
 
@@ -127,7 +127,7 @@ namespace Complementos.Tests
         {
             string carpeta;
             decimal cliente = DatosRendiciones.Cliente("Cliente Fondo Cerrado", out carpeta);
-            DatosValores.Valor("INSERT INTO cierresmensualesdefinidos (anio, mes, fondos) VALUES (2009, 8, 1) ON CONFLICT (anio, mes) DO UPDATE SET fondos = 1");
+            Ui.Sql("INSERT INTO cierresmensualesdefinidos (anio, mes, fondos) VALUES (2009, 8, 1) ON CONFLICT (anio, mes) DO UPDATE SET fondos = 1");
 
             FondoARendirHeader header = Fondo(cliente, carpeta, 100, new DateTime(2009, 8, 3));
 
@@ -138,8 +138,8 @@ namespace Complementos.Tests
         [Fact]
         public void LasSolicitudesDeFondosMuestranQuienLasPidioYSuEstado()
         {
-            string concepto = "Solicitud " + Guid.NewGuid().ToString("N").Substring(0, 6);
-            DatosValores.Valor(@"INSERT INTO solicitudfondosheader (idempresa, fecha, cliente, idoperador, carpeta, concepto, importe, estado, idoperadorautorizo)
+            string concepto = Ui.Unico("Solicitud");
+            Ui.Sql(@"INSERT INTO solicitudfondosheader (idempresa, fecha, cliente, idoperador, carpeta, concepto, importe, estado, idoperadorautorizo)
                 VALUES (1, now(), 'Cliente Solicitud', 1, 'S-1', @p0, 2500, 2, 1)", concepto);
             frmMain principal = Programa.Abrir();
             try
@@ -148,7 +148,7 @@ namespace Complementos.Tests
                 GridView vista = Ui.Campo<GridView>(principal, "gridView1");
                 string[] fila = Ui.En(principal, () =>
                 {
-                    int i = Enumerable.Range(0, vista.RowCount).Single(r => (string)vista.GetRowCellValue(r, "Concepto") == concepto);
+                    int i = Ui.Fila(vista, "Concepto", concepto);
                     return new[] { "IdOperador", "IdOperadorAutorizo", "Estado", "Importe" }.Select(c => vista.GetRowCellDisplayText(i, vista.Columns[c])).ToArray();
                 });
 
@@ -164,7 +164,7 @@ namespace Complementos.Tests
         [Fact]
         public void LosPresupuestosDeSeguimientoSeListanYElDobleClicAbreElProgramaDeSeguimiento()
         {
-            string cliente = "Cliente Seguimiento " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string cliente = Ui.Unico("Cliente Seguimiento");
             int id;
             using (var cn = new SqlConnection(BaseDeDatos.Cadena.Replace("Initial Catalog=" + BaseDeDatos.Cadena.Split(';')[1].Split('=')[1], "Initial Catalog=AlphaSeguimiento")))
             using (var cmd = new SqlCommand(@"INSERT INTO seguimientopresupuesto (carpeta, cliente, mercaderia, estado, codigoestablecimiento, fechacreacion)
@@ -189,9 +189,9 @@ namespace Complementos.Tests
                     vista.FocusedRowHandle = filas.Single();
                     DatosValores.DobleClick(Ui.Campo<GridControl>(principal, "gridControl1"));
                 });
-                proceso = Sesion.Esperar(() => Directory.GetDirectories("/proc").Select(d => Path.GetFileName(d)).Where(d => d.All(char.IsDigit))
+                proceso = Ui.Esperar(() => Directory.GetDirectories("/proc").Select(d => Path.GetFileName(d)).Where(d => d.All(char.IsDigit))
                     .Where(d => { try { return File.ReadAllText("/proc/" + d + "/cmdline").Replace('\0', ' ').Contains("Seguimiento.exe " + id); } catch (IOException) { return false; } catch (UnauthorizedAccessException) { return false; } })
-                    .Select(d => (int?)int.Parse(d)).FirstOrDefault() as object) as int?;
+                    .Select(d => (int?)int.Parse(d)).FirstOrDefault());
 
                 Assert.True(grupo);
                 Assert.Single(filas);

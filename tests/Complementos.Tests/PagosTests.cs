@@ -23,8 +23,8 @@ namespace Complementos.Tests
             DatosValores.Cuentas();
             // The company withholds half of the VAT of registered suppliers (condition 1), and
             // 2 % of income tax above 67.170 a month from those registered in it (regime 1).
-            DatosValores.Valor("INSERT INTO retenciones_iva SELECT 1, 50, 0 WHERE NOT EXISTS (SELECT 1 FROM retenciones_iva WHERE id_condiva = 1)");
-            DatosValores.Valor(@"INSERT INTO regimen_ig (generadorid, codigo, descripcion, alicuotainsc, alicuotanoins, importenosujetoret)
+            Ui.Sql("INSERT INTO retenciones_iva SELECT 1, 50, 0 WHERE NOT EXISTS (SELECT 1 FROM retenciones_iva WHERE id_condiva = 1)");
+            Ui.Sql(@"INSERT INTO regimen_ig (generadorid, codigo, descripcion, alicuotainsc, alicuotanoins, importenosujetoret)
                 SELECT 1, '94', 'Locaciones de servicios', 2, 28, 67170 WHERE NOT EXISTS (SELECT 1 FROM regimen_ig WHERE generadorid = 1)");
             Ui.Mensajes.Clear();
         }
@@ -33,9 +33,9 @@ namespace Complementos.Tests
         private static decimal Proveedor(string nombre)
         {
             string cuit = "30-" + new Random().Next(10000000, 99999999) + "-1";
-            decimal id = DatosValores.Agente(nombre + " " + Guid.NewGuid().ToString("N").Substring(0, 6), 5, cuit);
-            DatosValores.Valor("UPDATE agentes SET id_regimen_ig = 1, insrg830 = 1 WHERE generadorid = @p0", id);
-            DatosValores.Valor("INSERT INTO ibrutos_grupos_retenciones (id_empresa, cuit, alicuota) VALUES (1, @p0, 1.5)", cuit.Replace("-", ""));
+            decimal id = DatosValores.Agente(Ui.Unico(nombre), 5, cuit);
+            Ui.Sql("UPDATE agentes SET id_regimen_ig = 1, insrg830 = 1 WHERE generadorid = @p0", id);
+            Ui.Sql("INSERT INTO ibrutos_grupos_retenciones (id_empresa, cuit, alicuota) VALUES (1, @p0, 1.5)", cuit.Replace("-", ""));
             return id;
         }
 
@@ -52,13 +52,13 @@ namespace Complementos.Tests
         {
             decimal proveedor = Proveedor("Proveedor Orden");
             decimal compra = DatosValores.Comprobante(38, proveedor, "A 0001-00000077", 200000, 42000, DateTime.Today.AddDays(-5));
-            frmMain principal = DatosValores.Arrancar();
+            frmMain principal = Programa.Abrir();
             frmPagos pagos = null;
             try
             {
                 // As the suppliers list opens it for the chosen supplier.
                 principal.BeginInvoke((MethodInvoker)(() => { pagos = new frmPagos((int)proveedor, 0); pagos.ShowDialog(); }));
-                DatosValores.Esperar<frmPagos>();
+                Ui.Esperar<frmPagos>();
                 object[] totales = Ui.En(pagos, () =>
                 {
                     var impagos = Ui.Campo<GridControl>(pagos, "grillaImpagos");
@@ -74,22 +74,22 @@ namespace Complementos.Tests
                 });
                 Ui.En(pagos, () => Ui.Campo<SimpleButton>(pagos, "btnGuardar").PerformClick());
 
-                decimal id = DatosValores.Numero("SELECT generadorid FROM comprobantes_header WHERE idmodulo = 39 AND id_agente_asiento = @p0", proveedor);
+                decimal id = Ui.Numero("SELECT generadorid FROM comprobantes_header WHERE idmodulo = 39 AND id_agente_asiento = @p0", proveedor);
                 Assert.Contains("El Control es distinto de cero.", Ui.Mensajes);
                 Assert.Contains("Se creó la orden de pago exitosamente", Ui.Mensajes);
                 Assert.Equal(new object[] { 26656.60m, 0m }, totales.Take(2).Select(Convert.ToDecimal).Cast<object>());
                 Assert.StartsWith("Proveedor Orden", (string)totales[3]);
-                Assert.Equal(decimal.Parse((string)totales[2]), DatosValores.Numero("SELECT n_comprobante FROM comprobantes_header WHERE generadorid = @p0", id));
+                Assert.Equal(decimal.Parse((string)totales[2]), Ui.Numero("SELECT n_comprobante FROM comprobantes_header WHERE generadorid = @p0", id));
                 Assert.Equal(new[] { 21000m, 3000m, 2656.60m }, new[] { "iva", "iibb", "ig" }
-                    .Select(r => DatosValores.Numero("SELECT " + r + "_retenc_orig FROM comprobantes_header WHERE generadorid = @p0", id)));
-                Assert.Equal(242000m, DatosValores.Numero("SELECT total FROM pagos_detail WHERE id_pagos_header = @p0 AND id_comprobante_header = @p1", id, compra));
+                    .Select(r => Ui.Numero("SELECT " + r + "_retenc_orig FROM comprobantes_header WHERE generadorid = @p0", id)));
+                Assert.Equal(242000m, Ui.Numero("SELECT total FROM pagos_detail WHERE id_pagos_header = @p0 AND id_comprobante_header = @p1", id, compra));
                 Assert.Empty(PagosDA.ImpagosSel((int)proveedor, 0));
                 Assert.Equal(new[] { 0m, 5m }, DatosValores.Asiento(id));
-                Assert.Equal(242000m, DatosValores.Numero("SELECT principal_orig FROM asientos WHERE id_comp_header = @p0 AND id_cuenta = (SELECT generadorid FROM cuentas WHERE id_rol = 5 ORDER BY generadorid LIMIT 1)", id));
+                Assert.Equal(242000m, Ui.Numero("SELECT principal_orig FROM asientos WHERE id_comp_header = @p0 AND id_cuenta = (SELECT generadorid FROM cuentas WHERE id_rol = 5 ORDER BY generadorid LIMIT 1)", id));
             }
             finally
             {
-                DatosValores.Cerrar(principal, pagos);
+                Programa.Cerrar(principal, pagos);
             }
         }
 
@@ -98,7 +98,7 @@ namespace Complementos.Tests
         {
             decimal proveedor = Proveedor("Proveedor Anulacion");
             decimal compra = DatosValores.Comprobante(38, proveedor, "A 0001-00000078", 400, 84, DateTime.Today.AddDays(-3));
-            decimal cliente = DatosValores.Agente("Cliente Cheque " + Guid.NewGuid().ToString("N").Substring(0, 6), 2);
+            decimal cliente = DatosValores.Agente(Ui.Unico("Cliente Cheque"), 2);
             decimal factura = DatosValores.Comprobante(24, cliente, "A 0002-00000201", 400, 84, DateTime.Today.AddDays(-3));
             DatosValores.Recibo(cliente, factura, 484, DateTime.Today, ("Cheque", 436m), ("Efectivo", 48m));
             string numero = "R436";
@@ -107,8 +107,8 @@ namespace Complementos.Tests
             {
                 FormaPago = "Cheque Terceros", IdFormaPago = 2, IdBanco = 901, Numero = numero, Importe = 484 - 42 - 6, Fecha = DateTime.Today, IdMoneda = 1
             });
-            Assert.Equal(proveedor, DatosValores.Numero("SELECT id_entregado FROM valores_en_cartera WHERE numero = @p0 AND id_recibido = @p1", numero, cliente));
-            frmMain principal = DatosValores.Arrancar();
+            Assert.Equal(proveedor, Ui.Numero("SELECT id_entregado FROM valores_en_cartera WHERE numero = @p0 AND id_recibido = @p1", numero, cliente));
+            frmMain principal = Programa.Abrir();
             frmPagos pagos = null;
             try
             {
@@ -119,26 +119,25 @@ namespace Complementos.Tests
                 Sesion.Navegar(principal, "nvOrdenPagoDetalle");
                 int[] antes = filas();
                 principal.BeginInvoke((MethodInvoker)(() => { vista.FocusedRowHandle = antes[0]; DatosValores.DobleClick(Ui.Campo<GridControl>(principal, "gridControl1")); }));
-                pagos = DatosValores.Esperar<frmPagos>();
+                pagos = Ui.Esperar<frmPagos>();
                 int[] abierta = Ui.En(pagos, () => new[] { Ui.Campo<GridView>(pagos, "gridViewValores").RowCount, Ui.Campo<GridView>(pagos, "gridViewCompAImputar").RowCount,
                     Ui.Campo<SimpleButton>(pagos, "btnEliminar").Enabled ? 1 : 0 });
-                DatosValores.ConSi(pagos, () => Ui.Campo<SimpleButton>(pagos, "btnEliminar").PerformClick(),
-                    () => DatosValores.Numero("SELECT count(*) FROM comprobantes_header WHERE generadorid = @p0", orden.Generadorid) == 0);
-                Sesion.Esperar(() => Ui.Run(() => pagos.Visible ? null : pagos));
+                Ui.En(pagos, () => Ui.Campo<SimpleButton>(pagos, "btnEliminar").PerformClick());
+                Ui.Esperar(() => Ui.Run(() => !pagos.Visible));
 
                 Assert.Equal(3, antes.Length);
                 Assert.False(Ui.En(principal, () => vista.Columns["Generadorid"].Visible));
                 Assert.Equal(new[] { 1, 1, 1 }, abierta);
                 Assert.Empty(filas());
                 Assert.Contains("Se eliminó la orden de pago exitosamente", Ui.Mensajes);
-                Assert.Equal(0m, DatosValores.Numero("SELECT count(*) FROM comprobantes_header WHERE generadorid = @p0", orden.Generadorid));
+                Assert.Equal(0m, Ui.Numero("SELECT count(*) FROM comprobantes_header WHERE generadorid = @p0", orden.Generadorid));
                 Assert.Equal(new[] { 0m, 0m }, DatosValores.Asiento(orden.Generadorid));
-                Assert.Equal(0m, DatosValores.Numero("SELECT id_entregado FROM valores_en_cartera WHERE numero = @p0 AND id_recibido = @p1", numero, cliente));
+                Assert.Equal(0m, Ui.Numero("SELECT id_entregado FROM valores_en_cartera WHERE numero = @p0 AND id_recibido = @p1", numero, cliente));
                 Assert.Equal(484m, PagosDA.ImpagosSel((int)proveedor, 0).Single(d => d.Generadorid == compra).Total);
             }
             finally
             {
-                DatosValores.Cerrar(principal, pagos);
+                Programa.Cerrar(principal, pagos);
             }
         }
 
@@ -149,7 +148,7 @@ namespace Complementos.Tests
             DatosValores.Comprobante(38, proveedor, "A 0001-00000079", 100, 21, DateTime.Today);
             Pagos_Header orden = Orden(proveedor, DateTime.Today, PagosDA.ImpagosSel((int)proveedor, 0),
                 new RendicionValoresViewModel { FormaPago = "Efectivo", Importe = 121 - 10.5m - 1.5m, Fecha = DateTime.Today, IdMoneda = 1 });
-            DatosValores.Valor("UPDATE pagos_valores SET conciliado = 1 WHERE id_pagos_header = @p0", orden.Generadorid);
+            Ui.Sql("UPDATE pagos_valores SET conciliado = 1 WHERE id_pagos_header = @p0", orden.Generadorid);
 
             string control;
             bool anulable = PagosDA.ControlAnulacionPagos(out control, orden.IdAgente, orden.FechaAsiento, orden.Letra + orden.Sucursal + orden.Numero);
@@ -164,8 +163,8 @@ namespace Complementos.Tests
             decimal proveedor = Proveedor("Proveedor Retenciones");
             decimal anterior = DatosValores.Comprobante(38, proveedor, "A 0001-00000080", 60000, 12600, DateTime.Today);
             decimal actual = DatosValores.Comprobante(38, proveedor, "A 0001-00000081", 50000, 10500, DateTime.Today);
-            decimal sinPadron = DatosValores.Agente("Proveedor Monotributo " + Guid.NewGuid().ToString("N").Substring(0, 6), 5, "20-11111111-1");
-            DatosValores.Valor("UPDATE agentes SET id_condiva = 6 WHERE generadorid = @p0", sinPadron);
+            decimal sinPadron = DatosValores.Agente(Ui.Unico("Proveedor Monotributo"), 5, "20-11111111-1");
+            Ui.Sql("UPDATE agentes SET id_condiva = 6 WHERE generadorid = @p0", sinPadron);
             DatosValores.Comprobante(38, sinPadron, "C 0001-00000001", 90000, 0, DateTime.Today);
 
             decimal iva, iibb, ig;

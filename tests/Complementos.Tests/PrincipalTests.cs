@@ -2,7 +2,6 @@ using System.Data;
 using System.Linq;
 using Alpha.Contable.Complementos;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraNavBar;
 using Xunit;
 
 namespace Complementos.Tests
@@ -16,7 +15,7 @@ namespace Complementos.Tests
             try
             {
                 string empresa = Ui.En(principal, () => Ui.Campo<System.Windows.Forms.ToolStripStatusLabel>(principal, "tssEmpresaActual").Text);
-                Ui.En(principal, () => Ui.Campo<NavBarItem>(principal, "nvUsuarios").Links[0].PerformClick());
+                Sesion.Navegar(principal, "nvUsuarios");
                 GridView vista = Ui.Campo<GridView>(principal, "gridView1");
                 string[] usuarios = Ui.En(principal, () => Enumerable.Range(0, vista.RowCount)
                     .Select(i => (string)vista.GetRowCellValue(i, "UsuarioNombre")).ToArray());

@@ -50,10 +50,12 @@ namespace Complementos.Tests
         /// <summary>
         /// Opens the main window as Program.Main does after its checks (the company and the
         /// parameters read first), without Main's single-instance lock and message loop, so that
-        /// the tests that don't test the start itself don't wait for one another.
+        /// the tests that don't test the start itself don't wait for one another. The messages
+        /// shown before are forgotten.
         /// </summary>
         public static frmMain Abrir()
         {
+            lock (Ui.Mensajes) Ui.Mensajes.Clear();
             BaseDeDatos.Conectar();
             Program.NombreEmpresa = EmpresasDA.selectById(Program.IdEmpresa).Nombre;
             Program.Parametros = ParametrosDA.Sel();
@@ -68,13 +70,19 @@ namespace Complementos.Tests
 
         /// <summary>
         /// Closes the main window, which ends the program, and waits until its single-instance mutex
-        /// is gone so that the next test can start it again.
+        /// is gone so that the next test can start it again. The modal windows a test left open are
+        /// cancelled first; the dialogs given are disposed: a dialog is only hidden when it closes,
+        /// and a control left to the finalizer stops mono.
         /// </summary>
-        public static void Cerrar(frmMain principal)
+        public static void Cerrar(frmMain principal, params Form[] dialogos)
         {
+            foreach (Form modal in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                modal.BeginInvoke((MethodInvoker)(() => modal.DialogResult = DialogResult.Cancel));
+            for (int i = 0; i < 50 && Application.OpenForms.Cast<Form>().Any(f => f.Modal && f.Visible); i++) Thread.Sleep(100);
             if (!principal.IsDisposed)
                 principal.BeginInvoke((MethodInvoker)(() =>
                 {
+                    foreach (Form dialogo in dialogos.Where(d => d != null && !d.IsDisposed)) dialogo.Dispose();
                     // The windows it opened go first, the last opened first, as a user would close them.
                     foreach (Form ventana in Application.OpenForms.Cast<Form>().Reverse().Where(f => f != principal).ToList())
                         ventana.Close();

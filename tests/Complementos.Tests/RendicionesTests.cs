@@ -23,10 +23,10 @@ namespace Complementos.Tests
         public static void Cuentas()
         {
             DatosValores.Cuentas();
-            DatosValores.Valor(@"INSERT INTO cuentas (id_empresa, cuentanombre, cuentanumero, imputable)
+            Ui.Sql(@"INSERT INTO cuentas (id_empresa, cuentanombre, cuentanumero, imputable)
                 SELECT 1, n, 'T-' || n, 'S' FROM unnest(ARRAY['Fondos a Rendir', 'Gastos de Despacho']) n
                 WHERE NOT EXISTS (SELECT 1 FROM cuentas WHERE cuentanombre = n)");
-            DatosValores.Valor(@"INSERT INTO cuentasasociadas (id_empresa, tipo, id_cuenta)
+            Ui.Sql(@"INSERT INTO cuentasasociadas (id_empresa, tipo, id_cuenta)
                 SELECT 1, 'Fondos a Rendir', generadorid FROM cuentas WHERE cuentanombre = 'Fondos a Rendir'
                 AND NOT EXISTS (SELECT 1 FROM cuentasasociadas WHERE tipo = 'Fondos a Rendir')");
         }
@@ -89,7 +89,7 @@ namespace Complementos.Tests
             Assert.True(DatosRendiciones.Guardar(cliente, DateTime.Today, new[] { DatosRendiciones.Gasto(cliente, carpeta, 300) }, DatosRendiciones.Efectivo(300)));
             Assert.True(DatosRendiciones.Guardar(cliente, DateTime.Today, new[] { DatosRendiciones.Gasto(cliente, "", 50) }, DatosRendiciones.Efectivo(50)));
             Assert.True(DatosRendiciones.Guardar(otro, DateTime.Today, new[] { DatosRendiciones.Gasto(otro, otra, 70) }, DatosRendiciones.Efectivo(70)));
-            decimal numero = DatosValores.Numero("SELECT max(rendicion_numero) FROM comprobantes_header WHERE idmodulo = 80 AND id_agente = @p0", otro);
+            decimal numero = Ui.Numero("SELECT max(rendicion_numero) FROM comprobantes_header WHERE idmodulo = 80 AND id_agente = @p0", otro);
             frmMain principal = Programa.Abrir();
             try
             {
@@ -130,7 +130,7 @@ namespace Complementos.Tests
             {
                 Sesion.Navegar(principal, "nvOrdenPagoConfirmadas");
                 principal.BeginInvoke((MethodInvoker)(() => Sesion.Clic(principal, "bbiAgregar", "rbOrdenPagoSinImportesAdministracion")));
-                nueva = rendicion = DatosValores.Esperar<frmRendicion>();
+                nueva = rendicion = Ui.Esperar<frmRendicion>();
                 string numero = Ui.En(rendicion, () =>
                 {
                     Ui.Campo<LookUpEdit>(rendicion, "lookUpEditCliente").EditValue = Convert.ToInt32(cliente);
@@ -147,14 +147,14 @@ namespace Complementos.Tests
                 Assert.Contains("Debe ingresar los gastos para guardar la rendición", Ui.Mensajes);
                 Assert.Contains("Se guardó la rendición " + numero + " exitosamente", Ui.Mensajes);
                 Assert.Equal(new object[] { 1000m, 1000m, 0m, 1000m, carpeta }, new object[] { guardada.Total_Terceros, guardada.Total_Valores,
-                    guardada.Total_Salidas, DatosValores.Numero("SELECT total FROM comprobantes_header WHERE generadorid = @p0", guardada.generadorid), guardada.Carpeta });
+                    guardada.Total_Salidas, Ui.Numero("SELECT total FROM comprobantes_header WHERE generadorid = @p0", guardada.generadorid), guardada.Carpeta });
                 Assert.Equal(new[] { 0m, 3m }, DatosValores.Asiento(guardada.generadorid));
-                Assert.Equal(-600m, DatosValores.Numero("SELECT principal_orig FROM asientos WHERE id_comp_header = @p0 AND id_cuenta = @p1", guardada.generadorid, DatosValores.Cuenta("Banco")));
+                Assert.Equal(-600m, Ui.Numero("SELECT principal_orig FROM asientos WHERE id_comp_header = @p0 AND id_cuenta = @p1", guardada.generadorid, DatosValores.Cuenta("Banco")));
                 Assert.Equal(1000m, CarpetasDA.select(1, (int)cliente, carpeta).Single().t_Rendiciones);
 
                 // Reopened as the list opens it once past the access gate.
                 principal.BeginInvoke((MethodInvoker)(() => { rendicion = new frmRendicion(guardada); rendicion.ShowDialog(); }));
-                rendicion = DatosValores.Esperar<frmRendicion>();
+                rendicion = Ui.Esperar<frmRendicion>();
                 object[] vista = Ui.En(rendicion, () =>
                 {
                     var gastos = Ui.Campo<GridView>(rendicion, "gridViewGastos");
@@ -167,7 +167,7 @@ namespace Complementos.Tests
             }
             finally
             {
-                DatosValores.Cerrar(principal, nueva, rendicion);
+                Programa.Cerrar(principal, nueva, rendicion);
             }
         }
 
@@ -184,7 +184,7 @@ namespace Complementos.Tests
             try
             {
                 principal.BeginInvoke((MethodInvoker)(() => { rendicion = new frmRendicion(guardada); rendicion.ShowDialog(); }));
-                rendicion = DatosValores.Esperar<frmRendicion>();
+                rendicion = Ui.Esperar<frmRendicion>();
                 Ui.En(rendicion, () =>
                 {
                     Ui.Campo<GridView>(rendicion, "gridViewGastos").FocusedRowHandle = 0;
@@ -200,14 +200,14 @@ namespace Complementos.Tests
 
                 Assert.Contains("Se guardó la rendición " + guardada.Rendicion_Numero + " exitosamente", Ui.Mensajes);
                 Assert.Equal(new[] { 900m, 2m, 900m }, new[] {
-                    DatosValores.Numero("SELECT sum(total) FROM rendicion_terceros WHERE id_rendicion_cabecera = @p0", guardada.generadorid),
-                    DatosValores.Numero("SELECT count(*) FROM rendicion_valores WHERE id_rendicion_cabecera = @p0", guardada.generadorid),
-                    DatosValores.Numero("SELECT sum(principal_orig) FROM asientos WHERE id_comp_header = @p0 AND principal_orig > 0", guardada.generadorid) });
+                    Ui.Numero("SELECT sum(total) FROM rendicion_terceros WHERE id_rendicion_cabecera = @p0", guardada.generadorid),
+                    Ui.Numero("SELECT count(*) FROM rendicion_valores WHERE id_rendicion_cabecera = @p0", guardada.generadorid),
+                    Ui.Numero("SELECT sum(principal_orig) FROM asientos WHERE id_comp_header = @p0 AND principal_orig > 0", guardada.generadorid) });
                 Assert.Equal(new[] { 0m, 3m }, DatosValores.Asiento(guardada.generadorid));
             }
             finally
             {
-                DatosValores.Cerrar(principal, rendicion);
+                Programa.Cerrar(principal, rendicion);
             }
         }
 
@@ -224,7 +224,7 @@ namespace Complementos.Tests
             Assert.False(valoresDeMas);
             Assert.Contains("Los gastos superan a los valores en 300 y el cliente tiene 0 de fondos a rendir", Ui.Mensajes);
             Assert.Contains("Los valores (600) superan a los gastos (500)", Ui.Mensajes);
-            Assert.Equal(0m, DatosValores.Numero("SELECT count(*) FROM comprobantes_header WHERE idmodulo = 80 AND id_agente = @p0", cliente));
+            Assert.Equal(0m, Ui.Numero("SELECT count(*) FROM comprobantes_header WHERE idmodulo = 80 AND id_agente = @p0", cliente));
         }
 
         [Fact]
@@ -233,7 +233,7 @@ namespace Complementos.Tests
             string carpeta;
             decimal cliente = DatosRendiciones.Cliente("Cliente Mes Cerrado", out carpeta);
             var fecha = new DateTime(2009, 7, 15);
-            DatosValores.Valor("INSERT INTO cierresmensualesdefinidos (anio, mes, fondos) VALUES (2009, 7, 1) ON CONFLICT (anio, mes) DO UPDATE SET fondos = 1");
+            Ui.Sql("INSERT INTO cierresmensualesdefinidos (anio, mes, fondos) VALUES (2009, 7, 1) ON CONFLICT (anio, mes) DO UPDATE SET fondos = 1");
 
             bool guardada = DatosRendiciones.Guardar(cliente, fecha, new[] { DatosRendiciones.Gasto(cliente, carpeta, 100) }, DatosRendiciones.Efectivo(100));
 

@@ -29,7 +29,6 @@ namespace Complementos.Tests
         public ReportesTests()
         {
             BaseDeDatos.Conectar();
-            Ui.Respuesta = DialogResult.Yes;
             Directory.CreateDirectory(carpeta);
         }
 
@@ -37,13 +36,13 @@ namespace Complementos.Tests
         private static decimal Comprobante(int modulo, decimal agente, string letra, string sucursal, int numero, DateTime fecha,
             decimal neto, decimal iva, string otros = "", params object[] valores)
         {
-            decimal id = DatosValores.Numero(@"INSERT INTO comprobantes_header (id_empresa, id_agente_asiento, idmodulo, n_comprobante_letra,
+            decimal id = Ui.Numero(@"INSERT INTO comprobantes_header (id_empresa, id_agente_asiento, idmodulo, n_comprobante_letra,
                     n_comprobante_sucursal, n_comprobante, n_comprobantefiscal, f_comprobante, fechaasiento, principal_orig, iva_gral_orig,
                     total, creadoel, creadopor) VALUES (1, @p0, @p1, @p2::varchar, @p3::varchar, @p4::numeric,
                     @p2::varchar || ' ' || lpad(@p3::varchar, 4, '0') || '-' || lpad(@p4::text, 8, '0'),
                     @p5::timestamp, @p5::timestamp, @p6::numeric, @p7::numeric, @p6::numeric + @p7::numeric, now(), 1) RETURNING generadorid",
                 agente, modulo, letra, sucursal, numero, fecha, neto, iva);
-            if (otros != "") DatosValores.Valor("UPDATE comprobantes_header SET " + otros + " WHERE generadorid = @p0", new object[] { id }.Concat(valores).ToArray());
+            if (otros != "") Ui.Sql("UPDATE comprobantes_header SET " + otros + " WHERE generadorid = @p0", new object[] { id }.Concat(valores).ToArray());
             return id;
         }
 
@@ -69,14 +68,14 @@ namespace Complementos.Tests
         {
             decimal cliente = DatosValores.Agente("Cliente Movimientos", 2, "30-55555555-1");
             Comprobante(24, cliente, "A", "3", 4711, DateTime.Today, 100, 21);
-            decimal asiento = DatosValores.Numero("SELECT coalesce(max(n_asientoglobal), 0) + 9000 FROM asientos");
-            DatosValores.Valor(@"INSERT INTO asientos (id_empresa, n_asientoglobal, n_asientoport, fechaasiento, id_cuenta, principal_orig, creadoel, creadopor, observaciones)
+            decimal asiento = Ui.Numero("SELECT coalesce(max(n_asientoglobal), 0) + 9000 FROM asientos");
+            Ui.Sql(@"INSERT INTO asientos (id_empresa, n_asientoglobal, n_asientoport, fechaasiento, id_cuenta, principal_orig, creadoel, creadopor, observaciones)
                 VALUES (1, @p0, @p0, now(), 0, 250.5, now(), 1, 'Linea Debe T'), (1, @p0, @p0, now(), 0, -250.5, now(), 1, 'Linea Haber T')", asiento);
             string documentos = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            frmMain principal = Inicio.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
-                DatosBancos.Navegar(principal, "nvMovimientosRealizados");
+                Sesion.Navegar(principal, "nvMovimientosRealizados");
                 GridView vista = Ui.Campo<GridView>(principal, "gridView1");
                 string[] movimientos = Filas(principal, vista, "Usuario", "Movimiento", "Numero", "Agente", "Total");
 
@@ -86,14 +85,14 @@ namespace Complementos.Tests
                 string contenido = File.ReadAllText(exportado);
                 File.Delete(exportado);
 
-                DatosValores.ClickSinEsperar(principal, Ui.Campo<BarItem>(principal, "bbiPrintPreview"));
-                Form vistaPrevia = Sesion.Esperar(() => Ui.Run(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Alpha Contable" && f.Visible)));
+                Ui.Despachar(Ui.Campo<BarItem>(principal, "bbiPrintPreview").PerformClick);
+                Form vistaPrevia = Ui.Esperar(() => Ui.Run(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Alpha Contable" && f.Visible)));
                 string[] impresas = Ui.En(vistaPrevia, () => vistaPrevia.Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>()
                     .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToArray());
                 string encabezado = Ui.En(vistaPrevia, () => vistaPrevia.Text);
                 Ui.Run(() => { if (!vistaPrevia.IsDisposed) vistaPrevia.Close(); });
 
-                DatosBancos.Navegar(principal, "nvTransacciones");
+                Sesion.Navegar(principal, "nvTransacciones");
                 string[] transacciones = Filas(principal, vista, "Asiento", "Debe", "Haber", "Observaciones", "Usuario");
 
                 Assert.Contains("admin Factura A 0003-00004711 Cliente Movimientos 121", movimientos);
@@ -105,8 +104,8 @@ namespace Complementos.Tests
             }
             finally
             {
-                Inicio.Cerrar(principal);
-                DatosValores.Valor("DELETE FROM asientos WHERE n_asientoglobal = @p0", asiento);
+                Programa.Cerrar(principal);
+                Ui.Sql("DELETE FROM asientos WHERE n_asientoglobal = @p0", asiento);
             }
         }
 
@@ -122,13 +121,13 @@ namespace Complementos.Tests
                 { "nvReporteVentasTipoGasto", "Ventas_Servicio_TipoGasto.rpt @Id_Empresa=1 " + d + " " + h + " @Id_Ubicacion=0" },
                 { "nvReporteVentasServicio", "Ventas_Servicio.rpt @Id_Empresa=1 " + d + " " + h + " @Id_Agente_Asiento=0 @Id_Prod_Serv=0 @Total_SubTotal=1" },
             };
-            frmMain principal = Inicio.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
                 foreach (var esperado in esperados)
                 {
-                    DatosBancos.Navegar(principal, esperado.Key);
-                    var reporte = Inicio.Esperar<frmReporte>();
+                    Sesion.Navegar(principal, esperado.Key);
+                    var reporte = Ui.Esperar<frmReporte>();
                     var controles = Ui.Campo<List<BaseEdit>>(reporte, "listaControles");
                     var visor = Ui.Campo<CrystalReportViewer>(reporte, "crystalReportViewer1");
                     string visto = Ui.En(reporte, () =>
@@ -149,7 +148,7 @@ namespace Complementos.Tests
             }
             finally
             {
-                Inicio.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
@@ -157,17 +156,17 @@ namespace Complementos.Tests
         public void LasExportacionesRG3685YRG4597EscribenLosRegistrosDelPeriodo()
         {
             DateTime fecha = new DateTime(2019, 3, 14);
-            DatosValores.Valor("DELETE FROM comprobantes_header WHERE fechaasiento BETWEEN '2019-02-01' AND '2019-03-31'");
+            Ui.Sql("DELETE FROM comprobantes_header WHERE fechaasiento BETWEEN '2019-02-01' AND '2019-03-31'");
             decimal cliente = DatosValores.Agente("Cliente RG", 2, "30-71111111-5");
             decimal proveedor = DatosValores.Agente("Proveedor RG", 5, "30-72222222-6");
             Comprobante(24, cliente, "A", "2", 15, fecha, 1000, 210, "iva_perc_orig = 30, total = 1240");
             Comprobante(24, cliente, "A", "2", 16, fecha, 0, 0, "estado = 1");
             Comprobante(38, proveedor, "A", "5", 321, fecha, 900, 94.5m, "iibb_perc_orig = 131, total = 1125.5");
-            frmMain principal = Inicio.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
-                Inicio.Clic(principal, () => Ui.Campo<DevExpress.XtraNavBar.NavBarItem>(principal, "nvRG3685").Links[0].PerformClick());
-                var rg3685 = Inicio.Esperar<frmRG3685ComprasVentas>();
+                Ui.Despachar(() => Sesion.Navegar(principal, "nvRG3685"));
+                var rg3685 = Ui.Esperar<frmRG3685ComprasVentas>();
                 Ui.En(rg3685, () =>
                 {
                     Ui.Campo<DateEdit>(rg3685, "dtePeriodo").EditValue = new DateTime(2019, 2, 1);
@@ -178,8 +177,8 @@ namespace Complementos.Tests
                     Ui.Campo<SimpleButton>(rg3685, "btnSalir").PerformClick();
                 });
                 Ui.Run(() => rg3685.Dispose());
-                Inicio.Clic(principal, () => Ui.Campo<DevExpress.XtraNavBar.NavBarItem>(principal, "nv4597LibroIvaDigital").Links[0].PerformClick());
-                var rg4597 = Inicio.Esperar<frmRG4597ComprasVentas>();
+                Ui.Despachar(() => Sesion.Navegar(principal, "nv4597LibroIvaDigital"));
+                var rg4597 = Ui.Esperar<frmRG4597ComprasVentas>();
                 Ui.En(rg4597, () =>
                 {
                     Ui.Campo<DateEdit>(rg4597, "dtePeriodo").EditValue = fecha;
@@ -213,7 +212,7 @@ namespace Complementos.Tests
             }
             finally
             {
-                Inicio.Cerrar(principal);
+                Programa.Cerrar(principal);
                 Directory.Delete(carpeta, true);
             }
         }
@@ -222,19 +221,19 @@ namespace Complementos.Tests
         public void LasExportacionesSicoreYSifereEscribenLasRetencionesYPercepcionesDelPeriodo()
         {
             DateTime fecha = new DateTime(2019, 6, 20);
-            DatosValores.Valor("DELETE FROM comprobantes_header WHERE fechaasiento BETWEEN '2019-06-01' AND '2019-06-30'");
+            Ui.Sql("DELETE FROM comprobantes_header WHERE fechaasiento BETWEEN '2019-06-01' AND '2019-06-30'");
             decimal cliente = DatosValores.Agente("Cliente Sicore", 2, "30-73333333-7");
             decimal proveedor = DatosValores.Agente("Proveedor Sicore", 5, "30-74444444-8");
-            DatosValores.Valor("UPDATE agentes SET direccion = 'Av 2', ciudad = 'La Plata', jurisdiccion = '902' WHERE generadorid = @p0", proveedor);
+            Ui.Sql("UPDATE agentes SET direccion = 'Av 2', ciudad = 'La Plata', jurisdiccion = '902' WHERE generadorid = @p0", proveedor);
             Comprobante(39, proveedor, "X", "1", 7, fecha, 5000, 0, "ig_retenc_orig = 120, iva_retenc_orig = 60");
             Comprobante(24, cliente, "A", "2", 15, fecha, 1000, 210, "iva_perc_orig = 30, total = 1240");
             Comprobante(25, cliente, "X", "2", 9, fecha, 1100, 0, "iibb_retenc_orig = 40, jurisdiccion = '901'");
             Comprobante(38, proveedor, "A", "5", 321, fecha, 900, 94.5m, "iibb_perc_orig = 131");
-            frmMain principal = Inicio.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
-                Inicio.Clic(principal, () => Ui.Campo<DevExpress.XtraNavBar.NavBarItem>(principal, "nvRGSifereSicore").Links[0].PerformClick());
-                var exportacion = Inicio.Esperar<frmExportacionRetPerc>();
+                Ui.Despachar(() => Sesion.Navegar(principal, "nvRGSifereSicore"));
+                var exportacion = Ui.Esperar<frmExportacionRetPerc>();
                 Ui.En(exportacion, () =>
                 {
                     Ui.Campo<DateEdit>(exportacion, "dtePeriodo").EditValue = fecha;
@@ -268,7 +267,7 @@ namespace Complementos.Tests
             }
             finally
             {
-                Inicio.Cerrar(principal);
+                Programa.Cerrar(principal);
                 Directory.Delete(carpeta, true);
             }
         }
@@ -283,28 +282,25 @@ namespace Complementos.Tests
             string lineas = "P;25{0};01{0};28{0};20111111112;D;N;N;1,50;03;\r\nR;25{0};01{0};28{0};20111111112;D;N;N;0,75;02;\r\n";
             File.WriteAllText(Path.Combine(padrones, "PadronRGSPer" + mes + ".txt"), string.Format(lineas, mes));
             File.WriteAllText(Path.Combine(padrones, "PadronRGSRet" + mes + ".txt"), string.Format(lineas, mes));
-            frmMain principal = Inicio.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
-                DatosValores.ConSi(principal, () => Ui.Campo<BarItem>(principal, "bbiImportarPadron").PerformClick(),
-                    () => Ui.Mensajes.Contains("Se realizó la importación de datos exitosamente. "));
-                DatosValores.ConSi(principal, () => Ui.Campo<BarItem>(principal, "bbiImportarPadronAGIP").PerformClick(),
-                    () => Ui.Mensajes.Any(m => m.StartsWith("Error al realizar la importación de Datos del Padron:")));
+                Sesion.Clic(principal, "bbiImportarPadron");
+                Sesion.Clic(principal, "bbiImportarPadronAGIP");
                 string error = Ui.Mensajes.First(m => m.StartsWith("Error al realizar la importación de Datos del Padron:"));
                 File.WriteAllText(agip, string.Format("26{0};01{0};28{0};20111111112;C;S;N;1,00;0,50;01;02;PEÑA JUAN\r\n", mes), Encoding.GetEncoding("ISO-8859-1"));
                 Ui.Mensajes.Clear();
-                DatosValores.ConSi(principal, () => Ui.Campo<BarItem>(principal, "bbiImportarPadronAGIP").PerformClick(),
-                    () => Ui.Mensajes.Contains("Se realizó la importación de datos exitosamente. "));
+                Sesion.Clic(principal, "bbiImportarPadronAGIP");
 
                 Assert.Contains("ARDJU008" + mes + ".txt", error);
                 Assert.Contains("Se realizó la importación de datos exitosamente. ", Ui.Mensajes);
-                Assert.Equal(1.5m, DatosValores.Numero("SELECT alicuota FROM ibrutos_grupos_percepciones WHERE cuit = '20111111112' AND grupo = '03'"));
-                Assert.Equal(0.75m, DatosValores.Numero("SELECT alicuota FROM ibrutos_grupos_retenciones WHERE cuit = '20111111112'"));
-                Assert.Equal("PEÑA JUAN 1.00 0.50", DatosValores.Valor("SELECT razon_social || ' ' || alicuota_percepcion || ' ' || alicuota_retencion FROM padron_agip WHERE cuit = '20111111112'"));
+                Assert.Equal(1.5m, Ui.Numero("SELECT alicuota FROM ibrutos_grupos_percepciones WHERE cuit = '20111111112' AND grupo = '03'"));
+                Assert.Equal(0.75m, Ui.Numero("SELECT alicuota FROM ibrutos_grupos_retenciones WHERE cuit = '20111111112'"));
+                Assert.Equal("PEÑA JUAN 1.00 0.50", Ui.Sql("SELECT razon_social || ' ' || alicuota_percepcion || ' ' || alicuota_retencion FROM padron_agip WHERE cuit = '20111111112'"));
             }
             finally
             {
-                Inicio.Cerrar(principal);
+                Programa.Cerrar(principal);
                 foreach (string nombre in new[] { "ARDJU008", "PadronRGSPer", "PadronRGSRet" }) File.Delete(Path.Combine(padrones, nombre + mes + ".txt"));
             }
         }
@@ -312,7 +308,7 @@ namespace Complementos.Tests
         /// <summary>Picks the file in the open file dialog of the program, as a user types its name and presses Open.</summary>
         private static void ElegirArchivo(string ruta)
         {
-            Form dialogo = Sesion.Esperar(() => Ui.Run(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.AcceptButton != null && f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm")));
+            Form dialogo = Ui.Esperar(() => Ui.Run(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.AcceptButton != null && f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm")));
             Ui.En(dialogo, () =>
             {
                 IEnumerable<Control> Todos(Control c) => c.Controls.Cast<Control>().SelectMany(h => new[] { h }.Concat(Todos(h)));
@@ -327,44 +323,43 @@ namespace Complementos.Tests
         {
             DatosValores.Cuentas();
             foreach (string nombre in new[] { "Ventas", "IVA Débito Fiscal" })
-                DatosValores.Valor("INSERT INTO cuentas (id_empresa, cuentanombre, cuentanumero, imputable) SELECT 1, @p0::varchar, 'V-' || @p0::varchar, 'S' WHERE NOT EXISTS (SELECT 1 FROM cuentas WHERE cuentanombre = @p0::varchar)", nombre);
+                Ui.Sql("INSERT INTO cuentas (id_empresa, cuentanombre, cuentanumero, imputable) SELECT 1, @p0::varchar, 'V-' || @p0::varchar, 'S' WHERE NOT EXISTS (SELECT 1 FROM cuentas WHERE cuentanombre = @p0::varchar)", nombre);
             string archivo = Path.Combine(carpeta, "comprobantes.csv");
             File.WriteAllText(archivo, "Mis Comprobantes Emitidos - CUIT 30712345671\r\n"
                 + "Fecha;Tipo;Punto de Venta;Número Desde;Número Hasta;Cód. Autorización;Tipo Doc. Receptor;Nro. Doc. Receptor;Denominación Receptor;Tipo Cambio;Moneda;"
                 + "Imp. Neto Gravado 21 %;Imp. Neto Gravado 10%;Imp. Neto No Gravado 10%;Imp. Op. Exentas;IVA 21 %;IVA 10 %;Imp. Total\r\n"
                 + "10/11/2026;1 - Factura A;2;120;120;71234567890123;80;30711111112;Importado Uno SA;1;$;1.000,00;0,00;0,00;0,00;210,00;0,00;1.210,00\r\n"
                 + "12/11/2026;6 - Factura B;2;121;121;71234567890124;96;20111222;Importado Dos;1;$;0,00;200,00;0,00;50,00;0,00;21,00;271,00\r\n");
-            frmMain principal = Inicio.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
-                DatosBancos.Navegar(principal, "nvImportarVENTASAFIP");
-                var importacion = Inicio.Esperar<frmImportarVentas_AFIP>();
+                Sesion.Navegar(principal, "nvImportarVENTASAFIP");
+                var importacion = Ui.Esperar<frmImportarVentas_AFIP>();
                 Ui.En(importacion, () => Ui.Campo<SimpleButton>(importacion, "btnImportarVentasAfip").PerformClick());
-                Inicio.Clic(importacion, () => Ui.Campo<SimpleButton>(importacion, "btnSeleccionarArchivo").PerformClick());
+                Ui.Despachar(() => Ui.Campo<SimpleButton>(importacion, "btnSeleccionarArchivo").PerformClick());
                 ElegirArchivo(archivo);
                 GridView vista = Ui.Campo<GridView>(importacion, "gridView1");
-                Sesion.Esperar(() => Ui.En(importacion, () => vista.RowCount == 2 ? "" : null));
+                Ui.Esperar(() => Ui.En(importacion, () => vista.RowCount == 2));
                 bool controlado = Ui.En(importacion, () =>
                 {
                     Ui.Campo<SimpleButton>(importacion, "btnControlarDatos").PerformClick();
                     return Ui.Campo<CheckBox>(importacion, "checkBox1").Checked;
                 });
-                DatosValores.ConSi(importacion, () => Ui.Campo<SimpleButton>(importacion, "btnImportarVentasAfip").PerformClick(),
-                    () => Ui.Mensajes.Contains("Se importaron los asientos exitosamente"));
-                string[] asientos = Enumerable.Range(0, 6).Select(i => (string)DatosValores.Valor(@"SELECT fechaasiento::date || ' ' || c.cuentanombre || ' ' || principal_orig
+                Ui.En(importacion, () => Ui.Campo<SimpleButton>(importacion, "btnImportarVentasAfip").PerformClick());
+                string[] asientos = Enumerable.Range(0, 6).Select(i => (string)Ui.Sql(@"SELECT fechaasiento::date || ' ' || c.cuentanombre || ' ' || principal_orig
                     FROM asientos a JOIN cuentas c ON c.generadorid = a.id_cuenta WHERE a.idmodulo = 47 AND a.titulo LIKE '%Importado%' ORDER BY a.generadorid OFFSET @p0", i)).ToArray();
 
                 Assert.Equal("Los datos deberan ser validados previamente.", Ui.Mensajes[0]);
                 Assert.True(controlado);
                 Assert.Equal(new[] { "2026-11-10 Deudores por Ventas 1210.00", "2026-11-10 Ventas -1000.00", "2026-11-10 IVA Débito Fiscal -210.00",
                                      "2026-11-12 Deudores por Ventas 271.00", "2026-11-12 Ventas -250.00", "2026-11-12 IVA Débito Fiscal -21.00" }, asientos);
-                Assert.Equal("1 - Factura A 2-120 Importado Uno SA", DatosValores.Valor("SELECT titulo FROM asientos WHERE titulo LIKE '%Importado Uno%' LIMIT 1"));
+                Assert.Equal("1 - Factura A 2-120 Importado Uno SA", Ui.Sql("SELECT titulo FROM asientos WHERE titulo LIKE '%Importado Uno%' LIMIT 1"));
                 Ui.En(importacion, () => importacion.Close());
             }
             finally
             {
-                Inicio.Cerrar(principal);
-                DatosValores.Valor("SELECT sp_Asientos_Libres_Header_Del(n) FROM (SELECT DISTINCT n_asientoglobal AS n FROM asientos WHERE idmodulo = 47 AND titulo LIKE '%Importado%') e");
+                Programa.Cerrar(principal);
+                Ui.Sql("SELECT sp_Asientos_Libres_Header_Del(n) FROM (SELECT DISTINCT n_asientoglobal AS n FROM asientos WHERE idmodulo = 47 AND titulo LIKE '%Importado%') e");
                 Directory.Delete(carpeta, true);
             }
         }

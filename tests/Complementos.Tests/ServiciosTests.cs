@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.InteropServices;
-using System.Threading;
-using Timer = System.Threading.Timer;
 using System.Windows.Forms;
 using Alpha.Contable.Complementos;
 using Alpha.Contable.Complementos.DA;
@@ -12,42 +9,10 @@ using Alpha.Contable.Complementos.Entities;
 using Alpha.Contable.Complementos.Formularios;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraNavBar;
-using SqlServer;
 using Xunit;
 
 namespace Complementos.Tests
 {
-    /// <summary>Starts and ends the program once per test, and waits for the windows it opens.</summary>
-    internal static class Inicio
-    {
-        public static frmMain Arrancar()
-        {
-            lock (Ui.Mensajes) Ui.Mensajes.Clear();
-            return Programa.Abrir();
-        }
-
-        /// <summary>Closes the modal windows a test left open, then the program.</summary>
-        public static void Cerrar(frmMain principal)
-        {
-            foreach (Form modal in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
-                modal.BeginInvoke((MethodInvoker)(() => modal.DialogResult = DialogResult.Cancel));
-            for (int i = 0; i < 50 && Application.OpenForms.Cast<Form>().Any(f => f.Modal && f.Visible); i++) Thread.Sleep(100);
-            if (!principal.IsDisposed) Programa.Cerrar(principal);
-        }
-
-        public static T Esperar<T>() where T : Form
-        {
-            return DatosValores.Esperar<T>();
-        }
-
-        /// <summary>A click whose handler opens a modal window: it is not waited for.</summary>
-        public static void Clic(Control ventana, Action accion)
-        {
-            ventana.BeginInvoke((MethodInvoker)(() => accion()));
-        }
-    }
-
     /// <summary>
     /// The services catalogue (frmListadoServicios), a service's screen (frmServicios) and the
     /// names of the María fields (frmCamposMaria), reached from frmMain.
@@ -59,23 +24,10 @@ namespace Complementos.Tests
             BaseDeDatos.Conectar();
         }
 
-        private static object Sql(string texto, params object[] valores)
-        {
-            using (var cn = new SqlConnection(Program.CadenaConeccion))
-            using (var cmd = new SqlCommand(texto, cn))
-            {
-                cn.Open();
-                for (int i = 0; i < valores.Length; i++) cmd.Parameters.AddWithValue("@p" + i, valores[i]);
-                return cmd.ExecuteScalar();
-            }
-        }
-
-        private static string Unico(string nombre) => nombre + " " + Guid.NewGuid().ToString("N").Substring(0, 8);
-
         private static decimal Cuenta(string nombre, int empresa = 1, string imputable = "Si")
         {
-            return Convert.ToDecimal(Sql("INSERT INTO cuentas (id_empresa, cuentanombre, cuentanumero, imputable) " +
-                "VALUES (@p0, @p1, '4.1.02', @p2) RETURNING generadorid", empresa, nombre, imputable));
+            return Ui.Numero("INSERT INTO cuentas (id_empresa, cuentanombre, cuentanumero, imputable) " +
+                "VALUES (@p0, @p1, '4.1.02', @p2) RETURNING generadorid", empresa, nombre, imputable);
         }
 
         private static decimal Servicio(string nombre, decimal cuenta = 0)
@@ -87,18 +39,13 @@ namespace Complementos.Tests
             };
             string control;
             Assert.True(ServiciosDA.InsUpd(0, servicio, out control), control);
-            return Convert.ToDecimal(Sql("SELECT generadorid FROM servicios WHERE servicio = @p0", nombre));
+            return Ui.Numero("SELECT generadorid FROM servicios WHERE servicio = @p0", nombre);
         }
 
         private static frmListadoServicios AbrirListado(frmMain principal)
         {
-            Ui.En(principal, () => Ui.Campo<NavBarItem>(principal, "nvServicios").Links[0].PerformClick());
-            return Inicio.Esperar<frmListadoServicios>();
-        }
-
-        private static int Fila(GridView vista, string columna, object valor)
-        {
-            return Enumerable.Range(0, vista.RowCount).Single(i => Equals(Convert.ToString(vista.GetRowCellValue(i, columna)), Convert.ToString(valor)));
+            Sesion.Navegar(principal, "nvServicios");
+            return Ui.Esperar<frmListadoServicios>();
         }
 
         /// <summary>Picks the row shown with that text, as a user does in the list.</summary>
@@ -111,17 +58,17 @@ namespace Complementos.Tests
         [Fact]
         public void ElListadoDeServiciosMuestraCadaServicioConSuSeccionMonedaYCuentas()
         {
-            string cuenta = Unico("Fletes cobrados");
-            string nombre = Unico("Flete internacional");
+            string cuenta = Ui.Unico("Fletes cobrados");
+            string nombre = Ui.Unico("Flete internacional");
             Servicio(nombre, Cuenta(cuenta));
-            frmMain principal = Inicio.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
                 frmListadoServicios listado = AbrirListado(principal);
                 GridView vista = Ui.Campo<GridView>(listado, "gridView1");
                 object[] fila = Ui.En(listado, () =>
                 {
-                    int i = Fila(vista, "Servicio", nombre);
+                    int i = Ui.Fila(vista, "Servicio", nombre);
                     return new[] { "Seccion", "Moneda", "Precio", "Para", "Rubro", "Cuenta_Venta" }.Select(c => vista.GetRowCellValue(i, c)).ToArray();
                 });
 
@@ -130,29 +77,29 @@ namespace Complementos.Tests
             }
             finally
             {
-                Inicio.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
         [Fact]
         public void UnServicioAbiertoDesdeElListadoSeGuardaConLoEditadoYElListadoSeRelee()
         {
-            string nombre = Unico("Honorarios");
-            decimal id = Servicio(nombre, Cuenta(Unico("Honorarios cobrados")));
-            object codigo = Sql("SELECT codigo FROM servicios WHERE generadorid = @p0", id);
+            string nombre = Ui.Unico("Honorarios");
+            decimal id = Servicio(nombre, Cuenta(Ui.Unico("Honorarios cobrados")));
+            object codigo = Ui.Sql("SELECT codigo FROM servicios WHERE generadorid = @p0", id);
             // The test begins behind the demo modules' gate, as the gate leaves the session once passed.
             Program.UsaModulosPrueba = true;
-            frmMain principal = Inicio.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
                 frmListadoServicios listado = AbrirListado(principal);
                 GridView vista = Ui.Campo<GridView>(listado, "gridView1");
-                Ui.En(listado, () => vista.FocusedRowHandle = Fila(vista, "Servicio", nombre));
+                Ui.En(listado, () => vista.FocusedRowHandle = Ui.Fila(vista, "Servicio", nombre));
                 MethodInfo dobleClic = typeof(frmListadoServicios).GetMethod("gridView1_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);
-                Inicio.Clic(listado, () => dobleClic.Invoke(listado, new object[] { vista, EventArgs.Empty }));
-                frmServicios servicios = Inicio.Esperar<frmServicios>();
+                Ui.Despachar(() => dobleClic.Invoke(listado, new object[] { vista, EventArgs.Empty }));
+                frmServicios servicios = Ui.Esperar<frmServicios>();
                 // Under mono the window may show before its Load has read the service.
-                for (int i = 0; i < 100 && Ui.En(servicios, () => Ui.Campo<Servicios>(servicios, "servicio")) == null; i++) Thread.Sleep(50);
+                Ui.Esperar(() => Ui.En(servicios, () => Ui.Campo<Servicios>(servicios, "servicio")));
 
                 object[] leidos = Ui.En(servicios, () => new object[] {
                     servicios.Text, Ui.Campo<TextEdit>(servicios, "txtNombre").Text,
@@ -164,19 +111,19 @@ namespace Complementos.Tests
                     Elegir(Ui.Campo<LookUpEdit>(servicios, "comboMoneda"), "Pesos");
                 });
                 Ui.En(servicios, () => Ui.Campo<SimpleButton>(servicios, "cmdGuardar").PerformClick());
-                for (int i = 0; i < 50 && servicios.Visible; i++) Thread.Sleep(100);
+                Ui.Esperar(() => !servicios.Visible);
                 // Read on the program's thread through the main window, which keeps its handle.
                 bool releido = Ui.En(principal, () => Enumerable.Range(0, vista.RowCount).Any(i => (string)vista.GetRowCellValue(i, "Servicio") == nombre + " editado"));
 
                 Assert.Equal(new object[] { "Editar servicio", nombre, "Importacion", "Dolares", "Logistica", true }, leidos);
                 Assert.Contains("Se guardó el servicio exitosamente", Ui.Mensajes);
                 Assert.True(releido);
-                Assert.Equal(1m, Sql("SELECT id_monedabase FROM servicios WHERE generadorid = @p0", id));
-                Assert.Equal(codigo, Sql("SELECT codigo FROM servicios WHERE generadorid = @p0", id));
+                Assert.Equal(1m, Ui.Sql("SELECT id_monedabase FROM servicios WHERE generadorid = @p0", id));
+                Assert.Equal(codigo, Ui.Sql("SELECT codigo FROM servicios WHERE generadorid = @p0", id));
             }
             finally
             {
-                Inicio.Cerrar(principal);
+                Programa.Cerrar(principal);
                 Program.UsaModulosPrueba = false;
             }
         }
@@ -184,25 +131,25 @@ namespace Complementos.Tests
         [Fact]
         public void UnServicioNuevoSinNombreNoPasaYConTodoTomaElCodigoSiguienteYLosValoresDeUnAlta()
         {
-            string cuenta = Unico("Gastos de despacho");
+            string cuenta = Ui.Unico("Gastos de despacho");
             decimal idCuenta = Cuenta(cuenta);
-            string otraEmpresa = Unico("De otra empresa");
-            string noImputable = Unico("Rubro de cuentas");
+            string otraEmpresa = Ui.Unico("De otra empresa");
+            string noImputable = Ui.Unico("Rubro de cuentas");
             Cuenta(otraEmpresa, empresa: 2);
             Cuenta(noImputable, imputable: "No");
-            string nombre = Unico("Despacho de exportacion");
-            object antes = Sql("SELECT count(*) FROM servicios");
+            string nombre = Ui.Unico("Despacho de exportacion");
+            decimal antes = Ui.Numero("SELECT count(*) FROM servicios");
             Program.UsaModulosPrueba = true;
-            frmMain principal = Inicio.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
                 frmListadoServicios listado = AbrirListado(principal);
-                Inicio.Clic(listado, () => Ui.Campo<SimpleButton>(listado, "cmdNuevo").PerformClick());
-                frmServicios servicios = Inicio.Esperar<frmServicios>();
+                Ui.Despachar(() => Ui.Campo<SimpleButton>(listado, "cmdNuevo").PerformClick());
+                frmServicios servicios = Ui.Esperar<frmServicios>();
                 var cuentas = Ui.En(servicios, () => ((List<Cuentas>)Ui.Campo<LookUpEdit>(servicios, "comboCuenta").Properties.DataSource).Select(c => c.CuentaNombre).ToList());
 
                 Ui.En(servicios, () => Ui.Campo<SimpleButton>(servicios, "cmdGuardar").PerformClick());
-                object[] sinNombre = { Ui.En(servicios, () => servicios.Visible), Ui.Mensajes.Count, Sql("SELECT count(*) FROM servicios") };
+                object[] sinNombre = { Ui.En(servicios, () => servicios.Visible), Ui.Mensajes.Count, Ui.Numero("SELECT count(*) FROM servicios") };
                 Ui.En(servicios, () =>
                 {
                     Ui.Campo<TextEdit>(servicios, "txtNombre").Text = nombre;
@@ -214,7 +161,7 @@ namespace Complementos.Tests
                     Ui.Campo<CheckEdit>(servicios, "checkEditNoFacturable").Checked = true;
                     Ui.Campo<TextEdit>(servicios, "txtPVenta_UC_Cli").Text = "1234,5";
                 });
-                decimal siguiente = Convert.ToDecimal(Sql("SELECT max(codigo) FROM servicios")) + 1;
+                decimal siguiente = Ui.Numero("SELECT max(codigo) FROM servicios") + 1;
                 Ui.En(servicios, () => Ui.Campo<SimpleButton>(servicios, "cmdGuardar").PerformClick());
 
                 Assert.Contains(cuenta, cuentas);
@@ -231,7 +178,7 @@ namespace Complementos.Tests
             }
             finally
             {
-                Inicio.Cerrar(principal);
+                Programa.Cerrar(principal);
                 Program.UsaModulosPrueba = false;
             }
         }
@@ -239,7 +186,7 @@ namespace Complementos.Tests
         [Fact]
         public void UnNombreQueYaTieneOtroServicioNoSeGuardaYControlDiceElMotivo()
         {
-            string nombre = Unico("Seguro");
+            string nombre = Ui.Unico("Seguro");
             decimal id = Servicio(nombre);
             Servicios mismo = ServiciosDA.selectById(id);
             mismo.PVenta_UC_Cli = 99;
@@ -251,7 +198,7 @@ namespace Complementos.Tests
 
             Assert.False(guardoRepetido);
             Assert.Equal("Ya existe un servicio con el nombre " + nombre.ToUpper(), controlRepetido);
-            Assert.Equal(1L, Convert.ToInt64(Sql("SELECT count(*) FROM servicios WHERE lower(servicio) = lower(@p0)", nombre)));
+            Assert.Equal(1L, Convert.ToInt64(Ui.Sql("SELECT count(*) FROM servicios WHERE lower(servicio) = lower(@p0)", nombre)));
             Assert.True(guardoMismo, controlMismo);
             Assert.Equal(99m, ServiciosDA.selectById(id).PVenta_UC_Cli);
         }
@@ -259,9 +206,9 @@ namespace Complementos.Tests
         [Fact]
         public void UnServicioQueTieneUnAgenteNoSeEliminaYUnoLibreSi()
         {
-            decimal usado = Servicio(Unico("Almacenaje"));
-            decimal libre = Servicio(Unico("Estadia"));
-            Sql("INSERT INTO agentes (nombre, id_servicio_fijo_b) VALUES ('Cliente con servicio fijo', @p0)", usado);
+            decimal usado = Servicio(Ui.Unico("Almacenaje"));
+            decimal libre = Servicio(Ui.Unico("Estadia"));
+            Ui.Sql("INSERT INTO agentes (nombre, id_servicio_fijo_b) VALUES ('Cliente con servicio fijo', @p0)", usado);
 
             Assert.False(ServiciosDA.Eliminar(usado));
             Assert.NotNull(ServiciosDA.selectById(usado));
@@ -272,52 +219,52 @@ namespace Complementos.Tests
         private static frmCamposMaria AbrirCamposMaria(frmMain principal)
         {
             // The window of a test before may still be closing.
-            for (int i = 0; i < 100 && Application.OpenForms.OfType<frmCamposMaria>().Any(); i++) Thread.Sleep(50);
-            Inicio.Clic(principal, () => Ui.Campo<NavBarItem>(principal, "navBarItem7").Links[0].PerformClick());
-            frmCamposMaria campos = Inicio.Esperar<frmCamposMaria>();
+            Ui.Esperar(() => !Application.OpenForms.OfType<frmCamposMaria>().Any());
+            Ui.Despachar(() => Sesion.Navegar(principal, "navBarItem7"));
+            frmCamposMaria campos = Ui.Esperar<frmCamposMaria>();
             // Under mono the window may show before its Load has filled the grid.
-            for (int i = 0; i < 100 && Ui.En(campos, () => Ui.Campo<GridView>(campos, "gridView1").RowCount) == 0; i++) Thread.Sleep(50);
+            Ui.Esperar(() => Ui.En(campos, () => Ui.Campo<GridView>(campos, "gridView1").RowCount));
             return campos;
         }
 
         private static void Nombrar(frmCamposMaria campos, string campo, string nombre)
         {
             GridView vista = Ui.Campo<GridView>(campos, "gridView1");
-            Ui.En(campos, () => vista.SetRowCellValue(Fila(vista, "Campo", campo), "Nombre", nombre));
+            Ui.En(campos, () => vista.SetRowCellValue(Ui.Fila(vista, "Campo", campo), "Nombre", nombre));
         }
 
         [Fact]
         public void LosNombresDeLosCamposMariaSeCambianDesdeLaNavegacionYLasLeyendasLosVen()
         {
-            string campo = Unico("FOB").Replace(" ", "_");
-            Sql("INSERT INTO campos_maria (campo, nombre) VALUES (@p0, 'FOB')", campo);
-            string nombre = Unico("FOB declarado");
-            frmMain principal = Inicio.Arrancar();
+            string campo = Ui.Unico("FOB").Replace(" ", "_");
+            Ui.Sql("INSERT INTO campos_maria (campo, nombre) VALUES (@p0, 'FOB')", campo);
+            string nombre = Ui.Unico("FOB declarado");
+            frmMain principal = Programa.Abrir();
             try
             {
                 frmCamposMaria campos = AbrirCamposMaria(principal);
                 Nombrar(campos, campo, nombre + " ");
                 Ui.En(campos, () => Ui.Campo<SimpleButton>(campos, "cmdGuardar").PerformClick());
-                for (int i = 0; i < 50 && campos.Visible; i++) Thread.Sleep(100);
+                Ui.Esperar(() => !campos.Visible);
 
-                Assert.Equal(nombre, Sql("SELECT nombre FROM campos_maria WHERE campo = @p0", campo));
+                Assert.Equal(nombre, Ui.Sql("SELECT nombre FROM campos_maria WHERE campo = @p0", campo));
                 Assert.Contains("Se guardaron los nombres de los campos", Ui.Mensajes);
                 Assert.False(campos.Visible);
                 Assert.Contains(nombre, Ventas_LeyendaDA.BuscarCampos());
             }
             finally
             {
-                Inicio.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
         [Fact]
         public void UnNombreEnBlancoNoGuardaNingunoYLaPantallaQuedaAbierta()
         {
-            string fob = Unico("FOB").Replace(" ", "_");
-            string cif = Unico("CIF").Replace(" ", "_");
-            Sql("INSERT INTO campos_maria (campo, nombre) VALUES (@p0, 'FOB'), (@p1, 'CIF')", fob, cif);
-            frmMain principal = Inicio.Arrancar();
+            string fob = Ui.Unico("FOB").Replace(" ", "_");
+            string cif = Ui.Unico("CIF").Replace(" ", "_");
+            Ui.Sql("INSERT INTO campos_maria (campo, nombre) VALUES (@p0, 'FOB'), (@p1, 'CIF')", fob, cif);
+            frmMain principal = Programa.Abrir();
             try
             {
                 frmCamposMaria campos = AbrirCamposMaria(principal);
@@ -326,14 +273,14 @@ namespace Complementos.Tests
                 Ui.En(campos, () => Ui.Campo<SimpleButton>(campos, "cmdGuardar").PerformClick());
 
                 Assert.Contains("Debe ingresar el Nombre del Campo " + cif, Ui.Mensajes);
-                Assert.Equal("FOB", Sql("SELECT nombre FROM campos_maria WHERE campo = @p0", fob));
-                Assert.Equal("CIF", Sql("SELECT nombre FROM campos_maria WHERE campo = @p0", cif));
+                Assert.Equal("FOB", Ui.Sql("SELECT nombre FROM campos_maria WHERE campo = @p0", fob));
+                Assert.Equal("CIF", Ui.Sql("SELECT nombre FROM campos_maria WHERE campo = @p0", cif));
                 Assert.True(Ui.En(campos, () => campos.Visible));
                 Ui.En(campos, () => Ui.Campo<SimpleButton>(campos, "cmdCancelar").PerformClick());
             }
             finally
             {
-                Inicio.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
     }

@@ -1,16 +1,20 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+using SqlServer;
 
 namespace Complementos.Tests
 {
     /// <summary>
     /// Runs the program's windows on one UI thread with its message loop, as the program does, and
     /// answers every message box the code shows: its text is kept in Mensajes and it is closed with
-    /// the button of the given answer (OK, or Respuesta for questions).
+    /// the button of the given answer (OK, or Respuesta for questions). It has the tests' shared
+    /// helpers too: waits, grid rows, unique names and plain SQL.
     /// </summary>
     public static class Ui
     {
@@ -116,6 +120,63 @@ namespace Complementos.Tests
         {
             return Run(() => Application.OpenForms.OfType<T>().LastOrDefault());
         }
+
+        /// <summary>
+        /// Waits until the function gives something (not null, false nor zero) and gives it back;
+        /// a TimeoutException after 30 s.
+        /// </summary>
+        public static T Esperar<T>(Func<T> valor)
+        {
+            for (int i = 0; i < 300; i++)
+            {
+                T v = valor();
+                if (!EqualityComparer<T>.Default.Equals(v, default(T))) return v;
+                Thread.Sleep(100);
+            }
+            throw new TimeoutException();
+        }
+
+        /// <summary>Waits for a window of that type to open.</summary>
+        public static T Esperar<T>() where T : Form
+        {
+            return Esperar(() =>
+            {
+                T ventana = Application.OpenForms.OfType<T>().LastOrDefault();
+                // A call its thread takes from the message loop, not from inside its Load: the
+                // window is filled.
+                return ventana != null && ventana.IsHandleCreated && ventana.Visible
+                    && !En(ventana, () => new StackTrace().GetFrames().Any(f => f.GetMethod().Name == "OnLoad")) ? ventana : null;
+            });
+        }
+
+        /// <summary>The one row of the grid that meets the condition.</summary>
+        public static int Fila(GridView vista, Func<int, bool> condicion)
+        {
+            return Run(() => Enumerable.Range(0, vista.RowCount).Single(condicion));
+        }
+
+        /// <summary>The one row of the grid whose column holds the value (compared as text).</summary>
+        public static int Fila(GridView vista, string columna, object valor)
+        {
+            return Fila(vista, i => Convert.ToString(vista.GetRowCellValue(i, columna)) == Convert.ToString(valor));
+        }
+
+        /// <summary>A name no other test gives: the name and a piece of a new Guid.</summary>
+        public static string Unico(string nombre) => nombre + " " + Guid.NewGuid().ToString("N").Substring(0, 6);
+
+        /// <summary>Plain SQL on the test database, its values as @p0, @p1…; the first column of the first row.</summary>
+        public static object Sql(string sql, params object[] valores)
+        {
+            using (var cn = new SqlConnection(BaseDeDatos.Cadena))
+            using (var cmd = new SqlCommand(sql, cn))
+            {
+                cn.Open();
+                for (int i = 0; i < valores.Length; i++) cmd.Parameters.AddWithValue("@p" + i, valores[i]);
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        public static decimal Numero(string sql, params object[] valores) => Convert.ToDecimal(Sql(sql, valores));
 
         private static void CerrarMensajes()
         {

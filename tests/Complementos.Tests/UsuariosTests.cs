@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Alpha.Contable.Complementos;
 using Alpha.Contable.Complementos.Entities;
@@ -16,7 +15,7 @@ namespace Complementos.Tests
         [Fact]
         public void UnUsuarioAgregadoEnLaGrillaSeGrabaConSuGrupoYSuClaveNoSeVe()
         {
-            frmMain principal = Sesion.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
                 GridView vista = Ui.Campo<GridView>(principal, "gridView1");
@@ -31,46 +30,46 @@ namespace Complementos.Tests
                 });
                 Sesion.Clic(principal, "bbiSave", "rpgUsuariosAdministracion");
 
-                Assert.Equal(1, Convert.ToInt32(Sesion.Sql("SELECT count(*) FROM usuarios WHERE usuarionombre = 'cajero' AND grupoid = 1 AND usuariopassord = 'secreta'")));
-                int nueva = Ui.En(principal, () => Enumerable.Range(0, vista.RowCount).Single(i => (string)vista.GetRowCellValue(i, "UsuarioNombre") == "cajero"));
+                Assert.Equal(1, Convert.ToInt32(Ui.Sql("SELECT count(*) FROM usuarios WHERE usuarionombre = 'cajero' AND grupoid = 1 AND usuariopassord = 'secreta'")));
+                int nueva = Ui.Fila(vista, "UsuarioNombre", "cajero");
                 Assert.Equal("*******", Ui.En(principal, () => vista.GetRowCellDisplayText(nueva, vista.Columns["UsuarioPassord"])));
                 Assert.Equal("Administradores", Ui.En(principal, () => vista.GetRowCellDisplayText(nueva, vista.Columns["Grupoid"])));
             }
             finally
             {
-                Sesion.Cerrar(principal);
-                Sesion.Sql("DELETE FROM usuarios WHERE usuarionombre = 'cajero'");
+                Programa.Cerrar(principal);
+                Ui.Sql("DELETE FROM usuarios WHERE usuarionombre = 'cajero'");
             }
         }
 
         [Fact]
         public void UnUsuarioSinNombreNoSeGrabaYSeMuestraElError()
         {
-            frmMain principal = Sesion.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
                 GridView vista = Ui.Campo<GridView>(principal, "gridView1");
                 Sesion.Navegar(principal, "nvUsuarios");
-                int antes = Convert.ToInt32(Sesion.Sql("SELECT count(*) FROM usuarios"));
+                int antes = Convert.ToInt32(Ui.Sql("SELECT count(*) FROM usuarios"));
                 Sesion.Clic(principal, "bbiAgregar", "rpgUsuariosAdministracion");
                 Ui.En(principal, () => vista.SetRowCellValue(vista.RowCount - 1, vista.Columns["Grupoid"], 1m));
                 Ui.Mensajes.Clear();
                 Sesion.Clic(principal, "bbiSave", "rpgUsuariosAdministracion");
-                for (int i = 0; i < 20 && Ui.Mensajes.Count == 0; i++) Thread.Sleep(100);
+                Ui.Esperar(() => Ui.Mensajes.Count > 0);
 
                 Assert.Contains(Ui.Mensajes, m => m.Contains("usuarionombre"));
-                Assert.Equal(antes, Convert.ToInt32(Sesion.Sql("SELECT count(*) FROM usuarios")));
+                Assert.Equal(antes, Convert.ToInt32(Ui.Sql("SELECT count(*) FROM usuarios")));
             }
             finally
             {
-                Sesion.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
 
         [Fact]
         public void UnGrupoSeAgregaYSeRenombraDesdeLaGrilla()
         {
-            frmMain principal = Sesion.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
                 GridView vista = Ui.Campo<GridView>(principal, "gridView1");
@@ -78,24 +77,24 @@ namespace Complementos.Tests
                 Sesion.Clic(principal, "bbiAgregar", "rpgGruposAdministracion");
                 Ui.En(principal, () => vista.SetRowCellValue(vista.RowCount - 1, vista.Columns["GrupoNombre"], "Tesoreria"));
                 Sesion.Clic(principal, "bbiSave", "rpgGruposAdministracion");
-                Assert.Equal(1, Convert.ToInt32(Sesion.Sql("SELECT count(*) FROM grupos WHERE gruponombre = 'Tesoreria'")));
+                Assert.Equal(1, Convert.ToInt32(Ui.Sql("SELECT count(*) FROM grupos WHERE gruponombre = 'Tesoreria'")));
 
                 Sesion.Clic(principal, "bbiEditar", "rpgGruposAdministracion");
                 Ui.En(principal, () =>
                 {
-                    int fila = Enumerable.Range(0, vista.RowCount).Single(i => (string)vista.GetRowCellValue(i, "GrupoNombre") == "Tesoreria");
+                    int fila = Ui.Fila(vista, "GrupoNombre", "Tesoreria");
                     vista.FocusedRowHandle = fila;
                     vista.SetRowCellValue(fila, vista.Columns["GrupoNombre"], "Tesoreria y Caja");
                 });
                 Sesion.Clic(principal, "bbiSave", "rpgGruposAdministracion");
 
-                Assert.Equal(1, Convert.ToInt32(Sesion.Sql("SELECT count(*) FROM grupos WHERE gruponombre = 'Tesoreria y Caja' AND modificadopor = 1")));
+                Assert.Equal(1, Convert.ToInt32(Ui.Sql("SELECT count(*) FROM grupos WHERE gruponombre = 'Tesoreria y Caja' AND modificadopor = 1")));
                 Assert.Contains("Tesoreria y Caja", Ui.En(principal, () => Enumerable.Range(0, vista.RowCount).Select(i => (string)vista.GetRowCellValue(i, "GrupoNombre")).ToList()));
             }
             finally
             {
-                Sesion.Cerrar(principal);
-                Sesion.Sql("DELETE FROM grupos WHERE gruponombre LIKE 'Tesoreria%'");
+                Programa.Cerrar(principal);
+                Ui.Sql("DELETE FROM grupos WHERE gruponombre LIKE 'Tesoreria%'");
             }
         }
 
@@ -103,14 +102,14 @@ namespace Complementos.Tests
         public void ElPermisoDeUnGrupoSeCambiaDesdeSuDetalle()
         {
             // Behind the access key: the form opens as the code opens it once the key is right.
-            Sesion.Sql("INSERT INTO modulos (id_modulo, modulo, modulo_reducido) VALUES (9701, 'Modulo de Permisos', 'MP')");
-            Sesion.Sql("INSERT INTO accesosperfiles (grupoid, moduloid, moduloacceso, alta, consulta) SELECT 1, generadorid, 'Si', 'Si', 'Si' FROM modulos WHERE id_modulo = 9701");
+            Ui.Sql("INSERT INTO modulos (id_modulo, modulo, modulo_reducido) VALUES (9701, 'Modulo de Permisos', 'MP')");
+            Ui.Sql("INSERT INTO accesosperfiles (grupoid, moduloid, moduloacceso, alta, consulta) SELECT 1, generadorid, 'Si', 'Si', 'Si' FROM modulos WHERE id_modulo = 9701");
             frmAccessosPerfiles permisos = null;
             try
             {
                 permisos = Ui.Run(() => { var f = new frmAccessosPerfiles(); f.Show(); return f; });
                 GridView vista = Ui.Campo<GridView>(permisos, "gridView1");
-                int fila = Ui.Run(() => Enumerable.Range(0, vista.RowCount).Single(i => vista.GetRowCellDisplayText(i, vista.Columns["Moduloid"]) == "Modulo de Permisos"));
+                int fila = Ui.Fila(vista, i => vista.GetRowCellDisplayText(i, vista.Columns["Moduloid"]) == "Modulo de Permisos");
                 Assert.Equal("Administradores", Ui.Run(() => vista.GetRowCellDisplayText(fila, vista.Columns["Grupoid"])));
 
                 Ui.Run(() =>
@@ -121,38 +120,38 @@ namespace Complementos.Tests
                     Ui.Campo<Button>(permisos, "sbGuardarEdicion").PerformClick();
                 });
 
-                Assert.Equal("No", Sesion.Sql("SELECT a.moduloacceso FROM accesosperfiles a JOIN modulos m ON m.generadorid = a.moduloid WHERE m.id_modulo = 9701"));
+                Assert.Equal("No", Ui.Sql("SELECT a.moduloacceso FROM accesosperfiles a JOIN modulos m ON m.generadorid = a.moduloid WHERE m.id_modulo = 9701"));
                 Assert.Equal("No", Ui.Run(() => ((AccesosPerfiles)vista.GetRow(fila)).ModuloAcceso));
             }
             finally
             {
                 if (permisos != null) Ui.Run(permisos.Close);
-                Sesion.Sql("DELETE FROM accesosperfiles WHERE moduloid IN (SELECT generadorid FROM modulos WHERE id_modulo = 9701)");
-                Sesion.Sql("DELETE FROM modulos WHERE id_modulo = 9701");
+                Ui.Sql("DELETE FROM accesosperfiles WHERE moduloid IN (SELECT generadorid FROM modulos WHERE id_modulo = 9701)");
+                Ui.Sql("DELETE FROM modulos WHERE id_modulo = 9701");
             }
         }
 
         [Fact]
         public void UnaClaveEquivocadaNoAbreLosPermisos()
         {
-            frmMain principal = Sesion.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
-                principal.BeginInvoke((MethodInvoker)(() => Ui.Campo<DevExpress.XtraNavBar.NavBarItem>(principal, "nvPermisos").Links[0].PerformClick()));
-                Form clave = Sesion.Esperar(() => Ui.Run(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Clave de Acceso")));
+                Ui.Despachar(() => Sesion.Navegar(principal, "nvPermisos"));
+                Form clave = Ui.Esperar(() => Ui.Run(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Clave de Acceso")));
                 clave.BeginInvoke((MethodInvoker)(() =>
                 {
                     clave.Controls.OfType<TextBox>().Single().Text = "equivocada";
                     clave.Controls.OfType<Button>().Single(b => b.Name == "okButton").PerformClick();
                 }));
                 ToolStripStatusLabel estado = Ui.Campo<ToolStripStatusLabel>(principal, "tssEstado");
-                Sesion.Esperar(() => estado.Text == "Permisos por Grupo Listo" ? estado.Text : null);
+                Ui.Esperar(() => estado.Text == "Permisos por Grupo Listo");
 
                 Assert.Null(Ui.Ventana<frmAccessosPerfiles>());
             }
             finally
             {
-                Sesion.Cerrar(principal);
+                Programa.Cerrar(principal);
             }
         }
     }

@@ -30,9 +30,9 @@ namespace Complementos.Tests
             DatosValores.Cuentas();
             foreach (string concepto in new[] { "Ventas", "IVA Débito Fiscal" })
             {
-                DatosValores.Valor(@"INSERT INTO cuentas (id_empresa, cuentanombre, cuentanumero, imputable)
+                Ui.Sql(@"INSERT INTO cuentas (id_empresa, cuentanombre, cuentanumero, imputable)
                     SELECT 1, @p0::varchar, 'T-' || @p0::varchar, 'S' WHERE NOT EXISTS (SELECT 1 FROM cuentas WHERE cuentanombre = @p0::varchar)", concepto);
-                DatosValores.Valor(@"INSERT INTO cuentasasociadas (id_empresa, tipo, id_cuenta) SELECT 1, @p0::varchar, generadorid FROM cuentas
+                Ui.Sql(@"INSERT INTO cuentasasociadas (id_empresa, tipo, id_cuenta) SELECT 1, @p0::varchar, generadorid FROM cuentas
                     WHERE cuentanombre = @p0::varchar AND NOT EXISTS (SELECT 1 FROM cuentasasociadas WHERE tipo = @p0::varchar)", concepto);
             }
             Ui.Mensajes.Clear();
@@ -41,8 +41,8 @@ namespace Complementos.Tests
         /// <summary>A service of the section Despachos (the first the item popup offers), with 21 % VAT to registered clients (as the test's are).</summary>
         private static decimal Servicio(string nombre)
         {
-            decimal id = DatosValores.Numero("INSERT INTO servicios (servicio, id_seccion) VALUES (@p0, 2) RETURNING generadorid", nombre + " " + Guid.NewGuid().ToString("N").Substring(0, 6));
-            DatosValores.Valor(@"INSERT INTO tablaimpuestosoperacion (impuestoid, impuestosujetos, idoperacion, tipo_concepto, idconcepto, alicuota)
+            decimal id = Ui.Numero("INSERT INTO servicios (servicio, id_seccion) VALUES (@p0, 2) RETURNING generadorid", Ui.Unico(nombre));
+            Ui.Sql(@"INSERT INTO tablaimpuestosoperacion (impuestoid, impuestosujetos, idoperacion, tipo_concepto, idconcepto, alicuota)
                 VALUES (3, 'RI vs RI', 3, 'Servicio', @p0, 21)", id);
             return id;
         }
@@ -70,14 +70,11 @@ namespace Complementos.Tests
             var vista = (GridView)grilla.MainView;
             lista.BeginInvoke((MethodInvoker)(() =>
             {
-                vista.FocusedRowHandle = Enumerable.Range(0, vista.RowCount).First(i => Convert.ToDecimal(vista.GetRowCellValue(i, "Generadorid")) == id);
+                vista.FocusedRowHandle = Ui.Fila(vista, "Generadorid", id);
                 DatosValores.DobleClick(grilla);
             }));
-            frmVentas ventas = null;
-            for (int i = 0; i < 100 && ventas == null; i++, System.Threading.Thread.Sleep(100))
-                ventas = Ui.Run(() => Application.OpenForms.OfType<frmVentas>().FirstOrDefault(f => f.Visible && Ui.Campo<object>(f, "listDetail") != null
-                    && Ui.Campo<Ventas_Header>(f, "header")?.Generadorid == id));
-            return ventas;
+            return Ui.Esperar(() => Ui.Run(() => Application.OpenForms.OfType<frmVentas>().FirstOrDefault(f => f.Visible && Ui.Campo<object>(f, "listDetail") != null
+                && Ui.Campo<Ventas_Header>(f, "header")?.Generadorid == id)));
         }
 
         /// <summary>Clicks a button that saves or deletes, without waiting for the click to end.</summary>
@@ -97,14 +94,14 @@ namespace Complementos.Tests
         /// </summary>
         private static void Ciclo(bool proforma)
         {
-            decimal cliente = DatosValores.Agente("Cliente Ventas " + Guid.NewGuid().ToString("N").Substring(0, 6), 2);
+            decimal cliente = DatosValores.Agente(Ui.Unico("Cliente Ventas"), 2);
             decimal honorarios = Servicio("Honorarios"), gestion = Servicio("Gestion");
             string tabla = proforma ? "prof_ventas_header" : "comprobantes_header";
-            frmMain principal = DatosValores.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
-                DatosValores.ClickSinEsperar(principal, Ui.Campo<BarButtonItem>(principal, proforma ? "cBINuevaProforma" : "bBINuevaFactura"));
-                frmVentas ventas = DatosValores.Esperar<frmVentas>();
+                Ui.Despachar(Ui.Campo<BarButtonItem>(principal, proforma ? "cBINuevaProforma" : "bBINuevaFactura").PerformClick);
+                frmVentas ventas = Ui.Esperar<frmVentas>();
                 var lista = Ui.Ventana<frmListadoFacturas>();
                 Ui.En(ventas, () =>
                 {
@@ -113,15 +110,13 @@ namespace Complementos.Tests
                     AgregarItem(ventas, gestion, 250, 2);
                 });
                 Click(ventas, "btnGuardar");
-                decimal id = 0;
-                for (int i = 0; i < 100 && id == 0; i++, System.Threading.Thread.Sleep(100))
-                    id = Convert.ToDecimal(DatosValores.Valor("SELECT coalesce(max(generadorid), 0) FROM " + tabla + " WHERE id_agente_asiento = @p0", cliente));
+                decimal id = Ui.Esperar(() => Ui.Numero("SELECT coalesce(max(generadorid), 0) FROM " + tabla + " WHERE id_agente_asiento = @p0", cliente));
                 Ui.En(lista, () => { });
 
                 ventas = Abrir(lista, id);
                 object[] totales = Ui.En(ventas, () => new[] { "txtSubtotal", "txtTotalIVA", "txtTotalFactura" }.Select(t => Ui.Campo<TextEdit>(ventas, t).EditValue).ToArray());
                 Click(ventas, "btnImprimir");
-                var visor = DatosValores.Esperar<frmCrystalReporte>();
+                var visor = Ui.Esperar<frmCrystalReporte>();
                 var parametros = Ui.En(visor, () => Ui.Campo<CrystalReportViewer>(visor, "crystalReportViewer1").ParameterFieldInfo
                     .ToDictionary(p => p.Name, p => p.CurrentValues[0].Value));
                 Ui.En(visor, () => visor.Close());
@@ -129,8 +124,7 @@ namespace Complementos.Tests
                 decimal[] asiento = DatosValores.Asiento(id);
                 ventas = Abrir(lista, id);
                 Click(ventas, "btnEliminar");
-                for (int i = 0; i < 100 && DatosValores.Numero("SELECT count(*) FROM " + tabla + " WHERE generadorid = @p0", id) > 0; i++)
-                    System.Threading.Thread.Sleep(100);
+                Ui.Esperar(() => Ui.Numero("SELECT count(*) FROM " + tabla + " WHERE generadorid = @p0", id) == 0);
 
                 string tipo = proforma ? "proforma" : "factura";
                 Assert.Contains("Se ha creado la " + tipo + " exitosamente", Ui.Mensajes);
@@ -138,12 +132,12 @@ namespace Complementos.Tests
                 Assert.Equal(new object[] { 1500m, 315m, 1815m }, totales.Select(Convert.ToDecimal).Cast<object>());
                 Assert.Equal(proforma ? 1 : 0, Convert.ToInt32(parametros["@Flag_Proforma"]));
                 Assert.Equal(proforma ? new[] { 0m, 0m } : new[] { 0m, 3m }, asiento);
-                Assert.Equal(0m, DatosValores.Numero("SELECT count(*) FROM " + tabla + " WHERE generadorid = @p0", id));
-                Assert.Equal(0m, DatosValores.Numero("SELECT count(*) FROM " + (proforma ? "prof_" : "") + "ventas_detail WHERE id_ventas_header = @p0", id));
+                Assert.Equal(0m, Ui.Numero("SELECT count(*) FROM " + tabla + " WHERE generadorid = @p0", id));
+                Assert.Equal(0m, Ui.Numero("SELECT count(*) FROM " + (proforma ? "prof_" : "") + "ventas_detail WHERE id_ventas_header = @p0", id));
             }
             finally
             {
-                DatosValores.Cerrar(principal, Application.OpenForms.OfType<Form>().Where(f => f is frmVentas || f is frmListadoFacturas).ToArray());
+                Programa.Cerrar(principal, Application.OpenForms.OfType<Form>().Where(f => f is frmVentas || f is frmListadoFacturas).ToArray());
             }
         }
 
@@ -161,7 +155,7 @@ namespace Complementos.Tests
             {
                 IdAgenteAsiento = (int)cliente, IdOperacion = 3, Letra = "B", Sucursal = "2", Fecha = fecha, FechaAsiento = fecha,
                 FechaVencimiento = fecha, IdMoneda = 1, Cotizacion = 1, Carpeta = carpeta, SubTotal = 100, IVA = 21, Total = 121,
-                IdComprobante = DatosValores.Numero("SELECT generadorid FROM tiposdecomprobantes WHERE codoperacion = 3")
+                IdComprobante = Ui.Numero("SELECT generadorid FROM tiposdecomprobantes WHERE codoperacion = 3")
             };
             var linea = new Ventas_Detail { Tipo = "Servicio", IdProdServ = Servicio("Flete"), Precio = 100, Cantidad = 1, IVA = 21, IdSeccion = 2, Seccion = "Despachos", Detalle = "Flete", IdCliente = (int)cliente };
             Assert.True(Ui.Run(() => Ventas_HeaderDA.Insertar(0, header, new List<Ventas_Detail> { linea }, new List<GastosCarpetaViewModel>(), new List<AdelantoViewModel>(),
@@ -178,15 +172,15 @@ namespace Complementos.Tests
         [Fact]
         public void LosListadosDeFacturasExportacionYProformasMuestranLosComprobantes()
         {
-            decimal cliente = DatosValores.Agente("Cliente Listados " + Guid.NewGuid().ToString("N").Substring(0, 6), 2);
+            decimal cliente = DatosValores.Agente(Ui.Unico("Cliente Listados"), 2);
             decimal factura = Factura(cliente, false, DateTime.Today), proforma = Factura(cliente, true, DateTime.Today);
-            frmMain principal = DatosValores.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
                 var vistos = new[] { "barButtonItem3", "barButtonItem5", "bBIBuscarProformas" }.Select(item =>
                 {
                     Ui.En(principal, () => Ui.Campo<BarButtonItem>(principal, item).PerformClick());
-                    var lista = DatosValores.Esperar<frmListadoFacturas>();
+                    var lista = Ui.Esperar<frmListadoFacturas>();
                     var ids = Listados(principal, lista);
                     string titulo = Ui.En(lista, () => { string t = lista.Text; lista.Close(); return t; });
                     return (titulo, ids);
@@ -201,25 +195,24 @@ namespace Complementos.Tests
             }
             finally
             {
-                DatosValores.Cerrar(principal, Application.OpenForms.OfType<frmListadoFacturas>().ToArray());
+                Programa.Cerrar(principal, Application.OpenForms.OfType<frmListadoFacturas>().ToArray());
             }
         }
 
         [Fact]
         public void FacturarCarpetasMuestraLasCarpetasYLuegoElListado()
         {
-            decimal cliente = DatosValores.Agente("Cliente Carpeta " + Guid.NewGuid().ToString("N").Substring(0, 6), 2);
-            string carpeta = "C-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            decimal cliente = DatosValores.Agente(Ui.Unico("Cliente Carpeta"), 2);
+            string carpeta = Ui.Unico("C");
             Factura(cliente, false, DateTime.Today, carpeta);
-            frmMain principal = DatosValores.Arrancar();
+            frmMain principal = Programa.Abrir();
             try
             {
-                DatosValores.ClickSinEsperar(principal, Ui.Campo<BarButtonItem>(principal, "barButtonItem11"));
-                var seleccion = DatosValores.Esperar<frmSeleccionarCarpetas>();
+                Ui.Despachar(Ui.Campo<BarButtonItem>(principal, "barButtonItem11").PerformClick);
+                var seleccion = Ui.Esperar<frmSeleccionarCarpetas>();
                 var vista = (GridView)Ui.Campo<GridControl>(seleccion, "gridControl1").MainView;
-                int fila = -1;
-                for (int i = 0; i < 100 && fila < 0; i++, System.Threading.Thread.Sleep(100))
-                    fila = Ui.En(seleccion, () => Enumerable.Range(0, vista.RowCount).Where(r => (string)vista.GetRowCellValue(r, "Carpeta") == carpeta).DefaultIfEmpty(-1).Single());
+                Ui.Esperar(() => Ui.En(seleccion, () => Enumerable.Range(0, vista.RowCount).Any(r => (string)vista.GetRowCellValue(r, "Carpeta") == carpeta)));
+                int fila = Ui.Fila(vista, "Carpeta", carpeta);
                 var elegidas = Ui.En(seleccion, () =>
                 {
                     vista.SetRowCellValue(fila, "Seleccionado", true);
@@ -227,7 +220,7 @@ namespace Complementos.Tests
                     Ui.Campo<SimpleButton>(seleccion, "cmdAceptar").PerformClick();
                     return ticks;
                 });
-                var lista = DatosValores.Esperar<frmListadoFacturas>();
+                var lista = Ui.Esperar<frmListadoFacturas>();
 
                 Assert.Equal(new[] { carpeta }, elegidas.Select(c => c.Carpeta));
                 Assert.Equal(121m, elegidas[0].t_Facturas);
@@ -236,7 +229,7 @@ namespace Complementos.Tests
             }
             finally
             {
-                DatosValores.Cerrar(principal, Application.OpenForms.OfType<Form>().Where(f => f is frmListadoFacturas || f is frmSeleccionarCarpetas).ToArray());
+                Programa.Cerrar(principal, Application.OpenForms.OfType<Form>().Where(f => f is frmListadoFacturas || f is frmSeleccionarCarpetas).ToArray());
             }
         }
 
@@ -248,25 +241,25 @@ namespace Complementos.Tests
         [Fact]
         public void SinClienteNoSeGuardaYNoSeEliminaEnMesCerradoNiConCAE()
         {
-            decimal cliente = DatosValores.Agente("Cliente Cerrado " + Guid.NewGuid().ToString("N").Substring(0, 6), 2);
+            decimal cliente = DatosValores.Agente(Ui.Unico("Cliente Cerrado"), 2);
             DateTime marzo = new DateTime(2020, 3, 16);
             decimal cerrada = Factura(cliente, false, marzo), conCae = Factura(cliente, false, DateTime.Today);
-            DatosValores.Valor("UPDATE ventas_header_datos SET nro_cae = '74123456789012' WHERE id_comprobante_header = @p0", conCae);
-            DatosValores.Valor("INSERT INTO cierresmensualesdefinidos (anio, mes, ventas) VALUES (2020, 3, 1)");
-            frmMain principal = DatosValores.Arrancar();
+            Ui.Sql("UPDATE ventas_header_datos SET nro_cae = '74123456789012' WHERE id_comprobante_header = @p0", conCae);
+            Ui.Sql("INSERT INTO cierresmensualesdefinidos (anio, mes, ventas) VALUES (2020, 3, 1)");
+            frmMain principal = Programa.Abrir();
             try
             {
-                DatosValores.ClickSinEsperar(principal, Ui.Campo<BarButtonItem>(principal, "bBINuevaFactura"));
-                frmVentas ventas = DatosValores.Esperar<frmVentas>();
+                Ui.Despachar(Ui.Campo<BarButtonItem>(principal, "bBINuevaFactura").PerformClick);
+                frmVentas ventas = Ui.Esperar<frmVentas>();
                 var lista = Ui.Ventana<frmListadoFacturas>();
                 Click(ventas, "btnGuardar");
-                for (int i = 0; i < 100 && !Ui.Mensajes.Contains("La factura debe tener al menos un item"); i++) System.Threading.Thread.Sleep(100);
+                Ui.Esperar(() => Ui.Mensajes.Contains("La factura debe tener al menos un item"));
                 string errorCliente = Ui.En(ventas, () => Ui.Campo<DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider>(ventas, "errorProvider").GetError(Ui.Campo<LookUpEdit>(ventas, "cboCliente")));
                 Ui.En(ventas, () => Ui.Campo<SimpleButton>(ventas, "btnCancelar").PerformClick());
 
                 ventas = Abrir(lista, cerrada);
                 Click(ventas, "btnEliminar");
-                for (int i = 0; i < 100 && !Ui.Mensajes.Any(m => m.StartsWith("El periodo")); i++) System.Threading.Thread.Sleep(100);
+                Ui.Esperar(() => Ui.Mensajes.Any(m => m.StartsWith("El periodo")));
                 Ui.En(ventas, () => Ui.Campo<SimpleButton>(ventas, "btnCancelar").PerformClick());
 
                 ventas = Abrir(lista, conCae);
@@ -275,29 +268,29 @@ namespace Complementos.Tests
 
                 Assert.Equal("Debe seleccionar el cliente", errorCliente);
                 Assert.Contains("El periodo 03/2020 está cerrado (Ventas).", Ui.Mensajes);
-                Assert.Equal(1m, DatosValores.Numero("SELECT count(*) FROM comprobantes_header WHERE generadorid = @p0", cerrada));
+                Assert.Equal(1m, Ui.Numero("SELECT count(*) FROM comprobantes_header WHERE generadorid = @p0", cerrada));
                 Assert.Equal(new object[] { false, "74123456789012" }, cae);
             }
             finally
             {
-                DatosValores.Valor("DELETE FROM cierresmensualesdefinidos WHERE anio = 2020 AND mes = 3");
-                DatosValores.Cerrar(principal, Application.OpenForms.OfType<Form>().Where(f => f is frmVentas || f is frmListadoFacturas).ToArray());
+                Ui.Sql("DELETE FROM cierresmensualesdefinidos WHERE anio = 2020 AND mes = 3");
+                Programa.Cerrar(principal, Application.OpenForms.OfType<Form>().Where(f => f is frmVentas || f is frmListadoFacturas).ToArray());
             }
         }
 
         [Fact]
         public void RecargarDatosSimTraeDelDespachoLosValoresDeLaLeyendaYLaCotizacion()
         {
-            decimal cliente = DatosValores.Agente("Cliente SIM " + Guid.NewGuid().ToString("N").Substring(0, 6), 2);
+            decimal cliente = DatosValores.Agente(Ui.Unico("Cliente SIM"), 2);
             string sufijo = Guid.NewGuid().ToString("N").Substring(0, 6), despacho = "D-" + sufijo;
             // The company names its fields; the exchange rate is the field the code knows by its code.
-            DatosValores.Valor("INSERT INTO campos_maria VALUES ('F' || @p0, 'FOB ' || @p0), ('B' || @p0, 'Bultos ' || @p0), ('COTIZACION_PAGOS', 'COTIZACION_PAGOS') ON CONFLICT DO NOTHING", sufijo);
-            DatosValores.Valor("INSERT INTO despachos_maria VALUES (@p0, @p1, 'F' || @p2, '1500.50'), (@p0, @p1, 'COTIZACION_PAGOS', '350.25')", despacho, cliente, sufijo);
-            frmMain principal = DatosValores.Arrancar();
+            Ui.Sql("INSERT INTO campos_maria VALUES ('F' || @p0, 'FOB ' || @p0), ('B' || @p0, 'Bultos ' || @p0), ('COTIZACION_PAGOS', 'COTIZACION_PAGOS') ON CONFLICT DO NOTHING", sufijo);
+            Ui.Sql("INSERT INTO despachos_maria VALUES (@p0, @p1, 'F' || @p2, '1500.50'), (@p0, @p1, 'COTIZACION_PAGOS', '350.25')", despacho, cliente, sufijo);
+            frmMain principal = Programa.Abrir();
             try
             {
-                DatosValores.ClickSinEsperar(principal, Ui.Campo<BarButtonItem>(principal, "bBINuevaFactura"));
-                frmVentas ventas = DatosValores.Esperar<frmVentas>();
+                Ui.Despachar(Ui.Campo<BarButtonItem>(principal, "bBINuevaFactura").PerformClick);
+                frmVentas ventas = Ui.Esperar<frmVentas>();
                 string[] vistos = Ui.En(ventas, () =>
                 {
                     ElegirCliente(ventas, cliente);
@@ -319,45 +312,41 @@ namespace Complementos.Tests
             }
             finally
             {
-                DatosValores.Cerrar(principal, Application.OpenForms.OfType<Form>().Where(f => f is frmVentas || f is frmListadoFacturas).ToArray());
+                Programa.Cerrar(principal, Application.OpenForms.OfType<Form>().Where(f => f is frmVentas || f is frmListadoFacturas).ToArray());
             }
         }
 
         [Fact]
         public void CopiarDatosTraeLasLineasYLasObservacionesDeOtraFacturaDelCliente()
         {
-            decimal cliente = DatosValores.Agente("Cliente Copia " + Guid.NewGuid().ToString("N").Substring(0, 6), 2);
+            decimal cliente = DatosValores.Agente(Ui.Unico("Cliente Copia"), 2);
             decimal origen = Factura(cliente, false, DateTime.Today);
-            DatosValores.Valor("UPDATE comprobantes_header SET observaciones = 'Embarque 42' WHERE generadorid = @p0", origen);
-            frmMain principal = DatosValores.Arrancar();
+            Ui.Sql("UPDATE comprobantes_header SET observaciones = 'Embarque 42' WHERE generadorid = @p0", origen);
+            frmMain principal = Programa.Abrir();
             try
             {
-                DatosValores.ClickSinEsperar(principal, Ui.Campo<BarButtonItem>(principal, "bBINuevaFactura"));
-                frmVentas ventas = DatosValores.Esperar<frmVentas>();
+                Ui.Despachar(Ui.Campo<BarButtonItem>(principal, "bBINuevaFactura").PerformClick);
+                frmVentas ventas = Ui.Esperar<frmVentas>();
                 Ui.En(ventas, () => ElegirCliente(ventas, cliente));
                 ventas.BeginInvoke((MethodInvoker)(() => Ui.Campo<SimpleButton>(ventas, "btnCopiarDatos").PerformClick()));
-                var copia = DatosValores.Esperar<frmCopiarDatosFactura>();
+                var copia = Ui.Esperar<frmCopiarDatosFactura>();
                 var vista = (GridView)Ui.Campo<GridControl>(copia, "gridControl1").MainView;
-                int fila = -1;
-                for (int i = 0; i < 100 && fila < 0; i++, System.Threading.Thread.Sleep(100))
-                    fila = Ui.En(copia, () => Enumerable.Range(0, vista.RowCount).Where(r => Convert.ToDecimal(vista.GetRowCellValue(r, "Generadorid")) == origen).DefaultIfEmpty(-1).Single());
+                Ui.Esperar(() => Ui.En(copia, () => Enumerable.Range(0, vista.RowCount).Any(r => Convert.ToDecimal(vista.GetRowCellValue(r, "Generadorid")) == origen)));
                 Ui.En(copia, () =>
                 {
-                    vista.FocusedRowHandle = fila;
+                    vista.FocusedRowHandle = Ui.Fila(vista, "Generadorid", origen);
                     Ui.Campo<SimpleButton>(copia, "cmdAceptar").PerformClick();
                 });
                 // The copy is made once the dialog's loop has ended.
-                object[] copiado = null;
-                for (int i = 0; i < 100 && copiado == null; i++, System.Threading.Thread.Sleep(100))
-                    copiado = Ui.En(ventas, () => Ui.Campo<System.ComponentModel.BindingList<Ventas_Detail>>(ventas, "listDetail").Select(d => new object[] {
-                        Ui.Campo<TextEdit>(ventas, "txtObservaciones").Text, Ui.Campo<TextEdit>(ventas, "txtTotalFactura").EditValue, d.Estado }).SingleOrDefault());
+                object[] copiado = Ui.Esperar(() => Ui.En(ventas, () => Ui.Campo<System.ComponentModel.BindingList<Ventas_Detail>>(ventas, "listDetail").Select(d => new object[] {
+                        Ui.Campo<TextEdit>(ventas, "txtObservaciones").Text, Ui.Campo<TextEdit>(ventas, "txtTotalFactura").EditValue, d.Estado }).SingleOrDefault()));
                 Ui.En(ventas, () => Ui.Campo<SimpleButton>(ventas, "btnCancelar").PerformClick());
 
                 Assert.Equal(new object[] { "Embarque 42", 121m, Estado.Nuevo }, copiado);
             }
             finally
             {
-                DatosValores.Cerrar(principal, Application.OpenForms.OfType<Form>().Where(f => f is frmVentas || f is frmListadoFacturas || f is frmCopiarDatosFactura).ToArray());
+                Programa.Cerrar(principal, Application.OpenForms.OfType<Form>().Where(f => f is frmVentas || f is frmListadoFacturas || f is frmCopiarDatosFactura).ToArray());
             }
         }
     }
