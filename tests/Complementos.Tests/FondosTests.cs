@@ -50,12 +50,11 @@ namespace Complementos.Tests
                     Ui.Campo<SimpleButton>(fondo, "btnIngresarValor").PerformClick();
                     Ui.Campo<SimpleButton>(fondo, "btnGuardar").PerformClick();
                 });
-                object[] fila = Ui.En(listado, () =>
-                {
-                    GridView vista = Ui.Campo<GridView>(listado, "gvFondos");
-                    int i = Ui.Fila(vista, r => ((string)vista.GetRowCellValue(r, "Cliente")).StartsWith("Cliente Fondo") && (string)vista.GetRowCellValue(r, "Carpeta") == carpeta);
-                    return new[] { vista.GetRowCellValue(i, "Generadorid"), vista.GetRowCellValue(i, "Importe") };
-                });
+                // The list is read again once the dialog's loop has ended, after its Guardar returned.
+                GridView vista = Ui.Campo<GridView>(listado, "gvFondos");
+                object[] fila = Ui.Esperar(() => Ui.En(listado, () => Enumerable.Range(0, vista.RowCount)
+                    .Where(r => ((string)vista.GetRowCellValue(r, "Cliente")).StartsWith("Cliente Fondo") && (string)vista.GetRowCellValue(r, "Carpeta") == carpeta)
+                    .Select(i => new[] { vista.GetRowCellValue(i, "Generadorid"), vista.GetRowCellValue(i, "Importe") }).SingleOrDefault()));
                 decimal id = Convert.ToDecimal(fila[0]);
                 bool rendida = DatosRendiciones.Guardar(cliente, DateTime.Today, new[] { DatosRendiciones.Gasto(cliente, carpeta, 700) });
                 decimal fondos = DatosValores.Cuenta("Fondos a Rendir");
