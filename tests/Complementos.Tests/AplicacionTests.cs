@@ -30,8 +30,13 @@ namespace Complementos.Tests
         public static void Clic(frmMain principal, string item, string grupo)
         {
             BarItem boton = Ui.Campo<BarItem>(principal, item);
-            BarItemLink link = Ui.Campo<RibbonPageGroup>(principal, grupo).ItemLinks.First(l => l.Item == boton);
-            Ui.En(principal, () => typeof(BarItem).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(boton, new object[] { link }));
+            Clic(principal, Ui.Campo<RibbonPageGroup>(principal, grupo).ItemLinks.First(l => l.Item == boton));
+        }
+
+        /// <summary>A click on that link of its item (a ribbon group's or a popup menu's).</summary>
+        public static void Clic(frmMain principal, BarItemLink link)
+        {
+            Ui.En(principal, () => typeof(BarItem).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link.Item, new object[] { link }));
         }
 
         public static void Clic(frmMain principal, string item)

@@ -87,8 +87,7 @@ namespace Complementos.Tests
                 DatosCarpetas.DobleClick(principal, "Carpeta", carpeta, "Carpeta");
                 var menu = Ui.Campo<PopupMenu>(principal, "popupMenuCarpetasdeOperaciones");
                 bool abierto = Ui.En(principal, () => menu.Visible);
-                Ui.En(principal, () => typeof(BarItem).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(Ui.Campo<BarItem>(principal, "bbiAbrirReporte"), new object[] { menu.ItemLinks[0] }));
+                Sesion.Clic(principal, menu.ItemLinks[0]);
                 var visor = Ui.Esperar<Alpha.Contable.Complementos.Reportes.frmCrystalReporte>();
                 var parametros = Ui.En(visor, () => Ui.Campo<CrystalReportViewer>(visor, "crystalReportViewer1").ParameterFieldInfo
                     .ToDictionary(p => p.Name, p => p.CurrentValues[0].Value));
