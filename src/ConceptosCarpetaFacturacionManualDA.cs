@@ -358,7 +358,7 @@ namespace Alpha.Contable.Complementos
         {
             ConceptosCarpetaFacturacionManual conceptoscarpetafacturacionmanual = new ConceptosCarpetaFacturacionManual();
             if (!Convert.IsDBNull(dr["Generadorid"]))
-                conceptoscarpetafacturacionmanual.Generadorid = Convert.ToInt16(dr["Generadorid"]);
+                conceptoscarpetafacturacionmanual.Generadorid = Convert.ToInt32(dr["Generadorid"]);
             if (!Convert.IsDBNull(dr["Creadopor"]))
                 conceptoscarpetafacturacionmanual.Creadopor = Convert.ToDecimal(dr["Creadopor"]);
             if (!Convert.IsDBNull(dr["Creadoel"]))
