@@ -51,7 +51,7 @@ namespace Alpha.Contable.Complementos
                 else
                 {
                     System.Windows.Forms.MessageBox.Show("No se encontro la cadena de conexion para Sql Server en la entidad CONTABLE", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
-                    ExitThread();
+                    System.Windows.Forms.Application.Idle += SalirAlIniciarLoop;
                 }
             }
             catch (System.Exception ex)
@@ -59,8 +59,15 @@ namespace Alpha.Contable.Complementos
                 // Any failure while reading profiles or the connection is reported here. The
                 // thread then ends instead of running a loop with no form.
                 System.Windows.Forms.MessageBox.Show("Error critico al iniciar aplicacion: " + ex.Message, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
-                ExitThread();
+                System.Windows.Forms.Application.Idle += SalirAlIniciarLoop;
             }
+        }
+
+        // Ends the message loop once it is running, so the subscriber to ThreadExit exists.
+        private void SalirAlIniciarLoop(object sender, EventArgs e)
+        {
+            System.Windows.Forms.Application.Idle -= SalirAlIniciarLoop;
+            ExitThread();
         }
     }
 }
