@@ -95,8 +95,8 @@ namespace Alpha.Contable.Complementos.DA
                     cmd.CommandType = System.Data.CommandType.StoredProcedure;
                     cmd.Parameters.AddWithValue("@GeneradorId", anticipo.GeneradorId);
                     cmd.Parameters.AddWithValue("@Carpeta", anticipo.Carpeta);
-                    // Unlike Insertar, a null RefExterna is not replaced by an empty string here.
-                    cmd.Parameters.AddWithValue("@RefExterna", anticipo.RefExterna);
+                    // As in Insertar, a null RefExterna is replaced by an empty string here.
+                    cmd.Parameters.AddWithValue("@RefExterna", anticipo.RefExterna ?? "");
 
                     cmd.ExecuteNonQuery();
                 }
