@@ -230,8 +230,8 @@ namespace Alpha.Contable.Complementos.DA
                             // 0 as Ins_Upd marks an insert. Here every line is new.
                             InsUpdDetalle(0, header, dt, transaction);
                             // Only debit lines with a Numero also record a value in portfolio. A
-                            // null Numero is not equal to "", so it reaches that call too.
-                            if (dt.Numero != "")
+                            // null or empty Numero skips that call.
+                            if (!string.IsNullOrEmpty(dt.Numero))
                             {
                                 InsUpdValoresEnCartera(0, header, dt, transaction);
                             }
