@@ -52,7 +52,7 @@ namespace Alpha.Contable.Complementos.DA
                         // parameters even if execution then fails.
                         General.LogComunicacionSQL(cmd);
 						cmd.ExecuteNonQuery();
-						if (Convert.ToInt32(parameter.Value) > 0)
+						if (Convert.ToInt32(parameter.Value) <= 0)
 						{
 							return -1;
 						}
