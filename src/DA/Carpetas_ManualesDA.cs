@@ -42,8 +42,7 @@ namespace Alpha.Contable.Complementos.DA
                         command.Parameters.AddWithValue("@Observaciones", carpetas_manuales.Observaciones);
                         command.Parameters.AddWithValue("@IdEmpresa", carpetas_manuales.IdEmpresa);
                         command.Parameters.AddWithValue("@CreadaPor", carpetas_manuales.CreadaPor);
-                        // CreadaEl is taken from the entity here, while update always overwrites
-                        // it with the current time.
+                        // CreadaEl is taken from the entity here, as it is in update.
                         command.Parameters.AddWithValue("@CreadaEl", carpetas_manuales.CreadaEl);   
                         command.Parameters.AddWithValue("@IdOperacionRelacionada", carpetas_manuales.IdOperacionRelacionada);   
                         // ReturnValue holds the procedure's RETURN code; it is only read after
@@ -94,9 +93,8 @@ namespace Alpha.Contable.Complementos.DA
                             command.Parameters.AddWithValue("@Observaciones", carpetas_manuales.Observaciones);
                             command.Parameters.AddWithValue("@IdEmpresa", carpetas_manuales.IdEmpresa);
                             command.Parameters.AddWithValue("@CreadaPor", carpetas_manuales.CreadaPor);
-                            // CreadaEl is replaced by the client's local time on every update, not
-                            // kept from the entity.
-                            command.Parameters.AddWithValue("@CreadaEl", DateTime.Now);
+                            // CreadaEl is kept from the entity on every update.
+                            command.Parameters.AddWithValue("@CreadaEl", carpetas_manuales.CreadaEl);
                             command.Parameters.AddWithValue("@IdOperacionRelacionada", carpetas_manuales.IdOperacionRelacionada);
                             command.Parameters.AddWithValue("@Id_Cliente_Factura", carpetas_manuales.Id_Cliente_Factura);
                             General.LogComunicacionSQL(command);
