@@ -58,12 +58,12 @@ namespace Alpha.Contable.Complementos.DA
                         // when the execution fails.
                         General.LogComunicacionSQL(cmd);
                         cmd.ExecuteNonQuery();
-                        // The procedure's return value carries the outcome: any positive value is
-                        // reported to the caller as -1, the same as a failure, while zero or a
+                        // The procedure's return value carries the outcome: a positive value is
+                        // the inserted id and is returned to the caller, while zero or a
                         // negative value is passed back unchanged. For example, a return of 7
-                        // gives -1 and a return of -7 gives -7.
+                        // gives 7 and a return of -7 gives -7.
                         if (Convert.ToInt32(returnValue.Value) > 0)
-                            return -1;
+                            return Convert.ToInt32(returnValue.Value);
                         else
                             return Convert.ToInt32(returnValue.Value);
                     }
