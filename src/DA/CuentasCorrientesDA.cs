@@ -17,8 +17,8 @@ namespace Alpha.Contable.Complementos.DA
         /// </summary>
         public static DataTable selectSaldoCuentaCorriente()
         {
-            // Returns the balance table for the configured company. The role, the date range and
-            // full access are fixed here, so the caller cannot narrow the period.
+            // Returns the balance table for the configured company. The role, the start date and
+            // full access are fixed here, and the period ends today, so the caller cannot narrow it.
             using (var cn = new SqlConnection(Program.CadenaConeccion))
             using (var cmd = new SqlCommand("sp_Cuenta_Corriente_Saldo_Periodo_Sel", cn))
             {
@@ -29,7 +29,7 @@ namespace Alpha.Contable.Complementos.DA
                 // Dates are sent as dd/MM/yyyy text rather than DateTime, so the procedure must
                 // parse them in day-first order, and changing the format would swap day and month.
                 cmd.Parameters.AddWithValue("@Desde", "01/01/2009");
-                cmd.Parameters.AddWithValue("@Hasta", "24/05/2025");
+                cmd.Parameters.AddWithValue("@Hasta", DateTime.Today.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture));
                 cmd.Parameters.AddWithValue("@Full_Access", 1);
                 // A 180-second timeout allows for balance procedures over long periods that can
                 // run past the 30-second default.

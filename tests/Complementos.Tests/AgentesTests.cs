@@ -280,8 +280,8 @@ namespace Complementos.Tests
                 var cuenta = Ui.Run(() => Ui.Esperar<frmCuentaCorriente>());
                 GridView saldos = Ui.Campo<GridView>(cuenta, "vistaCuentasCorrientes");
                 GridView movimientos = Ui.Campo<GridView>(cuenta, "vistaCuentaSeleccionada");
-                // The list's period is the code's own, 01/01/2009 to 24/05/2025: the invoice of 2024 only.
-                Assert.Equal(1210m, Ui.En(cuenta, () => saldos.GetRowCellValue(Ui.Fila(saldos, "Generadorid", cliente), "Saldo_Periodo")));
+                // The list's period runs from 01/01/2009 to today: both invoices less the receipt.
+                Assert.Equal(605m, Ui.En(cuenta, () => saldos.GetRowCellValue(Ui.Fila(saldos, "Generadorid", cliente), "Saldo_Periodo")));
                 Ui.En(cuenta, () =>
                 {
                     saldos.FocusedRowHandle = Ui.Fila(saldos, "Generadorid", cliente);
