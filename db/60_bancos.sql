@@ -115,8 +115,7 @@ BEGIN
             tipodecambiouc_mp, tipodecambio, tipodecambio_modo, boleta_deposito, tipo, id_cuenta, gid_cheque, id_banco,
             numero, fecha, principal_orig, observaciones, condicion_imp)
         VALUES (creadopor, creadoel, modificadopor, modificadoel, id_empresa, fechaasiento, idmodulo, idoperacion,
-            idcomprobante, n_comprobante, n_asientoglobal,
-            coalesce(nullif(n_asientoport, 0), (SELECT max(d.n_asientoport) FROM depositos_bancarios d WHERE d.n_asientoglobal = n_asientoglobal)),
+            idcomprobante, n_comprobante, n_asientoglobal, n_asientoport,
             coalesce(nullif(idmonedauc, 0), 1), coalesce(nullif(idmonedaop, 0), 1), coalesce(nullif(tipodecambiouc_mp, 0), 1),
             coalesce(nullif(tipodecambio, 0), 1), tipodecambio_modo, boleta_deposito, tipo, cuenta, gid_cheque, id_banco,
             numero, fecha, principal_orig, observaciones, condicion_imp);
@@ -199,9 +198,10 @@ BEGIN
 END $$;
 
 CREATE FUNCTION sp_Depositos_Bancarios_Header_Buscar(id_empresa integer, n_asientoglobal numeric)
-RETURNS TABLE ("FechaAsiento" timestamp, "N_Comprobante" numeric, "N_AsientoGlobal" numeric, "Boleta_Deposito" varchar)
+RETURNS TABLE ("FechaAsiento" timestamp, "N_Comprobante" numeric, "N_AsientoGlobal" numeric, "N_AsientoPort" numeric,
+    "Boleta_Deposito" varchar)
 LANGUAGE sql STABLE AS $$
-    SELECT d.fechaasiento, d.n_comprobante, d.n_asientoglobal, d.boleta_deposito FROM depositos_bancarios d
+    SELECT d.fechaasiento, d.n_comprobante, d.n_asientoglobal, d.n_asientoport, d.boleta_deposito FROM depositos_bancarios d
     WHERE d.id_empresa = $1 AND d.n_asientoglobal = $2 ORDER BY d.generadorid LIMIT 1
 $$;
 

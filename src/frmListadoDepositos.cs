@@ -109,7 +109,7 @@ namespace Alpha.Contable.Complementos
                 MessageBox.Show("Ingrese el importe en efectivo a depositar", "¡Atención!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
-            detalle.Add(new DetalleDepositoBancarioViewModel { Tipo = "Efectivo", Fecha = dateEditFecha.DateTime, Importe = importe, idMonedaOp = 1, TipoCambio = 1 });
+            detalle.Add(new DetalleDepositoBancarioViewModel { Tipo = "Efectivo", Fecha = dateEditFecha.DateTime, Importe = importe, idMonedaOp = 1, TipoCambio = 1, ModoTipoCambio = "Concertado" });
             txtEfectivo.Text = "";
         }
 
@@ -118,7 +118,7 @@ namespace Alpha.Contable.Complementos
             ChequesCarteraBanco cheque = gvCartera.GetFocusedRow() as ChequesCarteraBanco;
             if (cheque == null || detalle.Any(d => d.Tipo == "Cheque" && d.IdCheque == cheque.GeneradorId)) return;
             detalle.Add(new DetalleDepositoBancarioViewModel { Tipo = "Cheque", IdCheque = cheque.GeneradorId, IdBanco = cheque.IdBanco,
-                NombreBanco = cheque.Banco, Numero = cheque.Numero, Fecha = cheque.Fecha, Importe = cheque.Importe, idMonedaOp = 1, TipoCambio = 1 });
+                NombreBanco = cheque.Banco, Numero = cheque.Numero, Fecha = cheque.Fecha, Importe = cheque.Importe, idMonedaOp = 1, TipoCambio = 1, ModoTipoCambio = "Concertado" });
         }
 
         private void btnQuitar_Click(object sender, EventArgs e)
@@ -137,7 +137,7 @@ namespace Alpha.Contable.Complementos
             }
             header.FechaAsiento = dateEditFecha.DateTime.Date;
             header.BoletaDeposito = txtBoleta.Text.Trim();
-            if (lineaBanco == null) lineaBanco = new DetalleDepositoBancarioViewModel { Tipo = "Banco", idMonedaOp = 1, TipoCambio = 1 };
+            if (lineaBanco == null) lineaBanco = new DetalleDepositoBancarioViewModel { Tipo = "Banco", idMonedaOp = 1, TipoCambio = 1, ModoTipoCambio = "Concertado" };
             lineaBanco.IdCuenta = Convert.ToDecimal(lookUpCuentaBancaria.EditValue);
             lineaBanco.Numero = header.BoletaDeposito;
             lineaBanco.Fecha = header.FechaAsiento;

@@ -76,6 +76,7 @@ namespace Alpha.Contable.Complementos.DA
             if (!Convert.IsDBNull(dr["FechaAsiento"])) header.FechaAsiento = Convert.ToDateTime(dr["FechaAsiento"]);
             if (!Convert.IsDBNull(dr["N_Comprobante"])) header.NroComprobante = Convert.ToDecimal(dr["N_Comprobante"]);
             if (!Convert.IsDBNull(dr["N_AsientoGlobal"])) header.NroAsientoGlobal = Convert.ToDecimal(dr["N_AsientoGlobal"]);
+            if (!Convert.IsDBNull(dr["N_AsientoPort"])) header.NroAsientoPort = Convert.ToDecimal(dr["N_AsientoPort"]);
           
             if (!Convert.IsDBNull(dr["Boleta_Deposito"])) header.BoletaDeposito = Convert.ToString(dr["Boleta_Deposito"]);
 
@@ -295,7 +296,7 @@ namespace Alpha.Contable.Complementos.DA
                 cmd.Parameters.AddWithValue("@idMonedaOp", item.idMonedaOp);
                 cmd.Parameters.AddWithValue("@TipodeCambioUC_MP", item.TipoCambio);
                 cmd.Parameters.AddWithValue("@TipodeCambio", item.TipoCambio);
-                cmd.Parameters.AddWithValue("@TipodeCambio_Modo", item.TipoCambio);
+                cmd.Parameters.AddWithValue("@TipodeCambio_Modo", item.ModoTipoCambio);
 
                 // The slip number comes from the header, so every line of the deposit carries the
                 // same slip number.
