@@ -46,7 +46,7 @@ namespace Alpha.Contable.Complementos.DA
                         General.LogComunicacionSQL(cmd);
                         // Ejecuto la query
                         cmd.ExecuteNonQuery();
-                        if (Convert.ToInt32(parRetorno.Value) > 0)
+                        if (Convert.ToInt32(parRetorno.Value) < 0)
                         {
                             return -1;
                         }
