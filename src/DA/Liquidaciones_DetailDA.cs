@@ -347,19 +347,19 @@ namespace Alpha.Contable.Complementos.DA
         {
             Liquidaciones_Detail liquidaciones_detail = new Liquidaciones_Detail();
             if (!Convert.IsDBNull(dr["Generadorid"]))
-                liquidaciones_detail.Generadorid = Convert.ToInt16(dr["Generadorid"]);
+                liquidaciones_detail.Generadorid = Convert.ToInt32(dr["Generadorid"]);
             if (!Convert.IsDBNull(dr["Creadopor"]))
-                liquidaciones_detail.Creadopor = Convert.ToInt16(dr["Creadopor"]);
+                liquidaciones_detail.Creadopor = Convert.ToInt32(dr["Creadopor"]);
             if (!Convert.IsDBNull(dr["Creadoel"]))
                 liquidaciones_detail.Creadoel = Convert.ToDateTime(dr["Creadoel"]);
             if (!Convert.IsDBNull(dr["Modificadopor"]))
-                liquidaciones_detail.Modificadopor = Convert.ToInt16(dr["Modificadopor"]);
+                liquidaciones_detail.Modificadopor = Convert.ToInt32(dr["Modificadopor"]);
             if (!Convert.IsDBNull(dr["Modificadoel"]))
                 liquidaciones_detail.Modificadoel = Convert.ToDateTime(dr["Modificadoel"]);
             if (!Convert.IsDBNull(dr["Id_Liquidaciones_Header"]))
-                liquidaciones_detail.Id_Liquidaciones_Header = Convert.ToInt16(dr["Id_Liquidaciones_Header"]);
+                liquidaciones_detail.Id_Liquidaciones_Header = Convert.ToInt32(dr["Id_Liquidaciones_Header"]);
             if (!Convert.IsDBNull(dr["Id_prof_ventas_Header"]))
-                liquidaciones_detail.Id_prof_ventas_Header = Convert.ToInt16(dr["Id_prof_ventas_Header"]);
+                liquidaciones_detail.Id_prof_ventas_Header = Convert.ToInt32(dr["Id_prof_ventas_Header"]);
             if (!Convert.IsDBNull(dr["Despacho"]))
                 liquidaciones_detail.Despacho = dr["Despacho"].ToString();
             if (!Convert.IsDBNull(dr["Carpeta"]))
