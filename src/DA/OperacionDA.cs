@@ -23,9 +23,9 @@ namespace Alpha.Contable.Complementos.DA
         /// <returns>Operacion obtenida</returns>
         public static decimal getIdOperacion(string nombreOperacion)
         {
-            // selectByModulo returns null on failure, so the Find call on the next line would then
-            // throw NullReferenceException.
+            // selectByModulo returns null on failure; that case is reported as "not found".
             List<Operacion> operacions = selectByModulo(Seguridad.Id_Modulo);
+            if (operacions == null) return -1;
             // Matching is case-sensitive and exact; when duplicate names exist, the first one in
             // procedure order wins.
             Operacion operacion = operacions.Find(o => o.operacion == nombreOperacion);
