@@ -596,7 +596,10 @@ namespace Alpha.Contable.Complementos.DA
                 // The booklet number comes back as a decimal and is narrowed to int. A value
                 // outside the int range throws OverflowException, which reaches the caller and is
                 // not caught here.
-                cabecera.Rendicion_Numero = Convert.ToInt32(GetNuevoNumeroTalonario(transaction, 40));
+                decimal nuevoNumero = GetNuevoNumeroTalonario(transaction, 40);
+                if (nuevoNumero == -1)
+                    throw new InvalidOperationException("Error al obtener el numero de talonario.");
+                cabecera.Rendicion_Numero = Convert.ToInt32(nuevoNumero);
             }
 
             using (var cmd = new SqlCommand("sp_Rendicion_Cabecera_Ins_Upd", transaction.Connection, transaction))
