@@ -49,9 +49,8 @@ namespace Alpha.Contable.Complementos.DA
             if (!Convert.IsDBNull(dr["Total_Salidas"])) { c.Total_Salidas = Convert.ToDecimal(dr["Total_Salidas"]); }
             if (!Convert.IsDBNull(dr["Estado"])) { c.Estado = Convert.ToDecimal(dr["Estado"]); }
             if (!Convert.IsDBNull(dr["Id_Solicitud_Fondos_Header"])) { c.Id_Solicitud_Fondos_Header = Convert.ToDecimal(dr["Id_Solicitud_Fondos_Header"]); }
-             // IdCliente is read with Convert.ToInt16, so any id above 32767 overflows, and that
-             // failure surfaces as a null list from selectByEstado.
-             if (!Convert.IsDBNull(dr["IdCliente"])) { c.IdCliente = Convert.ToInt16(dr["IdCliente"]); }
+             // IdCliente is read with Convert.ToInt32 so that ids above 32767 map without overflow.
+             if (!Convert.IsDBNull(dr["IdCliente"])) { c.IdCliente = Convert.ToInt32(dr["IdCliente"]); }
              if (!Convert.IsDBNull(dr["Carpeta"])) { c.Carpeta = dr["Carpeta"].ToString(); }
             return c;
         }
