@@ -87,14 +87,14 @@ namespace Alpha.Contable.Complementos.DA
                         // The return value is only populated after execution, so it must be read
                         // after this call.
                         cmd.ExecuteNonQuery();
-                        // A positive return value is mapped to -1. Zero or a negative value is
-                        // passed through unchanged, so -1 can come from either this branch or the
-                        // catch block.
+                        // A positive return value is the new key and is passed through. Zero or a
+                        // negative value is mapped to -1, so -1 can come from either this branch or
+                        // the catch block.
                         if (Convert.ToInt32(returnValue.Value) > 0)
                         {
-                            return -1;
+                            return Convert.ToInt32(returnValue.Value);
                         }
-                        else { return Convert.ToInt32(returnValue.Value); }
+                        else { return -1; }
                         
                     }
                 }
