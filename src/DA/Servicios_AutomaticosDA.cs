@@ -68,8 +68,7 @@ namespace Alpha.Contable.Complementos.DA {
 
         /// <summary>
         /// Returns one numeric field of a shipment file, chosen by NombreCampo. If the procedure
-        /// returns no rows, or a NULL in the first column, the conversion throws, because the
-        /// result of Read is not checked.
+        /// returns no rows, or a NULL in the first column, it returns 0.
         /// </summary>
         public static decimal ConsultarCampoMariaDecimal(string despacho, int idAgente, string NombreCampo) {
             using (var sqlConnection = new SqlConnection(Program.CadenaConeccion))
@@ -82,7 +81,9 @@ namespace Alpha.Contable.Complementos.DA {
                 sqlCommand.Parameters.AddWithValue("@Id_Agente", idAgente);
                 General.LogComunicacionSQL(sqlCommand);
                 using (var reader = sqlCommand.ExecuteReader()) {
-                    reader.Read();
+                    if (!reader.Read() || Convert.IsDBNull(reader[0])) {
+                        return 0;
+                    }
                     // InvariantCulture applies only if the field comes back as text; with it, a
                     // dot is always read as the decimal separator whatever the machine's locale.
                     return Convert.ToDecimal(reader[0], CultureInfo.InvariantCulture);
@@ -106,10 +107,8 @@ namespace Alpha.Contable.Complementos.DA {
                 sqlCommand.Parameters.AddWithValue("@Id_Agente", idAgente);
                 General.LogComunicacionSQL(sqlCommand);
                 using (var reader = sqlCommand.ExecuteReader()) {
-                    // If there is no row, reader[0] throws InvalidOperationException; only the
-                    // NULL case ends up as an empty string.
-                    reader.Read();
-                    if (!Convert.IsDBNull(reader[0])) {
+                    // No row or a NULL ends up as an empty string.
+                    if (reader.Read() && !Convert.IsDBNull(reader[0])) {
                         resultado = Convert.ToString(reader[0]);
                     }
                     
