@@ -799,8 +799,7 @@ namespace Alpha.Contable.Complementos.DA
                             cmd.Parameters.AddWithValue("@ImporteMonedaExtranjera", DBNull.Value);
                             cmd.Parameters.AddWithValue("@TipoCambio", DBNull.Value);
                             // idpresupuesto is an int. When a row is loaded, IdPresupuesto is read
-                            // back as Int16, so ids above 32767 can be searched here but cannot be
-                            // loaded.
+                            // back as Int32 as well.
                             cmd.Parameters.AddWithValue("@IdPresupuesto", idpresupuesto);
                             //--------------------------- Fin Parametros ------------------------------------
                             General.LogComunicacionSQL(cmd);
@@ -1182,9 +1181,9 @@ namespace Alpha.Contable.Complementos.DA
             }
             if (!Convert.IsDBNull(dr["IdPresupuesto"]))
             {
-                // Converting to Int16 throws an OverflowException for values outside -32768 to
-                // 32767. One such row makes the calling method return null for the whole query.
-                solicitudfondosheader.IdPresupuesto = Convert.ToInt16(dr["IdPresupuesto"]);
+                // Converting to Int32 throws an OverflowException for values outside the int
+                // range. One such row makes the calling method return null for the whole query.
+                solicitudfondosheader.IdPresupuesto = Convert.ToInt32(dr["IdPresupuesto"]);
             }
             // A new instance is returned for every row, so the list methods never share entities
             // between rows.
