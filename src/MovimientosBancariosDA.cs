@@ -247,10 +247,8 @@ namespace Alpha.Contable.Complementos
             if (!Convert.IsDBNull(dr["Contraparte"])) mvb.Contraparte = dr["Contraparte"].ToString();
             if (!Convert.IsDBNull(dr["NombreAgente"])) mvb.NombreAgente = dr["NombreAgente"].ToString();
             if (!Convert.IsDBNull(dr["Conciliado"])) mvb.Conciliado = Convert.ToDecimal(dr["Conciliado"]);
-            // Convert.ToInt16 throws OverflowException above 32767; inside a loader that error
-            // becomes a message box and a null list.
-            if (!Convert.IsDBNull(dr["GeneradorID"])) mvb.GeneradorID = Convert.ToInt16(dr["GeneradorID"]);
-            if (!Convert.IsDBNull(dr["Origen"])) mvb.Origen = Convert.ToInt16(dr["Origen"]);
+            if (!Convert.IsDBNull(dr["GeneradorID"])) mvb.GeneradorID = Convert.ToInt32(dr["GeneradorID"]);
+            if (!Convert.IsDBNull(dr["Origen"])) mvb.Origen = Convert.ToInt32(dr["Origen"]);
             if (!Convert.IsDBNull(dr["salida_fecha"])) mvb.salida_fecha = Convert.ToDateTime(dr["salida_fecha"]);
 
             return mvb;
@@ -315,8 +313,8 @@ namespace Alpha.Contable.Complementos
            if (!Convert.IsDBNull(dr["Contraparte"])) mvb.Contraparte = dr["Contraparte"].ToString();
            if (!Convert.IsDBNull(dr["NombreAgente"])) mvb.NombreAgente = dr["NombreAgente"].ToString();
            if (!Convert.IsDBNull(dr["Conciliado"])) mvb.Conciliado = Convert.ToDecimal(dr["Conciliado"]);
-           if (!Convert.IsDBNull(dr["GeneradorID"])) mvb.GeneradorID = Convert.ToInt16(dr["GeneradorID"]);
-           if (!Convert.IsDBNull(dr["Origen"])) mvb.Origen = Convert.ToInt16(dr["Origen"]);
+           if (!Convert.IsDBNull(dr["GeneradorID"])) mvb.GeneradorID = Convert.ToInt32(dr["GeneradorID"]);
+           if (!Convert.IsDBNull(dr["Origen"])) mvb.Origen = Convert.ToInt32(dr["Origen"]);
 
            return mvb;
        }

@@ -366,20 +366,18 @@ namespace Alpha.Contable.Complementos.DA {
 		    // The reader must expose every column named here, or the indexer throws
 		    // IndexOutOfRangeException.
 		    Liquidaciones_Header entity = new Liquidaciones_Header();
-            // Convert.ToInt16 throws OverflowException for any value outside -32768..32767. For
-            // example, an id of 40000 makes the whole load fail.
-            if (!Convert.IsDBNull(dr["Generadorid"])) {entity.Generadorid = Convert.ToInt16(dr["Generadorid"]);}
+            if (!Convert.IsDBNull(dr["Generadorid"])) {entity.Generadorid = Convert.ToInt32(dr["Generadorid"]);}
             if (!Convert.IsDBNull(dr["CreadoPor"])) {entity.CreadoPor = Convert.ToInt16(dr["CreadoPor"]);}
             if (!Convert.IsDBNull(dr["CreadoEl"])) {entity.CreadoEl = Convert.ToDateTime(dr["CreadoEl"]);}
             if (!Convert.IsDBNull(dr["ModificadoPor"])) {entity.ModificadoPor = Convert.ToInt16(dr["ModificadoPor"]);}
             if (!Convert.IsDBNull(dr["ModificadoEl"])) {entity.ModificadoEl = Convert.ToDateTime(dr["ModificadoEl"]);}
             if (!Convert.IsDBNull(dr["Id_Empresa"])) {entity.Id_Empresa = Convert.ToInt16(dr["Id_Empresa"]);}
-            if (!Convert.IsDBNull(dr["Id_Agente_Asiento"])) {entity.Id_Agente_Asiento = Convert.ToInt16(dr["Id_Agente_Asiento"]);}
+            if (!Convert.IsDBNull(dr["Id_Agente_Asiento"])) {entity.Id_Agente_Asiento = Convert.ToInt32(dr["Id_Agente_Asiento"]);}
             if (!Convert.IsDBNull(dr["Id_Unidad_Servicio"])) {entity.Id_Unidad_Servicio = Convert.ToInt16(dr["Id_Unidad_Servicio"]);}
             if (!Convert.IsDBNull(dr["Fecha"])) {entity.Fecha = Convert.ToDateTime(dr["Fecha"]);}
-            if (!Convert.IsDBNull(dr["Id_Ventas_Header"])) {entity.Id_Ventas_Header = Convert.ToInt16(dr["Id_Ventas_Header"]);}
-            if (!Convert.IsDBNull(dr["N_AsientoGlobal_Comprobante"])) {entity.N_AsientoGlobal_Comprobante = Convert.ToInt16(dr["N_AsientoGlobal_Comprobante"]);}
-            if (!Convert.IsDBNull(dr["N_AsientoPort_Comprobante"])) {entity.N_AsientoPort_Comprobante = Convert.ToInt16(dr["N_AsientoPort_Comprobante"]);}
+            if (!Convert.IsDBNull(dr["Id_Ventas_Header"])) {entity.Id_Ventas_Header = Convert.ToInt32(dr["Id_Ventas_Header"]);}
+            if (!Convert.IsDBNull(dr["N_AsientoGlobal_Comprobante"])) {entity.N_AsientoGlobal_Comprobante = Convert.ToInt32(dr["N_AsientoGlobal_Comprobante"]);}
+            if (!Convert.IsDBNull(dr["N_AsientoPort_Comprobante"])) {entity.N_AsientoPort_Comprobante = Convert.ToInt32(dr["N_AsientoPort_Comprobante"]);}
             if (!Convert.IsDBNull(dr["Estado"])) {entity.Estado = Convert.ToInt16(dr["Estado"]);}
             if (!Convert.IsDBNull(dr["Anulada"])) {entity.Anulada = Convert.ToInt16(dr["Anulada"]);}
             if (!Convert.IsDBNull(dr["Referencia"])) {entity.Referencia = Convert.ToString(dr["Referencia"]);}

@@ -59,12 +59,11 @@ namespace Alpha.Contable.Complementos.DA
         public static prof_ventas_header loadprof_ventas_header(SqlDataReader dr)
         {
             prof_ventas_header c = new prof_ventas_header();
-            // Generadorid and N_Comprobante go through Convert.ToInt16, so a value above 32767
-            // throws OverflowException and the whole call returns null.
-            if (!Convert.IsDBNull(dr["Generadorid"])) { c.Generadorid = Convert.ToInt16(dr["Generadorid"]); }
+            // Generadorid and N_Comprobante go through Convert.ToInt32.
+            if (!Convert.IsDBNull(dr["Generadorid"])) { c.Generadorid = Convert.ToInt32(dr["Generadorid"]); }
             if (!Convert.IsDBNull(dr["Carpeta"])) { c.Carpeta = dr["Carpeta"].ToString(); }
             if (!Convert.IsDBNull(dr["IDN_DESPACHO"])) { c.IDN_DESPACHO = dr["IDN_DESPACHO"].ToString(); }
-            if (!Convert.IsDBNull(dr["N_Comprobante"])) { c.N_Comprobante = Convert.ToInt16(dr["N_Comprobante"]); }
+            if (!Convert.IsDBNull(dr["N_Comprobante"])) { c.N_Comprobante = Convert.ToInt32(dr["N_Comprobante"]); }
             if (!Convert.IsDBNull(dr["F_Comprobante"])) { c.F_Comprobante = Convert.ToDateTime(dr["F_Comprobante"]); }
             if (!Convert.IsDBNull(dr["Observaciones"])) { c.Observaciones = dr["Observaciones"].ToString(); }
             if (!Convert.IsDBNull(dr["Estado"])) { c.Estado = dr["Estado"].ToString(); }
