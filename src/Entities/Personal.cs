@@ -21,9 +21,9 @@ namespace Alpha.Contable.Complementos.Entities
 
        public override string ToString()
        {
-           // Throws NullReferenceException when Nombre is null, for example while the item is
+           // Returns an empty string when Nombre is null, for example while the item is
            // being bound to a list.
-           return nombre.ToString();
+           return nombre ?? string.Empty;
        }
     }
 }
