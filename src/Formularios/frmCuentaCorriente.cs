@@ -127,16 +127,19 @@ namespace Alpha.Contable.Complementos.Formularios
             {
                 // Maps the focused row handle, which depends on sorting, to the underlying table
                 // row.
-                DataRow row = ((DataView)vistaCuentasCorrientes.DataSource).Table.Rows[vistaCuentasCorrientes.GetDataSourceRowIndex(vistaCuentasCorrientes.FocusedRowHandle)];
+                int indiceFila = vistaCuentasCorrientes.GetDataSourceRowIndex(vistaCuentasCorrientes.FocusedRowHandle);
+                if (indiceFila < 0)
+                    return;
+                DataRow row = ((DataView)vistaCuentasCorrientes.DataSource).Table.Rows[indiceFila];
                 idAgenteSeleccionado = Convert.ToDecimal(row["Generadorid"]);
                 pagSecundaria.Text = (String)row["Nombre"];
-                // Changing the page fires SelectedPageChanged, which loads the selected account.
-                control.SelectedPage = pagSecundaria;
                 bbiFechaDesde.EditValue = DateTime.Now - TimeSpan.FromDays(365);
                 bbiFechaHasta.EditValue = DateTime.Now + TimeSpan.FromDays(3650);
                 bbiSoloAdeudados.EditValue = false;
                 bbiIncluirTotalCero.EditValue = false;
                 bbiIncluirAnticiposSinFacturar.EditValue = false;
+                // Changing the page fires SelectedPageChanged, which loads the selected account.
+                control.SelectedPage = pagSecundaria;
             }
             else if (gridControl1.MainView == vistaCuentaSeleccionada)
             {
@@ -332,12 +335,12 @@ namespace Alpha.Contable.Complementos.Formularios
             // back to "0", which FromOle turns into black.
             string Clave = "HKEY_CURRENT_USER\\SOFTWARE\\VB and VBA Program Settings\\Sistema_Contable\\Configuracion";
 
-            colores.ColorFacturaVenta = System.Drawing.ColorTranslator.FromOle(int.Parse((String)Microsoft.Win32.Registry.GetValue(Clave, "Color_0", "0")));
-            colores.ColorNotaCredito = System.Drawing.ColorTranslator.FromOle(int.Parse((String)Microsoft.Win32.Registry.GetValue(Clave, "Color_1", "0")));
-            colores.ColorNotaDebito = System.Drawing.ColorTranslator.FromOle(int.Parse((String)Microsoft.Win32.Registry.GetValue(Clave, "Color_2", "0")));
-            colores.ColorAnticipo = System.Drawing.ColorTranslator.FromOle(int.Parse((String)Microsoft.Win32.Registry.GetValue(Clave, "Color_3", "0")));
-            colores.ColorRecibo = System.Drawing.ColorTranslator.FromOle(int.Parse((String)Microsoft.Win32.Registry.GetValue(Clave, "Color_4", "0")));
-            colores.ColorRendicionTerceros = System.Drawing.ColorTranslator.FromOle(int.Parse((String)Microsoft.Win32.Registry.GetValue(Clave, "Color_5", "0")));
+            colores.ColorFacturaVenta = System.Drawing.ColorTranslator.FromOle(int.Parse((String)Microsoft.Win32.Registry.GetValue(Clave, "Color_0", "0") ?? "0"));
+            colores.ColorNotaCredito = System.Drawing.ColorTranslator.FromOle(int.Parse((String)Microsoft.Win32.Registry.GetValue(Clave, "Color_1", "0") ?? "0"));
+            colores.ColorNotaDebito = System.Drawing.ColorTranslator.FromOle(int.Parse((String)Microsoft.Win32.Registry.GetValue(Clave, "Color_2", "0") ?? "0"));
+            colores.ColorAnticipo = System.Drawing.ColorTranslator.FromOle(int.Parse((String)Microsoft.Win32.Registry.GetValue(Clave, "Color_3", "0") ?? "0"));
+            colores.ColorRecibo = System.Drawing.ColorTranslator.FromOle(int.Parse((String)Microsoft.Win32.Registry.GetValue(Clave, "Color_4", "0") ?? "0"));
+            colores.ColorRendicionTerceros = System.Drawing.ColorTranslator.FromOle(int.Parse((String)Microsoft.Win32.Registry.GetValue(Clave, "Color_5", "0") ?? "0"));
         }
 
         private void bbiPanelBusqueda_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
