@@ -468,8 +468,9 @@ namespace Alpha.Contable.Complementos.Formularios
            DataTable dtBalanceGestion= ComprasDA.CargarEstadisticoBalanceGestion(desde, hasta, 1);
             gcBalanceGestion.DataSource = dtBalanceGestion;
             gvBalanceGestion.GridControl = gcBalanceGestion;
-            // The grid creates its columns when the data source is set. Grouping by the first one
-            // makes the exported sheet come out grouped by that field.
+            // The grid is never displayed, so its columns are created here from the table. Grouping
+            // by the first one makes the exported sheet come out grouped by that field.
+            gvBalanceGestion.PopulateColumns();
             gvBalanceGestion.Columns[0].GroupIndex = 1 ;
 
 
