@@ -67,8 +67,8 @@ namespace Alpha.Contable.Complementos.Formularios
             // again before it can be imported.
             checkBox1.CheckState = CheckState.Unchecked;
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
-            this.DialogResult = openFileDialog1.ShowDialog();
-            if (DialogResult == DialogResult.OK) 
+            DialogResult resultadoDialogo = openFileDialog1.ShowDialog();
+            if (resultadoDialogo == DialogResult.OK) 
             {
                 string fileName = openFileDialog1.FileName;
                 DataSet ds = GetDataTableFromXLS_Asientos(fileName, true);
@@ -326,7 +326,7 @@ namespace Alpha.Contable.Complementos.Formularios
 
                 // A debit goes to the first list as a positive amount and a credit to the second
                 // as a negative one. A row with neither amount adds no detail.
-                if (EsImporteContableValido(row[3]))
+                if (EsImporteContableValido(row[3]) && !(ExtraerDecimalDDXLS(row[3]) == 0 && EsImporteContableValido(row[4])))
                 {
                     detalleAsiento.Importe = ExtraerDecimalDDXLS(row[3]);
                     BDetallesAsiento.Add(detalleAsiento);
