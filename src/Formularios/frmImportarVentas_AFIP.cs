@@ -80,9 +80,9 @@ namespace Alpha.Contable.Complementos.Formularios
         {
             checkBox1.CheckState = CheckState.Unchecked;
             OpenFileDialog openFileDialog = new OpenFileDialog();
-            DialogResult = openFileDialog.ShowDialog();
+            DialogResult resultadoDialogo = openFileDialog.ShowDialog();
 
-            if (DialogResult == DialogResult.OK)
+            if (resultadoDialogo == DialogResult.OK)
             {
                 string archivo = openFileDialog.FileName;
                 DataTable tbl = GetDataTableFromXLS_VentasAFIP(archivo, true);
