@@ -182,6 +182,13 @@ namespace Alpha.Contable.Complementos.Formularios
             // Validation has to come before CargarDatosIngresados, whose casts rely on the
             // required fields being set.
             if (!validador.Validate()) return;
+            decimal precio;
+            if (!decimal.TryParse(txtPVenta_UC_Cli.Text, out precio))
+            {
+                XtraMessageBox.Show("Debe ingresar un Precio de Venta válido", "Error",
+                    System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                return;
+            }
             CargarDatosIngresados();
 
             string msg;
