@@ -365,6 +365,8 @@ namespace Alpha.Contable.Complementos
                     // Waits for the process with no time limit, so the calling thread blocks until
                     // it ends.
                     myProcess.Start();
+                    myProcess.BeginOutputReadLine();
+                    myProcess.BeginErrorReadLine();
                     myProcess.WaitForExit();
                     myProcess.WaitForExit();
                 }
