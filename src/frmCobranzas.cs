@@ -121,9 +121,8 @@ namespace Alpha.Contable.Complementos
             GridView mainView = (GridView)this.gridControlCompAImputar.MainView;
             if (mainView.SelectedRowsCount != 0)
             {
-                // The focused handle is kept as the list index of the invoice being edited in the
-                // popup.
-                this.compAImputarActual = mainView.FocusedRowHandle;
+                // The focused row's list index is kept as the invoice being edited in the popup.
+                this.compAImputarActual = mainView.GetDataSourceRowIndex(mainView.FocusedRowHandle);
                 DetalleCobranzaViewModel o = this._listCobranzasDetalle[this.compAImputarActual];
                 this.txtSubtotal.EditValue = o.SubTotal;
                 this.txtIVA.EditValue = o.Iva;
@@ -407,7 +406,7 @@ namespace Alpha.Contable.Complementos
             {
                 // The focused handle is used as the list index. This matches the list order
                 // because the values grid has no custom filter.
-                this.InicializarValoresPopupValores(mainView.FocusedRowHandle);
+                this.InicializarValoresPopupValores(mainView.GetDataSourceRowIndex(mainView.FocusedRowHandle));
                 this.popupAgregarValor.ShowPopup(this.puntoPopup);
                 this.comboFormaPago.Focus();
             }
@@ -495,11 +494,12 @@ namespace Alpha.Contable.Complementos
             {
                 // Only rows that already exist in the database have their id queued for deletion.
                 // Rows added in this session are simply dropped from the list.
-                if (this._listCobranzasValores[mainView.FocusedRowHandle].Estado != Estado.Nuevo)
+                int indiceValor = mainView.GetDataSourceRowIndex(mainView.FocusedRowHandle);
+                if (this._listCobranzasValores[indiceValor].Estado != Estado.Nuevo)
                 {
-                    this.idValoresAEliminar.Add((decimal) this._listCobranzasValores[mainView.FocusedRowHandle].Generadorid);
+                    this.idValoresAEliminar.Add((decimal) this._listCobranzasValores[indiceValor].Generadorid);
                 }
-                this._listCobranzasValores.RemoveAt(mainView.FocusedRowHandle);
+                this._listCobranzasValores.RemoveAt(indiceValor);
             }
         }
     }

@@ -110,8 +110,7 @@ namespace Alpha.Contable.Complementos
                 popupImputacionComprobante.HidePopup();
                 this.lblTotalValores.Text = "$ " + this.totalValores.ToString("f2");
                 this.txtTotalAnt.Text = "$ " + this.totalAnticipos.ToString("f2");
-                // The "S " prefix must stay as is, since saving an update compares against this
-                // text.
+                // The "S " prefix marks the control total.
                 this.lblTotalControl.Text = "S " + this.totalControl.ToString("f2");
             }
         }
@@ -193,9 +192,9 @@ namespace Alpha.Contable.Complementos
             }
             else {
                 
-                // The focused row handle is used directly as the list index, so this holds only
-                // while the grid shows the list in its own order, unsorted and unfiltered.
-                MostrarPopupEdicionAnticipo(detailView.FocusedRowHandle);
+                // The focused row handle is mapped to its list index, so sorting or filtering the
+                // grid does not change which anticipo is edited.
+                MostrarPopupEdicionAnticipo(detailView.GetDataSourceRowIndex(detailView.FocusedRowHandle));
              
             }
             
@@ -211,13 +210,14 @@ namespace Alpha.Contable.Complementos
             else
             {
                 // Only anticipos already saved are queued by Generadorid for deletion; new ones
-                // just leave the list. The same row-to-index rule applies here.
-                if (_listCobranzasTerceros[detailView.FocusedRowHandle].Estado != Estado.Nuevo)
+                // just leave the list. The focused row is mapped to its list index the same way.
+                int indiceAnticipo = detailView.GetDataSourceRowIndex(detailView.FocusedRowHandle);
+                if (_listCobranzasTerceros[indiceAnticipo].Estado != Estado.Nuevo)
                 {
-                    idTercerosAEliminar.Add(_listCobranzasTerceros[detailView.FocusedRowHandle].Generadorid);
+                    idTercerosAEliminar.Add(_listCobranzasTerceros[indiceAnticipo].Generadorid);
                 }
 
-                this._listCobranzasTerceros.RemoveAt(detailView.FocusedRowHandle);
+                this._listCobranzasTerceros.RemoveAt(indiceAnticipo);
                 this.txtTotalAnt.Text = "$ " + this.totalAnticipos.ToString("f2");
                 this.lblTotalControl.Text = "S " + this.totalControl.ToString("f2");
 
@@ -246,10 +246,9 @@ namespace Alpha.Contable.Complementos
                     }
                 }
                 else {
-                    // Only updates enforce a zero control total, and the check compares the label
-                    // text. It passes only when the current culture formats zero as "0,00" and the
-                    // label was last written with the "S " prefix.
-                    if (lblTotalControl.Text != "S 0,00")
+                    // Only updates enforce a zero control total, checked on the computed total
+                    // rounded to two decimals as it is shown.
+                    if (Math.Round(this.totalControl, 2) != 0)
                     {
                         XtraMessageBox.Show("El Total Control Debe ser Cero", "Controle los Totales", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
