@@ -280,37 +280,37 @@ namespace Alpha.Contable.Complementos
             var datoGrilla = (Entities.DatosGrilla)gridView1.Tag;
             if (datoGrilla == null) return;
             bool updatedValue = false;
+            int dataIndex = gridView1.GetDataSourceRowIndex(e.RowHandle);
             switch (datoGrilla.Titulo.ToLower())
             {
                 case "usuarios del sistema":
-                    // RowHandle is used directly as a list index, which assumes row handles follow
-                    // the list order, so the grid must be unsorted and unfiltered for the right
-                    // row to turn bold.
-                    updatedValue = _listUsuarios[e.RowHandle].UpdatedValue;
+                    // RowHandle is mapped to its data source index, so sorting or filtering the
+                    // grid still picks the matching list item.
+                    updatedValue = _listUsuarios[dataIndex].UpdatedValue;
                     break;
                 case "grupos de usuarios":
-                    updatedValue = _listGrupos[e.RowHandle].UpdatedValue;
+                    updatedValue = _listGrupos[dataIndex].UpdatedValue;
                     break;
                 case "regimen ig":
-                    updatedValue = _listRegimen_IG[e.RowHandle].UpdatedValue;
+                    updatedValue = _listRegimen_IG[dataIndex].UpdatedValue;
                     break;
                 case "division":
-                    updatedValue = _listDivision[e.RowHandle].UpdatedValue;
+                    updatedValue = _listDivision[dataIndex].UpdatedValue;
                     break;
                 case "subdivision":
-                    updatedValue = _listSubDivision[e.RowHandle].UpdatedValue;
+                    updatedValue = _listSubDivision[dataIndex].UpdatedValue;
                     break;
                 case "rubro":
-                    updatedValue = _listRubro[e.RowHandle].UpdatedValue;
+                    updatedValue = _listRubro[dataIndex].UpdatedValue;
                     break;
                 case "subrubro":
-                    updatedValue = _listSubRubro[e.RowHandle].UpdatedValue;
+                    updatedValue = _listSubRubro[dataIndex].UpdatedValue;
                     break;
                 case "conciliacion general":
-                    updatedValue = _listConciliacion[e.RowHandle].UpdatedValue;
+                    updatedValue = _listConciliacion[dataIndex].UpdatedValue;
                     break;
                 case "conciliacion de bancos":
-                    updatedValue = _listMovimientosc[e.RowHandle].UpdatedValue;
+                    updatedValue = _listMovimientosc[dataIndex].UpdatedValue;
                     break;
                 // Titles not listed, including "cuentas contables", are never shown in bold even
                 // though the change handler marks them.
