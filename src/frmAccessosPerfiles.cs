@@ -151,13 +151,13 @@ namespace Alpha.Contable.Complementos
 
 		private void gridView1_DoubleClick(object sender, EventArgs e)
 		{
-			// The focused row's key goes through a string and Int16, so it must lie in
-			// -32768..32767 or the conversion throws. A zero key shows a warning and returns
+			// The focused row's key is converted to Int32, and with no focused row it is zero.
+			// A zero key shows a warning and returns
 			// without opening the popup.
-			Int32 iCodigoAcceso = Convert.ToInt16(Convert.ToString(this.gridView1.GetRowCellValue(this.gridView1.FocusedRowHandle, this.gridView1.Columns["Generadorid"])));
+			Int32 iCodigoAcceso = Convert.ToInt32(this.gridView1.GetRowCellValue(this.gridView1.FocusedRowHandle, this.gridView1.Columns["Generadorid"]));
 
-			int iCodigoGrupo = Convert.ToInt16(Convert.ToString(this.gridView1.GetRowCellValue(this.gridView1.FocusedRowHandle, this.gridView1.Columns["Grupoid"])));
-			int iCodigoModulo = Convert.ToInt16(Convert.ToString(this.gridView1.GetRowCellValue(this.gridView1.FocusedRowHandle, this.gridView1.Columns["Moduloid"])));
+			int iCodigoGrupo = Convert.ToInt32(this.gridView1.GetRowCellValue(this.gridView1.FocusedRowHandle, this.gridView1.Columns["Grupoid"]));
+			int iCodigoModulo = Convert.ToInt32(this.gridView1.GetRowCellValue(this.gridView1.FocusedRowHandle, this.gridView1.Columns["Moduloid"]));
 			//si el codigo es cero es porque no encontro el registro en la grilla
 			#region Inicializando_Variables
 			this.popupControlContainer1.CloseOnLostFocus = true;
