@@ -395,16 +395,14 @@ namespace Alpha.Contable.Complementos
                         {
                             ParametroRecibos parametro = new ParametroRecibos();
                             parametro.Id_Empresa = Program.IdEmpresa;
-                            // Convert.ToInt16 throws OverflowException for values above 32767, for
-                            // the client and the receipt number alike.
-                            parametro.Id_Cliente = Convert.ToInt16(reciboAux.Id_Agente_Asiento);
+                            parametro.Id_Cliente = Convert.ToInt32(reciboAux.Id_Agente_Asiento);
                             parametro.Desde = reciboAux.F_Comprobante;
                             parametro.Hasta = DateTime.Today;
                             // Asks for a single receipt: the number range starts and ends on the
                             // same number, and the dates run from the receipt date to today.
                             parametro.Comprobante = "X";
-                            parametro.NumeroDesde = Convert.ToInt16(reciboAux.N_Comprobante);
-                            parametro.NumeroHasta = Convert.ToInt16(reciboAux.N_Comprobante);
+                            parametro.NumeroDesde = Convert.ToInt32(reciboAux.N_Comprobante);
+                            parametro.NumeroHasta = Convert.ToInt32(reciboAux.N_Comprobante);
                             parametro.Importe = "";
                             Reporte.CorrerCrystal("Recibos", "", "Recibos", parametro, true);
 
@@ -817,12 +815,12 @@ namespace Alpha.Contable.Complementos
                         {
                             ParametroRecibos parametro = new ParametroRecibos();
                             parametro.Id_Empresa = Program.IdEmpresa;
-                            parametro.Id_Cliente = Convert.ToInt16(reciboAux.Id_Agente_Asiento);
+                            parametro.Id_Cliente = Convert.ToInt32(reciboAux.Id_Agente_Asiento);
                             parametro.Desde = reciboAux.F_Comprobante;
                             parametro.Hasta = DateTime.Today;
                             parametro.Comprobante = "X";
-                            parametro.NumeroDesde = Convert.ToInt16(reciboAux.N_Comprobante);
-                            parametro.NumeroHasta = Convert.ToInt16(reciboAux.N_Comprobante);
+                            parametro.NumeroDesde = Convert.ToInt32(reciboAux.N_Comprobante);
+                            parametro.NumeroHasta = Convert.ToInt32(reciboAux.N_Comprobante);
                             parametro.Importe = "";
                             Reporte.CorrerCrystal("Recibos", "", "Recibos", parametro, true);
                         }

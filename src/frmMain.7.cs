@@ -507,14 +507,13 @@ namespace Alpha.Contable.Complementos {
                             ParametroRecibos _parametroReporte = new ParametroRecibos();
 
                             _parametroReporte.Id_Empresa = Program.IdEmpresa;
-                            _parametroReporte.Id_Cliente = Convert.ToInt16(recibosHeader.Id_Agente_Asiento);
+                            _parametroReporte.Id_Cliente = Convert.ToInt32(recibosHeader.Id_Agente_Asiento);
                             _parametroReporte.Desde = recibosHeader.F_Comprobante;
                             _parametroReporte.Hasta = DateTime.Today;
                             _parametroReporte.Comprobante = "X";
-                            // The receipt number is narrowed to short for both ends of the range,
-                            // so numbers above 32767 throw.
-                            _parametroReporte.NumeroDesde = Convert.ToInt16(recibosHeader.N_Comprobante);
-                            _parametroReporte.NumeroHasta = Convert.ToInt16(recibosHeader.N_Comprobante);
+                            // The receipt number is converted to int for both ends of the range.
+                            _parametroReporte.NumeroDesde = Convert.ToInt32(recibosHeader.N_Comprobante);
+                            _parametroReporte.NumeroHasta = Convert.ToInt32(recibosHeader.N_Comprobante);
                             _parametroReporte.Importe = "";
 
                             Reporte.CorrerCrystal("Recibos", "", "Recibos", _parametroReporte, true);
