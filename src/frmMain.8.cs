@@ -236,6 +236,18 @@ namespace Alpha.Contable.Complementos
                 }
 
             }
+
+            try
+            {
+                using (HttpWebResponse resp = (HttpWebResponse)req.GetResponse())
+                {
+                    MessageBox.Show(resp.StatusCode.ToString());
+                }
+            }
+            catch (WebException ex)
+            {
+                MessageBox.Show("Error: " + ex.Message);
+            }
         }
 
         private void barButtonImportSANTANDER_ItemClick(object sender, ItemClickEventArgs e)
