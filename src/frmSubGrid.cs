@@ -13,7 +13,7 @@ namespace Alpha.Contable.Complementos
 {
     public partial class frmSubGrid : Form
     {
-        List<RelacionCuentasCentrodeCostos> _listRelacionCuentasCentrodeCostos;
+        List<RelacionCuentasCentrodeCostos> _listRelacionCuentasCentrodeCostos = new List<RelacionCuentasCentrodeCostos>();
 
         string _entidad;
         string _generadorid;
