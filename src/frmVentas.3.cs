@@ -340,7 +340,7 @@ namespace Alpha.Contable.Complementos
                 this.txtCantidadItem.EditValue = 1.0m;
                 // Quantity and line type can be changed only on a service invoice; otherwise
                 // quantity stays 1 and the type is fixed to index 1.
-                this.txtCantidadItem.Properties.ReadOnly = facturaServicios;
+                this.txtCantidadItem.Properties.ReadOnly = !facturaServicios;
                 this.comboTipoDetalle.Enabled = facturaServicios;
                 if (!facturaServicios)
                 {
@@ -349,7 +349,7 @@ namespace Alpha.Contable.Complementos
                 this.txtPrecioItem.EditValue = null;
                 this.txtImpDolaresItem.EditValue = null;
                 this.txtTotalItem.EditValue = null;
-                this.txtObservaciones.EditValue = null;
+                this.txtObservacionesItem.EditValue = null;
             }
         }
 
@@ -384,7 +384,7 @@ namespace Alpha.Contable.Complementos
                     // item's type and section.
                     this.comboItemDetalle.EditValue = this.conceptosDetalle.Where(c => c.Nombre == item.Detalle).Single().Id;
                     this.txtCantidadItem.EditValue = item.Cantidad;
-                    this.txtCantidadItem.Properties.ReadOnly = facturaServicios;
+                    this.txtCantidadItem.Properties.ReadOnly = !facturaServicios;
                     this.comboTipoDetalle.Enabled = facturaServicios;
                     // A dollar price wins over the stored peso price: setting txtImpDolaresItem
                     // fires its change handler, which recomputes the price and locks the price
@@ -398,7 +398,7 @@ namespace Alpha.Contable.Complementos
                         this.txtPrecioItem.EditValue = item.Precio;
                         this.txtImpDolaresItem.EditValue = null;
                     }
-                    this.txtObservaciones.EditValue = item.Observaciones;
+                    this.txtObservacionesItem.EditValue = item.Observaciones;
                 }
             }
         }

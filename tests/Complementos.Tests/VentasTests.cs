@@ -54,12 +54,13 @@ namespace Complementos.Tests
             typeof(System.Windows.Forms.ComboBox).GetMethod("OnDropDownClosed", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(combo, new object[] { EventArgs.Empty });
         }
 
-        private static void AgregarItem(frmVentas ventas, decimal servicio, decimal precio, decimal cantidad = 1)
+        private static void AgregarItem(frmVentas ventas, decimal servicio, decimal precio, decimal cantidad = 1, string nota = null)
         {
             Ui.Campo<BarButtonItem>(ventas, "btnAgregarItemDetalle").PerformClick();
             Ui.Campo<LookUpEdit>(ventas, "comboItemDetalle").EditValue = servicio;
             Ui.Campo<TextEdit>(ventas, "txtCantidadItem").EditValue = cantidad;
             Ui.Campo<TextEdit>(ventas, "txtPrecioItem").EditValue = precio;
+            if (nota != null) Ui.Campo<TextEdit>(ventas, "txtObservacionesItem").Text = nota;
             Ui.Campo<SimpleButton>(ventas, "btnIngresarItemDetalle").PerformClick();
         }
 
@@ -106,7 +107,8 @@ namespace Complementos.Tests
                 Ui.En(ventas, () =>
                 {
                     ElegirCliente(ventas, cliente);
-                    AgregarItem(ventas, honorarios, 1000);
+                    Ui.Campo<TextEdit>(ventas, "txtObservaciones").Text = "Cabecera";
+                    AgregarItem(ventas, honorarios, 1000, 1, "Nota del item");
                     AgregarItem(ventas, gestion, 250, 2);
                 });
                 Click(ventas, "btnGuardar");
@@ -115,6 +117,14 @@ namespace Complementos.Tests
 
                 ventas = Abrir(lista, id);
                 object[] totales = Ui.En(ventas, () => new[] { "txtSubtotal", "txtTotalIVA", "txtTotalFactura" }.Select(t => Ui.Campo<TextEdit>(ventas, t).EditValue).ToArray());
+                // Editing an item shows its own note in the item's box and leaves the invoice's note alone.
+                object[] notas = Ui.En(ventas, () =>
+                {
+                    ((GridView)Ui.Campo<GridControl>(ventas, "grillaVentasDetail").MainView).FocusedRowHandle = 0;
+                    Ui.Campo<BarButtonItem>(ventas, "btnModificarItemDetalle").PerformClick();
+                    return new object[] { Ui.Campo<TextEdit>(ventas, "txtObservacionesItem").Text, Ui.Campo<TextEdit>(ventas, "txtObservaciones").Text,
+                        Ui.Campo<TextEdit>(ventas, "txtCantidadItem").Properties.ReadOnly };
+                });
                 Click(ventas, "btnImprimir");
                 var visor = Ui.Esperar<frmCrystalReporte>();
                 var parametros = Ui.En(visor, () => Ui.Campo<CrystalReportViewer>(visor, "crystalReportViewer1").ParameterFieldInfo
@@ -130,6 +140,7 @@ namespace Complementos.Tests
                 Assert.Contains("Se ha creado la " + tipo + " exitosamente", Ui.Mensajes);
                 Assert.Contains("Se ha modificado la " + tipo + " exitosamente", Ui.Mensajes);
                 Assert.Equal(new object[] { 1500m, 315m, 1815m }, totales.Select(Convert.ToDecimal).Cast<object>());
+                Assert.Equal(new object[] { "Nota del item", "Cabecera", true }, notas);
                 Assert.Equal(proforma ? 1 : 0, Convert.ToInt32(parametros["@Flag_Proforma"]));
                 Assert.Equal(proforma ? new[] { 0m, 0m } : new[] { 0m, 3m }, asiento);
                 Assert.Equal(0m, Ui.Numero("SELECT count(*) FROM " + tabla + " WHERE generadorid = @p0", id));
@@ -147,8 +158,11 @@ namespace Complementos.Tests
         [Fact]
         public void UnaProformaConDosItemsSeGuardaSeListaSeImprimeYSeElimina() => Ciclo(true);
 
-        /// <summary>A saved invoice (or pro-forma) of the client, of one line of 100 plus 21 of VAT.</summary>
-        private static decimal Factura(decimal cliente, bool proforma, DateTime fecha, string carpeta = null)
+        /// <summary>
+        /// A saved invoice (or pro-forma) of the client, of one line of 100 plus 21 of VAT; with a refund
+        /// service, that line refunds the folder's expense of 100 the invoice includes.
+        /// </summary>
+        private static decimal Factura(decimal cliente, bool proforma, DateTime fecha, string carpeta = null, decimal reintegro = 0)
         {
             Seguridad.Id_Modulo = 24;
             var header = new Ventas_Header
