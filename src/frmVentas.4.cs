@@ -470,9 +470,10 @@ namespace Alpha.Contable.Complementos
                 if (itemReintegro.Estado == Estado.SinCambios)
                 {
                     itemReintegro.Estado = Estado.Modificado;
+                    itemReintegro.Precio = 0;
                     foreach (var g in listGastosIncluidos)
                     {
-                        // The amounts add to the existing price instead of replacing it.
+                        // The price is rebuilt from the expense amounts.
                         itemReintegro.Precio += g.Total;
                     }
                 }

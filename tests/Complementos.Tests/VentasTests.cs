@@ -171,8 +171,10 @@ namespace Complementos.Tests
                 FechaVencimiento = fecha, IdMoneda = 1, Cotizacion = 1, Carpeta = carpeta, SubTotal = 100, IVA = 21, Total = 121,
                 IdComprobante = Ui.Numero("SELECT generadorid FROM tiposdecomprobantes WHERE codoperacion = 3")
             };
-            var linea = new Ventas_Detail { Tipo = "Servicio", IdProdServ = Servicio("Flete"), Precio = 100, Cantidad = 1, IVA = 21, IdSeccion = 2, Seccion = "Despachos", Detalle = "Flete", IdCliente = (int)cliente };
-            Assert.True(Ui.Run(() => Ventas_HeaderDA.Insertar(0, header, new List<Ventas_Detail> { linea }, new List<GastosCarpetaViewModel>(), new List<AdelantoViewModel>(),
+            var linea = new Ventas_Detail { Tipo = "Servicio", IdProdServ = reintegro != 0 ? reintegro : Servicio("Flete"), Precio = 100, Cantidad = 1, IVA = 21, IdSeccion = 2, Seccion = "Despachos", Detalle = "Flete", IdCliente = (int)cliente };
+            var gastos = new List<GastosCarpetaViewModel>();
+            if (reintegro != 0) gastos.Add(new GastosCarpetaViewModel { Concepto = "Flete", Total = 100, Carpeta = carpeta, Estado = Estado.Nuevo });
+            Assert.True(Ui.Run(() => Ventas_HeaderDA.Insertar(reintegro, header, new List<Ventas_Detail> { linea }, gastos, new List<AdelantoViewModel>(),
                 new List<LeyendaMariaViewModel>(), new List<VentasAnticipoCuentaYOrden>(), proforma, false, 0)));
             return header.Generadorid;
         }
@@ -210,6 +212,35 @@ namespace Complementos.Tests
             finally
             {
                 Programa.Cerrar(principal, Application.OpenForms.OfType<frmListadoFacturas>().ToArray());
+            }
+        }
+
+        [Fact]
+        public void AlDejarLosGastosDeUnaFacturaGuardadaSuReintegroValeLoQueSumanYNoElDoble()
+        {
+            decimal cliente = DatosValores.Agente(Ui.Unico("Cliente Reintegro"), 2);
+            Ui.Sql("UPDATE agentes SET modo_rendicion_terceros = 2 WHERE generadorid = @p0", cliente);
+            Ui.Sql("INSERT INTO servicios (servicio, id_seccion) SELECT 'Reintegro de Gastos', 2 WHERE NOT EXISTS (SELECT 1 FROM servicios WHERE servicio ILIKE 'reintegro%gastos%')");
+            string nombre;
+            decimal factura = Factura(cliente, false, DateTime.Today, Ui.Unico("OP"), Ventas_HeaderDA.idReintegroGastosTerceros(out nombre));
+            frmMain principal = Programa.Abrir();
+            try
+            {
+                Ui.En(principal, () => Ui.Campo<BarButtonItem>(principal, "barButtonItem3").PerformClick());
+                var ventas = Abrir(Ui.Esperar<frmListadoFacturas>(), factura);
+                decimal precio = Ui.En(ventas, () =>
+                {
+                    var paginas = Ui.Campo<XtraTabControl>(ventas, "xtraTabControl1");
+                    paginas.SelectedTabPage = Ui.Campo<XtraTabPage>(ventas, "pagTabGastosARecuperar");
+                    paginas.SelectedTabPage = Ui.Campo<XtraTabPage>(ventas, "xtraTabPage1");
+                    return Ui.Campo<System.ComponentModel.BindingList<Ventas_Detail>>(ventas, "listDetail").Single().Precio;
+                });
+
+                Assert.Equal(100m, precio);
+            }
+            finally
+            {
+                Programa.Cerrar(principal, Application.OpenForms.OfType<Form>().Where(f => f is frmVentas || f is frmListadoFacturas).ToArray());
             }
         }
 
