@@ -308,7 +308,7 @@ namespace Complementos.Tests
         [Fact]
         public void LosInformesDeCarpetasMuestranLaCarpetaConSusComprobantes()
         {
-            // Two of the reports are asked for the client 20 (frmMain.2.cs).
+            // Two of the reports are asked for the client 20 (frmMain.Navegacion.cs).
             Ui.Sql(@"INSERT INTO agentes (generadorid, nombre) SELECT 20, 'Cliente 20' WHERE NOT EXISTS (SELECT 1 FROM agentes WHERE generadorid = 20);
                 SELECT setval('agentes_seq', greatest(20, (SELECT last_value FROM agentes_seq)))");
             decimal factura, compra;
