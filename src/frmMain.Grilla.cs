@@ -280,37 +280,37 @@ namespace Alpha.Contable.Complementos
             var datoGrilla = (Entities.DatosGrilla)gridView1.Tag;
             if (datoGrilla == null) return;
             bool updatedValue = false;
-            int dataIndex = gridView1.GetDataSourceRowIndex(e.RowHandle);
+            int indiceFila = gridView1.GetDataSourceRowIndex(e.RowHandle);
             switch (datoGrilla.Titulo.ToLower())
             {
                 case "usuarios del sistema":
                     // RowHandle is mapped to its data source index, so sorting or filtering the
                     // grid still picks the matching list item.
-                    updatedValue = _listUsuarios[dataIndex].UpdatedValue;
+                    updatedValue = _listUsuarios[indiceFila].UpdatedValue;
                     break;
                 case "grupos de usuarios":
-                    updatedValue = _listGrupos[dataIndex].UpdatedValue;
+                    updatedValue = _listGrupos[indiceFila].UpdatedValue;
                     break;
                 case "regimen ig":
-                    updatedValue = _listRegimen_IG[dataIndex].UpdatedValue;
+                    updatedValue = _listRegimen_IG[indiceFila].UpdatedValue;
                     break;
                 case "division":
-                    updatedValue = _listDivision[dataIndex].UpdatedValue;
+                    updatedValue = _listDivision[indiceFila].UpdatedValue;
                     break;
                 case "subdivision":
-                    updatedValue = _listSubDivision[dataIndex].UpdatedValue;
+                    updatedValue = _listSubDivision[indiceFila].UpdatedValue;
                     break;
                 case "rubro":
-                    updatedValue = _listRubro[dataIndex].UpdatedValue;
+                    updatedValue = _listRubro[indiceFila].UpdatedValue;
                     break;
                 case "subrubro":
-                    updatedValue = _listSubRubro[dataIndex].UpdatedValue;
+                    updatedValue = _listSubRubro[indiceFila].UpdatedValue;
                     break;
                 case "conciliacion general":
-                    updatedValue = _listConciliacion[dataIndex].UpdatedValue;
+                    updatedValue = _listConciliacion[indiceFila].UpdatedValue;
                     break;
                 case "conciliacion de bancos":
-                    updatedValue = _listMovimientosc[dataIndex].UpdatedValue;
+                    updatedValue = _listMovimientosc[indiceFila].UpdatedValue;
                     break;
                 // Titles not listed, including "cuentas contables", are never shown in bold even
                 // though the change handler marks them.

@@ -850,9 +850,9 @@ namespace Alpha.Contable.Complementos
                 
                     // Convert.ToInt16 turns the check into 1 or 0, and the product is -1 or 0.
                     // Checked gives -1 and unchecked gives 0.
-                    int solorEstimado = Convert.ToInt16(brCheck.Checked) * -1;
+                    int movimientosConciliados = Convert.ToInt16(brCheck.Checked) * -1;
 
-                    _listConciliacion = ConciliacionDA.selectAll(solorEstimado);
+                    _listConciliacion = ConciliacionDA.selectAll(movimientosConciliados);
                     if (_listConciliacion == null)
                     {
                         MessageBox.Show("Error"); //opcional

@@ -53,10 +53,10 @@ namespace Alpha.Contable.Complementos
 
                     // The appended folder is the last grid row, so focus moves there and indice
                     // points at it. With 5 rows after the add, the handle is 4.
-                    int one = gridView1.RowCount - 1;
-                    gridView1.FocusedRowHandle = one;
+                    int ultimaFila = gridView1.RowCount - 1;
+                    gridView1.FocusedRowHandle = ultimaFila;
                     gridView1.Focus();
-                    indice = one;
+                    indice = ultimaFila;
                     
 
                         
@@ -513,20 +513,20 @@ namespace Alpha.Contable.Complementos
                             {
                                 // The focused row is cast to the entity type of the current
                                 // screen. UpdatedValue marks the row as changed by the user.
-                                Entities.Conciliacion cuxiAux = (Entities.Conciliacion)gridView1.GetFocusedRow();
+                                Entities.Conciliacion conciliacion = (Entities.Conciliacion)gridView1.GetFocusedRow();
                                 if (e.Column.FieldName == "Conciliado")
                                 {
-                                    cuxiAux.Conciliado = Convert.ToInt16(e.Value);
-                                    cuxiAux.UpdatedValue = true;
+                                    conciliacion.Conciliado = Convert.ToInt16(e.Value);
+                                    conciliacion.UpdatedValue = true;
                                 }
                             }
                             if (config.Titulo.ToLower() == "conciliacion de bancos")
                             {
-                                Entities.MovimientosBancarios cuxiAux = (Entities.MovimientosBancarios)gridView1.GetFocusedRow();
+                                Entities.MovimientosBancarios movimiento = (Entities.MovimientosBancarios)gridView1.GetFocusedRow();
                                 if (e.Column.FieldName == "Conciliado")
                                 {
-                                    cuxiAux.Conciliado = Convert.ToInt16(e.Value);
-                                    cuxiAux.UpdatedValue = true;
+                                    movimiento.Conciliado = Convert.ToInt16(e.Value);
+                                    movimiento.UpdatedValue = true;
                                 }
                             }
                         }
