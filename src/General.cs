@@ -45,8 +45,7 @@ namespace Alpha.Contable.Complementos
         /// </summary>
         public static void CargarTiposdeComprobantes(DevExpress.XtraEditors.ComboBoxEdit cboTipoComprobantes)
         {
-            List<TiposdeComprobantes> ordenes = new List<TiposdeComprobantes>();
-            ordenes = TiposdeComprobantesDA.selectByModulo(Seguridad.Id_Modulo);
+            List<TiposdeComprobantes> ordenes = TiposdeComprobantesDA.selectByModulo(Seguridad.Id_Modulo);
 
             if (ordenes != null)
             {
@@ -272,8 +271,7 @@ namespace Alpha.Contable.Complementos
         /// </summary>
         public static void CargarIVACondiciones(DevExpress.XtraEditors.ComboBoxEdit cboIVACondiciones)
         {
-            List<IVACondiciones> listIVAC = new List<IVACondiciones>();
-            listIVAC = IVACondicionesDA.sel();
+            List<IVACondiciones> listIVAC = IVACondicionesDA.sel();
 
             if (listIVAC != null)
             {
@@ -292,8 +290,7 @@ namespace Alpha.Contable.Complementos
         /// </summary>
         public static void CargarOperaciones(DevExpress.XtraEditors.ComboBoxEdit CboOperacion)
         {
-            List<Operacion> listOperacion = new List<Operacion>();
-            listOperacion = OperacionDA.selectByModulo(Seguridad.Id_Modulo);
+            List<Operacion> listOperacion = OperacionDA.selectByModulo(Seguridad.Id_Modulo);
 
             if (listOperacion != null)
             {
@@ -312,8 +309,7 @@ namespace Alpha.Contable.Complementos
         /// </summary>
         public static void CargarComprobanteLetras(DevExpress.XtraEditors.ComboBoxEdit cboComprobanteLetra)
         {
-            List<ComprobanteLetras> listComprobanteLetra = new List<ComprobanteLetras>();
-            listComprobanteLetra = ComprobanteLetrasDA.selectAll();
+            List<ComprobanteLetras> listComprobanteLetra = ComprobanteLetrasDA.selectAll();
 
             if (listComprobanteLetra != null)
             {

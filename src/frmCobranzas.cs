@@ -183,15 +183,13 @@ namespace Alpha.Contable.Complementos
         /// </summary>
         private void control_Enter(object sender, EventArgs e)
         {
-            Control control = new Control();
-            control = (Control) sender;
+            Control control = (Control) sender;
             control.BackColor = Color.SeaShell;
         }
 
         private void control_Leave(object sender, EventArgs e)
         {
-            Control control = new Control();
-            control = (Control) sender;
+            Control control = (Control) sender;
             control.BackColor = Color.White;
         }
 

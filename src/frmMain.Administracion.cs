@@ -34,8 +34,7 @@ namespace Alpha.Contable.Complementos
         }
         private void CargarGrillaListadoProveedores(string boton)
         {
-            DataTable dt = new DataTable();
-            dt = BO.Reportes.getDatosListadoProveedores(Program.IdEmpresa);
+            DataTable dt = BO.Reportes.getDatosListadoProveedores(Program.IdEmpresa);
             // A null table is taken as a failed query; the grid keeps its previous contents and
             // only a generic message is shown.
             if (dt == null)
@@ -64,8 +63,7 @@ namespace Alpha.Contable.Complementos
         }
         void CargarGrillaListadoAgentes(string boton)
         {
-            DataTable dt = new DataTable();
-            dt = BO.Reportes.getDatosListadoAgentes(Program.IdEmpresa);
+            DataTable dt = BO.Reportes.getDatosListadoAgentes(Program.IdEmpresa);
             if (dt == null)
             {
                 MessageBox.Show("Error");
@@ -92,8 +90,7 @@ namespace Alpha.Contable.Complementos
         }
         void CargarGrillaListadoClientes(string boton)
         {
-            DataTable dt = new DataTable();
-            dt = BO.Reportes.getDatosListadoClientes(Program.IdEmpresa);
+            DataTable dt = BO.Reportes.getDatosListadoClientes(Program.IdEmpresa);
             if (dt == null)
             {
                 MessageBox.Show("Error");

@@ -225,8 +225,7 @@ namespace Alpha.Contable.Complementos
                     // Member names here are lowercase ("generadorid"); they must match the
                     // property names of Clientes as written.
                     repositoryItemLookUpEdit.ValueMember = "generadorid";
-                    List<Clientes> lstclientes = new List<Clientes>();
-                    lstclientes = ClientesDA.selectAll();
+                    List<Clientes> lstclientes = ClientesDA.selectAll();
                     if (lstclientes != null) repositoryItemLookUpEdit.DataSource = lstclientes;
                     break;
                 case "carpetas":

@@ -163,8 +163,7 @@ namespace Alpha.Contable.Complementos
             // instance, not a copy.
             oLista = _listMovimientosc;
             gridControl1.DataSource = _listMovimientosc;
-            CuentasBancarias oRow = new CuentasBancarias();
-            oRow = (CuentasBancarias)bedSeleccioneCuenta.EditValue;
+            CuentasBancarias oRow = (CuentasBancarias)bedSeleccioneCuenta.EditValue;
             // With no account selected the handler returns without any message.
             if (oRow == null)
             { 
@@ -253,11 +252,9 @@ namespace Alpha.Contable.Complementos
         private void barButtonImportSANTANDER_ItemClick(object sender, ItemClickEventArgs e)
         {
             int id;
-            List<MovimientosBancarios> oLista = new List<MovimientosBancarios>();
-            oLista = _listMovimientosc;
+            List<MovimientosBancarios> oLista = _listMovimientosc;
             gridControl1.DataSource = _listMovimientosc;
-            CuentasBancarias oRow = new CuentasBancarias();
-            oRow = (CuentasBancarias)bedSeleccioneCuenta.EditValue;
+            CuentasBancarias oRow = (CuentasBancarias)bedSeleccioneCuenta.EditValue;
             if (oRow == null)
             {
                 return;

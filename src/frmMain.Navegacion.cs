@@ -248,8 +248,7 @@ namespace Alpha.Contable.Complementos
                         break;
                 }
 
-                DataTable conceptosDT = new DataTable();
-                conceptosDT = BO.Reportes.getDatosConceptosEstadoCarpeta(Program.IdEmpresa,intTipo);
+                DataTable conceptosDT = BO.Reportes.getDatosConceptosEstadoCarpeta(Program.IdEmpresa,intTipo);
 
                 if (conceptosDT == null)
                 {
@@ -323,8 +322,7 @@ namespace Alpha.Contable.Complementos
                 DateTime xdesdeCompraIVA = Convert.ToDateTime(bedFechaDesde.EditValue);
                 DateTime xhastaCompraIVA = Convert.ToDateTime(bedFechaHasta.EditValue);
 
-                DataTable ivaCompras = new DataTable();
-                ivaCompras = BO.Reportes.getConsultaReporteGenericoDT(Program.IdEmpresa, xdesdeCompraIVA, xhastaCompraIVA, "sp_Rep_Iva_Compras_NU_PLS");
+                DataTable ivaCompras = BO.Reportes.getConsultaReporteGenericoDT(Program.IdEmpresa, xdesdeCompraIVA, xhastaCompraIVA, "sp_Rep_Iva_Compras_NU_PLS");
 
                 if (ivaCompras == null)
                 {
@@ -495,8 +493,7 @@ namespace Alpha.Contable.Complementos
                 DateTime xdesdeOrdenesPagos1 = Convert.ToDateTime(bedFechaDesde.EditValue);
                 DateTime xhastaOrdenesPagos1 = Convert.ToDateTime(bedFechaHasta.EditValue);
 
-                DataTable ordenesPagosProveedores = new DataTable();
-                ordenesPagosProveedores = BO.Reportes.getConsultaReportesDT(Program.IdEmpresa, xdesdeOrdenesPagos1, xhastaOrdenesPagos1, "sp_Rep_OrdenesPagoProveedoresCancelaciones");
+                DataTable ordenesPagosProveedores = BO.Reportes.getConsultaReportesDT(Program.IdEmpresa, xdesdeOrdenesPagos1, xhastaOrdenesPagos1, "sp_Rep_OrdenesPagoProveedoresCancelaciones");
 
                 if (ordenesPagosProveedores == null)
                 {
@@ -598,8 +595,7 @@ namespace Alpha.Contable.Complementos
                 // EditValue formats as an empty string.
                 String desde = string.Format("{0:dd/MM/yyyy}", bedFechaDesde.EditValue);
                 String hasta = string.Format("{0:dd/MM/yyyy}", bedFechaHasta.EditValue);
-                CuentasBancarias _cuentaBancaria = new CuentasBancarias();
-                _cuentaBancaria = (CuentasBancarias)bedSeleccioneCuenta.EditValue;
+                CuentasBancarias _cuentaBancaria = (CuentasBancarias)bedSeleccioneCuenta.EditValue;
                 if (_cuentaBancaria == null)
                 {
                     // Returning here skips the final status line, so the status bar keeps showing
@@ -746,8 +742,7 @@ namespace Alpha.Contable.Complementos
 
                  String desdedato = string.Format("{0:dd/MM/yyyy}", bedFechaDesde.EditValue);
                  String hastadato = string.Format("{0:dd/MM/yyyy}", bedFechaHasta.EditValue);
-                CuentasBancarias _cuentaBancaria1 = new CuentasBancarias();
-                _cuentaBancaria1 = (CuentasBancarias)bedSeleccioneCuenta.EditValue;
+                CuentasBancarias _cuentaBancaria1 = (CuentasBancarias)bedSeleccioneCuenta.EditValue;
                 if (_cuentaBancaria1 == null) { return; }
                 int xnumeroIdCuentaBancaria1 = Convert.ToInt32(_cuentaBancaria1.generadorid);
 
@@ -1038,8 +1033,7 @@ namespace Alpha.Contable.Complementos
                 Clientes _cliente = (Clientes)bEiCliente.EditValue;
                 int intIdCliente = Convert.ToInt32(_cliente.generadorid);
 
-                DataTable xinformeProformas = new DataTable();
-                xinformeProformas = BO.Reportes.getConsultaReporteDetalleConceptosenProforma(Program.IdEmpresa, desdeInformeProformas, hastaInformeProformas, intIdCliente);
+                DataTable xinformeProformas = BO.Reportes.getConsultaReporteDetalleConceptosenProforma(Program.IdEmpresa, desdeInformeProformas, hastaInformeProformas, intIdCliente);
 
                 if (xinformeProformas == null)
                 {
@@ -1090,8 +1084,7 @@ namespace Alpha.Contable.Complementos
                 this.beIMercaderia.Visibility = BarItemVisibility.Never;
                 this.bedSeleccionarTexto.Visibility = BarItemVisibility.Never;
 
-                DataTable xestadoproductos = new DataTable();
-                xestadoproductos = BO.Reportes.getEstadoProductos(Program.IdEmpresa);
+                DataTable xestadoproductos = BO.Reportes.getEstadoProductos(Program.IdEmpresa);
 
                 if (xestadoproductos == null)
                 {
@@ -1167,8 +1160,7 @@ namespace Alpha.Contable.Complementos
                     repositoryItemComboBox4.TextEditStyle = TextEditStyles.DisableTextEditor;
                 }
                 
-                DataTable xinformeFacturasDetalle = new DataTable();
-                xinformeFacturasDetalle = BO.Reportes.getConsultaReporteDetalleFacturasClienteCarpetaC(Program.IdEmpresa, desdeInformeFacturasDetalle, hastaInformeFacturasDetalle,20);
+                DataTable xinformeFacturasDetalle = BO.Reportes.getConsultaReporteDetalleFacturasClienteCarpetaC(Program.IdEmpresa, desdeInformeFacturasDetalle, hastaInformeFacturasDetalle,20);
                 if (xinformeFacturasDetalle == null)
                 {
                     MessageBox.Show("Error"); //opcional
@@ -1310,8 +1302,7 @@ namespace Alpha.Contable.Complementos
                     repositoryItemComboBox4.TextEditStyle = TextEditStyles.DisableTextEditor;
                 }
 
-                DataTable xinformeFacturas1 = new DataTable();
-                xinformeFacturas1 = BO.Reportes.getConsultaReporteCuadernoOperaciones(Program.IdEmpresa);
+                DataTable xinformeFacturas1 = BO.Reportes.getConsultaReporteCuadernoOperaciones(Program.IdEmpresa);
                 if (xinformeFacturas1 == null)
                 {
                     MessageBox.Show("Error"); //opcional
@@ -1356,8 +1347,7 @@ namespace Alpha.Contable.Complementos
                     repositoryItemComboBox4.TextEditStyle = TextEditStyles.DisableTextEditor;
                 }
                
-                DataTable xinformeFacturasDetalleDespacho = new DataTable();
-                xinformeFacturasDetalleDespacho = BO.Reportes.getConsultaReporteDetalleFacturasClienteCarpeta(Program.IdEmpresa, desdeInformeFacturasDetalleDespacho, hastaInformeFacturasDetalleDespacho, 20);
+                DataTable xinformeFacturasDetalleDespacho = BO.Reportes.getConsultaReporteDetalleFacturasClienteCarpeta(Program.IdEmpresa, desdeInformeFacturasDetalleDespacho, hastaInformeFacturasDetalleDespacho, 20);
                 if (xinformeFacturasDetalleDespacho == null)
                 {
                     MessageBox.Show("Error"); //opcional
@@ -1497,8 +1487,7 @@ namespace Alpha.Contable.Complementos
                 DateTime xhastamovimientos = Convert.ToDateTime(bedFechaHasta.EditValue);
 
 
-                DataTable xMovSistema = new DataTable();
-                xMovSistema = BO.Reportes.getConsultaReportesDT(Program.IdEmpresa, xdesdemovimientos, xhastamovimientos, "sp_Rep_Movimientos_del_Sistema");
+                DataTable xMovSistema = BO.Reportes.getConsultaReportesDT(Program.IdEmpresa, xdesdemovimientos, xhastamovimientos, "sp_Rep_Movimientos_del_Sistema");
 
                 if (xMovSistema == null)
                 {
@@ -1526,8 +1515,7 @@ namespace Alpha.Contable.Complementos
                 DateTime xhastatran = Convert.ToDateTime(bedFechaHasta.EditValue);
 
 
-                DataTable xTran = new DataTable();
-                xTran = BO.Reportes.getConsultaReportesDT(Program.IdEmpresa, xdesdetran, xhastatran, "sp_Rep_Transacciones");
+                DataTable xTran = BO.Reportes.getConsultaReportesDT(Program.IdEmpresa, xdesdetran, xhastatran, "sp_Rep_Transacciones");
 
                 if (xTran == null)
                 {
@@ -1685,8 +1673,7 @@ namespace Alpha.Contable.Complementos
                     cuentasConf = CuentasAsociadasConfiguradasDA.selectTodos(Program.IdEmpresa);
                     if (cuentasConf != null)
                     {
-                        Cuentas cuenta = new Cuentas();
-                        cuenta = CuentasDA.selectById(cuentasConf.Id_CuentaAsociada_1);
+                        Cuentas cuenta = CuentasDA.selectById(cuentasConf.Id_CuentaAsociada_1);
                         if (cuenta != null)
                         {
                             gridView1.Columns["Banco_1"].Caption = cuenta.CuentaNombre;
@@ -2020,8 +2007,7 @@ namespace Alpha.Contable.Complementos
                 DateTime xhastaRecibos = Convert.ToDateTime(bedFechaHasta.EditValue);
 
 
-                DataTable x = new DataTable();
-                x = BO.Reportes.getConsultaReportesDT(Program.IdEmpresa, xdesdeRecibos, xhastaRecibos, "sp_Rep_Recibos_List");
+                DataTable x = BO.Reportes.getConsultaReportesDT(Program.IdEmpresa, xdesdeRecibos, xhastaRecibos, "sp_Rep_Recibos_List");
 
                 if (x == null)
                 {
@@ -2147,8 +2133,7 @@ namespace Alpha.Contable.Complementos
                 DateTime xhastadetalleordenespago = Convert.ToDateTime(bedFechaHasta.EditValue);
 
 
-                DataTable xDetallePagos = new DataTable();
-                xDetallePagos = BO.Reportes.getConsultaReportesDT(Program.IdEmpresa, xdesdedetalleoordenespago, xhastadetalleordenespago, "sp_rep_Pagos_Detalle_Ingresos");
+                DataTable xDetallePagos = BO.Reportes.getConsultaReportesDT(Program.IdEmpresa, xdesdedetalleoordenespago, xhastadetalleordenespago, "sp_rep_Pagos_Detalle_Ingresos");
 
                 if (xDetallePagos == null)
                 {
@@ -2179,8 +2164,7 @@ namespace Alpha.Contable.Complementos
                 DateTime xhastaRecibosContables = Convert.ToDateTime(bedFechaHasta.EditValue);
 
 
-                DataTable xRecibosContables = new DataTable();
-                xRecibosContables = BO.Reportes.getConsultaReportesDT(Program.IdEmpresa, xdesdeRecibosContables, xhastaRecibosContables, "sp_rep_Recibos_Detalle_Ingresos");
+                DataTable xRecibosContables = BO.Reportes.getConsultaReportesDT(Program.IdEmpresa, xdesdeRecibosContables, xhastaRecibosContables, "sp_rep_Recibos_Detalle_Ingresos");
 
                 if (xRecibosContables == null)
                 {

@@ -382,8 +382,7 @@ namespace Alpha.Contable.Complementos
             if (_cheques_de_terceros.GeneradorId != 0)
             {
                 Entities.CobranzasHeader reciboAux = new Entities.CobranzasHeader();
-                Entities.Valores_en_Cartera value = new Entities.Valores_en_Cartera();
-                value = Valores_en_CarteraDA.selectById(_cheques_de_terceros.GeneradorId);
+                Entities.Valores_en_Cartera value = Valores_en_CarteraDA.selectById(_cheques_de_terceros.GeneradorId);
                 if (value != null)
                 {
                     // Only values received through module 25 lead to a receipt; any other module

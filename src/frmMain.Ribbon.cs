@@ -545,8 +545,7 @@ namespace Alpha.Contable.Complementos {
             // The value stored in the cell is the client's generadorid; the name is only shown.
             repositoryItemLookUpEdit.ValueMember = "generadorid";
 
-            List<Clientes> clientesLookUp = new List<Clientes>();
-            clientesLookUp = ClientesDA.selectAll();
+            List<Clientes> clientesLookUp = ClientesDA.selectAll();
 
             // When the client lookup returns null the editor keeps whatever data source it had
             // before.
@@ -769,8 +768,7 @@ namespace Alpha.Contable.Complementos {
             DateTime fechaDesde = Convert.ToDateTime(bedFechaDesde.EditValue);
             DateTime fechaHasta = Convert.ToDateTime(bedFechaHasta.EditValue);
 
-            DataTable lista = new DataTable();
-            lista = BO.Reportes.getConsultaReportesDT(Program.IdEmpresa, fechaDesde, fechaHasta, "sp_Rep_Recibos_List");
+            DataTable lista = BO.Reportes.getConsultaReportesDT(Program.IdEmpresa, fechaDesde, fechaHasta, "sp_Rep_Recibos_List");
 
             // A null table means the query failed; the grid keeps its previous contents.
             if (lista == null) {

@@ -68,8 +68,7 @@ namespace Alpha.Contable.Complementos.Formularios
                 }
             }
 
-            DataTable dtGastosPropiosComprobantes = new DataTable();
-            dtGastosPropiosComprobantes = ComprasDA.CargarEstadisticoGastosComprasPropios(desde, hasta, 0);
+            DataTable dtGastosPropiosComprobantes = ComprasDA.CargarEstadisticoGastosComprasPropios(desde, hasta, 0);
             gcGastosPropiosComprobantes.DataSource = dtGastosPropiosComprobantes;
             gvGastosPropiosComprobantes.GridControl = gcGastosPropiosComprobantes;
             foreach (GridColumn col in gvGastosPropiosComprobantes.Columns)
@@ -89,35 +88,29 @@ namespace Alpha.Contable.Complementos.Formularios
 
             // No columns are hidden in the third-party and settlement grids; every column the
             // query returns is shown.
-            DataTable dtGastosTerceros = new DataTable();
-            dtGastosTerceros = ComprasDA.CargarEstadisticoGastosComprasTerceros(desde, hasta, 1);
+            DataTable dtGastosTerceros = ComprasDA.CargarEstadisticoGastosComprasTerceros(desde, hasta, 1);
             gcEstadisticosTerceros.DataSource = dtGastosTerceros;
             gvEstadisticosTerceros.GridControl = gcEstadisticosTerceros;
  
   
 
-            DataTable dtGastosTercerosComprobantes = new DataTable();
-            dtGastosTercerosComprobantes = ComprasDA.CargarEstadisticoGastosComprasTerceros(desde, hasta, 0);
+            DataTable dtGastosTercerosComprobantes = ComprasDA.CargarEstadisticoGastosComprasTerceros(desde, hasta, 0);
             gcEstadisticosTercerosComprobantes.DataSource = dtGastosTercerosComprobantes;
             gvEstadisticosTercerosComprobantes.GridControl = gcEstadisticosTercerosComprobantes;
 
-            DataTable dtEstadisticoRendicionesPropias = new DataTable();
-            dtEstadisticoRendicionesPropias = ComprasDA.CargarEstadisticoRendicionesPropias(desde, hasta, 1);
+            DataTable dtEstadisticoRendicionesPropias = ComprasDA.CargarEstadisticoRendicionesPropias(desde, hasta, 1);
             gcEstadisticoRendicionesPropias.DataSource = dtEstadisticoRendicionesPropias;
             gvEstadisticoRendicionesPropias.GridControl = gcEstadisticoRendicionesPropias;
  
-            DataTable dtEstadisticoRendicionesPropiasComprobantes = new DataTable();
-            dtEstadisticoRendicionesPropiasComprobantes = ComprasDA.CargarEstadisticoRendicionesPropias(desde, hasta, 0);
+            DataTable dtEstadisticoRendicionesPropiasComprobantes = ComprasDA.CargarEstadisticoRendicionesPropias(desde, hasta, 0);
             gcEstadisticoRendicionesPropiasComprobantes.DataSource = dtEstadisticoRendicionesPropiasComprobantes;
             gvEstadisticoRendicionesPropiasComprobantes.GridControl = gcEstadisticoRendicionesPropiasComprobantes;
 
-            DataTable dtEstadisticoRendicionesTerceros = new DataTable();
-            dtEstadisticoRendicionesTerceros = ComprasDA.CargarEstadisticoRendicionesTerceros(desde, hasta, 1);
+            DataTable dtEstadisticoRendicionesTerceros = ComprasDA.CargarEstadisticoRendicionesTerceros(desde, hasta, 1);
             gcEstadisticoRendicionesTerceros.DataSource = dtEstadisticoRendicionesTerceros;
             gvEstadisticoRendicionesTerceros.GridControl = gcEstadisticoRendicionesTerceros;
 
-            DataTable dtEstadisticoRendicionesTercerosComprobantes = new DataTable();
-            dtEstadisticoRendicionesTercerosComprobantes = ComprasDA.CargarEstadisticoRendicionesTerceros(desde, hasta, 0);
+            DataTable dtEstadisticoRendicionesTercerosComprobantes = ComprasDA.CargarEstadisticoRendicionesTerceros(desde, hasta, 0);
             gcEstadisticoRendicionesTercerosComprobantes.DataSource = dtEstadisticoRendicionesTercerosComprobantes;
             gvEstadisticoRendicionesTercerosComprobantes.GridControl = gcEstadisticoRendicionesTercerosComprobantes;
 
