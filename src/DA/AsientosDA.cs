@@ -222,8 +222,6 @@ namespace Alpha.Contable.Complementos.DA
                         // 25 matches the IdOperacion and IdComprobante that InsUpdDetalle sends
                         // for every line.
                         header.NroComprobante = Rendicion_CabeceraDA.GetNuevoNumeroTalonario(transaction, 25);
-                        if (header.NroComprobante == -1)
-                            throw new InvalidOperationException("Error al obtener el numero de talonario.");
 
                         DetalleAsientoViewModel dt;
                         foreach (DetalleAsientoViewModel detalle in detalleDebe)

@@ -189,8 +189,6 @@ namespace Alpha.Contable.Complementos.DA
                     header.NroAsientoGlobal = nroAsientoGral;
                     header.NroAsientoPort = nroAsientoPort;
                     header.NroComprobante = Rendicion_CabeceraDA.GetNuevoNumeroTalonario(transaction, Seguridad.Id_Comprobante);
-                    if (header.NroComprobante == -1)
-                        throw new InvalidOperationException("Error al obtener el numero de talonario.");
 
                     foreach (DetalleDepositoBancarioViewModel item in detalle)
                     {

@@ -352,8 +352,6 @@ namespace Alpha.Contable.Complementos.DA
                         // so a rollback does not consume them.
                         Rendicion_CabeceraDA.GetNumerosAsientosIns(transaction, out numeroGral, out numeroPort);
                         var numeroSalida = Rendicion_CabeceraDA.GetNuevoNumeroTalonario(transaction, 41);
-                        if (numeroSalida == -1)
-                            throw new InvalidOperationException("Error al obtener el numero de talonario.");
 
                         // Insertar header
                         InsUpd(0, numeroSalida, numeroGral, numeroPort, header, transaction);

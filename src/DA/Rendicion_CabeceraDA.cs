@@ -596,10 +596,7 @@ namespace Alpha.Contable.Complementos.DA
                 // The booklet number comes back as a decimal and is narrowed to int. A value
                 // outside the int range throws OverflowException, which reaches the caller and is
                 // not caught here.
-                decimal nuevoNumero = GetNuevoNumeroTalonario(transaction, 40);
-                if (nuevoNumero == -1)
-                    throw new InvalidOperationException("Error al obtener el numero de talonario.");
-                cabecera.Rendicion_Numero = Convert.ToInt32(nuevoNumero);
+                cabecera.Rendicion_Numero = Convert.ToInt32(GetNuevoNumeroTalonario(transaction, 40));
             }
 
             using (var cmd = new SqlCommand("sp_Rendicion_Cabecera_Ins_Upd", transaction.Connection, transaction))
@@ -699,7 +696,8 @@ namespace Alpha.Contable.Complementos.DA
         /// <summary>
         /// Draws the next booklet number for the given voucher type with port 1 and an empty letter
         /// and branch. The fiscal-number output is declared because the procedure's signature needs
-        /// it, but its value is not read. Any failure is shown in a message box and reported as -1.
+        /// it, but its value is not read. Any failure is shown in a message box and thrown on, so the
+        /// caller's transaction rolls back instead of saving a number of -1.
         /// </summary>
         internal static decimal GetNuevoNumeroTalonario(SqlTransaction transaction, decimal IdComprobante)
         {
@@ -725,15 +723,14 @@ namespace Alpha.Contable.Complementos.DA
                     cmd.Parameters.AddWithValue("@Sucursal", "");
                     General.LogComunicacionSQL(cmd);
                     cmd.ExecuteNonQuery();
-                    // A DBNull output throws inside the try block, so it ends up in the catch and
-                    // returns -1.
+                    // A DBNull output throws inside the try block, so it ends up in the catch.
                     return (decimal) outPutNumero.Value;
                 }
             }
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message, "IngresoValoresDA->GetNumeroRendicion");
-                return -1;
+                throw;
             }
         }
     }
