@@ -182,8 +182,7 @@ namespace Alpha.Contable.Complementos.Formularios
             // Validation has to come before CargarDatosIngresados, whose casts rely on the
             // required fields being set.
             if (!validador.Validate()) return;
-            decimal precio;
-            if (!decimal.TryParse(txtPVenta_UC_Cli.Text, out precio))
+            if (!decimal.TryParse(txtPVenta_UC_Cli.Text, out _))
             {
                 XtraMessageBox.Show("Debe ingresar un Precio de Venta válido", "Error",
                     System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
