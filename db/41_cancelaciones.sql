@@ -93,8 +93,8 @@ RETURNS void LANGUAGE sql AS $$
 $$;
 
 -- The billed services of the sales invoice of that id (of every invoice when it is 0): its service
--- lines, but a refund line as the third-party expenses it refunds, each one with whether it is
--- cancelled.
+-- lines, but a refund line as the third-party expenses it refunds (they name its service in
+-- id_ventas_detail), each one with whether it is cancelled.
 CREATE FUNCTION sp_Cancelaciones_Ventas_Detail_Terceros_Sel(generadorid integer)
 RETURNS TABLE ("TipoDetailTerceros" integer, "Id_Origen" numeric, "Comprobante" text, "Fecha" timestamp,
     "Cliente" varchar, "Carpeta" varchar, "Item" text, "Detalle" varchar, "Importe" numeric, "Cancelado" boolean)
@@ -106,7 +106,8 @@ LANGUAGE sql STABLE AS $$
     FROM (SELECT 1 AS tipo, d.generadorid AS id, d.id_ventas_header, d.carpeta, coalesce(d.detalle, s.servicio) AS detalle,
                  d.subtotal AS importe
           FROM ventas_detail d LEFT JOIN servicios s ON s.generadorid = d.id_prod_serv
-          WHERE d.tipo = 'Servicio' AND NOT EXISTS (SELECT 1 FROM ventas_terceros t WHERE t.id_ventas_detail = d.generadorid)
+          WHERE d.tipo = 'Servicio'
+            AND NOT EXISTS (SELECT 1 FROM ventas_terceros t WHERE t.id_ventas_header = d.id_ventas_header AND t.id_ventas_detail = d.id_prod_serv)
           UNION ALL
           SELECT 2, t.generadorid, t.id_ventas_header, t.carpeta, t.concepto, t.total FROM ventas_terceros t) l
     JOIN comprobantes_header h ON h.generadorid = l.id_ventas_header AND h.idmodulo = 24

@@ -24,13 +24,15 @@ namespace Complementos.Tests
     {
         /// <summary>
         /// A sales invoice of a new client with a service line and a refund line of two
-        /// third-party expenses; the ids of the invoice, the service line and the expenses.
+        /// third-party expenses, which name the refund's service as the program saves them; the
+        /// ids of the invoice, the service line and the expenses.
         /// </summary>
         private static decimal[] Factura()
         {
             decimal factura = DatosValores.Comprobante(24, DatosValores.Agente(Ui.Unico("Cliente"), 2), "A-0002-00000045", 20000, 0, new DateTime(2026, 3, 5));
             decimal servicio = Ui.Numero("INSERT INTO ventas_detail (id_ventas_header, tipo, subtotal, detalle) VALUES (@p0, 'Servicio', 8000, 'Honorarios') RETURNING generadorid", factura);
-            decimal reintegro = Ui.Numero("INSERT INTO ventas_detail (id_ventas_header, tipo, subtotal, detalle) VALUES (@p0, 'Servicio', 12000, 'Reintegro') RETURNING generadorid", factura);
+            decimal reintegro = DatosValores.Reintegro();
+            Ui.Sql("INSERT INTO ventas_detail (id_ventas_header, tipo, id_prod_serv, subtotal, detalle) VALUES (@p0, 'Servicio', @p1, 12000, 'Reintegro')", factura, reintegro);
             string gasto = "INSERT INTO ventas_terceros (id_ventas_header, id_ventas_detail, concepto, total) VALUES (@p0, @p1, @p2, @p3) RETURNING generadorid";
             return new[] { factura, servicio, Ui.Numero(gasto, factura, reintegro, "Flete", 7000), Ui.Numero(gasto, factura, reintegro, "Almacenaje", 5000) };
         }

@@ -49,6 +49,13 @@ namespace Complementos.Tests
             return id;
         }
 
+        /// <summary>The service third-party expenses are refunded with, made once; its id.</summary>
+        public static decimal Reintegro()
+        {
+            Ui.Sql("INSERT INTO servicios (servicio, id_seccion) SELECT 'Reintegro de Gastos', 2 WHERE NOT EXISTS (SELECT 1 FROM servicios WHERE servicio ILIKE 'reintegro%gastos%')");
+            return Ventas_HeaderDA.idReintegroGastosTerceros(out _);
+        }
+
         /// <summary>A voucher of a module (24 sales, 38 purchases) of the agent.</summary>
         public static decimal Comprobante(int modulo, decimal agente, string numero, decimal neto, decimal iva,
             DateTime fecha, string carpeta = null, int tipoIngreso = 0)

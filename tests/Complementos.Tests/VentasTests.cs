@@ -220,9 +220,7 @@ namespace Complementos.Tests
         {
             decimal cliente = DatosValores.Agente(Ui.Unico("Cliente Reintegro"), 2);
             Ui.Sql("UPDATE agentes SET modo_rendicion_terceros = 2 WHERE generadorid = @p0", cliente);
-            Ui.Sql("INSERT INTO servicios (servicio, id_seccion) SELECT 'Reintegro de Gastos', 2 WHERE NOT EXISTS (SELECT 1 FROM servicios WHERE servicio ILIKE 'reintegro%gastos%')");
-            string nombre;
-            decimal factura = Factura(cliente, false, DateTime.Today, Ui.Unico("OP"), Ventas_HeaderDA.idReintegroGastosTerceros(out nombre));
+            decimal factura = Factura(cliente, false, DateTime.Today, Ui.Unico("OP"), DatosValores.Reintegro());
             frmMain principal = Programa.Abrir();
             try
             {
