@@ -309,10 +309,10 @@ namespace Alpha.Contable.Complementos
 
         }
         /// <summary>
-        /// Calls the primary-key procedure without any parameters. It returns true on error as
-        /// well, so true does not guarantee that a row exists.
+        /// Calls the primary-key procedure with the folder, module and origin. It returns true on
+        /// error as well, so true does not guarantee that a row exists.
         /// </summary>
-        public static bool existById()
+        public static bool existById(string carpeta, int idModulo, int idOrigen)
         {
             SqlDataReader dr = null;
             try
@@ -326,6 +326,9 @@ namespace Alpha.Contable.Complementos
                         cmd.CommandType = System.Data.CommandType.StoredProcedure;
                         cmd.CommandText = "sp_ConceptosCarpetaFacturacionManualLoadByPrimaryKey";
                         cmd.CommandTimeout = 300;
+                        cmd.Parameters.AddWithValue("@Carpeta", carpeta);
+                        cmd.Parameters.AddWithValue("@IdModulo", idModulo);
+                        cmd.Parameters.AddWithValue("@IdOrigen", idOrigen);
                         dr = cmd.ExecuteReader();
                         if (dr.Read())
                         {

@@ -170,10 +170,10 @@ namespace Alpha.Contable.Complementos.DA
         #endregion
         #region DeleteById
         /// <summary>
-        /// Runs sp_DivisionDelete without any parameters. It returns the row count, or -1 after an
+        /// Runs sp_DivisionDelete for one division. It returns the row count, or -1 after an
         /// error is shown.
         /// </summary>
-        public static Int32 DeleteById()
+        public static Int32 DeleteById(decimal generadorid)
         {
 
             try
@@ -189,6 +189,7 @@ namespace Alpha.Contable.Complementos.DA
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.CommandText = "sp_DivisionDelete";
                         cmd.CommandTimeout = 300;
+                        cmd.Parameters.AddWithValue("@Generadorid", generadorid);
 
 
                         General.LogComunicacionSQL(cmd);
@@ -209,10 +210,10 @@ namespace Alpha.Contable.Complementos.DA
         #endregion
         #region selectById
         /// <summary>
-        /// Runs sp_DivisionLoadByPrimaryKey without any key parameter. It returns the first row, or
+        /// Runs sp_DivisionLoadByPrimaryKey for one division. It returns the first row, or
         /// null when there is no row or an error occurs.
         /// </summary>
-        public static Division selectById()
+        public static Division selectById(decimal generadorid)
         {
 
             SqlDataReader dr = null;
@@ -229,6 +230,7 @@ namespace Alpha.Contable.Complementos.DA
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.CommandText = "sp_DivisionLoadByPrimaryKey";
                         cmd.CommandTimeout = 300;
+                        cmd.Parameters.AddWithValue("@Generadorid", generadorid);
 
                         dr = cmd.ExecuteReader();
                         if (dr.Read())
@@ -256,10 +258,9 @@ namespace Alpha.Contable.Complementos.DA
         #endregion
         #region existById
         /// <summary>
-        /// Reports whether sp_DivisionLoadByPrimaryKey returns any row. The call passes no key
-        /// parameter.
+        /// Reports whether sp_DivisionLoadByPrimaryKey returns a row for the division.
         /// </summary>
-        public static bool existById()
+        public static bool existById(decimal generadorid)
         {
 
             SqlDataReader dr = null;
@@ -276,6 +277,7 @@ namespace Alpha.Contable.Complementos.DA
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.CommandText = "sp_DivisionLoadByPrimaryKey";
                         cmd.CommandTimeout = 300;
+                        cmd.Parameters.AddWithValue("@Generadorid", generadorid);
 
                         dr = cmd.ExecuteReader();
                         if (dr.Read())

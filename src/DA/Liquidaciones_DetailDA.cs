@@ -198,10 +198,10 @@ namespace Alpha.Contable.Complementos.DA
             }
         }
         /// <summary>
-        /// The delete procedure is called without parameters. The return value is the driver's row
+        /// The delete procedure is called with the line's id. The return value is the driver's row
         /// count, or -1 on error.
         /// </summary>
-        public static int DeleteById()
+        public static int DeleteById(int generadorid)
         {
             try
             {
@@ -214,6 +214,7 @@ namespace Alpha.Contable.Complementos.DA
                         cmd.CommandType = System.Data.CommandType.StoredProcedure;
                         cmd.CommandText = "sp_Liquidaciones_DetailDelete";
                         cmd.CommandTimeout = 300;
+                        cmd.Parameters.AddWithValue("@Generadorid", generadorid);
                         General.LogComunicacionSQL(cmd);
                         return cmd.ExecuteNonQuery();
                     }
@@ -258,10 +259,10 @@ namespace Alpha.Contable.Complementos.DA
 
         }
         /// <summary>
-        /// Calls the primary-key procedure without parameters and maps only the first row. Returns
+        /// Calls the primary-key procedure with the line's id and maps only the first row. Returns
         /// null when there are no rows and on error.
         /// </summary>
-        public static Liquidaciones_Detail selectById()
+        public static Liquidaciones_Detail selectById(int generadorid)
         {
             SqlDataReader dr = null;
             try
@@ -275,6 +276,7 @@ namespace Alpha.Contable.Complementos.DA
                         cmd.CommandType = System.Data.CommandType.StoredProcedure;
                         cmd.CommandText = "sp_Liquidaciones_DetailLoadByPrimaryKey";
                         cmd.CommandTimeout = 300;
+                        cmd.Parameters.AddWithValue("@Generadorid", generadorid);
                         dr = cmd.ExecuteReader();
                         if (dr.Read())
                         {
@@ -302,7 +304,7 @@ namespace Alpha.Contable.Complementos.DA
         /// <summary>
         /// Returns true on error as well as when a row is found.
         /// </summary>
-        public static bool existById()
+        public static bool existById(int generadorid)
         {
             SqlDataReader dr = null;
             try
@@ -316,6 +318,7 @@ namespace Alpha.Contable.Complementos.DA
                         cmd.CommandType = System.Data.CommandType.StoredProcedure;
                         cmd.CommandText = "sp_Liquidaciones_DetailLoadByPrimaryKey";
                         cmd.CommandTimeout = 300;
+                        cmd.Parameters.AddWithValue("@Generadorid", generadorid);
                         dr = cmd.ExecuteReader();
                         if (dr.Read())
                         {

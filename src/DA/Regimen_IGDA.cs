@@ -192,10 +192,9 @@ namespace Alpha.Contable.Complementos.DA
         }
 
         /// <summary>
-        /// No parameters are passed, so which rows are removed depends entirely on
-        /// sp_Regimen_IGDelete.
+        /// Removes the tax regime with the given id through sp_Regimen_IGDelete.
         /// </summary>
-        public static int DeleteById()
+        public static int DeleteById(decimal generadorid)
         {
             try
             {
@@ -209,6 +208,7 @@ namespace Alpha.Contable.Complementos.DA
                         cmd.CommandType = System.Data.CommandType.StoredProcedure;
                         cmd.CommandText = "sp_Regimen_IGDelete";
                         cmd.CommandTimeout = 300;
+                        cmd.Parameters.AddWithValue("@Generadorid", generadorid);
 
                         General.LogComunicacionSQL(cmd);
                         return cmd.ExecuteNonQuery();

@@ -230,7 +230,7 @@ namespace Alpha.Contable.Complementos.DA
 
         } }
 
-      public static int DeleteById()
+      public static int DeleteById(int generadorid)
       {
          try
          {
@@ -243,6 +243,7 @@ namespace Alpha.Contable.Complementos.DA
                   cmd.CommandType = CommandType.StoredProcedure;
                   cmd.CommandText = "sp_SolicitudFondosSituacionCCDelete";
                   cmd.CommandTimeout = 300;
+                  cmd.Parameters.AddWithValue("@generadorid", generadorid);
 
                   General.LogComunicacionSQL(cmd);
                   return cmd.ExecuteNonQuery();
@@ -301,7 +302,7 @@ namespace Alpha.Contable.Complementos.DA
 
          }
       }  
-       public static  bool existById( )
+       public static  bool existById(int generadorid)
       {
          SqlDataReader dr = null;
 
@@ -318,6 +319,7 @@ namespace Alpha.Contable.Complementos.DA
                   cmd.CommandType = CommandType.StoredProcedure;
                   cmd.CommandText = "sp_SolicitudFondosSituacionCCLoadByPrimaryKey";
                   cmd.CommandTimeout = 300;
+                  cmd.Parameters.AddWithValue("@generadorid", generadorid);
 
                   General.LogComunicacionSQL(cmd);
                   dr = cmd.ExecuteReader();

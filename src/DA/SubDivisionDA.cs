@@ -174,7 +174,7 @@ namespace Alpha.Contable.Complementos.DA
 
         } }
 
-      public static int DeleteById()
+      public static int DeleteById(decimal generadorid)
       {
          try
          {
@@ -187,6 +187,7 @@ namespace Alpha.Contable.Complementos.DA
                   cmd.CommandType = CommandType.StoredProcedure;
                   cmd.CommandText = "sp_SubDivisionDelete";
                   cmd.CommandTimeout = 300;
+                  cmd.Parameters.AddWithValue("@Generadorid", generadorid);
 
                   General.LogComunicacionSQL(cmd);
                   return cmd.ExecuteNonQuery();

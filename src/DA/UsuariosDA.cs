@@ -239,7 +239,7 @@ namespace Alpha.Contable.Complementos.DA
 		/// Función: Delete
 		/// </summary>
 		/// <returns>Retona el número de filas afectado</returns>
-		public static int DeleteById()
+		public static int DeleteById(int generadorid)
 		{
 			try
 			{
@@ -253,6 +253,7 @@ namespace Alpha.Contable.Complementos.DA
                          cmd.CommandText = "sp_UsuariosDelete";
 
 						cmd.CommandTimeout = 300;
+						cmd.Parameters.AddWithValue("@generadorid", generadorid);
 
 						 General.LogComunicacionSQL(cmd); 
                          return cmd.ExecuteNonQuery();
@@ -325,7 +326,7 @@ namespace Alpha.Contable.Complementos.DA
 		/// Funcion: Obtener de acuerdo a la Clave y primera condicion si existe un registro que cumpla con los contenidos en la tabla Usuarios 
 		/// </summary>
 		/// <returns>Retorna true si existe el registro</returns>
-		public static bool existById()
+		public static bool existById(int generadorid)
 		{
 		    SqlDataReader dr = null;
 		    try
@@ -344,6 +345,7 @@ namespace Alpha.Contable.Complementos.DA
 
 
 						cmd.CommandTimeout = 300;
+						cmd.Parameters.AddWithValue("@generadorid", generadorid);
 
                         General.LogComunicacionSQL(cmd);
                         dr = cmd.ExecuteReader();
