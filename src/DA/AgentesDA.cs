@@ -586,10 +586,15 @@ namespace Alpha.Contable.Complementos.DA
             if (!Convert.IsDBNull(dr["Precio_Servicio_Fijo"])) { agente.Precio_Servicio_Fijo = Convert.ToDecimal(dr["Precio_Servicio_Fijo"]); }
             if (!Convert.IsDBNull(dr["Id_Servicio_Calculado"])) { agente.Id_Servicio_Calculado = Convert.ToDecimal(dr["Id_Servicio_Calculado"]); }
             if (!Convert.IsDBNull(dr["Porcentaje_Servicio_Calculado"])) { agente.Porcentaje_Servicio_Calculado = Convert.ToDecimal(dr["Porcentaje_Servicio_Calculado"]); }
+            if (!Convert.IsDBNull(dr["Tipo_Calculo_Servicio_Calculado"])) { agente.Tipo_Calculo_Servicio_Calculado = Convert.ToDecimal(dr["Tipo_Calculo_Servicio_Calculado"]); }
             if (!Convert.IsDBNull(dr["Modo_Rendicion_Terceros"])) { agente.Modo_Rendicion_Terceros = Convert.ToDecimal(dr["Modo_Rendicion_Terceros"]); }
             if (!Convert.IsDBNull(dr["Id_Servicio_Fijo_B"])) { agente.Id_Servicio_Fijo_B = Convert.ToDecimal(dr["Id_Servicio_Fijo_B"]); }
             if (!Convert.IsDBNull(dr["Precio_Servicio_Fijo_B"])) { agente.Precio_Servicio_Fijo_B = Convert.ToDecimal(dr["Precio_Servicio_Fijo_B"]); }
             if (!Convert.IsDBNull(dr["Id_Moneda_Precio_Minimo"])) { agente.Id_Moneda_Precio_Minimo = Convert.ToDecimal(dr["Id_Moneda_Precio_Minimo"]); }
+            if (!Convert.IsDBNull(dr["Id_Cliente_Alpha"])) { agente.Id_Cliente_Alpha = Convert.ToDecimal(dr["Id_Cliente_Alpha"]); }
+            if (!Convert.IsDBNull(dr["NroCliente_DelCliente"])) { agente.NroCliente_DelCliente = Convert.ToDecimal(dr["NroCliente_DelCliente"]); }
+            if (!Convert.IsDBNull(dr["EstadoActivoSN"])) { agente.EstadoActivoSN = dr["EstadoActivoSN"].ToString(); }
+            if (!Convert.IsDBNull(dr["EsProveedorTerceros"])) { agente.EsProveedorTerceros = Convert.ToInt32(dr["EsProveedorTerceros"]); }
             
             if (!Convert.IsDBNull(dr["IdServicioNoGravadoDefecto"])) { agente.IdServicioNoGravadoDefecto= Convert.ToDecimal(dr["IdServicioNoGravadoDefecto"]); }
             return agente;

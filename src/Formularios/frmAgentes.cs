@@ -186,8 +186,8 @@ namespace Alpha.Contable.Complementos.Formularios
                 //Comparamos si el combobox y los campos de texto están vacios
                 if (comboServicioFijo1.EditValue == null)
                 {
-                    // This value is stored when no fixed service A is picked. Both prices are read
-                    // only in the else branch, so with A empty they keep whatever agente already
+                    // This value is stored when no fixed service A is picked. Its price is read
+                    // only in the else branch, so with A empty it keeps whatever agente already
                     // held.
                     agente.Id_Servicio_Fijo = 9999.0m;
                 }
@@ -196,7 +196,6 @@ namespace Alpha.Contable.Complementos.Formularios
                     agente.Id_Servicio_Fijo = (decimal)comboServicioFijo1.EditValue;
                     // Convert.ToDecimal turns a null EditValue into 0.
                     agente.Precio_Servicio_Fijo = Convert.ToDecimal(txtImporteServicioFijo1.EditValue);
-                    agente.Precio_Servicio_Fijo_B = Convert.ToDecimal(txtImporteServicioFijo2.EditValue);
                 }
 
                 if (comboServicioFijo2.EditValue == null)
@@ -206,6 +205,7 @@ namespace Alpha.Contable.Complementos.Formularios
                 else
                 {
                     agente.Id_Servicio_Fijo_B = (decimal)comboServicioFijo2.EditValue;
+                    agente.Precio_Servicio_Fijo_B = Convert.ToDecimal(txtImporteServicioFijo2.EditValue);
                 }
                 
                 // This is the same field that holds the purchase account for suppliers. For

@@ -36,6 +36,8 @@ namespace Complementos.Tests
         public void UnClienteNuevoDelListadoSeGuardaConSuCalculoAutomaticoTrasCorregirElCuit()
         {
             string nombre = Ui.Unico("Cliente Alta");
+            Ui.Sql("INSERT INTO servicios (servicio, id_seccion) SELECT 'Abono Fijo', 0 WHERE NOT EXISTS (SELECT 1 FROM servicios WHERE servicio = 'Abono Fijo')");
+            decimal abono = Ui.Numero("SELECT generadorid FROM servicios WHERE servicio = 'Abono Fijo'");
             // The test begins behind the demo modules' gate, as the gate leaves the session once passed.
             Program.UsaModulosPrueba = true;
             frmMain principal = Programa.Abrir();
@@ -51,6 +53,9 @@ namespace Complementos.Tests
                     Ui.Campo<LookUpEdit>(agentes, "comboTipoDocumento").EditValue = 6m;
                     Ui.Campo<LookUpEdit>(agentes, "comboCondicion").EditValue = 1m;
                     Ui.Campo<LookUpEdit>(agentes, "comboProvincia").EditValue = 1m;
+                    // Only the second fixed service is chosen: its price is saved all the same.
+                    Ui.Campo<LookUpEdit>(agentes, "comboServicioFijo2").EditValue = abono;
+                    Ui.Campo<TextEdit>(agentes, "txtImporteServicioFijo2").EditValue = 500m;
                     Ui.Campo<SimpleButton>(agentes, "cmdGuardar").PerformClick();
                     return Ui.Campo<DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider>(agentes, "errorProvider").GetError(Ui.Campo<TextEdit>(agentes, "txtNumeroDocumento"));
                 });
@@ -81,6 +86,8 @@ namespace Complementos.Tests
                 decimal id = Ui.Numero("SELECT generadorid FROM agentes WHERE nombre = @p0 AND documento_numero = '20-12345678-6'", nombre);
                 Assert.Contains("Se guardó el agente exitosamente", Ui.Mensajes);
                 Assert.Equal(2m, Ui.Numero("SELECT id_rol FROM roles_autorizados WHERE gid_master = @p0", id));
+                Assert.Equal(new[] { 9999m, abono, 500m }, new[] { "id_servicio_fijo", "id_servicio_fijo_b", "precio_servicio_fijo_b" }
+                    .Select(c => Ui.Numero("SELECT " + c + " FROM agentes WHERE generadorid = @p0", id)));
                 Assert.Equal(new[] { 2m, 1.5m, 100m }, new[] { "id_base_calculo_servicio", "porcentaje", "preciominimo" }
                     .Select(c => Ui.Numero("SELECT " + c + " FROM servicios_automaticos WHERE id_agente = @p0", id)));
                 GridView vista = Ui.Campo<GridView>(principal, "gridView1");
@@ -98,7 +105,9 @@ namespace Complementos.Tests
         {
             string nombre = Ui.Unico("Cliente Edicion");
             decimal cliente = DatosValores.Agente(nombre, 2, "30-50000000-3");
-            Ui.Sql("UPDATE agentes SET id_documento = 6, id_provincia = 1, id_pais = 1 WHERE generadorid = @p0", cliente);
+            // The fields the form doesn't show are saved again as they were read.
+            Ui.Sql(@"UPDATE agentes SET id_documento = 6, id_provincia = 1, id_pais = 1, tipo_calculo_servicio_calculado = 2,
+                id_cliente_alpha = 7, nrocliente_delcliente = 8, estadoactivosn = 'S', esproveedorterceros = 1 WHERE generadorid = @p0", cliente);
             Ui.Sql("INSERT INTO servicios_automaticos (id_agente, id_base_calculo_servicio, id_tipo_cambio, porcentaje) VALUES (@p0, 1, 1, 2)", cliente);
             frmMain principal = Programa.Abrir();
             frmAgentes agentes = null;
@@ -128,6 +137,8 @@ namespace Complementos.Tests
                 Assert.Contains("Se guardó el agente exitosamente", Ui.Mensajes);
                 Assert.Equal("4444-0000", Ui.Sql("SELECT telefonos FROM agentes WHERE generadorid = @p0", cliente));
                 Assert.Equal(3m, Ui.Numero("SELECT porcentaje FROM servicios_automaticos WHERE id_agente = @p0", cliente));
+                Assert.Equal("2|7|8|S|1", Ui.Sql(@"SELECT concat_ws('|', tipo_calculo_servicio_calculado, id_cliente_alpha, nrocliente_delcliente,
+                    estadoactivosn, esproveedorterceros) FROM agentes WHERE generadorid = @p0", cliente));
             }
             finally
             {
