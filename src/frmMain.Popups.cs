@@ -660,6 +660,7 @@ namespace Alpha.Contable.Complementos
             catch (Exception)
             {
                 XtraMessageBox.Show("No se pudo guardar la Cuenta Contable " + cuenta.CuentaNombre, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                res = -1;
             }
 
 
