@@ -388,7 +388,8 @@ $$;
 -- The income-tax withholding (RG 830) of a payment of totalrecibido to the supplier: the supplier's
 -- regime's rate (registered or not) on what it was paid net of VAT in the month, this payment
 -- included, above the amount not subject to it, less what was withheld from it in the month.
--- The net share of this payment comes from the user's breakdown of the vouchers paid.
+-- The net share of this payment comes from the user's breakdown of the vouchers paid. The regime
+-- applies whatever its validity dates: the regimes' grid hides them and saves the day it was shown.
 CREATE FUNCTION sp_Pagos_Retenciones_IG_2010(fechaasiento timestamp, id_empresa numeric, creadopor numeric,
     id_cliente numeric, idoperacion numeric, totalrecibido numeric, q_variables integer, flag_calculo integer,
     n_asientoglobal numeric)
@@ -397,8 +398,7 @@ LANGUAGE sql STABLE AS $$
     WITH regimen AS (
         SELECT r.importenosujetoret, CASE WHEN a.insrg830 = 1 THEN r.alicuotainsc ELSE r.alicuotanoins END AS alicuota
         FROM agentes a JOIN regimen_ig r ON r.generadorid = a.id_regimen_ig
-        WHERE a.generadorid = id_cliente
-          AND fechaasiento::date BETWEEN coalesce(r.vigenciadesde, '-infinity')::date AND coalesce(r.vigenciahasta, 'infinity')::date),
+        WHERE a.generadorid = id_cliente),
     este AS (
         SELECT CASE WHEN sum(t.total) IS NULL OR sum(t.total) = 0 THEN totalrecibido
                     ELSE totalrecibido * sum(parte_pagada(t.total, t.principal_orig, t.iva_gral_orig,

@@ -110,7 +110,17 @@ namespace Complementos.Tests
         }
 
         [Fact]
-        public void UnRegimenDeGananciasSeAgregaYSeRenombra() => AgregarYRenombrar("nvRegimen_IG", "rpgRegimen_IGAdministracion", "regimen_ig", "Descripcion", ("AlicuotaInsC", 2m), ("AlicuotaNoIns", 28m), ("ImporteNoSujetoRet", 67170m));
+        public void UnRegimenDeGananciasSeAgregaYSeRenombraYRigeLosPagosDeOtrosDias()
+        {
+            AgregarYRenombrar("nvRegimen_IG", "rpgRegimen_IGAdministracion", "regimen_ig", "Descripcion", ("AlicuotaInsC", 2m), ("AlicuotaNoIns", 28m), ("ImporteNoSujetoRet", 67170m));
+            // The grid saved the day it was shown into the regime's hidden validity dates: a payment of tomorrow withholds on it all the same.
+            decimal proveedor = DatosValores.Agente(Ui.Unico("Proveedor Regimen"), 5, "30-70000000-7");
+            Ui.Sql("UPDATE agentes SET id_regimen_ig = (SELECT max(generadorid) FROM regimen_ig), insrg830 = 1 WHERE generadorid = @p0", proveedor);
+            DatosValores.Comprobante(38, proveedor, "A 0001-00000090", 100000, 21000, DateTime.Today);
+            Alpha.Contable.Complementos.DA.PagosDA.CalcularRetenciones((int)proveedor, DateTime.Today.AddDays(1),
+                Alpha.Contable.Complementos.DA.PagosDA.ImpagosSel((int)proveedor, 0), out _, out _, out decimal ganancias, true);
+            Assert.Equal(656.60m, ganancias);
+        }
 
         [Fact]
         public void UnaCuentaSeAgregaSeEditaYSeBorraDesdeElPlanDeCuentas()
