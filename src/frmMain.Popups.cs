@@ -461,7 +461,10 @@ namespace Alpha.Contable.Complementos
                         return;
                     }
 
-                    // Defaults used when the edited column is neither Conciliado nor a date.
+                    // Only the mark and the date are kept in the reconciliation: editing another
+                    // column leaves it as it is.
+                    if (e.Column.FieldName != "Conciliado" && e.Column.FieldName != "FechaAsiento" && e.Column.FieldName != "Salida_Fecha")
+                        return;
                     DateTime _sfecha = DateTime.Today;
                     int _sconciliado = 0;
 

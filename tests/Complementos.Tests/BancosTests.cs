@@ -254,6 +254,8 @@ namespace Complementos.Tests
                     vista.GetRowCellValue(fila, "Salida_ref"), vista.Columns["Origen"].Visible });
                 Ui.En(principal, () => DatosBancos.Editar(vista, fila, "Conciliado", 1m));
                 Ui.En(principal, () => DatosBancos.Editar(vista, fila, "Salida_Fecha", DateTime.Today.AddDays(-1)));
+                // Editing the voucher's name leaves the reconciliation as it was.
+                Ui.En(principal, () => DatosBancos.Editar(vista, fila, "Rendicion_Ref", "Depósito corregido"));
                 object[] fechada = { Ui.Numero("SELECT conciliado FROM asientos WHERE generadorid = @p0", asiento),
                     Convert.ToDateTime(Ui.Sql("SELECT f_conciliacion FROM asientos WHERE generadorid = @p0", asiento)) };
                 Ui.En(principal, () => Ui.Campo<BarButtonItem>(principal, "bbiSave").PerformClick());
