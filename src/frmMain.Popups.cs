@@ -43,7 +43,7 @@ namespace Alpha.Contable.Complementos
                     if (carpeta_Manual.generadorid != 0)
                     {
                         res = Carpetas_ManualesDA.update(carpeta_Manual);
-                        indice = gridView1.Columns.View.FocusedRowHandle;
+                        indice = gridView1.GetDataSourceRowIndex(gridView1.FocusedRowHandle);
                     }
                     else
                     {
@@ -51,12 +51,12 @@ namespace Alpha.Contable.Complementos
                         _listCarpetas_Manuales.Add(carpeta_Manual);                        
                         gridView1.RefreshData();
 
-                    // The appended folder is the last grid row, so focus moves there and indice
-                    // points at it. With 5 rows after the add, the handle is 4.
+                    // Focus moves to the last grid row, and indice points at the appended folder,
+                    // the last of the list.
                     int ultimaFila = gridView1.RowCount - 1;
                     gridView1.FocusedRowHandle = ultimaFila;
                     gridView1.Focus();
-                    indice = ultimaFila;
+                    indice = _listCarpetas_Manuales.Count - 1;
                     
 
                         
@@ -171,7 +171,7 @@ namespace Alpha.Contable.Complementos
                     _cheques_de_terceros.ModificadoPor = Program.IdUsuario;
                     _cheques_de_terceros.ModificadoEl = DateTime.Now;
                     res = Cheques_de_tercerosDA.update(_cheques_de_terceros);
-                    indice = gridView1.Columns.View.FocusedRowHandle;
+                    indice = gridView1.GetDataSourceRowIndex(gridView1.FocusedRowHandle);
                 }
 
                 if (res != -1)

@@ -183,11 +183,13 @@ namespace Complementos.Tests
         public void UnaCarpetaManualSeAgregaEditaYElimina()
         {
             decimal cliente = DatosValores.Agente(Ui.Unico("Cliente Manual"), 2);
-            string carpeta = Ui.Unico("M");
+            string carpeta = Ui.Unico("M"), otra = Ui.Unico("ZZ");
+            Ui.Sql("INSERT INTO carpetas_manuales (carpeta, idempresa) VALUES (@p0, 1)", otra);
             frmMain principal = Programa.Abrir();
             try
             {
                 var popup = Ui.Campo<PropertyGridControl>(principal, "pgCarpetasManuales");
+                GridView vista = Ui.Campo<GridView>(principal, "gridView1");
                 Func<object> guardada = () => Ui.Sql("SELECT observaciones FROM carpetas_manuales WHERE carpeta = @p0", carpeta);
                 DatosCarpetas.Filas(principal, "nvIngresoManual");
                 Ui.En(principal, () =>
@@ -207,6 +209,8 @@ namespace Complementos.Tests
                 });
                 object alta = guardada();
                 bool listada = CarpetasDA.select(1, (int)cliente).Any(c => c.Carpeta == carpeta);
+                // Sorted by folder, the grid's rows are no longer in the list's order.
+                Ui.En(principal, () => vista.Columns["Carpeta"].SortOrder = DevExpress.Data.ColumnSortOrder.Ascending);
                 DatosCarpetas.DobleClick(principal, "Carpeta", carpeta, "Carpeta");
                 Ui.En(principal, () =>
                 {
@@ -214,6 +218,7 @@ namespace Complementos.Tests
                     Ui.Campo<SimpleButton>(principal, "sbGuardarEdicion").PerformClick();
                 });
                 object editada = guardada();
+                string[] carpetas = Ui.En(principal, () => Enumerable.Range(0, vista.RowCount).Select(i => (string)vista.GetRowCellValue(i, "Carpeta")).ToArray());
                 Ui.En(principal, () =>
                 {
                     Sesion.Clic(principal, "bbiEliminar", "rpgCarpetasManualesAdministracion");
@@ -222,6 +227,7 @@ namespace Complementos.Tests
 
                 Assert.Equal(0L, vacias);
                 Assert.Equal(new object[] { "Alta", true, "Editada" }, new[] { alta, listada, editada });
+                Assert.Equal(new[] { 1, 1 }, new[] { carpeta, otra }.Select(c => carpetas.Count(x => x == c)));
                 Assert.Null(guardada());
                 Assert.Empty(Ui.Mensajes);
             }
