@@ -668,10 +668,9 @@ namespace Alpha.Contable.Complementos.Formularios
 		private void btnBorrarImputacion_Click(object sender, EventArgs e)
 		{
 			DetallePagoViewModel cobranzaAImputar = listCompAImputar[compAImputarActual];
-			// The row is matched by NumeroComprobante. SingleOrDefault throws if two unpaid rows
-			// share that number and returns null if none does. In the null case, the imputation is
-			// still removed.
-			DetallePagoViewModel detallePagoViewModel = listImpagos.Where((DetallePagoViewModel c) => c.NumeroComprobante == cobranzaAImputar.NumeroComprobante).SingleOrDefault();
+			// The row is matched by Generadorid, as the double click adds it, so two vouchers that
+			// share a number are told apart. If none matches, the imputation is still removed.
+			DetallePagoViewModel detallePagoViewModel = listImpagos.Where((DetallePagoViewModel c) => c.Generadorid == cobranzaAImputar.Generadorid).SingleOrDefault();
 			if (detallePagoViewModel != null)
 			{
 				detallePagoViewModel.VisibleEnGrillaImpagos = true;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Alpha.Contable.Complementos;
 using Alpha.Contable.Complementos.DA;
@@ -86,6 +87,38 @@ namespace Complementos.Tests
                 Assert.Empty(PagosDA.ImpagosSel((int)proveedor, 0));
                 Assert.Equal(new[] { 0m, 5m }, DatosValores.Asiento(id));
                 Assert.Equal(242000m, Ui.Numero("SELECT principal_orig FROM asientos WHERE id_comp_header = @p0 AND id_cuenta = (SELECT generadorid FROM cuentas WHERE id_rol = 5 ORDER BY generadorid LIMIT 1)", id));
+            }
+            finally
+            {
+                Programa.Cerrar(principal, pagos);
+            }
+        }
+
+        [Fact]
+        public void UnComprobanteQuitadoDeLaOrdenVuelveAImpagosAunqueOtroLleveSuNumero()
+        {
+            decimal proveedor = Proveedor("Proveedor Borrar");
+            DatosValores.Comprobante(38, proveedor, "A 0001-00000045", 1000, 210, DateTime.Today);
+            DatosValores.Comprobante(38, proveedor, "A 0001-00000045", 500, 105, DateTime.Today);
+            frmMain principal = Programa.Abrir();
+            frmPagos pagos = null;
+            try
+            {
+                principal.BeginInvoke((MethodInvoker)(() => { pagos = new frmPagos((int)proveedor, 0); pagos.ShowDialog(); }));
+                Ui.Esperar<frmPagos>();
+                int[] filas = Ui.En(pagos, () =>
+                {
+                    var impagos = (GridView)Ui.Campo<GridControl>(pagos, "grillaImpagos").MainView;
+                    impagos.FocusedRowHandle = 0;
+                    DatosValores.DobleClick(impagos.GridControl);
+                    var imputados = Ui.Campo<GridControl>(pagos, "grillaCompAImputar");
+                    ((GridView)imputados.MainView).FocusedRowHandle = 0;
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(imputados, new object[] { EventArgs.Empty });
+                    Ui.Campo<SimpleButton>(pagos, "btnBorrarImputacion").PerformClick();
+                    return new[] { impagos.RowCount, ((GridView)imputados.MainView).RowCount };
+                });
+
+                Assert.Equal(new[] { 2, 0 }, filas);
             }
             finally
             {
