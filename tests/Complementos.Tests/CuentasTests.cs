@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Alpha.Contable.Complementos;
+using Alpha.Contable.Complementos.DA;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraVerticalGrid;
@@ -117,8 +118,7 @@ namespace Complementos.Tests
             decimal proveedor = DatosValores.Agente(Ui.Unico("Proveedor Regimen"), 5, "30-70000000-7");
             Ui.Sql("UPDATE agentes SET id_regimen_ig = (SELECT max(generadorid) FROM regimen_ig), insrg830 = 1 WHERE generadorid = @p0", proveedor);
             DatosValores.Comprobante(38, proveedor, "A 0001-00000090", 100000, 21000, DateTime.Today);
-            Alpha.Contable.Complementos.DA.PagosDA.CalcularRetenciones((int)proveedor, DateTime.Today.AddDays(1),
-                Alpha.Contable.Complementos.DA.PagosDA.ImpagosSel((int)proveedor, 0), out _, out _, out decimal ganancias, true);
+            PagosDA.CalcularRetenciones((int)proveedor, DateTime.Today.AddDays(1), PagosDA.ImpagosSel((int)proveedor, 0), out _, out _, out decimal ganancias, true);
             Assert.Equal(656.60m, ganancias);
         }
 
