@@ -336,14 +336,13 @@ namespace Alpha.Contable.Complementos
                         _conceptosCarpetaFacturacionManual.FacturaObservaciones = Oaux.FacturaObservaciones;
 
                         ret = ConceptosCarpetaFacturacionManualDA.insert(_conceptosCarpetaFacturacionManual);
-                        if (ret != 1)
+                        if (ret == -1)
                         {
-
+                            return;
                         }
                     }
 
-                    // The grid row shows the new values whether or not the database call
-                    // succeeded.
+                    // The grid row shows the new values unless the insert failed.
                     gridView1.SetRowCellValue(gridView1.FocusedRowHandle, "FacturacionManual", Oaux.FacturacionManual);
                     gridView1.SetRowCellValue(gridView1.FocusedRowHandle, "FacturaObservaciones", Oaux.FacturaObservaciones);
                 }
